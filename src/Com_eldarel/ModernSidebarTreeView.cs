@@ -482,6 +482,12 @@ namespace Zalnotor.Com_eldarel
             _originalNodes.Add(new TreeNodeData("Project Management", 14));
             _originalNodes.Add(new TreeNodeData("Reports", 15));
 
+            foreach (var entrada in MenuFormularios.Entradas)
+            {
+                var modulo = _originalNodes.Find(n => n.Text == entrada.Modulo);
+                modulo?.Children.Add(new TreeNodeData(entrada.Texto, modulo.ImageIndex) { Tag = entrada });
+            }
+
             CargarNodos(_originalNodes);
         }
 

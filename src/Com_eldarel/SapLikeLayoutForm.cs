@@ -8,7 +8,7 @@ namespace Zalnotor.Com_eldarel
     /// Borderless shell window; the top bar and logo panel stand in for the missing title bar for
     /// dragging.
     /// </summary>
-    public class SapLikeLayoutForm : Form
+    public partial class SapLikeLayoutForm : Form
     {
         private Panel panelTopBar;
         private Panel panelLogo;
@@ -305,7 +305,7 @@ namespace Zalnotor.Com_eldarel
             lblBreadcrumb.Text = "Home  >  " + e.Node.FullPath.Replace("\\", "  >  ");
             lblStatusLeft.Text = "Seleccionado: " + e.Node.Text;
 
-            LoadDummyModule(e.Node.Text);
+            Sidebar_NodoFormulario(e.Node);
         }
 
         private void LoadDashboardCards()

@@ -1,7 +1,6 @@
 using Zalnotor.Qualenix;
 using MySql.Data.MySqlClient;
 using Renci.SshNet.Messages;
-using Syncfusion.Windows.Forms.Grid;
 using System;
 using System.Data;
 using System.Drawing;

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace Zalnotor.Formularios
 {
-    public partial class Comisiones : Form
+    public partial class Comisiones : FormularioExportable
     {
         public List<string> subCat { get; set; }
         string FechasConfANTR;

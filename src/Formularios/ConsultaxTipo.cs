@@ -7,7 +7,7 @@ using System.Text;
 using MySql.Data.MySqlClient;
 namespace Zalnotor.Formularios
 {
-    public partial class ConsultaxTipo : Form
+    public partial class ConsultaxTipo : FormularioExportable
     {
         public delegate void pasar(string dato, bool mensaj, string TABL, string Formulari, string Numero_Intern);
         Zalnotor.Qualenix.VariableSystem datosgenerales = Zalnotor.Qualenix.VariableSystem.Instance();

@@ -3,12 +3,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using Syncfusion.Windows.Forms;
 
-using Zalnotor.Modulos.DataCopy;
-using Zalnotor.Modulos.Modales;
 
-using static Zalnotor.DatosEldarel;
 
 namespace Zalnotor.Formularios
 {

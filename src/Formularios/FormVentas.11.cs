@@ -1,8 +1,3 @@
-using Zalnotor.BaseDeDatos;
-using Zalnotor.BaseDeDatosFE;
-using Zalnotor.Modelo;
-using Zalnotor.Recursos;
-using InfoSoftGlobal;
 using System;
 using System.Data;
 using System.IO;

@@ -1,8 +1,5 @@
-using DataGridViewGrouper;
 using Zalnotor.Qualenix;
-using MdiTabControl;
 using MySql.Data.MySqlClient;
-using Syncfusion.Windows.Forms.Grid;
 using System;
 using System.Data;
 using System.Data.OleDb;

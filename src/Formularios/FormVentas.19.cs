@@ -4,10 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Zalnotor.Qualenix;
-using Zalnotor.Tablas_y_Columnas;
-using Syncfusion.Windows.Forms.Grid;
 using Zalnotor.Formularios;
-using Zalnotor.Informes;
 
 namespace Zalnotor.Formularios
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Zalnotor.Clases;
 using MySql.Data.MySqlClient;
 
 namespace Zalnotor.Formularios

@@ -1,6 +1,4 @@
-using DataGridViewGrouper;
 using Zalnotor.Qualenix;
-using MdiTabControl;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;

@@ -4,8 +4,6 @@ using Microsoft.Reporting.WinForms;
 using MySql.Data.MySqlClient;
 using Renci.SshNet;
 using RJCodeAdvance.RJControls;
-using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using System;
 using System.Data;
 using System.Drawing;

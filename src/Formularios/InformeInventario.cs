@@ -9,7 +9,7 @@ using Zalnotor.Qualenix;
 
 namespace Zalnotor.Formularios
 {
-    public partial class InformeInventario : Form
+    public partial class InformeInventario : FormularioExportable
     {
         private DBconMysql dbConnect;
         /// <summary>

@@ -2,24 +2,19 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using MySql.Data.MySqlClient;
-using Syncfusion.Windows.Shared;
 using Zalnotor.Qualenix;
-using Microsoft.ReportingServices.Diagnostics.Internal;
 using Zalnotor.Formularios;
 using System.Data.SqlClient;
-using Zalnotor.Reportes_VB;
 using RJCodeAdvance.RJControls;
 using System.IO;
 using System.Text;
 using static System.Net.Mime.MediaTypeNames;
 using System.Management.Instrumentation;
-using DGVPrinterHelper;
 using System.Security.Policy;
-using DataGridViewGrouper;
 
 namespace Zalnotor.Formularios
 {
-    public partial class InformeInventarioAlmacen : Form
+    public partial class InformeInventarioAlmacen : FormularioExportable
     {
         #region Variables
 

@@ -8,7 +8,7 @@ using MySql.Data.MySqlClient;
 
 namespace Zalnotor.Formularios
 {
-    public partial class InformeInventarioxDetalle : Form
+    public partial class InformeInventarioxDetalle : FormularioExportable
     {
         /// <summary>
         /// Signature of the event used to ask the host to open a document: an action name, a flag,

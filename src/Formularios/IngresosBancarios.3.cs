@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Zalnotor.Qualenix;
-using Syncfusion.Windows.Forms.PivotGrid;
 using DataTable = System.Data.DataTable;
 using Microsoft.Reporting.WinForms;
 

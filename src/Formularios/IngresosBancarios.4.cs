@@ -10,7 +10,6 @@ using System.Data.SqlTypes;
 
 
 using Zalnotor;
-using dbSql;
 using System.Runtime.InteropServices;
 
 #endregion

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Zalnotor.Qualenix;
 using Zalnotor.Properties;
-using Syncfusion.Windows.Forms;
-using static Zalnotor.Qualenix.BarcodeFormPreload;
 using MySql.Data.MySqlClient;
 using System.Runtime.InteropServices;
 

@@ -1,4 +1,3 @@
-using Zalnotor.Tablas;
 using MySql.Data.MySqlClient;
 using System;
 using System.ComponentModel.Design;

@@ -1,4 +1,3 @@
-using Zalnotor.RQ;
 using MySql.Data.MySqlClient;
 using System;
 using System.ComponentModel;

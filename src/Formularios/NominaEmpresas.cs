@@ -1,6 +1,4 @@
 using Zalnotor.Qualenix;
-using Zalnotor.Negocio_Eldarel;
-using Zalnotor.Parametros;
 using System.Data;
 using System.Windows.Forms;
 namespace Zalnotor.Formularios

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Zalnotor.Clases;
 using MySql.Data.MySqlClient;
 using System.Xml.Serialization;
 using Renci.SshNet;
@@ -13,7 +12,6 @@ using System.Dynamic;
 using System.Net.Mail;
 using Mysqlx.Crud;
 using DocumentFormat.OpenXml.Wordprocessing;
-using static Zalnotor.Clases.claseformatonumeros;
 using DocumentFormat.OpenXml.Drawing.Diagrams;
 
 namespace Zalnotor.Formularios

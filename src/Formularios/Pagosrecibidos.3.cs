@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Zalnotor.Qualenix;
-using Zalnotor.Formularios.PagosRecibidos_form;
 
 namespace Zalnotor.Formularios
 {

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Deployment.Application;
-using psfuncione;
-using funciones;
 using Renci.SshNet;
 using Zalnotor.Formularios;
 

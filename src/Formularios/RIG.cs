@@ -4,18 +4,12 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Windows.Forms.Tools.XPMenus;
-using ProFirst2022.Clases;
 using System.Dynamic;
 using FontAwesome.Sharp;
 using System.Data.SqlClient;
-using AccesoDatosCentral.Services;
 using System.Net.Security;
-using ReportesWinForms;
 using System.Linq;
 using DocumentFormat.OpenXml.Spreadsheet;
-using Zalnotor.Vistas;
 using System.Xml.Serialization;
 
 namespace Zalnotor.Formularios

@@ -1,6 +1,5 @@
 using DocumentFormat.OpenXml.Office2010.Excel;
 using Zalnotor.Qualenix;
-using Zalnotor.ventanasAuxiliares;
 using MySql.Data.MySqlClient;
 using System;
 using System.Linq;

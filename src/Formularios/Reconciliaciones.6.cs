@@ -2,18 +2,15 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Syncfusion.Data;
 using System.Web.Services.Description;
 using Microsoft.ReportingServices.Interfaces;
 using System.Net.NetworkInformation;
 
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 using System.Web.UI.WebControls;
-using Microsoft.ReportingServices.ReportProcessing.OnDemandReportObjectModel;
 using Zalnotor.Qualenix;
 using System.Drawing.Printing;
 using Font = System.Drawing.Font;
-using Zalnotor.Pantallas_Generales;
 
 
 namespace Zalnotor.Formularios

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using Zalnotor.Control;
-using DataGridViewGrouper;
 using Microsoft.Reporting.WinForms;
 using System.Management;
 using Renci.SshNet;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Zalnotor.Qualenix;
-using DataGridViewGrouper;
 using MySql.Data.MySqlClient;
 
 namespace Zalnotor.Formularios

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using DataGridViewGrouper;
 using MySql.Data.MySqlClient;
 using RJCodeAdvance.RJControls;
 using Zalnotor.Formularios;

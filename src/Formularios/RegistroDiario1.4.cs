@@ -12,7 +12,6 @@ namespace Zalnotor.Formularios
     using System.Runtime.CompilerServices;
     using System.Timers;
     using System.Windows.Forms;
-    using Syncfusion.Windows.Forms.Tools;
     using Timer = System.Timers.Timer;
 
 

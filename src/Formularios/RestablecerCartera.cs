@@ -11,7 +11,7 @@ using MySql.Data.MySqlClient;
 
 namespace Zalnotor.Formularios
 {
-    public partial class RestablecerCartera : Form
+    public partial class RestablecerCartera : FormularioExportable
     {
         public RestablecerCartera()
         {

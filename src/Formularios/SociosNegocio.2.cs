@@ -1,10 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Zalnotor.ClasesGlobales;
-using Zalnotor.Clases_Extas;
-using Zalnotor.Data_Base;
-using Zalnotor.Entidades.Clases;
 using MySql.Data.MySqlClient;
 
 namespace Zalnotor.Formularios

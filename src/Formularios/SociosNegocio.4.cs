@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Zalnotor.Datos;
 using System.Data.OleDb;
 using MySql.Data.MySqlClient;
 

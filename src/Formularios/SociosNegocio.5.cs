@@ -1,4 +1,3 @@
-using MdiTabControl;
 
 using Microsoft.Reporting.WinForms;
 
@@ -6,7 +5,6 @@ using MySql.Data.MySqlClient;
 
 using RJCodeAdvance.RJControls;
 
-using Syncfusion.Windows.Forms;
 
 using System;
 using System.Data;

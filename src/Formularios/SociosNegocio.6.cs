@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Media;
-using DataGridViewGrouper;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
@@ -14,7 +13,6 @@ using FontAwesome.Sharp;
 using RJCodeAdvance.RJControls;
 using Microsoft.Reporting.WinForms;
 using System.Web.UI;
-using Syncfusion.Windows.Forms.Tools;
 using System.IO;
 using System.Management;
 

@@ -6,12 +6,9 @@ using System.Windows.Forms;
 using System.IO;// permite manejar el sistema de archivos
 using System.Security.Cryptography;
 using Zalnotor.Qualenix;
-using Zalnotor.Formularios.Reportes;
 using MySql.Data.MySqlClient;
 using RJCodeAdvance.RJControls;
 using FontAwesome.Sharp;
-using Zalnotor.Qualenix.Class_fuctiones_genericas;
-using Zalnotor.Formularios.Financiero;
 
 namespace Zalnotor.Formularios
 {

@@ -13,7 +13,7 @@ using Microsoft.Reporting.WinForms;
 
 namespace Zalnotor.Formularios
 {
-    public partial class informeContabilidaAuxPyG : Form
+    public partial class informeContabilidaAuxPyG : FormularioExportable
     {
 
         DBconMysql dbConnect;

@@ -12,7 +12,7 @@ using System.Xml.Serialization;
 
 namespace Zalnotor.Formularios
 {
-    public partial class informeContabilidadAux : Form
+    public partial class informeContabilidadAux : FormularioExportable
     {
         public string textForm = "";
         Qualenix.DBconMysql dbConnect;

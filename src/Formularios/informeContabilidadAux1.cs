@@ -8,14 +8,13 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using MySql.Data.MySqlClient;
-using DataGridViewGrouper;
 using FontAwesome.Sharp;
 using System.Security.Cryptography;
 
 
 namespace Zalnotor.Formularios
 {
-    public partial class informeContabilidadAux1 : Form
+    public partial class informeContabilidadAux1 : FormularioExportable
     {
         #region Declaraciones
         #region BD

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace Zalnotor.Formularios
 {
-    public partial class informeContabilidadAux2 : Form
+    public partial class informeContabilidadAux2 : FormularioExportable
     {
         DBconMysql dbConnect;
         VariableSystem datosgenerales = VariableSystem.Instance();

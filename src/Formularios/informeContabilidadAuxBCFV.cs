@@ -24,7 +24,7 @@ using Renci.SshNet;
 
 namespace Zalnotor.Formularios;
 
-public partial class informeContabilidadAuxBCFV : Form
+public partial class informeContabilidadAuxBCFV : FormularioExportable
 {
     private Qualenix.DBconMysql dbConnect;
     private Qualenix.VariableSystem datosgenerales = Qualenix.VariableSystem.Instance();

@@ -12,7 +12,7 @@ namespace Zalnotor.Formularios
     /// <summary>
     /// Movimiento de cuentas contables por detalle: movimientos, saldos anteriores y totales.
     /// </summary>
-    public partial class informeContabilidadAuxDetalle : Form
+    public partial class informeContabilidadAuxDetalle : FormularioExportable
     {
         /// <summary>Capa de acceso a la base de datos.</summary>
         private Zalnotor.Qualenix.DBconMysql dbConnect;

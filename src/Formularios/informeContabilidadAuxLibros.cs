@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace Zalnotor.Formularios
 {
-    public partial class informeContabilidadAuxLibros : Form
+    public partial class informeContabilidadAuxLibros : FormularioExportable
     {
         private DBconMysql dbConnect;
         private VariableSystem datosgenerales = VariableSystem.Instance();

@@ -15,7 +15,7 @@ using MySql.Data.MySqlClient;
 
 namespace Zalnotor.Formularios
 {
-    public partial class informeContabilidadAuxLibrosTerDet : Form
+    public partial class informeContabilidadAuxLibrosTerDet : FormularioExportable
     {
         /// <summary>
         /// BtEjecutar raises this with a status message, false, and three empty strings.

@@ -13,7 +13,7 @@ using Zalnotor.Qualenix;
 
 namespace Zalnotor.Formularios
 {
-    public partial class informeContabilidadAuxRES : Form
+    public partial class informeContabilidadAuxRES : FormularioExportable
     {
         DBconMysql dbConnect;
         VariableSystem datosgenerales;

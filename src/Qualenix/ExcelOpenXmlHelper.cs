@@ -168,6 +168,52 @@ namespace Zalnotor.Qualenix
         }
 
         /// <summary>
+        /// Writes the visible columns of a grid to an .xlsx file: one header row, then one row per
+        /// grid row; numeric values become number cells.
+        /// </summary>
+        public static void ExportarDataGridView(System.Windows.Forms.DataGridView grid, string rutaArchivo, string nombreHoja)
+        {
+            using (SpreadsheetDocument document = SpreadsheetDocument.Create(rutaArchivo, SpreadsheetDocumentType.Workbook))
+            {
+                WorkbookPart workbookPart = document.AddWorkbookPart();
+                workbookPart.Workbook = new Workbook();
+                WorksheetPart worksheetPart = workbookPart.AddNewPart<WorksheetPart>();
+                Sheets sheets = workbookPart.Workbook.AppendChild(new Sheets());
+                sheets.Append(new Sheet() { Id = workbookPart.GetIdOfPart(worksheetPart), SheetId = 1, Name = string.IsNullOrEmpty(nombreHoja) ? "Hoja1" : nombreHoja });
+
+                using (OpenXmlWriter writer = OpenXmlWriter.Create(worksheetPart))
+                {
+                    writer.WriteStartElement(new Worksheet());
+                    writer.WriteStartElement(new SheetData());
+                    writer.WriteStartElement(new Row() { RowIndex = 1 });
+                    foreach (System.Windows.Forms.DataGridViewColumn columna in grid.Columns)
+                        if (columna.Visible) EscribirCeldaTexto(writer, columna.HeaderText);
+                    writer.WriteEndElement();
+
+                    uint rowIndex = 2;
+                    foreach (System.Windows.Forms.DataGridViewRow fila in grid.Rows)
+                    {
+                        if (fila.IsNewRow) continue;
+                        writer.WriteStartElement(new Row() { RowIndex = rowIndex++ });
+                        foreach (System.Windows.Forms.DataGridViewColumn columna in grid.Columns)
+                        {
+                            if (!columna.Visible) continue;
+                            object valor = fila.Cells[columna.Index].Value;
+                            if (valor is short || valor is int || valor is long || valor is decimal || valor is float || valor is double)
+                                EscribirCeldaNumero(writer, Convert.ToString(valor, CultureInfo.InvariantCulture));
+                            else
+                                EscribirCeldaTexto(writer, valor == null || valor == DBNull.Value ? "" : valor.ToString());
+                        }
+                        writer.WriteEndElement();
+                    }
+                    writer.WriteEndElement(); // SheetData
+                    writer.WriteEndElement(); // Worksheet
+                }
+                workbookPart.Workbook.Save();
+            }
+        }
+
+        /// <summary>
         /// Writes a row with a single cell in column A in title style 1. A null text becomes an
         /// empty string, so the row is still written.
         /// </summary>

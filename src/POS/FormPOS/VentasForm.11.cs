@@ -7,16 +7,6 @@ using System.Windows.Forms;
 using DocumentFormat.OpenXml.Office2013.Excel;
 using Zalnotor.Formularios;
 using Zalnotor.POS.FormPOS;
-using Zalnotor.Reportes;
-using Zalnotor.ReporteUsuario;
-using Zalnotor.ReporteUsuario.Documents_Electroni.Nomina_Electronica.Formulario;
-using Zalnotor.ReporteUsuario.Documents_Electroni.Nomina_Electronica.XML;
-using Zalnotor.ReporteUsuario.Documents_Electroni.Soporte_Electronico.Formulario;
-using Zalnotor.ReporteUsuario.Documents_Electroni.Soporte_Electronico.XML;
-using Zalnotor.ReporteUsuario.Generador_PDF.InventariosyControl;
-using Zalnotor.ReporteUsuario.Generador_PDF.InventariosyControl.Productos;
-using Zalnotor.ReporteUsuario.Generador_PDF.InventariosyControl.SalenyEntran;
-using Zalnotor.ReporteUsuario.Generador_PDF.Reportes;
 using Renci.SshNet.Security;
 
 namespace Zalnotor.POS.FormPOS

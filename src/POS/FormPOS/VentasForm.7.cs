@@ -7,12 +7,8 @@ using System.Security.Cryptography;
 using Zalnotor.Qualenix;
 using Microsoft.Reporting.WinForms;
 using System.Deployment.Application;
-using Zalnotor.Digitalizar;
 using MySql.Data.MySqlClient;
 using System.IO;
-using Zalnotor.POS.ReportesPOS;
-using Zalnotor.Qualenix.FacturaElectronica;
-using Zalnotor.Qualenix.OC;
 
 namespace Zalnotor.POS.FormPOS
 {
