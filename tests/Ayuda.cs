@@ -5,6 +5,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Zalnotor.Com_eldarel;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Zalnotor.Tests
 {
     /// <summary>
