@@ -1135,10 +1135,10 @@ namespace Zalnotor.Com_eldarel
         public static class TemaSidebar
         {
             /// <summary>
-            /// Each theme property builds a new SidebarColors on every read, so changing one
-            /// returned instance never alters the theme seen by other callers.
+            /// Each theme property returns one shared SidebarColors instance, so comparing
+            /// sidebar.Colors with a theme tells which theme is applied.
             /// </summary>
-            public static SidebarColors AzulERP => new SidebarColors
+            public static SidebarColors AzulERP { get; } = new SidebarColors
             {
                 FondoGeneral = Color.FromArgb(24, 79, 109),
                 FondoHeader = Color.FromArgb(20, 69, 95),
@@ -1170,7 +1170,7 @@ namespace Zalnotor.Com_eldarel
                 DragRelateForeColorInactivo = Color.Gainsboro
             };
 
-            public static SidebarColors Dark => new SidebarColors
+            public static SidebarColors Dark { get; } = new SidebarColors
             {
                 FondoGeneral = Color.FromArgb(30, 30, 30),
                 FondoHeader = Color.FromArgb(45, 45, 45),
@@ -1202,7 +1202,7 @@ namespace Zalnotor.Com_eldarel
                 DragRelateForeColorInactivo = Color.Gray
             };
 
-            public static SidebarColors SilverWhite => new SidebarColors
+            public static SidebarColors SilverWhite { get; } = new SidebarColors
             {
                 FondoGeneral = Color.FromArgb(245, 245, 245),
                 FondoHeader = Color.FromArgb(230, 230, 230),
@@ -1234,7 +1234,7 @@ namespace Zalnotor.Com_eldarel
                 DragRelateForeColorInactivo = Color.FromArgb(120, 120, 120)
             };
 
-            public static SidebarColors BeeDark => new SidebarColors
+            public static SidebarColors BeeDark { get; } = new SidebarColors
             {
                 FondoGeneral = Color.FromArgb(40, 40, 0),
                 FondoHeader = Color.FromArgb(55, 55, 0),
@@ -1266,7 +1266,7 @@ namespace Zalnotor.Com_eldarel
                 DragRelateForeColorInactivo = Color.FromArgb(180, 180, 120)
             };
 
-            public static SidebarColors Bee => new SidebarColors
+            public static SidebarColors Bee { get; } = new SidebarColors
             {
                 FondoGeneral = Color.FromArgb(255, 193, 7),
                 FondoHeader = Color.FromArgb(255, 179, 0),
@@ -1298,7 +1298,7 @@ namespace Zalnotor.Com_eldarel
                 DragRelateForeColorInactivo = Color.FromArgb(80, 80, 80)
             };
 
-            public static SidebarColors SilverDark => new SidebarColors
+            public static SidebarColors SilverDark { get; } = new SidebarColors
             {
                 FondoGeneral = Color.FromArgb(30, 30, 30),
                 FondoHeader = Color.FromArgb(45, 45, 45),
