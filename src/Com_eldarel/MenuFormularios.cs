@@ -25,6 +25,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Reports", "Balance de Prueba", () => new informeContabilidadAux()),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
+            Nueva("Administration", "Probador de Temas", () => new probador()),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>

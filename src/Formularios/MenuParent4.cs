@@ -54,12 +54,12 @@ namespace Zalnotor.Formularios
             });
             contextMenu.Items.Add("Factura", null, (s, ev) =>
             {
-                FrmVentasModernas o = new FrmVentasModernas();
+                FormVentas o = new FormVentas { textForm = "FACTURA DE VENTA" };
                 newTabControl1.AddForm(o, "FACTURA DE VENTA", true);
             });
             contextMenu.Items.Add("Documento General", null, (s, ev) =>
             {
-                MenuParent3 frm = new MenuParent3();
+                FormVentas frm = new FormVentas { textForm = "DOCUMENTO GENERAL" };
                 newTabControl1.AddForm(frm, "DOCUMENTO GENERAL", true);
             });
 
