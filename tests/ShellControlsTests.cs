@@ -42,12 +42,14 @@ namespace Zalnotor.Tests
             Assert.True(shell.Sidebar.IsCollapsed);
             Assert.Equal(52, shell.Sidebar.Width);
             Assert.Equal(60, logo.Width);
+            Assert.Equal(52, shell.ContentPanel.Left);
             Assert.False(shell.Sidebar.SearchTextBox.Visible);
 
             shell.Sidebar.MenuButton.PerformClick();
             Assert.False(shell.Sidebar.IsCollapsed);
             Assert.Equal(265, shell.Sidebar.Width);
             Assert.Equal(240, logo.Width);
+            Assert.Equal(265, shell.ContentPanel.Left);
             Ayuda.SinErrores();
             shell.Close();
         }

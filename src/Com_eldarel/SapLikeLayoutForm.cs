@@ -290,9 +290,9 @@ namespace Zalnotor.Com_eldarel
             sidebar.DragRelateTabClick += (s, e) => sidebar.ActivarTabDragRelate();
 
             panelContentHost.Controls.Add(sidebar);
-            // Index 0 docks last, so the sidebar takes the space left after the header and status
-            // bar are docked; otherwise it would run the full height beside them.
-            panelContentHost.Controls.SetChildIndex(sidebar, 0);
+            // Index 1 docks after the header and status bar but before the Fill content panel at
+            // index 0, so the sidebar takes the space left between them and the content the rest.
+            panelContentHost.Controls.SetChildIndex(sidebar, 1);
 
             LoadDashboardCards();
         }
