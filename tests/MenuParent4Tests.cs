@@ -43,7 +43,7 @@ namespace Zalnotor.Tests
             {
                 Ayuda.Clic(tabs, "btnAgregar");
                 var menu = MenuMostrado();
-                menu.Items.Cast<ToolStripItem>().First(i => i.Text == entrada).PerformClick();
+                Ayuda.Responder(() => menu.Items.Cast<ToolStripItem>().First(i => i.Text == entrada).PerformClick());
                 menu.Close();
                 Application.DoEvents();
                 abiertos.Add(Assert.Single(Pestanas(tabs).Except(abiertos)));
