@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using RJCodeAdvance.RJControls;
 
 namespace Zalnotor.Formularios
 {
@@ -12,7 +11,6 @@ namespace Zalnotor.Formularios
     {// OPCIONES adicionales del SISTEMA
         //
         #region CARGAR DATOS AL TABLE
-        bool generalmess = false;
         /// <summary>
         /// Fills the form from the grid row whose code equals txTipoTercero, or, when NuevaVentana
         /// is set, whose ID equals ID_buscar. Every matching row is applied in turn, so with

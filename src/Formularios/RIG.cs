@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Dynamic;
-using FontAwesome.Sharp;
 using System.Data.SqlClient;
 using System.Net.Security;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using RJCodeAdvance.RJControls;
 using Zalnotor.Formularios;
 
 namespace Zalnotor.Formularios

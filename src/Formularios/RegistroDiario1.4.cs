@@ -1,7 +1,6 @@
 namespace Zalnotor.Formularios
 {
     using Qualenix;
-    using Microsoft.Reporting.WinForms;
     using MySql.Data.MySqlClient;
     using System;
     using System.Collections;
