@@ -25,12 +25,15 @@ namespace Zalnotor.Com_eldarel
             Nueva("Reports", "Balance de Prueba", () => new informeContabilidadAux()),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
+            Nueva("Financials", "REGISTRO DIARIO CONTABILIDAD", () => new RegistroDiario1 { textForm = "REGISTRO DIARIO CONTABILIDAD" }),
+            Nueva("Financials", "Impuestos y Retenciones", () => new RIG()),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>
         public static readonly Dictionary<string, Func<string, string, string, Form>> Solicitudes =
             new Dictionary<string, Func<string, string, string, Form>>
         {
+            { "Registro Diario", (tabla, formulario, numero) => new RegistroDiario1 { textForm = "REGISTRO DIARIO CONTABILIDAD", _nombre_tabla = tabla, _Formulario = formulario, _consecutivo_interno = numero } },
         };
 
         private static Entrada Nueva(string modulo, string texto, Func<Form> crear)

@@ -1,0 +1,311 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Zalnotor.Com_eldarel;
+using Zalnotor.Formularios;
+using Zalnotor.Qualenix;
+
+namespace Zalnotor.Tests
+{
+    /// <summary>
+    /// The accounting journal (RegistroDiario1) and the tax/withholding catalogue (RIG), opened
+    /// from the shell as a person would.
+    /// </summary>
+    public class ContabilidadTests
+    {
+        static DBconMysql db => new DBconMysql();
+
+        public ContabilidadTests()
+        {
+            Ayuda.Iniciar();
+            Sql("DELETE FROM CONT_RD");
+            Sql("DELETE FROM CONT_RD_DOC");
+            Sql("DELETE FROM Terceros WHERE NITCC = '900100'");
+            Sql("INSERT INTO Terceros (NUMERO_DE_REF, NITCC, NOMBRES, ESTADO) VALUES ('T-0001', '900100', 'Cliente Prueba', 'Activo')");
+            Sql("DELETE FROM PUC WHERE CUENTA IN ('11050501', '41350501')");
+            Sql("INSERT INTO PUC (CUENTA, NOMBRE, NOMBRE_NIFF) VALUES ('11050501', 'Caja general', 'Efectivo'), ('41350501', 'Ventas', 'Ingresos')");
+        }
+
+        /// <summary>Runs a statement of the test's own setup; a failure fails the test.</summary>
+        static void Sql(string consulta)
+        {
+            db.ToString();
+            using (var cn = new MySql.Data.MySqlClient.MySqlConnection(VariableSystem.Instance().valores))
+            {
+                cn.Open();
+                new MySql.Data.MySqlClient.MySqlCommand(consulta, cn).ExecuteNonQuery();
+            }
+        }
+
+        static DataTable Consulta(string consulta) => db.Select(consulta);
+
+        /// <summary>Pumps the message loop for a while, so the forms' timers run.</summary>
+        static void Esperar(int ms)
+        {
+            var fin = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < fin) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        /// <summary>Types a value into a journal line cell and ends the edit, as the grid does.</summary>
+        static void Escribir(RegistroDiario1 f, int fila, string columna, string valor)
+        {
+            var dg = Ayuda.Campo<DataGridView>(f, "DGDocumento");
+            dg.CurrentCell = dg.Rows[fila].Cells[columna];
+            dg.Rows[fila].Cells[columna].Value = valor;
+            Ayuda.Llamar(f, "DGDocumento_CellEndEdit", dg, new DataGridViewCellEventArgs(dg.Columns[columna].Index, fila));
+        }
+
+        static void Linea(RegistroDiario1 f, string cuenta, string libro, string lado, string valor)
+        {
+            Ayuda.Clic(f, "ToStripMasDocumento");
+            int fila = Ayuda.Campo<DataGridView>(f, "DGDocumento").RowCount - 1;
+            Escribir(f, fila, "CLCuenta", cuenta);
+            Escribir(f, fila, "CContabilidad", libro);
+            Escribir(f, fila, "Cl_c_d", lado);
+            Escribir(f, fila, "CLValor", valor);
+        }
+
+        /// <summary>Opens the journal from the menu and starts a new entry for the test partner.</summary>
+        static (SapLikeLayoutForm, RegistroDiario1) NuevoAsiento()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<RegistroDiario1>("REGISTRO DIARIO CONTABILIDAD");
+            Ayuda.Clic(f, "BtNuevo");
+            Ayuda.Campo<TextBox>(f, "txNITCC").Text = "900100";
+            Ayuda.Clic(f, "BtLlamarSN");
+            return (shell, f);
+        }
+
+        static string NumeroGuardado(string nit) =>
+            Consulta("SELECT NUMERO_INTERNO FROM CONT_RD_DOC WHERE NITCC = '" + nit + "' ORDER BY ID DESC LIMIT 1").Rows[0][0].ToString();
+
+        [Fact]
+        public void UnAsientoManualCuadradoSeGuardaYUnoDescuadradoNo()
+        {
+            var (shell, f) = NuevoAsiento();
+            Assert.Equal("Cliente Prueba", Ayuda.Campo<TextBox>(f, "txNombre").Text);
+            Linea(f, "11050501", "F", "D", "1000");
+            Linea(f, "41350501", "F", "C", "900");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Assert.Contains(textos, t => t.StartsWith("No se Pudo Guardar el documento"));
+            Assert.Equal("100.00", Ayuda.Campo<TextBox>(f, "txTotalfical").Text);
+            Assert.Equal("0", Consulta("SELECT COUNT(*) FROM CONT_RD_DOC").Rows[0][0].ToString());
+
+            Escribir(f, 1, "CLValor", "1000");
+            textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Single(textos);
+            Assert.False(Ayuda.Campo<Button>(f, "BtGuardar").Enabled);
+            string numero = NumeroGuardado("900100");
+            var lineas = Consulta("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR, CONTABILIDAD, NOMBRE_TABLA FROM CONT_RD WHERE NUMERO_INTERNO = '" + numero + "' ORDER BY CRE_DEB DESC");
+            Assert.Equal(2, lineas.Rows.Count);
+            Assert.Equal("11050501", lineas.Rows[0]["CUENTA_CONTABLE"]);
+            Assert.Equal(1000m, Convert.ToDecimal(lineas.Rows[1]["VALOR"]));
+            Assert.Equal("CONT_RD", lineas.Rows[1]["NOMBRE_TABLA"]);
+            shell.Close();
+        }
+
+        static (SapLikeLayoutForm, RegistroDiario1) AsientoGuardado()
+        {
+            var (shell, f) = NuevoAsiento();
+            Linea(f, "11050501", "F", "D", "500");
+            Linea(f, "41350501", "F", "C", "500");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.Clic(f, "BtActHist");
+            Ayuda.Campo<TabControl>(f, "tabControl1").SelectedIndex = 1;
+            return (shell, f);
+        }
+
+        [Fact]
+        public void SeAnulaUnAsientoManualDesdeElHistorial()
+        {
+            var (shell, f) = AsientoGuardado();
+            Ayuda.Clic(f, "BtArrastarHist");
+            Assert.Equal(2, Ayuda.Campo<DataGridView>(f, "DGDocumento").RowCount);
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtAnularDoc"));
+            Ayuda.SinErrores();
+            string numero = NumeroGuardado("900100");
+            Assert.Equal("ANULADA", Consulta("SELECT ESTADO FROM CONT_RD_DOC WHERE NUMERO_INTERNO = '" + numero + "'").Rows[0][0]);
+            Assert.Equal("2", Consulta("SELECT COUNT(*) FROM CONT_RD WHERE ESTADO = 'ANULADA' AND NUMERO_INTERNO = '" + numero + "'").Rows[0][0].ToString());
+            shell.Close();
+        }
+
+        [Fact]
+        public void SeCopiaUnAsientoDelHistorialComoUnoNuevo()
+        {
+            var (shell, f) = AsientoGuardado();
+            string original = NumeroGuardado("900100");
+            Ayuda.Clic(f, "btCopiar");
+            Assert.Equal(2, Ayuda.Campo<DataGridView>(f, "DGDocumento").RowCount);
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            string copia = NumeroGuardado("900100");
+            Assert.NotEqual(original, copia);
+            Assert.Equal("1000.00", Consulta("SELECT SUM(VALOR) FROM CONT_RD WHERE NUMERO_INTERNO = '" + copia + "'").Rows[0][0].ToString());
+            shell.Close();
+        }
+
+        /// <summary>A small document type PRUEBA RD with its header table and its journal (_RD).</summary>
+        static void DocumentoConDiario()
+        {
+            Sql("DELETE FROM FormulariosDetalles WHERE FORMULARIO = 'PRUEBA RD'");
+            Sql("INSERT INTO FormulariosDetalles (FORMULARIO, NOMBRE, REFERENCIA) VALUES ('PRUEBA RD', 'DOCP', 'PRU')");
+            Sql("DROP TABLE IF EXISTS PRU_DOCP");
+            Sql("DROP TABLE IF EXISTS PRU_DOCP_RD");
+            Sql("CREATE TABLE PRU_DOCP (ID INT AUTO_INCREMENT PRIMARY KEY, NITCC VARCHAR(50), NOMBRE VARCHAR(200), PERSONA_DE_CONTACTO VARCHAR(100), NUMERO_DE_REF VARCHAR(50), " +
+                "CONSECUTIVO_INTERNO VARCHAR(20), PREFIJO VARCHAR(20), CONSECUTIVO_SISTEMAS INT, NUMERO_SISTEMAS VARCHAR(20), FC DATETIME, FCONTABLE DATETIME, ID_con VARCHAR(200), " +
+                "DOC_FORMULARIO VARCHAR(100), DOC_REFERENCIA VARCHAR(50), DOC_NOMBRE VARCHAR(50), TOTAL VARCHAR(30), ESTADO VARCHAR(20))");
+            Sql("CREATE TABLE PRU_DOCP_RD LIKE CONT_RD");
+            Sql("INSERT INTO PRU_DOCP VALUES (NULL, '900100', 'Cliente Prueba', '', 'T-0001', '000000001', 'A', 1, 'A-1', NOW(), NOW(), 'id-1', 'PRUEBA RD', 'PRU', 'DOCP', '1000', '')");
+            string l = "'DOCP','PRU','PRUEBA RD','{0}','{1}','Automatico','Ventas',{2},'','No Definido','F','id-1','000000001','PRU_DOCP','A-1','T-0001','900100','Cliente Prueba','','','',NOW(),NOW(),'000000001','','','sistemas'";
+            Sql("INSERT INTO PRU_DOCP_RD VALUES (NULL," + string.Format(l, "11050501", "D", "600") + "),(NULL," + string.Format(l, "11050501", "D", "400") + "),(NULL," + string.Format(l, "41350501", "C", "1000") + ")");
+        }
+
+        [Fact]
+        public void ElDiarioDeOtroDocumentoSeAbrePorSolicitudYSeVeSuVistaPrevia()
+        {
+            DocumentoConDiario();
+            var shell = new SapLikeLayoutForm();
+            shell.Show();
+            Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "PRU_DOCP", "PRUEBA RD", "000000001");
+            var f = Assert.IsType<RegistroDiario1>(shell.FormularioActivo);
+            Esperar(1200);
+            Ayuda.SinErrores();
+            var dg = Ayuda.Campo<DataGridView>(f, "DGDocumento");
+            Assert.Equal(3, dg.RowCount);
+            Assert.Equal("900100", Ayuda.Campo<TextBox>(f, "txNITCC").Text);
+
+            Ayuda.Campo<RadioButton>(f, "RDBInfoPrev").Checked = true;
+            Ayuda.Clic(f, "btActualizar");
+            Ayuda.SinErrores();
+            Assert.Equal(2, dg.RowCount);
+            Assert.Equal("Vista", dg.Rows[0].Cells["CLid"].Value);
+            Assert.Equal(1000m, Convert.ToDecimal(dg.Rows[0].Cells["CLValor"].Value));
+            Assert.Equal("0.00", Ayuda.Campo<TextBox>(f, "txTotalfical").Text);
+            shell.Close();
+        }
+
+        [Fact]
+        public void SeModificaUnaLineaDelDiarioDeOtroDocumento()
+        {
+            DocumentoConDiario();
+            var shell = new SapLikeLayoutForm();
+            shell.Show();
+            Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "PRU_DOCP", "PRUEBA RD", "000000001");
+            var f = (RegistroDiario1)shell.FormularioActivo;
+            Esperar(1200);
+            Ayuda.Clic(f, "BtModificar");
+            var dg = Ayuda.Campo<DataGridView>(f, "DGDocumento");
+            int fila = Enumerable.Range(0, dg.RowCount).First(i => dg.Rows[i].Cells["CLValor"].Value.ToString().StartsWith("600"));
+            Escribir(f, fila, "CLCuenta", "41350501");
+            Escribir(f, fila, "Cl_c_d", "C");
+            int otra = Enumerable.Range(0, dg.RowCount).First(i => dg.Rows[i].Cells["CLValor"].Value.ToString().StartsWith("1000"));
+            Escribir(f, otra, "CLValor", "-200");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal("1", Consulta("SELECT COUNT(*) FROM PRU_DOCP_RD WHERE CUENTA_CONTABLE = '41350501' AND CRE_DEB = 'C' AND VALOR = 600").Rows[0][0].ToString());
+            shell.Close();
+        }
+
+        [Theory]
+        [InlineData("F", "D", "250", "250.00", "0.00", "0.00", "0.00")]
+        [InlineData("F", "C", "250", "0.00", "250.00", "0.00", "0.00")]
+        [InlineData("N", "D", "250", "0.00", "0.00", "250.00", "0.00")]
+        [InlineData("N", "C", "250", "0.00", "0.00", "0.00", "250.00")]
+        public void CadaLineaSumaEnSuLibroFiscalONiifYEnSuLado(string libro, string lado, string valor, string dFiscal, string cFiscal, string dNiif, string cNiif)
+        {
+            var (shell, f) = NuevoAsiento();
+            Linea(f, "11050501", libro, lado, valor);
+            Assert.Equal(dFiscal, Ayuda.Campo<TextBox>(f, "txDfiscal").Text);
+            Assert.Equal(cFiscal, Ayuda.Campo<TextBox>(f, "txCfiscal").Text);
+            Assert.Equal(dNiif, Ayuda.Campo<TextBox>(f, "txDniff").Text);
+            Assert.Equal(cNiif, Ayuda.Campo<TextBox>(f, "txCniff").Text);
+            Assert.Equal(libro == "F" ? (lado == "D" ? "250.00" : "-250.00") : "0.00", Ayuda.Campo<TextBox>(f, "txTotalfical").Text);
+            shell.Close();
+        }
+
+        [Fact]
+        public void UnAsientoCuadradoEnFiscalPeroNoEnNiifSeRechaza()
+        {
+            var (shell, f) = NuevoAsiento();
+            Linea(f, "11050501", "F", "D", "300");
+            Linea(f, "41350501", "F", "C", "300");
+            Linea(f, "11050501", "N", "D", "300");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Assert.Contains(textos, t => t.StartsWith("No se Pudo Guardar el documento"));
+            Assert.Equal("0.00", Ayuda.Campo<TextBox>(f, "txTotalfical").Text);
+            Assert.Equal("300.00", Ayuda.Campo<TextBox>(f, "txTotalniff").Text);
+            Assert.Equal("0", Consulta("SELECT COUNT(*) FROM CONT_RD").Rows[0][0].ToString());
+            shell.Close();
+        }
+
+        static void LlenarCodigo(RIG f, string codigo, string descripcion)
+        {
+            Ayuda.Campo<TextBox>(f, "txTipoTercero").Text = codigo;
+            Ayuda.Campo<ComboBox>(f, "cbTipoLista").Text = "Retenciones";
+            Ayuda.Campo<TextBox>(f, "txNombre").Text = descripcion;
+            Ayuda.Campo<ComboBox>(f, "cbImplementacion").Text = "Retenciones";
+            Ayuda.Campo<CheckBox>(f, "cbTerceros").Checked = true;
+            Ayuda.Campo<ComboBox>(f, "cbAfectacion").Text = "Ventas";
+            Ayuda.Campo<ComboBox>(f, "cbBaseAplicar").Text = "SubTotal";
+            Ayuda.Campo<TextBox>(f, "txTasa").Text = "2.5";
+            Ayuda.Campo<TextBox>(f, "txPorcen").Text = "100";
+            Ayuda.Campo<TextBox>(f, "txBaseMinima").Text = "0";
+            Ayuda.Campo<RadioButton>(f, "RDactivo").Checked = true;
+            Ayuda.Campo<RadioButton>(f, "RDNO").Checked = true;
+        }
+
+        [Fact]
+        public void SeCreaYModificaUnCodigoDeRetencion()
+        {
+            Sql("DELETE FROM RIG WHERE CODIGO_RETENCION = 'RETPRU'");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<RIG>("Impuestos y Retenciones");
+            Ayuda.Clic(f, "BtNuevo");
+            LlenarCodigo(f, "RETPRU", "Retencion de prueba");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            var fila = Consulta("SELECT TIPO_CODIGO, ESTADO_ACTIVO, Para_Terceros, AFECTACION FROM RIG WHERE CODIGO_RETENCION = 'RETPRU'");
+            Assert.Equal(1, fila.Rows.Count);
+            Assert.Equal("Activo", fila.Rows[0]["ESTADO_ACTIVO"]);
+            Assert.Equal("SI", fila.Rows[0]["Para_Terceros"]);
+
+            Ayuda.Clic(f, "BtModificar");
+            Ayuda.Campo<TextBox>(f, "txNombre").Text = "Retencion cambiada";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal("Retencion cambiada", Consulta("SELECT DESCRIPCION FROM RIG WHERE CODIGO_RETENCION = 'RETPRU'").Rows[0][0]);
+            shell.Close();
+        }
+
+        [Fact]
+        public void NoSeBorraUnCodigoEnUsoYMensajeCompletoListaQuienLoUsa()
+        {
+            Sql("DELETE FROM RIG WHERE CODIGO_RETENCION = 'RETUSO'");
+            Sql("INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION) VALUES (NOW(), 'Retenciones', 'RETUSO', 'Activo', 'En uso')");
+            Sql("DELETE FROM FormulariosDetalles WHERE FORMULARIO = 'PRUEBA MK'");
+            Sql("INSERT INTO FormulariosDetalles (FORMULARIO, NOMBRE, REFERENCIA) VALUES ('PRUEBA MK', 'PRUEBAMK', 'MK')");
+            Sql("CREATE TABLE IF NOT EXISTS MK_PRUEBAMK_RET (ID INT AUTO_INCREMENT PRIMARY KEY, CONSECUTIVO_INTERNO VARCHAR(20), NUMERO_SISTEMAS VARCHAR(20), DOC_FORMULARIO_A VARCHAR(100), COD_RIG VARCHAR(50))");
+            Sql("DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO = 'ART-RET'");
+            Sql("INSERT INTO ARTICULOS (TA, CODIGO_ARTICULO, DESCRIPCION1, RETENCIONES) VALUES ('I', 'ART-RET', 'Articulo con retencion', 'RETUSO')");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<RIG>("Impuestos y Retenciones");
+            Ayuda.Clic(f, "button15");
+            Ayuda.Campo<TextBox>(f, "txBusquedaSimple").Text = "RETUSO";
+            Ayuda.Clic(f, "Buscar");
+            var dg = Ayuda.Campo<DataGridView>(f, "dataGHisto");
+            dg.CurrentCell = dg.Rows[0].Cells[0];
+            Ayuda.Llamar(f, "dataGHisto_CellDoubleClick", dg, new DataGridViewCellEventArgs(0, 0));
+            Ayuda.Clic(f, "BtModificar");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(f, "btElimimar"));
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("No se puede Eliminar") && t.Contains("ART-RET"));
+            Assert.Equal("1", Consulta("SELECT COUNT(*) FROM RIG WHERE CODIGO_RETENCION = 'RETUSO'").Rows[0][0].ToString());
+
+            Sql("DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO = 'ART-RET'");
+            Ayuda.Responder(() => Ayuda.Clic(f, "btElimimar"));
+            Ayuda.SinErrores();
+            Assert.Equal("0", Consulta("SELECT COUNT(*) FROM RIG WHERE CODIGO_RETENCION = 'RETUSO'").Rows[0][0].ToString());
+            shell.Close();
+        }
+    }
+}
