@@ -112,8 +112,8 @@ namespace Zalnotor.Tests
             Linea(f, "11050501", "F", "D", "500");
             Linea(f, "41350501", "F", "C", "500");
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
-            Ayuda.Clic(f, "BtActHist");
             Ayuda.Campo<TabControl>(f, "tabControl1").SelectedIndex = 1;
+            Ayuda.Clic(f, "BtActHist");
             return (shell, f);
         }
 

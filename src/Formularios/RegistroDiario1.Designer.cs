@@ -458,7 +458,6 @@ namespace Zalnotor.Formularios
             this.RDBInfoGuarda.Name = "RDBInfoGuarda";
             this.RDBInfoGuarda.Size = new System.Drawing.Size(150, 20);
             this.RDBInfoGuarda.Text = "Informacion Guardada";
-            this.RDBInfoGuarda.Checked = true;
             // 
             // RDBInfoPrev
             // 
