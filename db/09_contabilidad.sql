@@ -12,6 +12,16 @@ VALUES ('REGISTRO DIARIO CONTABILIDAD', 'RD', 'CONT', 'NO', 'No Definido', 'NO',
 INSERT INTO TablaConsecutivosSistemas (NombreTabla, SUFIJO, NUMERO, NUMERO_LIMITE, HABILITADO)
 VALUES ('REGISTRO DIARIO CONTABILIDAD', 'RD', '0', '999999999', 'SI');
 
+-- Accounting parametrisation that RIG's delete guard reads: a RIG code named as COLECCION of a
+-- posting rule (form, account, side) is in use.
+CREATE TABLE IF NOT EXISTS ParametrizacionFN (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  FORMULARIO VARCHAR(150) DEFAULT '',
+  CUENTA_CONTABLE VARCHAR(150) DEFAULT '',
+  CRE_DEB VARCHAR(150) DEFAULT '',
+  COLECCION VARCHAR(150) DEFAULT ''
+);
+
 -- Preview of a document's journal (RegistroDiario1 "Vista Previa"): the entry the posting
 -- procedures write into <tabla>_RD, summarised per account, side, book (F fiscal / N NIIF) and
 -- cost centre, dated and addressed with the values passed in; nothing is written. Arguments as

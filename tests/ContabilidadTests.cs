@@ -142,7 +142,7 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             string copia = NumeroGuardado("900100");
             Assert.NotEqual(original, copia);
-            Assert.Equal("1000.00", Consulta("SELECT SUM(VALOR) FROM CONT_RD WHERE NUMERO_INTERNO = '" + copia + "'").Rows[0][0].ToString());
+            Assert.Equal(1000m, Convert.ToDecimal(Consulta("SELECT SUM(VALOR) FROM CONT_RD WHERE NUMERO_INTERNO = '" + copia + "'").Rows[0][0]));
             shell.Close();
         }
 
@@ -156,10 +156,12 @@ namespace Zalnotor.Tests
             Sql("CREATE TABLE PRU_DOCP (ID INT AUTO_INCREMENT PRIMARY KEY, NITCC VARCHAR(50), NOMBRE VARCHAR(200), PERSONA_DE_CONTACTO VARCHAR(100), NUMERO_DE_REF VARCHAR(50), " +
                 "CONSECUTIVO_INTERNO VARCHAR(20), PREFIJO VARCHAR(20), CONSECUTIVO_SISTEMAS INT, NUMERO_SISTEMAS VARCHAR(20), FC DATETIME, FCONTABLE DATETIME, ID_con VARCHAR(200), " +
                 "DOC_FORMULARIO VARCHAR(100), DOC_REFERENCIA VARCHAR(50), DOC_NOMBRE VARCHAR(50), TOTAL VARCHAR(30), ESTADO VARCHAR(20))");
-            Sql("CREATE TABLE PRU_DOCP_RD LIKE CONT_RD");
+            Sql("CREATE TABLE PRU_DOCP_RD LIKE PLANTILLA_RD");
             Sql("INSERT INTO PRU_DOCP VALUES (NULL, '900100', 'Cliente Prueba', '', 'T-0001', '000000001', 'A', 1, 'A-1', NOW(), NOW(), 'id-1', 'PRUEBA RD', 'PRU', 'DOCP', '1000', '')");
             string l = "'DOCP','PRU','PRUEBA RD','{0}','{1}','Automatico','Ventas',{2},'','No Definido','F','id-1','000000001','PRU_DOCP','A-1','T-0001','900100','Cliente Prueba','','','',NOW(),NOW(),'000000001','','','sistemas'";
-            Sql("INSERT INTO PRU_DOCP_RD VALUES (NULL," + string.Format(l, "11050501", "D", "600") + "),(NULL," + string.Format(l, "11050501", "D", "400") + "),(NULL," + string.Format(l, "41350501", "C", "1000") + ")");
+            Sql("INSERT INTO PRU_DOCP_RD (ID, NOMBRE, REFERENCIA, FORMULARIO, CUENTA_CONTABLE, CRE_DEB, TIPO_CONTABILIZACION, COLECCION, VALOR, VALOR_CONTRAER, CC, CONTABILIDAD, IDCON, " +
+                "NUMERO_INTERNO_DOC, NOMBRE_TABLA, CONSECUTIVO_SISTEMA, NUMERO_DE_REF, NITCC, NOMBRE_TER, CUENTA_BANCARIA, METODO_PAGO, TIPO_PAGO, FC, FCONTABLE, NUMERO_INTERNO, OBS, ESTADO, USUARIO_SISTEMA) " +
+                "VALUES (NULL," + string.Format(l, "11050501", "D", "600") + "),(NULL," + string.Format(l, "11050501", "D", "400") + "),(NULL," + string.Format(l, "41350501", "C", "1000") + ")");
         }
 
         [Fact]
@@ -204,7 +206,7 @@ namespace Zalnotor.Tests
             Escribir(f, otra, "CLValor", "-200");
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
-            Assert.Equal("1", Consulta("SELECT COUNT(*) FROM PRU_DOCP_RD WHERE CUENTA_CONTABLE = '41350501' AND CRE_DEB = 'C' AND VALOR = 600").Rows[0][0].ToString());
+            Assert.Equal("1", Consulta("SELECT COUNT(*) FROM PRU_DOCP_RD WHERE CUENTA_CONTABLE = '41350501' AND CRE_DEB = 'C' AND VALOR + 0 = 600").Rows[0][0].ToString());
             shell.Close();
         }
 
