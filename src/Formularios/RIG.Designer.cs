@@ -621,28 +621,28 @@ namespace Zalnotor.Formularios
             // 
             // btPuc1
             // 
-            this.btPuc1.Location = new System.Drawing.Point(770, 122);
+            this.btPuc1.Location = new System.Drawing.Point(770, 94);
             this.btPuc1.Name = "btPuc1";
             this.btPuc1.Size = new System.Drawing.Size(30, 22);
             this.btPuc1.Text = "...";
             // 
             // btPuc2
             // 
-            this.btPuc2.Location = new System.Drawing.Point(770, 150);
+            this.btPuc2.Location = new System.Drawing.Point(770, 122);
             this.btPuc2.Name = "btPuc2";
             this.btPuc2.Size = new System.Drawing.Size(30, 22);
             this.btPuc2.Text = "...";
             // 
             // btPuc3
             // 
-            this.btPuc3.Location = new System.Drawing.Point(770, 178);
+            this.btPuc3.Location = new System.Drawing.Point(770, 150);
             this.btPuc3.Name = "btPuc3";
             this.btPuc3.Size = new System.Drawing.Size(30, 22);
             this.btPuc3.Text = "...";
             // 
             // btPuc4
             // 
-            this.btPuc4.Location = new System.Drawing.Point(770, 206);
+            this.btPuc4.Location = new System.Drawing.Point(770, 178);
             this.btPuc4.Name = "btPuc4";
             this.btPuc4.Size = new System.Drawing.Size(30, 22);
             this.btPuc4.Text = "...";
