@@ -200,13 +200,15 @@ namespace Zalnotor.Tests
             Ayuda.Clic(f, "BtModificar");
             var dg = Ayuda.Campo<DataGridView>(f, "DGDocumento");
             int fila = Enumerable.Range(0, dg.RowCount).First(i => dg.Rows[i].Cells["CLValor"].Value.ToString().StartsWith("600"));
-            Escribir(f, fila, "CLCuenta", "41350501");
-            Escribir(f, fila, "Cl_c_d", "C");
+            Escribir(f, fila, "CLValor", "400");
             int otra = Enumerable.Range(0, dg.RowCount).First(i => dg.Rows[i].Cells["CLValor"].Value.ToString().StartsWith("1000"));
-            Escribir(f, otra, "CLValor", "-200");
+            Escribir(f, otra, "CLCC", "VENTAS");
+            Escribir(f, otra, "CLValor", "800");
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
-            Assert.Equal("1", Consulta("SELECT COUNT(*) FROM PRU_DOCP_RD WHERE CUENTA_CONTABLE = '41350501' AND CRE_DEB = 'C' AND VALOR + 0 = 600").Rows[0][0].ToString());
+            var lineas = Consulta("SELECT CRE_DEB, VALOR, CC FROM PRU_DOCP_RD ORDER BY CRE_DEB, ID");
+            Assert.Equal(new[] { "C 800 VENTAS", "D 400 No Definido", "D 400 No Definido" },
+                lineas.Rows.Cast<DataRow>().Select(r => r["CRE_DEB"] + " " + Convert.ToDecimal(r["VALOR"]).ToString("0.##") + " " + r["CC"]).ToArray());
             shell.Close();
         }
 
