@@ -321,7 +321,7 @@ namespace Zalnotor.Formularios
             cn = dbConnect.Select(consultaBuscar);
             if (!cn.Columns.Contains("CUENTA_CONTABLE"))
             {
-                if (cn.Columns.Contains("Error")) pasado(cn.Rows[0]["Error"].ToString(), false, "", "", "");
+                if (cn.Columns.Contains("Error")) pasado?.Invoke(cn.Rows[0]["Error"].ToString(), false, "", "", "");
                 return;
             }
 
