@@ -27,6 +27,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
             Nueva("Financials", "REGISTRO DIARIO CONTABILIDAD", () => new RegistroDiario1 { textForm = "REGISTRO DIARIO CONTABILIDAD" }),
             Nueva("Financials", "Impuestos y Retenciones", () => new RIG()),
+            Nueva("Administration", "Probador de Temas", () => new probador()),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>
