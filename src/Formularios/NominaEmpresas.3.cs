@@ -693,7 +693,10 @@ namespace Zalnotor.Formularios
             e.Graphics.DrawString(indice, this.Font, SystemBrushes.ControlText, rc, Formato);
             // The same 1-based number is also written into the row's number cell, not only drawn
             // in the header.
-            DGdep.Rows[Convert.ToInt32(indice) - 1].Cells["DGDepNumber"].Value = indice;
+            // Written only when it differs and not on the new row (Mono keeps no value there): under Mono
+            // every write repaints the row, which would paint again forever.
+            if (!DGdep.Rows[Convert.ToInt32(indice) - 1].IsNewRow && !indice.Equals(DGdep.Rows[Convert.ToInt32(indice) - 1].Cells["DGDepNumber"].Value))
+                DGdep.Rows[Convert.ToInt32(indice) - 1].Cells["DGDepNumber"].Value = indice;
         }
         private void DGTel_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
@@ -713,7 +716,10 @@ namespace Zalnotor.Formularios
             }
             Rectangle rc = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, OBJdgw.RowHeadersWidth, e.RowBounds.Height);
             e.Graphics.DrawString(indice, this.Font, SystemBrushes.ControlText, rc, Formato);
-            DGTel.Rows[Convert.ToInt32(indice) - 1].Cells["DGDepNumber"].Value = indice;
+            // Written only when it differs and not on the new row (Mono keeps no value there): under Mono
+            // every write repaints the row, which would paint again forever.
+            if (!DGTel.Rows[Convert.ToInt32(indice) - 1].IsNewRow && !indice.Equals(DGTel.Rows[Convert.ToInt32(indice) - 1].Cells["DGTelNumber"].Value))
+                DGTel.Rows[Convert.ToInt32(indice) - 1].Cells["DGTelNumber"].Value = indice;
         }
         private void DGDir_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
@@ -733,7 +739,10 @@ namespace Zalnotor.Formularios
             }
             Rectangle rc = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, OBJdgw.RowHeadersWidth, e.RowBounds.Height);
             e.Graphics.DrawString(indice, this.Font, SystemBrushes.ControlText, rc, Formato);
-            DGDir.Rows[Convert.ToInt32(indice) - 1].Cells["DGDepNumber"].Value = indice;
+            // Written only when it differs and not on the new row (Mono keeps no value there): under Mono
+            // every write repaints the row, which would paint again forever.
+            if (!DGDir.Rows[Convert.ToInt32(indice) - 1].IsNewRow && !indice.Equals(DGDir.Rows[Convert.ToInt32(indice) - 1].Cells["DGDirNumber"].Value))
+                DGDir.Rows[Convert.ToInt32(indice) - 1].Cells["DGDirNumber"].Value = indice;
         }
         //BUSQUEDA SIMPLE  TXT BUSQUEDA SIMPLE
         private void Buscar_Click(object sender, EventArgs e)

@@ -1,9 +1,7 @@
 
-using Microsoft.Reporting.WinForms;
 
 using MySql.Data.MySqlClient;
 
-using RJCodeAdvance.RJControls;
 
 
 using System;

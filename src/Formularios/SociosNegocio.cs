@@ -7,8 +7,6 @@ using System.IO;// permite manejar el sistema de archivos
 using System.Security.Cryptography;
 using Zalnotor.Qualenix;
 using MySql.Data.MySqlClient;
-using RJCodeAdvance.RJControls;
-using FontAwesome.Sharp;
 
 namespace Zalnotor.Formularios
 {

@@ -1,0 +1,3853 @@
+namespace Zalnotor.Formularios
+{
+    partial class SociosNegocio
+    {
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.splitContainer8 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer2 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer6 = new System.Windows.Forms.SplitContainer();
+            this.cbSC = new System.Windows.Forms.ComboBox();
+            this.vtxListas = new System.Windows.Forms.TextBox();
+            this.txEstadoDocu = new System.Windows.Forms.TextBox();
+            this.BtConSis = new System.Windows.Forms.Button();
+            this.laConsSis = new System.Windows.Forms.Label();
+            this.CbConseSis = new System.Windows.Forms.ComboBox();
+            this.txTipoTercero = new System.Windows.Forms.TextBox();
+            this.txNumSis = new System.Windows.Forms.TextBox();
+            this.txNombre = new System.Windows.Forms.TextBox();
+            this.vtxMoneda = new System.Windows.Forms.TextBox();
+            this.txPerContac = new System.Windows.Forms.TextBox();
+            this.vtxNumRef = new System.Windows.Forms.TextBox();
+            this.txNumRef = new System.Windows.Forms.TextBox();
+            this.vtxPercontac = new System.Windows.Forms.TextBox();
+            this.txMoneda = new System.Windows.Forms.TextBox();
+            this.vtxNombre = new System.Windows.Forms.TextBox();
+            this.splitContainer7 = new System.Windows.Forms.SplitContainer();
+            this.tabPagos = new System.Windows.Forms.TabControl();
+            this.tabGeneral = new System.Windows.Forms.TabPage();
+            this.splitContainer3 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer4 = new System.Windows.Forms.SplitContainer();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.label40 = new System.Windows.Forms.Label();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.archivoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.acercaDeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.BtGuardar = new System.Windows.Forms.Button();
+            this.BtModificar = new System.Windows.Forms.Button();
+            this.BtNuevo = new System.Windows.Forms.Button();
+            this.paBtFormul = new System.Windows.Forms.Panel();
+            this.laBtForm = new System.Windows.Forms.Label();
+            this.paBtFinciA = new System.Windows.Forms.Panel();
+            this.laBtVFinc = new System.Windows.Forms.Label();
+            this.txComentarios = new System.Windows.Forms.TextBox();
+            this.CbComercial = new System.Windows.Forms.ComboBox();
+            this.laAsesor = new System.Windows.Forms.Label();
+            this.txUsuario = new System.Windows.Forms.TextBox();
+            this.lausuario = new System.Windows.Forms.Label();
+            this.paCampos = new System.Windows.Forms.Panel();
+            this.label6 = new System.Windows.Forms.Label();
+            this.paVinculados = new System.Windows.Forms.Panel();
+            this.label5 = new System.Windows.Forms.Label();
+            this.BtImprimirHist = new System.Windows.Forms.Button();
+            this.BtExphis = new System.Windows.Forms.Button();
+            this.Buscar = new System.Windows.Forms.Button();
+            this.BtVistaBusqueda = new System.Windows.Forms.Button();
+            this.BtVerForm = new System.Windows.Forms.Button();
+            this.paBtHist = new System.Windows.Forms.Panel();
+            this.laBtHist = new System.Windows.Forms.Label();
+            this.vtxestpro = new System.Windows.Forms.TextBox();
+            this.txEstadoProceso = new System.Windows.Forms.TextBox();
+            this.ToStripADsDocumento = new System.Windows.Forms.DataGridView();
+            this.CLNum = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CLTipo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CLLabel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CLResutado = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CLControl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.binNavCampos = new System.Windows.Forms.BindingNavigator(this.components);
+            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.ToStripInicioCampos = new System.Windows.Forms.ToolStripButton();
+            this.ToStripAtCampos = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStriptxcampos = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.ToStripAdCampos = new System.Windows.Forms.ToolStripButton();
+            this.ToStripFinalCampos = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.comboBox4 = new System.Windows.Forms.ComboBox();
+            this.Btcartera = new System.Windows.Forms.Button();
+            this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cerrarEsteFormularioToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.versionFormulario1000ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Btniff = new System.Windows.Forms.Button();
+            this.BtContable = new System.Windows.Forms.Button();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.radioButton2 = new System.Windows.Forms.RadioButton();
+            this.radioButton1 = new System.Windows.Forms.RadioButton();
+            this.Btadela = new System.Windows.Forms.Button();
+            this.Btatras = new System.Windows.Forms.Button();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.tabAtributos = new System.Windows.Forms.TabPage();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.cbPuntoVenta = new System.Windows.Forms.ComboBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.DGTel = new System.Windows.Forms.DataGridView();
+            this.btAgregarTel = new System.Windows.Forms.Button();
+            this.txIngresoTel = new System.Windows.Forms.TextBox();
+            this.cbClaseTel = new System.Windows.Forms.ComboBox();
+            this.tabFinanzas = new System.Windows.Forms.TabPage();
+            this.txSalVentas = new System.Windows.Forms.TextBox();
+            this.btSalVentas = new System.Windows.Forms.Button();
+            this.label15 = new System.Windows.Forms.Label();
+            this.groupBox16 = new System.Windows.Forms.GroupBox();
+            this.RDinactivo = new System.Windows.Forms.RadioButton();
+            this.RDactivo = new System.Windows.Forms.RadioButton();
+            this.CHBcrm = new System.Windows.Forms.CheckBox();
+            this.CHBcliente = new System.Windows.Forms.CheckBox();
+            this.CHBproveedor = new System.Windows.Forms.CheckBox();
+            this.txSalCompras = new System.Windows.Forms.TextBox();
+            this.BtSalCompras = new System.Windows.Forms.Button();
+            this.laConseInt = new System.Windows.Forms.Label();
+            this.cbResponsable = new System.Windows.Forms.ComboBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.btDefDir = new System.Windows.Forms.Button();
+            this.DGDir = new System.Windows.Forms.DataGridView();
+            this.btAgregarDir = new System.Windows.Forms.Button();
+            this.txIngresoDir = new System.Windows.Forms.TextBox();
+            this.cbClaseDir = new System.Windows.Forms.ComboBox();
+            this.btDeftel = new System.Windows.Forms.Button();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.textBox9 = new System.Windows.Forms.TextBox();
+            this.btUserOpera = new System.Windows.Forms.Button();
+            this.label17 = new System.Windows.Forms.Label();
+            this.txClaveAcceso = new System.Windows.Forms.TextBox();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.txTecnico = new System.Windows.Forms.TextBox();
+            this.groupBox5 = new System.Windows.Forms.GroupBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.txWeb2 = new System.Windows.Forms.TextBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.txWeb1 = new System.Windows.Forms.TextBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.txCorreo2 = new System.Windows.Forms.TextBox();
+            this.CBRamo = new System.Windows.Forms.ComboBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.CBproyecto = new System.Windows.Forms.ComboBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.CBmedioPublicitario = new System.Windows.Forms.ComboBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txCorreo1 = new System.Windows.Forms.TextBox();
+            this.lbTipoLista = new System.Windows.Forms.Label();
+            this.cbTipoLista = new System.Windows.Forms.ComboBox();
+            this.groupBox7 = new System.Windows.Forms.GroupBox();
+            this.txLimiteCredito = new System.Windows.Forms.TextBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.txDescuento = new System.Windows.Forms.TextBox();
+            this.label24 = new System.Windows.Forms.Label();
+            this.CBlistasPrecio = new System.Windows.Forms.ComboBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.btMenoAdi = new System.Windows.Forms.Button();
+            this.DGGastosAdicionales = new System.Windows.Forms.DataGridView();
+            this.btAgreGadi = new System.Windows.Forms.Button();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.btMenoImp = new System.Windows.Forms.Button();
+            this.DGImpuestos = new System.Windows.Forms.DataGridView();
+            this.btAgreImp = new System.Windows.Forms.Button();
+            this.groupBox8 = new System.Windows.Forms.GroupBox();
+            this.btMenoRte = new System.Windows.Forms.Button();
+            this.DGRetenciones = new System.Windows.Forms.DataGridView();
+            this.btAgreRte = new System.Windows.Forms.Button();
+            this.button13 = new System.Windows.Forms.Button();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.splitConHIst = new System.Windows.Forms.SplitContainer();
+            this.dataGHisto = new System.Windows.Forms.DataGridView();
+            this.BinNavHist = new System.Windows.Forms.BindingNavigator(this.components);
+            this.toolStripLabel4 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator16 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStriptxHisto = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator17 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator18 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator19 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator20 = new System.Windows.Forms.ToolStripSeparator();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.BtAceptar = new System.Windows.Forms.Button();
+            this.BtCancelar = new System.Windows.Forms.Button();
+            this.BtBuscar = new System.Windows.Forms.Button();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.groupBox11 = new System.Windows.Forms.GroupBox();
+            this.cbCiudad = new System.Windows.Forms.ComboBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.cbDepto = new System.Windows.Forms.ComboBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.Cbpais = new System.Windows.Forms.ComboBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.tabAnexos = new System.Windows.Forms.TabPage();
+            this.BNArre = new System.Windows.Forms.BindingNavigator(this.components);
+            this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripLabel3 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripButton12 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton13 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton14 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripTextBox2 = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton15 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton16 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
+            this.BNImpuestos = new System.Windows.Forms.BindingNavigator(this.components);
+            this.toolStripButton5 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripButton6 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton7 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton8 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripTextBox1 = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton9 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton10 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
+            this.BNRetenciones = new System.Windows.Forms.BindingNavigator(this.components);
+            this.bindingNavigatorAddNewItem = new System.Windows.Forms.ToolStripButton();
+            this.bindingNavigatorCountItem = new System.Windows.Forms.ToolStripLabel();
+            this.bindingNavigatorDeleteItem = new System.Windows.Forms.ToolStripButton();
+            this.bindingNavigatorMoveFirstItem = new System.Windows.Forms.ToolStripButton();
+            this.bindingNavigatorMovePreviousItem = new System.Windows.Forms.ToolStripButton();
+            this.bindingNavigatorSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.bindingNavigatorPositionItem = new System.Windows.Forms.ToolStripTextBox();
+            this.bindingNavigatorSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.bindingNavigatorMoveNextItem = new System.Windows.Forms.ToolStripButton();
+            this.bindingNavigatorMoveLastItem = new System.Windows.Forms.ToolStripButton();
+            this.bindingNavigatorSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.CHKlistClase = new System.Windows.Forms.CheckedListBox();
+            this.cbNacionalidad = new System.Windows.Forms.ComboBox();
+            this.cbRegimenTributario = new System.Windows.Forms.ComboBox();
+            this.textBox41 = new System.Windows.Forms.TextBox();
+            this.txNombreExo = new System.Windows.Forms.TextBox();
+            this.textBox44 = new System.Windows.Forms.TextBox();
+            this.tx1apellidoExo = new System.Windows.Forms.TextBox();
+            this.textBox46 = new System.Windows.Forms.TextBox();
+            this.tx2ApellidoExo = new System.Windows.Forms.TextBox();
+            this.textBox48 = new System.Windows.Forms.TextBox();
+            this.textBox50 = new System.Windows.Forms.TextBox();
+            this.RBDinamica = new System.Windows.Forms.RadioButton();
+            this.RBestaticas = new System.Windows.Forms.RadioButton();
+            this.label29 = new System.Windows.Forms.Label();
+            this.btNumInterneo = new System.Windows.Forms.Button();
+            this.txNumInterno = new System.Windows.Forms.TextBox();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.txDias = new System.Windows.Forms.TextBox();
+            this.CBcondicionesPago = new System.Windows.Forms.ComboBox();
+            this.cbTipoPersona = new System.Windows.Forms.ComboBox();
+            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.BNDir = new System.Windows.Forms.BindingNavigator(this.components);
+            this.toolStripButton23 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripLabel6 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripButton24 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton25 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton26 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator15 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripTextBox4 = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator21 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton27 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton28 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator22 = new System.Windows.Forms.ToolStripSeparator();
+            this.BNTel = new System.Windows.Forms.BindingNavigator(this.components);
+            this.toolStripButton17 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripLabel5 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripButton18 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton19 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton20 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripTextBox3 = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton21 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton22 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.paSimple = new System.Windows.Forms.Panel();
+            this.paAvanza = new System.Windows.Forms.Panel();
+            this.comboBox16 = new System.Windows.Forms.ComboBox();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.label19 = new System.Windows.Forms.Label();
+            this.radioButton5 = new System.Windows.Forms.RadioButton();
+            this.radioButton6 = new System.Windows.Forms.RadioButton();
+            this.textBox37 = new System.Windows.Forms.TextBox();
+            this.checkBox29 = new System.Windows.Forms.CheckBox();
+            this.textBox36 = new System.Windows.Forms.TextBox();
+            this.checkBox28 = new System.Windows.Forms.CheckBox();
+            this.textBox35 = new System.Windows.Forms.TextBox();
+            this.checkBox27 = new System.Windows.Forms.CheckBox();
+            this.textBox34 = new System.Windows.Forms.TextBox();
+            this.checkBox26 = new System.Windows.Forms.CheckBox();
+            this.checkBox9 = new System.Windows.Forms.CheckBox();
+            this.checkedListBox1 = new System.Windows.Forms.CheckedListBox();
+            this.checkBox30 = new System.Windows.Forms.CheckBox();
+            this.checkedListBox5 = new System.Windows.Forms.CheckedListBox();
+            this.checkBox25 = new System.Windows.Forms.CheckBox();
+            this.checkedListBox4 = new System.Windows.Forms.CheckedListBox();
+            this.checkBox24 = new System.Windows.Forms.CheckBox();
+            this.checkedListBox3 = new System.Windows.Forms.CheckedListBox();
+            this.checkBox23 = new System.Windows.Forms.CheckBox();
+            this.checkedListBox2 = new System.Windows.Forms.CheckedListBox();
+            this.textBox33 = new System.Windows.Forms.TextBox();
+            this.checkBox22 = new System.Windows.Forms.CheckBox();
+            this.textBox32 = new System.Windows.Forms.TextBox();
+            this.checkBox21 = new System.Windows.Forms.CheckBox();
+            this.textBox31 = new System.Windows.Forms.TextBox();
+            this.checkBox20 = new System.Windows.Forms.CheckBox();
+            this.textBox30 = new System.Windows.Forms.TextBox();
+            this.checkBox19 = new System.Windows.Forms.CheckBox();
+            this.comboBox15 = new System.Windows.Forms.ComboBox();
+            this.checkBox18 = new System.Windows.Forms.CheckBox();
+            this.comboBox14 = new System.Windows.Forms.ComboBox();
+            this.checkBox17 = new System.Windows.Forms.CheckBox();
+            this.comboBox13 = new System.Windows.Forms.ComboBox();
+            this.checkBox16 = new System.Windows.Forms.CheckBox();
+            this.textBox28 = new System.Windows.Forms.TextBox();
+            this.checkBox15 = new System.Windows.Forms.CheckBox();
+            this.textBox27 = new System.Windows.Forms.TextBox();
+            this.checkBox14 = new System.Windows.Forms.CheckBox();
+            this.textBox26 = new System.Windows.Forms.TextBox();
+            this.checkBox13 = new System.Windows.Forms.CheckBox();
+            this.textBox25 = new System.Windows.Forms.TextBox();
+            this.checkBox12 = new System.Windows.Forms.CheckBox();
+            this.textBox24 = new System.Windows.Forms.TextBox();
+            this.checkBox11 = new System.Windows.Forms.CheckBox();
+            this.textBox23 = new System.Windows.Forms.TextBox();
+            this.checkBox10 = new System.Windows.Forms.CheckBox();
+            this.textBox22 = new System.Windows.Forms.TextBox();
+            this.checkBox8 = new System.Windows.Forms.CheckBox();
+            this.checkBox7 = new System.Windows.Forms.CheckBox();
+            this.textBox20 = new System.Windows.Forms.TextBox();
+            this.checkBox6 = new System.Windows.Forms.CheckBox();
+            this.textBox19 = new System.Windows.Forms.TextBox();
+            this.textBox15 = new System.Windows.Forms.TextBox();
+            this.checkBox5 = new System.Windows.Forms.CheckBox();
+            this.checkBox4 = new System.Windows.Forms.CheckBox();
+            this.bindingNavigator1 = new System.Windows.Forms.BindingNavigator(this.components);
+            this.toolStripButton29 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripLabel7 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripButton30 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton31 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton32 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator23 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripTextBox5 = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator24 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton33 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton34 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator25 = new System.Windows.Forms.ToolStripSeparator();
+            this.btmenoDir = new System.Windows.Forms.Button();
+            this.btmenoTEl = new System.Windows.Forms.Button();
+            this.label33 = new System.Windows.Forms.Label();
+            this.toolStripTextBox6 = new System.Windows.Forms.ToolStripTextBox();
+            this.tsTXnum = new System.Windows.Forms.ToolStripTextBox();
+            this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
+            this.txCiudad = new System.Windows.Forms.TextBox();
+            this.txDepto = new System.Windows.Forms.TextBox();
+            this.txPais = new System.Windows.Forms.TextBox();
+            this.txnameid = new System.Windows.Forms.TextBox();
+            this.txID = new System.Windows.Forms.TextBox();
+            this.textBox4 = new System.Windows.Forms.TextBox();
+            this.txRete = new System.Windows.Forms.TextBox();
+            this.txNombreUsuario = new System.Windows.Forms.TextBox();
+            this.txDinEst = new System.Windows.Forms.TextBox();
+            this.textBox3 = new System.Windows.Forms.TextBox();
+            this.txNITCC = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.tooltel = new System.Windows.Forms.ToolStripLabel();
+            this.BStel = new System.Windows.Forms.BindingSource(this.components);
+            this.tooldir = new System.Windows.Forms.ToolStripLabel();
+            this.lbIDtel = new System.Windows.Forms.Label();
+            this.lbIDdir = new System.Windows.Forms.Label();
+            this.BSdir = new System.Windows.Forms.BindingSource(this.components);
+            this.RBDmanual = new System.Windows.Forms.RadioButton();
+            this.BSret = new System.Windows.Forms.BindingSource(this.components);
+            this.BSimp = new System.Windows.Forms.BindingSource(this.components);
+            this.BSauto = new System.Windows.Forms.BindingSource(this.components);
+            this.btUsuario = new System.Windows.Forms.Button();
+            this.button1 = new System.Windows.Forms.Button();
+            this.BtEliminar = new System.Windows.Forms.Button();
+            this.txBusquedaSimple = new System.Windows.Forms.TextBox();
+            this.panel9 = new System.Windows.Forms.Panel();
+            this.label27 = new System.Windows.Forms.Label();
+            this.cbuserOperativo = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.CBtipoNITCC = new System.Windows.Forms.ComboBox();
+            this.btMoneda = new System.Windows.Forms.Button();
+            this.btEmpresa = new System.Windows.Forms.Button();
+            this.txEmpresa = new System.Windows.Forms.TextBox();
+            this.vtxEmpresa = new System.Windows.Forms.Label();
+            this.cbGrupoEmpresarial = new System.Windows.Forms.ComboBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.txNombreGrupoEmpresarial = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.btAgregard = new System.Windows.Forms.Button();
+            this.btDirSn = new System.Windows.Forms.Button();
+            this.txDirectrorio = new System.Windows.Forms.TextBox();
+            this.cbpropiedadesDir = new System.Windows.Forms.ComboBox();
+            this.cbActiOF = new System.Windows.Forms.ComboBox();
+            this.label35 = new System.Windows.Forms.Label();
+            this.txActividadEconomica = new System.Windows.Forms.TextBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.DGDirectorios = new System.Windows.Forms.DataGridView();
+            this.bnDirectorio = new System.Windows.Forms.BindingNavigator(this.components);
+            this.toolStripButton41 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripLabel10 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripButton42 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton43 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton44 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator29 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripTextBox8 = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator30 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton45 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton46 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator31 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripLabel11 = new System.Windows.Forms.ToolStripLabel();
+            this.groupBox14 = new System.Windows.Forms.GroupBox();
+            this.CHKeps = new System.Windows.Forms.CheckBox();
+            this.CHKCaja = new System.Windows.Forms.CheckBox();
+            this.CHKarl = new System.Windows.Forms.CheckBox();
+            this.CHKPension = new System.Windows.Forms.CheckBox();
+            this.textBox5 = new System.Windows.Forms.TextBox();
+            this.textBox6 = new System.Windows.Forms.TextBox();
+            this.textBox7 = new System.Windows.Forms.TextBox();
+            this.textBox8 = new System.Windows.Forms.TextBox();
+            this.txNomina = new System.Windows.Forms.TextBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.splitContainer5 = new System.Windows.Forms.SplitContainer();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.panel10 = new System.Windows.Forms.Panel();
+            this.BtAdjuntarAceptar = new System.Windows.Forms.Button();
+            this.lbTextNameFile = new System.Windows.Forms.TextBox();
+            this.BNhistAnex = new System.Windows.Forms.BindingNavigator(this.components);
+            this.toolStripLabel8 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripButton35 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton36 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator26 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripTextBox7 = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator27 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton37 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton38 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator28 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator32 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator33 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripTextBox9 = new System.Windows.Forms.ToolStripTextBox();
+            this.toCanMaxAnexos = new System.Windows.Forms.ToolStripTextBox();
+            this.btActualizar = new System.Windows.Forms.ToolStripButton();
+            this.lbtextDireccionPC = new System.Windows.Forms.TextBox();
+            this.txPath = new System.Windows.Forms.TextBox();
+            this.BtAdjuntar = new System.Windows.Forms.Button();
+            this.txNombreArchivo = new System.Windows.Forms.TextBox();
+            this.DGhistAnexos = new System.Windows.Forms.DataGridView();
+            this.BShisAnexos = new System.Windows.Forms.BindingSource(this.components);
+            this.RBDinamicaArt = new System.Windows.Forms.RadioButton();
+            this.tabControl1.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+            this.splitContainer1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer8)).BeginInit();
+            this.splitContainer8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer2)).BeginInit();
+            this.splitContainer2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer6)).BeginInit();
+            this.splitContainer6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer7)).BeginInit();
+            this.splitContainer7.SuspendLayout();
+            this.tabPagos.SuspendLayout();
+            this.tabGeneral.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer3)).BeginInit();
+            this.splitContainer3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer4)).BeginInit();
+            this.splitContainer4.SuspendLayout();
+            this.panel7.SuspendLayout();
+            this.menuStrip1.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.paBtFormul.SuspendLayout();
+            this.paBtFinciA.SuspendLayout();
+            this.paCampos.SuspendLayout();
+            this.paVinculados.SuspendLayout();
+            this.paBtHist.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ToStripADsDocumento)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.binNavCampos)).BeginInit();
+            this.binNavCampos.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.tabAtributos.SuspendLayout();
+            this.tabPage5.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DGTel)).BeginInit();
+            this.tabFinanzas.SuspendLayout();
+            this.groupBox16.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DGDir)).BeginInit();
+            this.groupBox6.SuspendLayout();
+            this.groupBox5.SuspendLayout();
+            this.groupBox7.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DGGastosAdicionales)).BeginInit();
+            this.groupBox9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DGImpuestos)).BeginInit();
+            this.groupBox8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DGRetenciones)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitConHIst)).BeginInit();
+            this.splitConHIst.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGHisto)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BinNavHist)).BeginInit();
+            this.BinNavHist.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.groupBox11.SuspendLayout();
+            this.tabAnexos.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.BNArre)).BeginInit();
+            this.BNArre.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.BNImpuestos)).BeginInit();
+            this.BNImpuestos.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.BNRetenciones)).BeginInit();
+            this.BNRetenciones.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.BNDir)).BeginInit();
+            this.BNDir.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.BNTel)).BeginInit();
+            this.BNTel.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.paSimple.SuspendLayout();
+            this.paAvanza.SuspendLayout();
+            this.panel8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavigator1)).BeginInit();
+            this.bindingNavigator1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BStel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BSdir)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BSret)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BSimp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BSauto)).BeginInit();
+            this.panel9.SuspendLayout();
+            this.tabPage3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DGDirectorios)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bnDirectorio)).BeginInit();
+            this.bnDirectorio.SuspendLayout();
+            this.groupBox14.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer5)).BeginInit();
+            this.splitContainer5.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.panel10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.BNhistAnex)).BeginInit();
+            this.BNhistAnex.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DGhistAnexos)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BShisAnexos)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Location = new System.Drawing.Point(6, 6);
+            this.tabControl1.Size = new System.Drawing.Size(1080, 4656);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.splitContainer1);
+            this.tabPage1.AutoScroll = true;
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Text = "tabPage1";
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Panel2Collapsed = true;
+            this.splitContainer1.Panel1.AutoScroll = true;
+            this.splitContainer1.Location = new System.Drawing.Point(6, 6);
+            this.splitContainer1.Size = new System.Drawing.Size(120, 40);
+            this.splitContainer1.Name = "splitContainer1";
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.splitContainer8);
+            this.tabPage2.AutoScroll = true;
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Text = "tabPage2";
+            // 
+            // splitContainer8
+            // 
+            this.splitContainer8.Panel1.Controls.Add(this.splitContainer2);
+            this.splitContainer8.Panel2Collapsed = true;
+            this.splitContainer8.Panel1.AutoScroll = true;
+            this.splitContainer8.Location = new System.Drawing.Point(6, 6);
+            this.splitContainer8.Size = new System.Drawing.Size(1050, 4600);
+            this.splitContainer8.Name = "splitContainer8";
+            // 
+            // splitContainer2
+            // 
+            this.splitContainer2.Panel1.Controls.Add(this.splitContainer6);
+            this.splitContainer2.Panel1.Controls.Add(this.splitContainer7);
+            this.splitContainer2.Panel2Collapsed = true;
+            this.splitContainer2.Panel1.AutoScroll = true;
+            this.splitContainer2.Location = new System.Drawing.Point(6, 6);
+            this.splitContainer2.Size = new System.Drawing.Size(1030, 4578);
+            this.splitContainer2.Name = "splitContainer2";
+            // 
+            // splitContainer6
+            // 
+            this.splitContainer6.Panel1.Controls.Add(this.cbSC);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxListas);
+            this.splitContainer6.Panel1.Controls.Add(this.txEstadoDocu);
+            this.splitContainer6.Panel1.Controls.Add(this.BtConSis);
+            this.splitContainer6.Panel1.Controls.Add(this.laConsSis);
+            this.splitContainer6.Panel1.Controls.Add(this.CbConseSis);
+            this.splitContainer6.Panel1.Controls.Add(this.txTipoTercero);
+            this.splitContainer6.Panel1.Controls.Add(this.txNumSis);
+            this.splitContainer6.Panel1.Controls.Add(this.txNombre);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxMoneda);
+            this.splitContainer6.Panel1.Controls.Add(this.txPerContac);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxNumRef);
+            this.splitContainer6.Panel1.Controls.Add(this.txNumRef);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxPercontac);
+            this.splitContainer6.Panel1.Controls.Add(this.txMoneda);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxNombre);
+            this.splitContainer6.Panel2Collapsed = true;
+            this.splitContainer6.Panel1.AutoScroll = true;
+            this.splitContainer6.Location = new System.Drawing.Point(6, 6);
+            this.splitContainer6.Size = new System.Drawing.Size(1010, 99);
+            this.splitContainer6.Name = "splitContainer6";
+            // 
+            // cbSC
+            // 
+            this.cbSC.Location = new System.Drawing.Point(6, 6);
+            this.cbSC.Size = new System.Drawing.Size(160, 21);
+            this.cbSC.Name = "cbSC";
+            // 
+            // vtxListas
+            // 
+            this.vtxListas.Location = new System.Drawing.Point(172, 6);
+            this.vtxListas.Size = new System.Drawing.Size(160, 20);
+            this.vtxListas.Name = "vtxListas";
+            // 
+            // txEstadoDocu
+            // 
+            this.txEstadoDocu.Location = new System.Drawing.Point(338, 6);
+            this.txEstadoDocu.Size = new System.Drawing.Size(160, 20);
+            this.txEstadoDocu.Name = "txEstadoDocu";
+            // 
+            // BtConSis
+            // 
+            this.BtConSis.Location = new System.Drawing.Point(504, 6);
+            this.BtConSis.Size = new System.Drawing.Size(110, 25);
+            this.BtConSis.Name = "BtConSis";
+            this.BtConSis.Text = "BtConSis";
+            // 
+            // laConsSis
+            // 
+            this.laConsSis.Location = new System.Drawing.Point(620, 6);
+            this.laConsSis.Size = new System.Drawing.Size(130, 20);
+            this.laConsSis.Name = "laConsSis";
+            this.laConsSis.Text = "laConsSis";
+            // 
+            // CbConseSis
+            // 
+            this.CbConseSis.Location = new System.Drawing.Point(756, 6);
+            this.CbConseSis.Size = new System.Drawing.Size(160, 21);
+            this.CbConseSis.Name = "CbConseSis";
+            // 
+            // txTipoTercero
+            // 
+            this.txTipoTercero.Location = new System.Drawing.Point(6, 37);
+            this.txTipoTercero.Size = new System.Drawing.Size(160, 20);
+            this.txTipoTercero.Name = "txTipoTercero";
+            // 
+            // txNumSis
+            // 
+            this.txNumSis.Location = new System.Drawing.Point(172, 37);
+            this.txNumSis.Size = new System.Drawing.Size(160, 20);
+            this.txNumSis.Name = "txNumSis";
+            // 
+            // txNombre
+            // 
+            this.txNombre.Location = new System.Drawing.Point(338, 37);
+            this.txNombre.Size = new System.Drawing.Size(160, 20);
+            this.txNombre.Name = "txNombre";
+            // 
+            // vtxMoneda
+            // 
+            this.vtxMoneda.Location = new System.Drawing.Point(504, 37);
+            this.vtxMoneda.Size = new System.Drawing.Size(160, 20);
+            this.vtxMoneda.Name = "vtxMoneda";
+            // 
+            // txPerContac
+            // 
+            this.txPerContac.Location = new System.Drawing.Point(670, 37);
+            this.txPerContac.Size = new System.Drawing.Size(160, 20);
+            this.txPerContac.Name = "txPerContac";
+            // 
+            // vtxNumRef
+            // 
+            this.vtxNumRef.Location = new System.Drawing.Point(836, 37);
+            this.vtxNumRef.Size = new System.Drawing.Size(160, 20);
+            this.vtxNumRef.Name = "vtxNumRef";
+            // 
+            // txNumRef
+            // 
+            this.txNumRef.Location = new System.Drawing.Point(6, 63);
+            this.txNumRef.Size = new System.Drawing.Size(160, 20);
+            this.txNumRef.Name = "txNumRef";
+            // 
+            // vtxPercontac
+            // 
+            this.vtxPercontac.Location = new System.Drawing.Point(172, 63);
+            this.vtxPercontac.Size = new System.Drawing.Size(160, 20);
+            this.vtxPercontac.Name = "vtxPercontac";
+            // 
+            // txMoneda
+            // 
+            this.txMoneda.Location = new System.Drawing.Point(338, 63);
+            this.txMoneda.Size = new System.Drawing.Size(160, 20);
+            this.txMoneda.Name = "txMoneda";
+            // 
+            // vtxNombre
+            // 
+            this.vtxNombre.Location = new System.Drawing.Point(504, 63);
+            this.vtxNombre.Size = new System.Drawing.Size(160, 20);
+            this.vtxNombre.Name = "vtxNombre";
+            // 
+            // splitContainer7
+            // 
+            this.splitContainer7.Panel1.Controls.Add(this.tabPagos);
+            this.splitContainer7.Panel1.Controls.Add(this.groupBox16);
+            this.splitContainer7.Panel1.Controls.Add(this.groupBox6);
+            this.splitContainer7.Panel1.Controls.Add(this.groupBox5);
+            this.splitContainer7.Panel1.Controls.Add(this.groupBox7);
+            this.splitContainer7.Panel1.Controls.Add(this.groupBox10);
+            this.splitContainer7.Panel1.Controls.Add(this.groupBox9);
+            this.splitContainer7.Panel1.Controls.Add(this.groupBox8);
+            this.splitContainer7.Panel1.Controls.Add(this.splitConHIst);
+            this.splitContainer7.Panel1.Controls.Add(this.panel4);
+            this.splitContainer7.Panel1.Controls.Add(this.panel5);
+            this.splitContainer7.Panel1.Controls.Add(this.groupBox13);
+            this.splitContainer7.Panel1.Controls.Add(this.panel3);
+            this.splitContainer7.Panel1.Controls.Add(this.groupBox14);
+            this.splitContainer7.Panel1.Controls.Add(this.splitContainer5);
+            this.splitContainer7.Panel2Collapsed = true;
+            this.splitContainer7.Panel1.AutoScroll = true;
+            this.splitContainer7.Location = new System.Drawing.Point(6, 111);
+            this.splitContainer7.Size = new System.Drawing.Size(1010, 4451);
+            this.splitContainer7.Name = "splitContainer7";
+            // 
+            // tabPagos
+            // 
+            this.tabPagos.Controls.Add(this.tabGeneral);
+            this.tabPagos.Controls.Add(this.tabAtributos);
+            this.tabPagos.Controls.Add(this.tabPage5);
+            this.tabPagos.Controls.Add(this.tabFinanzas);
+            this.tabPagos.Controls.Add(this.tabAnexos);
+            this.tabPagos.Controls.Add(this.tabPage3);
+            this.tabPagos.Location = new System.Drawing.Point(6, 6);
+            this.tabPagos.Size = new System.Drawing.Size(990, 899);
+            this.tabPagos.Name = "tabPagos";
+            // 
+            // tabGeneral
+            // 
+            this.tabGeneral.Controls.Add(this.splitContainer3);
+            this.tabGeneral.AutoScroll = true;
+            this.tabGeneral.Name = "tabGeneral";
+            this.tabGeneral.Text = "tabGeneral";
+            // 
+            // splitContainer3
+            // 
+            this.splitContainer3.Panel1.Controls.Add(this.splitContainer4);
+            this.splitContainer3.Panel2Collapsed = true;
+            this.splitContainer3.Panel1.AutoScroll = true;
+            this.splitContainer3.Location = new System.Drawing.Point(6, 6);
+            this.splitContainer3.Size = new System.Drawing.Size(960, 843);
+            this.splitContainer3.Name = "splitContainer3";
+            // 
+            // splitContainer4
+            // 
+            this.splitContainer4.Panel1.Controls.Add(this.panel7);
+            this.splitContainer4.Panel1.Controls.Add(this.panel1);
+            this.splitContainer4.Panel1.Controls.Add(this.paBtFormul);
+            this.splitContainer4.Panel1.Controls.Add(this.paBtFinciA);
+            this.splitContainer4.Panel1.Controls.Add(this.paCampos);
+            this.splitContainer4.Panel1.Controls.Add(this.paVinculados);
+            this.splitContainer4.Panel1.Controls.Add(this.paBtHist);
+            this.splitContainer4.Panel1.Controls.Add(this.panel2);
+            this.splitContainer4.Panel1.Controls.Add(this.groupBox2);
+            this.splitContainer4.Panel2Collapsed = true;
+            this.splitContainer4.Panel1.AutoScroll = true;
+            this.splitContainer4.Location = new System.Drawing.Point(6, 6);
+            this.splitContainer4.Size = new System.Drawing.Size(940, 821);
+            this.splitContainer4.Name = "splitContainer4";
+            // 
+            // panel7
+            // 
+            this.panel7.Controls.Add(this.label40);
+            this.panel7.Controls.Add(this.menuStrip1);
+            this.panel7.AutoScroll = true;
+            this.panel7.Location = new System.Drawing.Point(6, 6);
+            this.panel7.Size = new System.Drawing.Size(152, 67);
+            this.panel7.Name = "panel7";
+            // 
+            // label40
+            // 
+            this.label40.Location = new System.Drawing.Point(6, 6);
+            this.label40.Size = new System.Drawing.Size(130, 20);
+            this.label40.Name = "label40";
+            this.label40.Text = "label40";
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.archivoToolStripMenuItem, this.acercaDeToolStripMenuItem, this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem, this.cerrarEsteFormularioToolStripMenuItem, this.versionFormulario1000ToolStripMenuItem });
+            this.menuStrip1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.menuStrip1.Name = "menuStrip1";
+            // 
+            // archivoToolStripMenuItem
+            // 
+            this.archivoToolStripMenuItem.Name = "archivoToolStripMenuItem";
+            this.archivoToolStripMenuItem.Text = "archivoToolStripMenuItem";
+            // 
+            // acercaDeToolStripMenuItem
+            // 
+            this.acercaDeToolStripMenuItem.Name = "acercaDeToolStripMenuItem";
+            this.acercaDeToolStripMenuItem.Text = "acercaDeToolStripMenuItem";
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.BtGuardar);
+            this.panel1.Controls.Add(this.BtModificar);
+            this.panel1.Controls.Add(this.BtNuevo);
+            this.panel1.AutoScroll = true;
+            this.panel1.Location = new System.Drawing.Point(6, 79);
+            this.panel1.Size = new System.Drawing.Size(920, 47);
+            this.panel1.Name = "panel1";
+            // 
+            // BtGuardar
+            // 
+            this.BtGuardar.Location = new System.Drawing.Point(6, 6);
+            this.BtGuardar.Size = new System.Drawing.Size(110, 25);
+            this.BtGuardar.Name = "BtGuardar";
+            this.BtGuardar.Text = "BtGuardar";
+            this.BtGuardar.Click += new System.EventHandler(this.BtGuardar_Click);
+            // 
+            // BtModificar
+            // 
+            this.BtModificar.Location = new System.Drawing.Point(122, 6);
+            this.BtModificar.Size = new System.Drawing.Size(110, 25);
+            this.BtModificar.Name = "BtModificar";
+            this.BtModificar.Text = "BtModificar";
+            this.BtModificar.Click += new System.EventHandler(this.BtModificar_Click);
+            // 
+            // BtNuevo
+            // 
+            this.BtNuevo.Location = new System.Drawing.Point(238, 6);
+            this.BtNuevo.Size = new System.Drawing.Size(110, 25);
+            this.BtNuevo.Name = "BtNuevo";
+            this.BtNuevo.Text = "BtNuevo";
+            this.BtNuevo.Click += new System.EventHandler(this.BtNuevo_Click);
+            // 
+            // paBtFormul
+            // 
+            this.paBtFormul.Controls.Add(this.laBtForm);
+            this.paBtFormul.AutoScroll = true;
+            this.paBtFormul.Location = new System.Drawing.Point(6, 132);
+            this.paBtFormul.Size = new System.Drawing.Size(152, 42);
+            this.paBtFormul.Name = "paBtFormul";
+            // 
+            // laBtForm
+            // 
+            this.laBtForm.Location = new System.Drawing.Point(6, 6);
+            this.laBtForm.Size = new System.Drawing.Size(130, 20);
+            this.laBtForm.Name = "laBtForm";
+            this.laBtForm.Text = "laBtForm";
+            // 
+            // paBtFinciA
+            // 
+            this.paBtFinciA.Controls.Add(this.laBtVFinc);
+            this.paBtFinciA.Controls.Add(this.txComentarios);
+            this.paBtFinciA.Controls.Add(this.CbComercial);
+            this.paBtFinciA.Controls.Add(this.laAsesor);
+            this.paBtFinciA.Controls.Add(this.txUsuario);
+            this.paBtFinciA.Controls.Add(this.lausuario);
+            this.paBtFinciA.AutoScroll = true;
+            this.paBtFinciA.Location = new System.Drawing.Point(6, 180);
+            this.paBtFinciA.Size = new System.Drawing.Size(920, 43);
+            this.paBtFinciA.Name = "paBtFinciA";
+            // 
+            // laBtVFinc
+            // 
+            this.laBtVFinc.Location = new System.Drawing.Point(6, 6);
+            this.laBtVFinc.Size = new System.Drawing.Size(130, 20);
+            this.laBtVFinc.Name = "laBtVFinc";
+            this.laBtVFinc.Text = "laBtVFinc";
+            // 
+            // txComentarios
+            // 
+            this.txComentarios.Location = new System.Drawing.Point(142, 6);
+            this.txComentarios.Size = new System.Drawing.Size(160, 20);
+            this.txComentarios.Name = "txComentarios";
+            // 
+            // CbComercial
+            // 
+            this.CbComercial.Location = new System.Drawing.Point(308, 6);
+            this.CbComercial.Size = new System.Drawing.Size(160, 21);
+            this.CbComercial.Name = "CbComercial";
+            // 
+            // laAsesor
+            // 
+            this.laAsesor.Location = new System.Drawing.Point(474, 6);
+            this.laAsesor.Size = new System.Drawing.Size(130, 20);
+            this.laAsesor.Name = "laAsesor";
+            this.laAsesor.Text = "laAsesor";
+            // 
+            // txUsuario
+            // 
+            this.txUsuario.Location = new System.Drawing.Point(610, 6);
+            this.txUsuario.Size = new System.Drawing.Size(160, 20);
+            this.txUsuario.Name = "txUsuario";
+            // 
+            // lausuario
+            // 
+            this.lausuario.Location = new System.Drawing.Point(776, 6);
+            this.lausuario.Size = new System.Drawing.Size(130, 20);
+            this.lausuario.Name = "lausuario";
+            this.lausuario.Text = "lausuario";
+            // 
+            // paCampos
+            // 
+            this.paCampos.Controls.Add(this.label6);
+            this.paCampos.AutoScroll = true;
+            this.paCampos.Location = new System.Drawing.Point(6, 229);
+            this.paCampos.Size = new System.Drawing.Size(152, 42);
+            this.paCampos.Name = "paCampos";
+            // 
+            // label6
+            // 
+            this.label6.Location = new System.Drawing.Point(6, 6);
+            this.label6.Size = new System.Drawing.Size(130, 20);
+            this.label6.Name = "label6";
+            this.label6.Text = "label6";
+            // 
+            // paVinculados
+            // 
+            this.paVinculados.Controls.Add(this.label5);
+            this.paVinculados.Controls.Add(this.BtImprimirHist);
+            this.paVinculados.Controls.Add(this.BtExphis);
+            this.paVinculados.Controls.Add(this.Buscar);
+            this.paVinculados.Controls.Add(this.BtVistaBusqueda);
+            this.paVinculados.Controls.Add(this.BtVerForm);
+            this.paVinculados.AutoScroll = true;
+            this.paVinculados.Location = new System.Drawing.Point(6, 277);
+            this.paVinculados.Size = new System.Drawing.Size(920, 47);
+            this.paVinculados.Name = "paVinculados";
+            // 
+            // label5
+            // 
+            this.label5.Location = new System.Drawing.Point(6, 6);
+            this.label5.Size = new System.Drawing.Size(130, 20);
+            this.label5.Name = "label5";
+            this.label5.Text = "label5";
+            // 
+            // BtImprimirHist
+            // 
+            this.BtImprimirHist.Location = new System.Drawing.Point(142, 6);
+            this.BtImprimirHist.Size = new System.Drawing.Size(110, 25);
+            this.BtImprimirHist.Name = "BtImprimirHist";
+            this.BtImprimirHist.Text = "BtImprimirHist";
+            // 
+            // BtExphis
+            // 
+            this.BtExphis.Location = new System.Drawing.Point(258, 6);
+            this.BtExphis.Size = new System.Drawing.Size(110, 25);
+            this.BtExphis.Name = "BtExphis";
+            this.BtExphis.Text = "BtExphis";
+            // 
+            // Buscar
+            // 
+            this.Buscar.Location = new System.Drawing.Point(374, 6);
+            this.Buscar.Size = new System.Drawing.Size(110, 25);
+            this.Buscar.Name = "Buscar";
+            this.Buscar.Text = "Buscar";
+            this.Buscar.Click += new System.EventHandler(this.Buscar_Click);
+            // 
+            // BtVistaBusqueda
+            // 
+            this.BtVistaBusqueda.Location = new System.Drawing.Point(490, 6);
+            this.BtVistaBusqueda.Size = new System.Drawing.Size(110, 25);
+            this.BtVistaBusqueda.Name = "BtVistaBusqueda";
+            this.BtVistaBusqueda.Text = "BtVistaBusqueda";
+            // 
+            // BtVerForm
+            // 
+            this.BtVerForm.Location = new System.Drawing.Point(606, 6);
+            this.BtVerForm.Size = new System.Drawing.Size(110, 25);
+            this.BtVerForm.Name = "BtVerForm";
+            this.BtVerForm.Text = "BtVerForm";
+            // 
+            // paBtHist
+            // 
+            this.paBtHist.Controls.Add(this.laBtHist);
+            this.paBtHist.Controls.Add(this.vtxestpro);
+            this.paBtHist.Controls.Add(this.txEstadoProceso);
+            this.paBtHist.Controls.Add(this.ToStripADsDocumento);
+            this.paBtHist.Controls.Add(this.binNavCampos);
+            this.paBtHist.Controls.Add(this.comboBox4);
+            this.paBtHist.Controls.Add(this.Btcartera);
+            this.paBtHist.Controls.Add(this.Btniff);
+            this.paBtHist.Controls.Add(this.BtContable);
+            this.paBtHist.AutoScroll = true;
+            this.paBtHist.Location = new System.Drawing.Point(6, 330);
+            this.paBtHist.Size = new System.Drawing.Size(920, 324);
+            this.paBtHist.Name = "paBtHist";
+            // 
+            // laBtHist
+            // 
+            this.laBtHist.Location = new System.Drawing.Point(6, 6);
+            this.laBtHist.Size = new System.Drawing.Size(130, 20);
+            this.laBtHist.Name = "laBtHist";
+            this.laBtHist.Text = "laBtHist";
+            // 
+            // vtxestpro
+            // 
+            this.vtxestpro.Location = new System.Drawing.Point(142, 6);
+            this.vtxestpro.Size = new System.Drawing.Size(160, 20);
+            this.vtxestpro.Name = "vtxestpro";
+            // 
+            // txEstadoProceso
+            // 
+            this.txEstadoProceso.Location = new System.Drawing.Point(308, 6);
+            this.txEstadoProceso.Size = new System.Drawing.Size(160, 20);
+            this.txEstadoProceso.Name = "txEstadoProceso";
+            // 
+            // ToStripADsDocumento
+            // 
+            this.ToStripADsDocumento.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.CLNum, this.CLTipo, this.CLLabel, this.CLResutado, this.CLControl });
+            this.ToStripADsDocumento.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.ToStripADsDocumento.Location = new System.Drawing.Point(6, 32);
+            this.ToStripADsDocumento.Size = new System.Drawing.Size(700, 220);
+            this.ToStripADsDocumento.Name = "ToStripADsDocumento";
+            // 
+            // CLNum
+            // 
+            this.CLNum.Name = "CLNum";
+            this.CLNum.HeaderText = "CLNum";
+            // 
+            // CLTipo
+            // 
+            this.CLTipo.Name = "CLTipo";
+            this.CLTipo.HeaderText = "CLTipo";
+            // 
+            // CLLabel
+            // 
+            this.CLLabel.Name = "CLLabel";
+            this.CLLabel.HeaderText = "CLLabel";
+            // 
+            // CLResutado
+            // 
+            this.CLResutado.Name = "CLResutado";
+            this.CLResutado.HeaderText = "CLResutado";
+            // 
+            // CLControl
+            // 
+            this.CLControl.Name = "CLControl";
+            this.CLControl.HeaderText = "CLControl";
+            // 
+            // binNavCampos
+            // 
+            this.binNavCampos.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripLabel1, this.ToStripInicioCampos, this.ToStripAtCampos, this.toolStripSeparator1, this.toolStriptxcampos, this.toolStripSeparator2, this.ToStripAdCampos, this.ToStripFinalCampos, this.toolStripSeparator3, this.toolStripSeparator4, this.toolStripSeparator5 });
+            this.binNavCampos.Dock = System.Windows.Forms.DockStyle.Top;
+            this.binNavCampos.AddNewItem = null;
+            this.binNavCampos.CountItem = null;
+            this.binNavCampos.DeleteItem = null;
+            this.binNavCampos.Name = "binNavCampos";
+            // 
+            // toolStripLabel1
+            // 
+            this.toolStripLabel1.Name = "toolStripLabel1";
+            this.toolStripLabel1.Text = "toolStripLabel1";
+            // 
+            // ToStripInicioCampos
+            // 
+            this.ToStripInicioCampos.Name = "ToStripInicioCampos";
+            this.ToStripInicioCampos.Text = "ToStripInicioCampos";
+            // 
+            // ToStripAtCampos
+            // 
+            this.ToStripAtCampos.Name = "ToStripAtCampos";
+            this.ToStripAtCampos.Text = "ToStripAtCampos";
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            // 
+            // toolStriptxcampos
+            // 
+            this.toolStriptxcampos.Name = "toolStriptxcampos";
+            // 
+            // toolStripSeparator2
+            // 
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            // 
+            // ToStripAdCampos
+            // 
+            this.ToStripAdCampos.Name = "ToStripAdCampos";
+            this.ToStripAdCampos.Text = "ToStripAdCampos";
+            // 
+            // ToStripFinalCampos
+            // 
+            this.ToStripFinalCampos.Name = "ToStripFinalCampos";
+            this.ToStripFinalCampos.Text = "ToStripFinalCampos";
+            // 
+            // toolStripSeparator3
+            // 
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
+            // 
+            // toolStripSeparator4
+            // 
+            this.toolStripSeparator4.Name = "toolStripSeparator4";
+            // 
+            // toolStripSeparator5
+            // 
+            this.toolStripSeparator5.Name = "toolStripSeparator5";
+            // 
+            // comboBox4
+            // 
+            this.comboBox4.Location = new System.Drawing.Point(712, 32);
+            this.comboBox4.Size = new System.Drawing.Size(160, 21);
+            this.comboBox4.Name = "comboBox4";
+            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
+            // 
+            // Btcartera
+            // 
+            this.Btcartera.Location = new System.Drawing.Point(6, 258);
+            this.Btcartera.Size = new System.Drawing.Size(110, 25);
+            this.Btcartera.Name = "Btcartera";
+            this.Btcartera.Text = "Btcartera";
+            // 
+            // guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem
+            // 
+            this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem.Name = "guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem";
+            this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem.Text = "guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem";
+            // 
+            // cerrarEsteFormularioToolStripMenuItem
+            // 
+            this.cerrarEsteFormularioToolStripMenuItem.Name = "cerrarEsteFormularioToolStripMenuItem";
+            this.cerrarEsteFormularioToolStripMenuItem.Text = "cerrarEsteFormularioToolStripMenuItem";
+            // 
+            // versionFormulario1000ToolStripMenuItem
+            // 
+            this.versionFormulario1000ToolStripMenuItem.Name = "versionFormulario1000ToolStripMenuItem";
+            this.versionFormulario1000ToolStripMenuItem.Text = "versionFormulario1000ToolStripMenuItem";
+            // 
+            // Btniff
+            // 
+            this.Btniff.Location = new System.Drawing.Point(122, 258);
+            this.Btniff.Size = new System.Drawing.Size(110, 25);
+            this.Btniff.Name = "Btniff";
+            this.Btniff.Text = "Btniff";
+            // 
+            // BtContable
+            // 
+            this.BtContable.Location = new System.Drawing.Point(238, 258);
+            this.BtContable.Size = new System.Drawing.Size(110, 25);
+            this.BtContable.Name = "BtContable";
+            this.BtContable.Text = "BtContable";
+            // 
+            // panel2
+            // 
+            this.panel2.Controls.Add(this.radioButton2);
+            this.panel2.Controls.Add(this.radioButton1);
+            this.panel2.Controls.Add(this.Btadela);
+            this.panel2.Controls.Add(this.Btatras);
+            this.panel2.AutoScroll = true;
+            this.panel2.Location = new System.Drawing.Point(6, 660);
+            this.panel2.Size = new System.Drawing.Size(920, 47);
+            this.panel2.Name = "panel2";
+            // 
+            // radioButton2
+            // 
+            this.radioButton2.Location = new System.Drawing.Point(6, 6);
+            this.radioButton2.Size = new System.Drawing.Size(130, 20);
+            this.radioButton2.Name = "radioButton2";
+            this.radioButton2.Text = "radioButton2";
+            // 
+            // radioButton1
+            // 
+            this.radioButton1.Location = new System.Drawing.Point(142, 6);
+            this.radioButton1.Size = new System.Drawing.Size(130, 20);
+            this.radioButton1.Name = "radioButton1";
+            this.radioButton1.Text = "radioButton1";
+            // 
+            // Btadela
+            // 
+            this.Btadela.Location = new System.Drawing.Point(278, 6);
+            this.Btadela.Size = new System.Drawing.Size(110, 25);
+            this.Btadela.Name = "Btadela";
+            this.Btadela.Text = "Btadela";
+            // 
+            // Btatras
+            // 
+            this.Btatras.Location = new System.Drawing.Point(394, 6);
+            this.Btatras.Size = new System.Drawing.Size(110, 25);
+            this.Btatras.Name = "Btatras";
+            this.Btatras.Text = "Btatras";
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.groupBox1);
+            this.groupBox2.Location = new System.Drawing.Point(6, 713);
+            this.groupBox2.Size = new System.Drawing.Size(920, 92);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Text = "groupBox2";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Location = new System.Drawing.Point(6, 6);
+            this.groupBox1.Size = new System.Drawing.Size(120, 46);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Text = "groupBox1";
+            // 
+            // tabAtributos
+            // 
+            this.tabAtributos.AutoScroll = true;
+            this.tabAtributos.Name = "tabAtributos";
+            this.tabAtributos.Text = "tabAtributos";
+            // 
+            // tabPage5
+            // 
+            this.tabPage5.Controls.Add(this.groupBox4);
+            this.tabPage5.AutoScroll = true;
+            this.tabPage5.Name = "tabPage5";
+            this.tabPage5.Text = "tabPage5";
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.Controls.Add(this.groupBox3);
+            this.groupBox4.Location = new System.Drawing.Point(6, 6);
+            this.groupBox4.Size = new System.Drawing.Size(960, 366);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Text = "groupBox4";
+            // 
+            // groupBox3
+            // 
+            this.groupBox3.Controls.Add(this.cbPuntoVenta);
+            this.groupBox3.Controls.Add(this.label3);
+            this.groupBox3.Controls.Add(this.DGTel);
+            this.groupBox3.Controls.Add(this.btAgregarTel);
+            this.groupBox3.Controls.Add(this.txIngresoTel);
+            this.groupBox3.Controls.Add(this.cbClaseTel);
+            this.groupBox3.Location = new System.Drawing.Point(6, 6);
+            this.groupBox3.Size = new System.Drawing.Size(940, 320);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Text = "groupBox3";
+            // 
+            // cbPuntoVenta
+            // 
+            this.cbPuntoVenta.Location = new System.Drawing.Point(6, 6);
+            this.cbPuntoVenta.Size = new System.Drawing.Size(160, 21);
+            this.cbPuntoVenta.Name = "cbPuntoVenta";
+            // 
+            // label3
+            // 
+            this.label3.Location = new System.Drawing.Point(172, 6);
+            this.label3.Size = new System.Drawing.Size(130, 20);
+            this.label3.Name = "label3";
+            this.label3.Text = "label3";
+            // 
+            // DGTel
+            // 
+            this.DGTel.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGTel.Location = new System.Drawing.Point(6, 33);
+            this.DGTel.Size = new System.Drawing.Size(700, 220);
+            this.DGTel.Name = "DGTel";
+            this.DGTel.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGTel_CellClick);
+            // 
+            // btAgregarTel
+            // 
+            this.btAgregarTel.Location = new System.Drawing.Point(712, 33);
+            this.btAgregarTel.Size = new System.Drawing.Size(110, 25);
+            this.btAgregarTel.Name = "btAgregarTel";
+            this.btAgregarTel.Text = "btAgregarTel";
+            this.btAgregarTel.Click += new System.EventHandler(this.btAgregarTel_Click);
+            // 
+            // txIngresoTel
+            // 
+            this.txIngresoTel.Location = new System.Drawing.Point(6, 259);
+            this.txIngresoTel.Size = new System.Drawing.Size(160, 20);
+            this.txIngresoTel.Name = "txIngresoTel";
+            this.txIngresoTel.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txIngresoTel_KeyUp);
+            // 
+            // cbClaseTel
+            // 
+            this.cbClaseTel.Location = new System.Drawing.Point(172, 259);
+            this.cbClaseTel.Size = new System.Drawing.Size(160, 21);
+            this.cbClaseTel.Name = "cbClaseTel";
+            this.cbClaseTel.SelectedIndexChanged += new System.EventHandler(this.cbClaseTel_SelectedIndexChanged);
+            // 
+            // tabFinanzas
+            // 
+            this.tabFinanzas.Controls.Add(this.txSalVentas);
+            this.tabFinanzas.Controls.Add(this.btSalVentas);
+            this.tabFinanzas.Controls.Add(this.label15);
+            this.tabFinanzas.AutoScroll = true;
+            this.tabFinanzas.Name = "tabFinanzas";
+            this.tabFinanzas.Text = "tabFinanzas";
+            // 
+            // txSalVentas
+            // 
+            this.txSalVentas.Location = new System.Drawing.Point(6, 6);
+            this.txSalVentas.Size = new System.Drawing.Size(160, 20);
+            this.txSalVentas.Name = "txSalVentas";
+            // 
+            // btSalVentas
+            // 
+            this.btSalVentas.Location = new System.Drawing.Point(172, 6);
+            this.btSalVentas.Size = new System.Drawing.Size(110, 25);
+            this.btSalVentas.Name = "btSalVentas";
+            this.btSalVentas.Text = "btSalVentas";
+            // 
+            // label15
+            // 
+            this.label15.Location = new System.Drawing.Point(288, 6);
+            this.label15.Size = new System.Drawing.Size(130, 20);
+            this.label15.Name = "label15";
+            this.label15.Text = "label15";
+            // 
+            // groupBox16
+            // 
+            this.groupBox16.Controls.Add(this.RDinactivo);
+            this.groupBox16.Controls.Add(this.RDactivo);
+            this.groupBox16.Controls.Add(this.CHBcrm);
+            this.groupBox16.Controls.Add(this.CHBcliente);
+            this.groupBox16.Controls.Add(this.CHBproveedor);
+            this.groupBox16.Controls.Add(this.txSalCompras);
+            this.groupBox16.Controls.Add(this.BtSalCompras);
+            this.groupBox16.Controls.Add(this.laConseInt);
+            this.groupBox16.Controls.Add(this.cbResponsable);
+            this.groupBox16.Controls.Add(this.label7);
+            this.groupBox16.Controls.Add(this.btDefDir);
+            this.groupBox16.Controls.Add(this.DGDir);
+            this.groupBox16.Controls.Add(this.btAgregarDir);
+            this.groupBox16.Controls.Add(this.txIngresoDir);
+            this.groupBox16.Controls.Add(this.cbClaseDir);
+            this.groupBox16.Controls.Add(this.btDeftel);
+            this.groupBox16.Location = new System.Drawing.Point(6, 911);
+            this.groupBox16.Size = new System.Drawing.Size(990, 354);
+            this.groupBox16.Name = "groupBox16";
+            this.groupBox16.Text = "groupBox16";
+            // 
+            // RDinactivo
+            // 
+            this.RDinactivo.Location = new System.Drawing.Point(6, 6);
+            this.RDinactivo.Size = new System.Drawing.Size(130, 20);
+            this.RDinactivo.Name = "RDinactivo";
+            this.RDinactivo.Text = "RDinactivo";
+            this.RDinactivo.CheckedChanged += new System.EventHandler(this.RDinactivo_CheckedChanged);
+            // 
+            // RDactivo
+            // 
+            this.RDactivo.Location = new System.Drawing.Point(142, 6);
+            this.RDactivo.Size = new System.Drawing.Size(130, 20);
+            this.RDactivo.Name = "RDactivo";
+            this.RDactivo.Text = "RDactivo";
+            this.RDactivo.CheckedChanged += new System.EventHandler(this.RDactivo_CheckedChanged);
+            // 
+            // CHBcrm
+            // 
+            this.CHBcrm.Location = new System.Drawing.Point(278, 6);
+            this.CHBcrm.Size = new System.Drawing.Size(160, 20);
+            this.CHBcrm.Name = "CHBcrm";
+            this.CHBcrm.Text = "CHBcrm";
+            this.CHBcrm.CheckedChanged += new System.EventHandler(this.CHBcrm_CheckedChanged);
+            // 
+            // CHBcliente
+            // 
+            this.CHBcliente.Location = new System.Drawing.Point(444, 6);
+            this.CHBcliente.Size = new System.Drawing.Size(160, 20);
+            this.CHBcliente.Name = "CHBcliente";
+            this.CHBcliente.Text = "CHBcliente";
+            this.CHBcliente.CheckedChanged += new System.EventHandler(this.CHBcliente_CheckedChanged);
+            // 
+            // CHBproveedor
+            // 
+            this.CHBproveedor.Location = new System.Drawing.Point(610, 6);
+            this.CHBproveedor.Size = new System.Drawing.Size(160, 20);
+            this.CHBproveedor.Name = "CHBproveedor";
+            this.CHBproveedor.Text = "CHBproveedor";
+            this.CHBproveedor.CheckedChanged += new System.EventHandler(this.CHBproveedor_CheckedChanged);
+            // 
+            // txSalCompras
+            // 
+            this.txSalCompras.Location = new System.Drawing.Point(776, 6);
+            this.txSalCompras.Size = new System.Drawing.Size(160, 20);
+            this.txSalCompras.Name = "txSalCompras";
+            this.txSalCompras.TextChanged += new System.EventHandler(this.txSalCompras_TextChanged);
+            // 
+            // BtSalCompras
+            // 
+            this.BtSalCompras.Location = new System.Drawing.Point(6, 32);
+            this.BtSalCompras.Size = new System.Drawing.Size(110, 25);
+            this.BtSalCompras.Name = "BtSalCompras";
+            this.BtSalCompras.Text = "BtSalCompras";
+            // 
+            // laConseInt
+            // 
+            this.laConseInt.Location = new System.Drawing.Point(122, 32);
+            this.laConseInt.Size = new System.Drawing.Size(130, 20);
+            this.laConseInt.Name = "laConseInt";
+            this.laConseInt.Text = "laConseInt";
+            // 
+            // cbResponsable
+            // 
+            this.cbResponsable.Location = new System.Drawing.Point(258, 32);
+            this.cbResponsable.Size = new System.Drawing.Size(160, 21);
+            this.cbResponsable.Name = "cbResponsable";
+            // 
+            // label7
+            // 
+            this.label7.Location = new System.Drawing.Point(424, 32);
+            this.label7.Size = new System.Drawing.Size(130, 20);
+            this.label7.Name = "label7";
+            this.label7.Text = "label7";
+            // 
+            // btDefDir
+            // 
+            this.btDefDir.Location = new System.Drawing.Point(560, 32);
+            this.btDefDir.Size = new System.Drawing.Size(110, 25);
+            this.btDefDir.Name = "btDefDir";
+            this.btDefDir.Text = "btDefDir";
+            this.btDefDir.Click += new System.EventHandler(this.btDefDir_Click);
+            // 
+            // DGDir
+            // 
+            this.DGDir.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGDir.Location = new System.Drawing.Point(6, 63);
+            this.DGDir.Size = new System.Drawing.Size(700, 220);
+            this.DGDir.Name = "DGDir";
+            this.DGDir.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGDir_CellClick);
+            // 
+            // btAgregarDir
+            // 
+            this.btAgregarDir.Location = new System.Drawing.Point(712, 63);
+            this.btAgregarDir.Size = new System.Drawing.Size(110, 25);
+            this.btAgregarDir.Name = "btAgregarDir";
+            this.btAgregarDir.Text = "btAgregarDir";
+            this.btAgregarDir.Click += new System.EventHandler(this.btAgregarDir_Click);
+            // 
+            // txIngresoDir
+            // 
+            this.txIngresoDir.Location = new System.Drawing.Point(828, 63);
+            this.txIngresoDir.Size = new System.Drawing.Size(160, 20);
+            this.txIngresoDir.Name = "txIngresoDir";
+            // 
+            // cbClaseDir
+            // 
+            this.cbClaseDir.Location = new System.Drawing.Point(6, 289);
+            this.cbClaseDir.Size = new System.Drawing.Size(160, 21);
+            this.cbClaseDir.Name = "cbClaseDir";
+            // 
+            // btDeftel
+            // 
+            this.btDeftel.Location = new System.Drawing.Point(172, 289);
+            this.btDeftel.Size = new System.Drawing.Size(110, 25);
+            this.btDeftel.Name = "btDeftel";
+            this.btDeftel.Text = "btDeftel";
+            this.btDeftel.Click += new System.EventHandler(this.btDeftel_Click);
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.textBox9);
+            this.groupBox6.Controls.Add(this.btUserOpera);
+            this.groupBox6.Controls.Add(this.label17);
+            this.groupBox6.Controls.Add(this.txClaveAcceso);
+            this.groupBox6.Controls.Add(this.label20);
+            this.groupBox6.Controls.Add(this.label21);
+            this.groupBox6.Controls.Add(this.txTecnico);
+            this.groupBox6.Location = new System.Drawing.Point(6, 1271);
+            this.groupBox6.Size = new System.Drawing.Size(990, 97);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Text = "groupBox6";
+            // 
+            // textBox9
+            // 
+            this.textBox9.Location = new System.Drawing.Point(6, 6);
+            this.textBox9.Size = new System.Drawing.Size(160, 20);
+            this.textBox9.Name = "textBox9";
+            // 
+            // btUserOpera
+            // 
+            this.btUserOpera.Location = new System.Drawing.Point(172, 6);
+            this.btUserOpera.Size = new System.Drawing.Size(110, 25);
+            this.btUserOpera.Name = "btUserOpera";
+            this.btUserOpera.Text = "btUserOpera";
+            this.btUserOpera.Click += new System.EventHandler(this.btUserOpera_Click);
+            // 
+            // label17
+            // 
+            this.label17.Location = new System.Drawing.Point(288, 6);
+            this.label17.Size = new System.Drawing.Size(130, 20);
+            this.label17.Name = "label17";
+            this.label17.Text = "label17";
+            // 
+            // txClaveAcceso
+            // 
+            this.txClaveAcceso.Location = new System.Drawing.Point(424, 6);
+            this.txClaveAcceso.Size = new System.Drawing.Size(160, 20);
+            this.txClaveAcceso.Name = "txClaveAcceso";
+            // 
+            // label20
+            // 
+            this.label20.Location = new System.Drawing.Point(590, 6);
+            this.label20.Size = new System.Drawing.Size(130, 20);
+            this.label20.Name = "label20";
+            this.label20.Text = "label20";
+            // 
+            // label21
+            // 
+            this.label21.Location = new System.Drawing.Point(726, 6);
+            this.label21.Size = new System.Drawing.Size(130, 20);
+            this.label21.Name = "label21";
+            this.label21.Text = "label21";
+            // 
+            // txTecnico
+            // 
+            this.txTecnico.Location = new System.Drawing.Point(6, 37);
+            this.txTecnico.Size = new System.Drawing.Size(160, 20);
+            this.txTecnico.Name = "txTecnico";
+            // 
+            // groupBox5
+            // 
+            this.groupBox5.Controls.Add(this.label14);
+            this.groupBox5.Controls.Add(this.txWeb2);
+            this.groupBox5.Controls.Add(this.label13);
+            this.groupBox5.Controls.Add(this.txWeb1);
+            this.groupBox5.Controls.Add(this.label12);
+            this.groupBox5.Controls.Add(this.txCorreo2);
+            this.groupBox5.Controls.Add(this.CBRamo);
+            this.groupBox5.Controls.Add(this.label8);
+            this.groupBox5.Controls.Add(this.CBproyecto);
+            this.groupBox5.Controls.Add(this.label9);
+            this.groupBox5.Controls.Add(this.CBmedioPublicitario);
+            this.groupBox5.Controls.Add(this.label10);
+            this.groupBox5.Controls.Add(this.label11);
+            this.groupBox5.Controls.Add(this.txCorreo1);
+            this.groupBox5.Controls.Add(this.lbTipoLista);
+            this.groupBox5.Controls.Add(this.cbTipoLista);
+            this.groupBox5.Location = new System.Drawing.Point(6, 1374);
+            this.groupBox5.Size = new System.Drawing.Size(990, 120);
+            this.groupBox5.Name = "groupBox5";
+            this.groupBox5.Text = "groupBox5";
+            // 
+            // label14
+            // 
+            this.label14.Location = new System.Drawing.Point(6, 6);
+            this.label14.Size = new System.Drawing.Size(130, 20);
+            this.label14.Name = "label14";
+            this.label14.Text = "label14";
+            // 
+            // txWeb2
+            // 
+            this.txWeb2.Location = new System.Drawing.Point(142, 6);
+            this.txWeb2.Size = new System.Drawing.Size(160, 20);
+            this.txWeb2.Name = "txWeb2";
+            // 
+            // label13
+            // 
+            this.label13.Location = new System.Drawing.Point(308, 6);
+            this.label13.Size = new System.Drawing.Size(130, 20);
+            this.label13.Name = "label13";
+            this.label13.Text = "label13";
+            // 
+            // txWeb1
+            // 
+            this.txWeb1.Location = new System.Drawing.Point(444, 6);
+            this.txWeb1.Size = new System.Drawing.Size(160, 20);
+            this.txWeb1.Name = "txWeb1";
+            // 
+            // label12
+            // 
+            this.label12.Location = new System.Drawing.Point(610, 6);
+            this.label12.Size = new System.Drawing.Size(130, 20);
+            this.label12.Name = "label12";
+            this.label12.Text = "label12";
+            // 
+            // txCorreo2
+            // 
+            this.txCorreo2.Location = new System.Drawing.Point(746, 6);
+            this.txCorreo2.Size = new System.Drawing.Size(160, 20);
+            this.txCorreo2.Name = "txCorreo2";
+            // 
+            // CBRamo
+            // 
+            this.CBRamo.Location = new System.Drawing.Point(6, 32);
+            this.CBRamo.Size = new System.Drawing.Size(160, 21);
+            this.CBRamo.Name = "CBRamo";
+            // 
+            // label8
+            // 
+            this.label8.Location = new System.Drawing.Point(172, 32);
+            this.label8.Size = new System.Drawing.Size(130, 20);
+            this.label8.Name = "label8";
+            this.label8.Text = "label8";
+            // 
+            // CBproyecto
+            // 
+            this.CBproyecto.Location = new System.Drawing.Point(308, 32);
+            this.CBproyecto.Size = new System.Drawing.Size(160, 21);
+            this.CBproyecto.Name = "CBproyecto";
+            // 
+            // label9
+            // 
+            this.label9.Location = new System.Drawing.Point(474, 32);
+            this.label9.Size = new System.Drawing.Size(130, 20);
+            this.label9.Name = "label9";
+            this.label9.Text = "label9";
+            // 
+            // CBmedioPublicitario
+            // 
+            this.CBmedioPublicitario.Location = new System.Drawing.Point(610, 32);
+            this.CBmedioPublicitario.Size = new System.Drawing.Size(160, 21);
+            this.CBmedioPublicitario.Name = "CBmedioPublicitario";
+            // 
+            // label10
+            // 
+            this.label10.Location = new System.Drawing.Point(776, 32);
+            this.label10.Size = new System.Drawing.Size(130, 20);
+            this.label10.Name = "label10";
+            this.label10.Text = "label10";
+            // 
+            // label11
+            // 
+            this.label11.Location = new System.Drawing.Point(6, 59);
+            this.label11.Size = new System.Drawing.Size(130, 20);
+            this.label11.Name = "label11";
+            this.label11.Text = "label11";
+            // 
+            // txCorreo1
+            // 
+            this.txCorreo1.Location = new System.Drawing.Point(142, 59);
+            this.txCorreo1.Size = new System.Drawing.Size(160, 20);
+            this.txCorreo1.Name = "txCorreo1";
+            // 
+            // lbTipoLista
+            // 
+            this.lbTipoLista.Location = new System.Drawing.Point(308, 59);
+            this.lbTipoLista.Size = new System.Drawing.Size(130, 20);
+            this.lbTipoLista.Name = "lbTipoLista";
+            this.lbTipoLista.Text = "lbTipoLista";
+            // 
+            // cbTipoLista
+            // 
+            this.cbTipoLista.Location = new System.Drawing.Point(444, 59);
+            this.cbTipoLista.Size = new System.Drawing.Size(160, 21);
+            this.cbTipoLista.Name = "cbTipoLista";
+            this.cbTipoLista.Items.AddRange(new object[] { "Tercero", "Empleado", "Contacto", "No Definido" });
+            this.cbTipoLista.SelectedIndexChanged += new System.EventHandler(this.cbTipoLista_SelectedIndexChanged);
+            // 
+            // groupBox7
+            // 
+            this.groupBox7.Controls.Add(this.txLimiteCredito);
+            this.groupBox7.Controls.Add(this.label22);
+            this.groupBox7.Controls.Add(this.txDescuento);
+            this.groupBox7.Controls.Add(this.label24);
+            this.groupBox7.Controls.Add(this.CBlistasPrecio);
+            this.groupBox7.Controls.Add(this.label25);
+            this.groupBox7.Controls.Add(this.label26);
+            this.groupBox7.Location = new System.Drawing.Point(6, 1500);
+            this.groupBox7.Size = new System.Drawing.Size(990, 93);
+            this.groupBox7.Name = "groupBox7";
+            this.groupBox7.Text = "groupBox7";
+            // 
+            // txLimiteCredito
+            // 
+            this.txLimiteCredito.Location = new System.Drawing.Point(6, 6);
+            this.txLimiteCredito.Size = new System.Drawing.Size(160, 20);
+            this.txLimiteCredito.Name = "txLimiteCredito";
+            this.txLimiteCredito.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txLimiteCredito_KeyPress);
+            this.txLimiteCredito.Leave += new System.EventHandler(this.txLimiteCredito_Leave);
+            // 
+            // label22
+            // 
+            this.label22.Location = new System.Drawing.Point(172, 6);
+            this.label22.Size = new System.Drawing.Size(130, 20);
+            this.label22.Name = "label22";
+            this.label22.Text = "label22";
+            // 
+            // txDescuento
+            // 
+            this.txDescuento.Location = new System.Drawing.Point(308, 6);
+            this.txDescuento.Size = new System.Drawing.Size(160, 20);
+            this.txDescuento.Name = "txDescuento";
+            this.txDescuento.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txDescuento_KeyPress);
+            this.txDescuento.Leave += new System.EventHandler(this.txDescuento_Leave);
+            // 
+            // label24
+            // 
+            this.label24.Location = new System.Drawing.Point(474, 6);
+            this.label24.Size = new System.Drawing.Size(130, 20);
+            this.label24.Name = "label24";
+            this.label24.Text = "label24";
+            // 
+            // CBlistasPrecio
+            // 
+            this.CBlistasPrecio.Location = new System.Drawing.Point(610, 6);
+            this.CBlistasPrecio.Size = new System.Drawing.Size(160, 21);
+            this.CBlistasPrecio.Name = "CBlistasPrecio";
+            this.CBlistasPrecio.SelectedIndexChanged += new System.EventHandler(this.CBlistasPrecio_SelectedIndexChanged);
+            // 
+            // label25
+            // 
+            this.label25.Location = new System.Drawing.Point(776, 6);
+            this.label25.Size = new System.Drawing.Size(130, 20);
+            this.label25.Name = "label25";
+            this.label25.Text = "label25";
+            // 
+            // label26
+            // 
+            this.label26.Location = new System.Drawing.Point(6, 33);
+            this.label26.Size = new System.Drawing.Size(130, 20);
+            this.label26.Name = "label26";
+            this.label26.Text = "label26";
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Controls.Add(this.btMenoAdi);
+            this.groupBox10.Controls.Add(this.DGGastosAdicionales);
+            this.groupBox10.Controls.Add(this.btAgreGadi);
+            this.groupBox10.Location = new System.Drawing.Point(6, 1599);
+            this.groupBox10.Size = new System.Drawing.Size(990, 266);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // btMenoAdi
+            // 
+            this.btMenoAdi.Location = new System.Drawing.Point(6, 6);
+            this.btMenoAdi.Size = new System.Drawing.Size(110, 25);
+            this.btMenoAdi.Name = "btMenoAdi";
+            this.btMenoAdi.Text = "btMenoAdi";
+            this.btMenoAdi.Click += new System.EventHandler(this.btMenoAdi_Click);
+            // 
+            // DGGastosAdicionales
+            // 
+            this.DGGastosAdicionales.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGGastosAdicionales.Location = new System.Drawing.Point(122, 6);
+            this.DGGastosAdicionales.Size = new System.Drawing.Size(700, 220);
+            this.DGGastosAdicionales.Name = "DGGastosAdicionales";
+            // 
+            // btAgreGadi
+            // 
+            this.btAgreGadi.Location = new System.Drawing.Point(828, 6);
+            this.btAgreGadi.Size = new System.Drawing.Size(110, 25);
+            this.btAgreGadi.Name = "btAgreGadi";
+            this.btAgreGadi.Text = "btAgreGadi";
+            this.btAgreGadi.Click += new System.EventHandler(this.btAgreGadi_Click);
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.btMenoImp);
+            this.groupBox9.Controls.Add(this.DGImpuestos);
+            this.groupBox9.Controls.Add(this.btAgreImp);
+            this.groupBox9.Location = new System.Drawing.Point(6, 1871);
+            this.groupBox9.Size = new System.Drawing.Size(990, 266);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Text = "groupBox9";
+            // 
+            // btMenoImp
+            // 
+            this.btMenoImp.Location = new System.Drawing.Point(6, 6);
+            this.btMenoImp.Size = new System.Drawing.Size(110, 25);
+            this.btMenoImp.Name = "btMenoImp";
+            this.btMenoImp.Text = "btMenoImp";
+            this.btMenoImp.Click += new System.EventHandler(this.btMenoImp_Click);
+            // 
+            // DGImpuestos
+            // 
+            this.DGImpuestos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGImpuestos.Location = new System.Drawing.Point(122, 6);
+            this.DGImpuestos.Size = new System.Drawing.Size(700, 220);
+            this.DGImpuestos.Name = "DGImpuestos";
+            // 
+            // btAgreImp
+            // 
+            this.btAgreImp.Location = new System.Drawing.Point(828, 6);
+            this.btAgreImp.Size = new System.Drawing.Size(110, 25);
+            this.btAgreImp.Name = "btAgreImp";
+            this.btAgreImp.Text = "btAgreImp";
+            this.btAgreImp.Click += new System.EventHandler(this.btAgreImp_Click);
+            // 
+            // groupBox8
+            // 
+            this.groupBox8.Controls.Add(this.btMenoRte);
+            this.groupBox8.Controls.Add(this.DGRetenciones);
+            this.groupBox8.Controls.Add(this.btAgreRte);
+            this.groupBox8.Controls.Add(this.button13);
+            this.groupBox8.Controls.Add(this.pictureBox1);
+            this.groupBox8.Location = new System.Drawing.Point(6, 2143);
+            this.groupBox8.Size = new System.Drawing.Size(990, 352);
+            this.groupBox8.Name = "groupBox8";
+            this.groupBox8.Text = "groupBox8";
+            // 
+            // btMenoRte
+            // 
+            this.btMenoRte.Location = new System.Drawing.Point(6, 6);
+            this.btMenoRte.Size = new System.Drawing.Size(110, 25);
+            this.btMenoRte.Name = "btMenoRte";
+            this.btMenoRte.Text = "btMenoRte";
+            this.btMenoRte.Click += new System.EventHandler(this.btMenoRte_Click);
+            // 
+            // DGRetenciones
+            // 
+            this.DGRetenciones.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGRetenciones.Location = new System.Drawing.Point(122, 6);
+            this.DGRetenciones.Size = new System.Drawing.Size(700, 220);
+            this.DGRetenciones.Name = "DGRetenciones";
+            // 
+            // btAgreRte
+            // 
+            this.btAgreRte.Location = new System.Drawing.Point(828, 6);
+            this.btAgreRte.Size = new System.Drawing.Size(110, 25);
+            this.btAgreRte.Name = "btAgreRte";
+            this.btAgreRte.Text = "btAgreRte";
+            this.btAgreRte.Click += new System.EventHandler(this.btAgreRte_Click);
+            // 
+            // button13
+            // 
+            this.button13.Location = new System.Drawing.Point(6, 232);
+            this.button13.Size = new System.Drawing.Size(110, 25);
+            this.button13.Name = "button13";
+            this.button13.Text = "button13";
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Location = new System.Drawing.Point(122, 232);
+            this.pictureBox1.Size = new System.Drawing.Size(100, 80);
+            this.pictureBox1.Name = "pictureBox1";
+            // 
+            // splitConHIst
+            // 
+            this.splitConHIst.Panel1.Controls.Add(this.dataGHisto);
+            this.splitConHIst.Panel1.Controls.Add(this.BinNavHist);
+            this.splitConHIst.Panel2Collapsed = true;
+            this.splitConHIst.Panel1.AutoScroll = true;
+            this.splitConHIst.Location = new System.Drawing.Point(6, 2501);
+            this.splitConHIst.Size = new System.Drawing.Size(990, 267);
+            this.splitConHIst.Name = "splitConHIst";
+            // 
+            // dataGHisto
+            // 
+            this.dataGHisto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGHisto.Location = new System.Drawing.Point(6, 6);
+            this.dataGHisto.Size = new System.Drawing.Size(700, 220);
+            this.dataGHisto.Name = "dataGHisto";
+            this.dataGHisto.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGHisto_CellClick);
+            this.dataGHisto.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGHisto_CellDoubleClick);
+            // 
+            // BinNavHist
+            // 
+            this.BinNavHist.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripLabel4, this.toolStripButton1, this.toolStripButton2, this.toolStripSeparator16, this.toolStriptxHisto, this.toolStripSeparator17, this.toolStripButton3, this.toolStripButton4, this.toolStripSeparator18, this.toolStripSeparator19, this.toolStripSeparator20 });
+            this.BinNavHist.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BinNavHist.AddNewItem = null;
+            this.BinNavHist.CountItem = null;
+            this.BinNavHist.DeleteItem = null;
+            this.BinNavHist.Name = "BinNavHist";
+            // 
+            // toolStripLabel4
+            // 
+            this.toolStripLabel4.Name = "toolStripLabel4";
+            this.toolStripLabel4.Text = "toolStripLabel4";
+            // 
+            // toolStripButton1
+            // 
+            this.toolStripButton1.Name = "toolStripButton1";
+            this.toolStripButton1.Text = "toolStripButton1";
+            // 
+            // toolStripButton2
+            // 
+            this.toolStripButton2.Name = "toolStripButton2";
+            this.toolStripButton2.Text = "toolStripButton2";
+            // 
+            // toolStripSeparator16
+            // 
+            this.toolStripSeparator16.Name = "toolStripSeparator16";
+            // 
+            // toolStriptxHisto
+            // 
+            this.toolStriptxHisto.Name = "toolStriptxHisto";
+            // 
+            // toolStripSeparator17
+            // 
+            this.toolStripSeparator17.Name = "toolStripSeparator17";
+            // 
+            // toolStripButton3
+            // 
+            this.toolStripButton3.Name = "toolStripButton3";
+            this.toolStripButton3.Text = "toolStripButton3";
+            // 
+            // toolStripButton4
+            // 
+            this.toolStripButton4.Name = "toolStripButton4";
+            this.toolStripButton4.Text = "toolStripButton4";
+            // 
+            // toolStripSeparator18
+            // 
+            this.toolStripSeparator18.Name = "toolStripSeparator18";
+            // 
+            // toolStripSeparator19
+            // 
+            this.toolStripSeparator19.Name = "toolStripSeparator19";
+            // 
+            // toolStripSeparator20
+            // 
+            this.toolStripSeparator20.Name = "toolStripSeparator20";
+            // 
+            // panel4
+            // 
+            this.panel4.Controls.Add(this.BtAceptar);
+            this.panel4.Controls.Add(this.BtCancelar);
+            this.panel4.Controls.Add(this.BtBuscar);
+            this.panel4.AutoScroll = true;
+            this.panel4.Location = new System.Drawing.Point(6, 2774);
+            this.panel4.Size = new System.Drawing.Size(990, 47);
+            this.panel4.Name = "panel4";
+            // 
+            // BtAceptar
+            // 
+            this.BtAceptar.Location = new System.Drawing.Point(6, 6);
+            this.BtAceptar.Size = new System.Drawing.Size(110, 25);
+            this.BtAceptar.Name = "BtAceptar";
+            this.BtAceptar.Text = "BtAceptar";
+            this.BtAceptar.Click += new System.EventHandler(this.BtAceptar_Click);
+            // 
+            // BtCancelar
+            // 
+            this.BtCancelar.Location = new System.Drawing.Point(122, 6);
+            this.BtCancelar.Size = new System.Drawing.Size(110, 25);
+            this.BtCancelar.Name = "BtCancelar";
+            this.BtCancelar.Text = "BtCancelar";
+            this.BtCancelar.Click += new System.EventHandler(this.BtCancelar_Click);
+            // 
+            // BtBuscar
+            // 
+            this.BtBuscar.Location = new System.Drawing.Point(238, 6);
+            this.BtBuscar.Size = new System.Drawing.Size(110, 25);
+            this.BtBuscar.Name = "BtBuscar";
+            this.BtBuscar.Text = "BtBuscar";
+            this.BtBuscar.Click += new System.EventHandler(this.BtBuscar_Click);
+            // 
+            // panel5
+            // 
+            this.panel5.Controls.Add(this.groupBox11);
+            this.panel5.AutoScroll = true;
+            this.panel5.Location = new System.Drawing.Point(6, 2827);
+            this.panel5.Size = new System.Drawing.Size(990, 89);
+            this.panel5.Name = "panel5";
+            // 
+            // groupBox11
+            // 
+            this.groupBox11.Controls.Add(this.cbCiudad);
+            this.groupBox11.Controls.Add(this.label18);
+            this.groupBox11.Controls.Add(this.cbDepto);
+            this.groupBox11.Controls.Add(this.label23);
+            this.groupBox11.Controls.Add(this.Cbpais);
+            this.groupBox11.Controls.Add(this.label28);
+            this.groupBox11.Location = new System.Drawing.Point(6, 6);
+            this.groupBox11.Size = new System.Drawing.Size(922, 67);
+            this.groupBox11.Name = "groupBox11";
+            this.groupBox11.Text = "groupBox11";
+            // 
+            // cbCiudad
+            // 
+            this.cbCiudad.Location = new System.Drawing.Point(6, 6);
+            this.cbCiudad.Size = new System.Drawing.Size(160, 21);
+            this.cbCiudad.Name = "cbCiudad";
+            this.cbCiudad.SelectedIndexChanged += new System.EventHandler(this.cbCiudad_SelectedIndexChanged);
+            // 
+            // label18
+            // 
+            this.label18.Location = new System.Drawing.Point(172, 6);
+            this.label18.Size = new System.Drawing.Size(130, 20);
+            this.label18.Name = "label18";
+            this.label18.Text = "label18";
+            // 
+            // cbDepto
+            // 
+            this.cbDepto.Location = new System.Drawing.Point(308, 6);
+            this.cbDepto.Size = new System.Drawing.Size(160, 21);
+            this.cbDepto.Name = "cbDepto";
+            this.cbDepto.SelectedIndexChanged += new System.EventHandler(this.cbDepto_SelectedIndexChanged);
+            // 
+            // label23
+            // 
+            this.label23.Location = new System.Drawing.Point(474, 6);
+            this.label23.Size = new System.Drawing.Size(130, 20);
+            this.label23.Name = "label23";
+            this.label23.Text = "label23";
+            // 
+            // Cbpais
+            // 
+            this.Cbpais.Location = new System.Drawing.Point(610, 6);
+            this.Cbpais.Size = new System.Drawing.Size(160, 21);
+            this.Cbpais.Name = "Cbpais";
+            this.Cbpais.SelectedIndexChanged += new System.EventHandler(this.Cbpais_SelectedIndexChanged);
+            // 
+            // label28
+            // 
+            this.label28.Location = new System.Drawing.Point(776, 6);
+            this.label28.Size = new System.Drawing.Size(130, 20);
+            this.label28.Name = "label28";
+            this.label28.Text = "label28";
+            // 
+            // tabAnexos
+            // 
+            this.tabAnexos.Controls.Add(this.BNArre);
+            this.tabAnexos.Controls.Add(this.BNImpuestos);
+            this.tabAnexos.Controls.Add(this.BNRetenciones);
+            this.tabAnexos.AutoScroll = true;
+            this.tabAnexos.Name = "tabAnexos";
+            this.tabAnexos.Text = "tabAnexos";
+            // 
+            // BNArre
+            // 
+            this.BNArre.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton11, this.toolStripLabel3, this.toolStripButton12, this.toolStripButton13, this.toolStripButton14, this.toolStripSeparator9, this.toolStripTextBox2, this.toolStripSeparator10, this.toolStripButton15, this.toolStripButton16, this.toolStripSeparator11 });
+            this.BNArre.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNArre.AddNewItem = null;
+            this.BNArre.CountItem = null;
+            this.BNArre.DeleteItem = null;
+            this.BNArre.Name = "BNArre";
+            // 
+            // toolStripButton11
+            // 
+            this.toolStripButton11.Name = "toolStripButton11";
+            this.toolStripButton11.Text = "toolStripButton11";
+            // 
+            // toolStripLabel3
+            // 
+            this.toolStripLabel3.Name = "toolStripLabel3";
+            this.toolStripLabel3.Text = "toolStripLabel3";
+            // 
+            // toolStripButton12
+            // 
+            this.toolStripButton12.Name = "toolStripButton12";
+            this.toolStripButton12.Text = "toolStripButton12";
+            // 
+            // toolStripButton13
+            // 
+            this.toolStripButton13.Name = "toolStripButton13";
+            this.toolStripButton13.Text = "toolStripButton13";
+            // 
+            // toolStripButton14
+            // 
+            this.toolStripButton14.Name = "toolStripButton14";
+            this.toolStripButton14.Text = "toolStripButton14";
+            // 
+            // toolStripSeparator9
+            // 
+            this.toolStripSeparator9.Name = "toolStripSeparator9";
+            // 
+            // toolStripTextBox2
+            // 
+            this.toolStripTextBox2.Name = "toolStripTextBox2";
+            // 
+            // toolStripSeparator10
+            // 
+            this.toolStripSeparator10.Name = "toolStripSeparator10";
+            // 
+            // toolStripButton15
+            // 
+            this.toolStripButton15.Name = "toolStripButton15";
+            this.toolStripButton15.Text = "toolStripButton15";
+            // 
+            // toolStripButton16
+            // 
+            this.toolStripButton16.Name = "toolStripButton16";
+            this.toolStripButton16.Text = "toolStripButton16";
+            // 
+            // toolStripSeparator11
+            // 
+            this.toolStripSeparator11.Name = "toolStripSeparator11";
+            // 
+            // BNImpuestos
+            // 
+            this.BNImpuestos.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton5, this.toolStripLabel2, this.toolStripButton6, this.toolStripButton7, this.toolStripButton8, this.toolStripSeparator6, this.toolStripTextBox1, this.toolStripSeparator7, this.toolStripButton9, this.toolStripButton10, this.toolStripSeparator8 });
+            this.BNImpuestos.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNImpuestos.AddNewItem = null;
+            this.BNImpuestos.CountItem = null;
+            this.BNImpuestos.DeleteItem = null;
+            this.BNImpuestos.Name = "BNImpuestos";
+            // 
+            // toolStripButton5
+            // 
+            this.toolStripButton5.Name = "toolStripButton5";
+            this.toolStripButton5.Text = "toolStripButton5";
+            // 
+            // toolStripLabel2
+            // 
+            this.toolStripLabel2.Name = "toolStripLabel2";
+            this.toolStripLabel2.Text = "toolStripLabel2";
+            // 
+            // toolStripButton6
+            // 
+            this.toolStripButton6.Name = "toolStripButton6";
+            this.toolStripButton6.Text = "toolStripButton6";
+            // 
+            // toolStripButton7
+            // 
+            this.toolStripButton7.Name = "toolStripButton7";
+            this.toolStripButton7.Text = "toolStripButton7";
+            // 
+            // toolStripButton8
+            // 
+            this.toolStripButton8.Name = "toolStripButton8";
+            this.toolStripButton8.Text = "toolStripButton8";
+            // 
+            // toolStripSeparator6
+            // 
+            this.toolStripSeparator6.Name = "toolStripSeparator6";
+            // 
+            // toolStripTextBox1
+            // 
+            this.toolStripTextBox1.Name = "toolStripTextBox1";
+            // 
+            // toolStripSeparator7
+            // 
+            this.toolStripSeparator7.Name = "toolStripSeparator7";
+            // 
+            // toolStripButton9
+            // 
+            this.toolStripButton9.Name = "toolStripButton9";
+            this.toolStripButton9.Text = "toolStripButton9";
+            // 
+            // toolStripButton10
+            // 
+            this.toolStripButton10.Name = "toolStripButton10";
+            this.toolStripButton10.Text = "toolStripButton10";
+            // 
+            // toolStripSeparator8
+            // 
+            this.toolStripSeparator8.Name = "toolStripSeparator8";
+            // 
+            // BNRetenciones
+            // 
+            this.BNRetenciones.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.bindingNavigatorAddNewItem, this.bindingNavigatorCountItem, this.bindingNavigatorDeleteItem, this.bindingNavigatorMoveFirstItem, this.bindingNavigatorMovePreviousItem, this.bindingNavigatorSeparator, this.bindingNavigatorPositionItem, this.bindingNavigatorSeparator1, this.bindingNavigatorMoveNextItem, this.bindingNavigatorMoveLastItem, this.bindingNavigatorSeparator2 });
+            this.BNRetenciones.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNRetenciones.AddNewItem = null;
+            this.BNRetenciones.CountItem = null;
+            this.BNRetenciones.DeleteItem = null;
+            this.BNRetenciones.Name = "BNRetenciones";
+            // 
+            // bindingNavigatorAddNewItem
+            // 
+            this.bindingNavigatorAddNewItem.Name = "bindingNavigatorAddNewItem";
+            this.bindingNavigatorAddNewItem.Text = "bindingNavigatorAddNewItem";
+            // 
+            // bindingNavigatorCountItem
+            // 
+            this.bindingNavigatorCountItem.Name = "bindingNavigatorCountItem";
+            this.bindingNavigatorCountItem.Text = "bindingNavigatorCountItem";
+            // 
+            // bindingNavigatorDeleteItem
+            // 
+            this.bindingNavigatorDeleteItem.Name = "bindingNavigatorDeleteItem";
+            this.bindingNavigatorDeleteItem.Text = "bindingNavigatorDeleteItem";
+            // 
+            // bindingNavigatorMoveFirstItem
+            // 
+            this.bindingNavigatorMoveFirstItem.Name = "bindingNavigatorMoveFirstItem";
+            this.bindingNavigatorMoveFirstItem.Text = "bindingNavigatorMoveFirstItem";
+            // 
+            // bindingNavigatorMovePreviousItem
+            // 
+            this.bindingNavigatorMovePreviousItem.Name = "bindingNavigatorMovePreviousItem";
+            this.bindingNavigatorMovePreviousItem.Text = "bindingNavigatorMovePreviousItem";
+            // 
+            // bindingNavigatorSeparator
+            // 
+            this.bindingNavigatorSeparator.Name = "bindingNavigatorSeparator";
+            // 
+            // bindingNavigatorPositionItem
+            // 
+            this.bindingNavigatorPositionItem.Name = "bindingNavigatorPositionItem";
+            // 
+            // bindingNavigatorSeparator1
+            // 
+            this.bindingNavigatorSeparator1.Name = "bindingNavigatorSeparator1";
+            // 
+            // bindingNavigatorMoveNextItem
+            // 
+            this.bindingNavigatorMoveNextItem.Name = "bindingNavigatorMoveNextItem";
+            this.bindingNavigatorMoveNextItem.Text = "bindingNavigatorMoveNextItem";
+            // 
+            // bindingNavigatorMoveLastItem
+            // 
+            this.bindingNavigatorMoveLastItem.Name = "bindingNavigatorMoveLastItem";
+            this.bindingNavigatorMoveLastItem.Text = "bindingNavigatorMoveLastItem";
+            // 
+            // bindingNavigatorSeparator2
+            // 
+            this.bindingNavigatorSeparator2.Name = "bindingNavigatorSeparator2";
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Controls.Add(this.CHKlistClase);
+            this.groupBox13.Controls.Add(this.cbNacionalidad);
+            this.groupBox13.Controls.Add(this.cbRegimenTributario);
+            this.groupBox13.Controls.Add(this.textBox41);
+            this.groupBox13.Controls.Add(this.txNombreExo);
+            this.groupBox13.Controls.Add(this.textBox44);
+            this.groupBox13.Controls.Add(this.tx1apellidoExo);
+            this.groupBox13.Controls.Add(this.textBox46);
+            this.groupBox13.Controls.Add(this.tx2ApellidoExo);
+            this.groupBox13.Controls.Add(this.textBox48);
+            this.groupBox13.Controls.Add(this.textBox50);
+            this.groupBox13.Controls.Add(this.RBDinamica);
+            this.groupBox13.Controls.Add(this.RBestaticas);
+            this.groupBox13.Controls.Add(this.label29);
+            this.groupBox13.Controls.Add(this.btNumInterneo);
+            this.groupBox13.Controls.Add(this.txNumInterno);
+            this.groupBox13.Controls.Add(this.label30);
+            this.groupBox13.Controls.Add(this.label31);
+            this.groupBox13.Controls.Add(this.txDias);
+            this.groupBox13.Controls.Add(this.CBcondicionesPago);
+            this.groupBox13.Controls.Add(this.cbTipoPersona);
+            this.groupBox13.Controls.Add(this.textBox2);
+            this.groupBox13.Controls.Add(this.BNDir);
+            this.groupBox13.Controls.Add(this.BNTel);
+            this.groupBox13.Location = new System.Drawing.Point(6, 2922);
+            this.groupBox13.Size = new System.Drawing.Size(990, 280);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Text = "groupBox13";
+            // 
+            // CHKlistClase
+            // 
+            this.CHKlistClase.Location = new System.Drawing.Point(6, 6);
+            this.CHKlistClase.Size = new System.Drawing.Size(200, 100);
+            this.CHKlistClase.Name = "CHKlistClase";
+            this.CHKlistClase.SelectedIndexChanged += new System.EventHandler(this.CHKlistClase_SelectedIndexChanged);
+            // 
+            // cbNacionalidad
+            // 
+            this.cbNacionalidad.Location = new System.Drawing.Point(212, 6);
+            this.cbNacionalidad.Size = new System.Drawing.Size(160, 21);
+            this.cbNacionalidad.Name = "cbNacionalidad";
+            // 
+            // cbRegimenTributario
+            // 
+            this.cbRegimenTributario.Location = new System.Drawing.Point(378, 6);
+            this.cbRegimenTributario.Size = new System.Drawing.Size(160, 21);
+            this.cbRegimenTributario.Name = "cbRegimenTributario";
+            // 
+            // textBox41
+            // 
+            this.textBox41.Location = new System.Drawing.Point(544, 6);
+            this.textBox41.Size = new System.Drawing.Size(160, 20);
+            this.textBox41.Name = "textBox41";
+            // 
+            // txNombreExo
+            // 
+            this.txNombreExo.Location = new System.Drawing.Point(710, 6);
+            this.txNombreExo.Size = new System.Drawing.Size(160, 20);
+            this.txNombreExo.Name = "txNombreExo";
+            // 
+            // textBox44
+            // 
+            this.textBox44.Location = new System.Drawing.Point(6, 112);
+            this.textBox44.Size = new System.Drawing.Size(160, 20);
+            this.textBox44.Name = "textBox44";
+            // 
+            // tx1apellidoExo
+            // 
+            this.tx1apellidoExo.Location = new System.Drawing.Point(172, 112);
+            this.tx1apellidoExo.Size = new System.Drawing.Size(160, 20);
+            this.tx1apellidoExo.Name = "tx1apellidoExo";
+            // 
+            // textBox46
+            // 
+            this.textBox46.Location = new System.Drawing.Point(338, 112);
+            this.textBox46.Size = new System.Drawing.Size(160, 20);
+            this.textBox46.Name = "textBox46";
+            // 
+            // tx2ApellidoExo
+            // 
+            this.tx2ApellidoExo.Location = new System.Drawing.Point(504, 112);
+            this.tx2ApellidoExo.Size = new System.Drawing.Size(160, 20);
+            this.tx2ApellidoExo.Name = "tx2ApellidoExo";
+            // 
+            // textBox48
+            // 
+            this.textBox48.Location = new System.Drawing.Point(670, 112);
+            this.textBox48.Size = new System.Drawing.Size(160, 20);
+            this.textBox48.Name = "textBox48";
+            // 
+            // textBox50
+            // 
+            this.textBox50.Location = new System.Drawing.Point(6, 138);
+            this.textBox50.Size = new System.Drawing.Size(160, 20);
+            this.textBox50.Name = "textBox50";
+            // 
+            // RBDinamica
+            // 
+            this.RBDinamica.Location = new System.Drawing.Point(172, 138);
+            this.RBDinamica.Size = new System.Drawing.Size(130, 20);
+            this.RBDinamica.Name = "RBDinamica";
+            this.RBDinamica.Text = "RBDinamica";
+            this.RBDinamica.CheckedChanged += new System.EventHandler(this.RBDinamica_CheckedChanged);
+            // 
+            // RBestaticas
+            // 
+            this.RBestaticas.Location = new System.Drawing.Point(308, 138);
+            this.RBestaticas.Size = new System.Drawing.Size(130, 20);
+            this.RBestaticas.Name = "RBestaticas";
+            this.RBestaticas.Text = "RBestaticas";
+            this.RBestaticas.CheckedChanged += new System.EventHandler(this.RBestaticas_CheckedChanged);
+            // 
+            // label29
+            // 
+            this.label29.Location = new System.Drawing.Point(444, 138);
+            this.label29.Size = new System.Drawing.Size(130, 20);
+            this.label29.Name = "label29";
+            this.label29.Text = "label29";
+            // 
+            // btNumInterneo
+            // 
+            this.btNumInterneo.Location = new System.Drawing.Point(580, 138);
+            this.btNumInterneo.Size = new System.Drawing.Size(110, 25);
+            this.btNumInterneo.Name = "btNumInterneo";
+            this.btNumInterneo.Text = "btNumInterneo";
+            this.btNumInterneo.Click += new System.EventHandler(this.btNumInterneo_Click);
+            // 
+            // txNumInterno
+            // 
+            this.txNumInterno.Location = new System.Drawing.Point(696, 138);
+            this.txNumInterno.Size = new System.Drawing.Size(160, 20);
+            this.txNumInterno.Name = "txNumInterno";
+            // 
+            // label30
+            // 
+            this.label30.Location = new System.Drawing.Point(6, 169);
+            this.label30.Size = new System.Drawing.Size(130, 20);
+            this.label30.Name = "label30";
+            this.label30.Text = "label30";
+            // 
+            // label31
+            // 
+            this.label31.Location = new System.Drawing.Point(142, 169);
+            this.label31.Size = new System.Drawing.Size(130, 20);
+            this.label31.Name = "label31";
+            this.label31.Text = "label31";
+            // 
+            // txDias
+            // 
+            this.txDias.Location = new System.Drawing.Point(278, 169);
+            this.txDias.Size = new System.Drawing.Size(160, 20);
+            this.txDias.Name = "txDias";
+            this.txDias.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txDias_KeyPress);
+            this.txDias.Leave += new System.EventHandler(this.txDias_Leave);
+            // 
+            // CBcondicionesPago
+            // 
+            this.CBcondicionesPago.Location = new System.Drawing.Point(444, 169);
+            this.CBcondicionesPago.Size = new System.Drawing.Size(160, 21);
+            this.CBcondicionesPago.Name = "CBcondicionesPago";
+            // 
+            // cbTipoPersona
+            // 
+            this.cbTipoPersona.Location = new System.Drawing.Point(610, 169);
+            this.cbTipoPersona.Size = new System.Drawing.Size(160, 21);
+            this.cbTipoPersona.Name = "cbTipoPersona";
+            // 
+            // textBox2
+            // 
+            this.textBox2.Location = new System.Drawing.Point(776, 169);
+            this.textBox2.Size = new System.Drawing.Size(160, 20);
+            this.textBox2.Name = "textBox2";
+            // 
+            // BNDir
+            // 
+            this.BNDir.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton23, this.toolStripLabel6, this.toolStripButton24, this.toolStripButton25, this.toolStripButton26, this.toolStripSeparator15, this.toolStripTextBox4, this.toolStripSeparator21, this.toolStripButton27, this.toolStripButton28, this.toolStripSeparator22 });
+            this.BNDir.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNDir.AddNewItem = null;
+            this.BNDir.CountItem = null;
+            this.BNDir.DeleteItem = null;
+            this.BNDir.Name = "BNDir";
+            // 
+            // toolStripButton23
+            // 
+            this.toolStripButton23.Name = "toolStripButton23";
+            this.toolStripButton23.Text = "toolStripButton23";
+            // 
+            // toolStripLabel6
+            // 
+            this.toolStripLabel6.Name = "toolStripLabel6";
+            this.toolStripLabel6.Text = "toolStripLabel6";
+            // 
+            // toolStripButton24
+            // 
+            this.toolStripButton24.Name = "toolStripButton24";
+            this.toolStripButton24.Text = "toolStripButton24";
+            // 
+            // toolStripButton25
+            // 
+            this.toolStripButton25.Name = "toolStripButton25";
+            this.toolStripButton25.Text = "toolStripButton25";
+            // 
+            // toolStripButton26
+            // 
+            this.toolStripButton26.Name = "toolStripButton26";
+            this.toolStripButton26.Text = "toolStripButton26";
+            // 
+            // toolStripSeparator15
+            // 
+            this.toolStripSeparator15.Name = "toolStripSeparator15";
+            // 
+            // toolStripTextBox4
+            // 
+            this.toolStripTextBox4.Name = "toolStripTextBox4";
+            // 
+            // toolStripSeparator21
+            // 
+            this.toolStripSeparator21.Name = "toolStripSeparator21";
+            // 
+            // toolStripButton27
+            // 
+            this.toolStripButton27.Name = "toolStripButton27";
+            this.toolStripButton27.Text = "toolStripButton27";
+            // 
+            // toolStripButton28
+            // 
+            this.toolStripButton28.Name = "toolStripButton28";
+            this.toolStripButton28.Text = "toolStripButton28";
+            // 
+            // toolStripSeparator22
+            // 
+            this.toolStripSeparator22.Name = "toolStripSeparator22";
+            // 
+            // BNTel
+            // 
+            this.BNTel.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton17, this.toolStripLabel5, this.toolStripButton18, this.toolStripButton19, this.toolStripButton20, this.toolStripSeparator12, this.toolStripTextBox3, this.toolStripSeparator13, this.toolStripButton21, this.toolStripButton22, this.toolStripSeparator14 });
+            this.BNTel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNTel.AddNewItem = null;
+            this.BNTel.CountItem = null;
+            this.BNTel.DeleteItem = null;
+            this.BNTel.Name = "BNTel";
+            // 
+            // toolStripButton17
+            // 
+            this.toolStripButton17.Name = "toolStripButton17";
+            this.toolStripButton17.Text = "toolStripButton17";
+            // 
+            // toolStripLabel5
+            // 
+            this.toolStripLabel5.Name = "toolStripLabel5";
+            this.toolStripLabel5.Text = "toolStripLabel5";
+            // 
+            // toolStripButton18
+            // 
+            this.toolStripButton18.Name = "toolStripButton18";
+            this.toolStripButton18.Text = "toolStripButton18";
+            // 
+            // toolStripButton19
+            // 
+            this.toolStripButton19.Name = "toolStripButton19";
+            this.toolStripButton19.Text = "toolStripButton19";
+            // 
+            // toolStripButton20
+            // 
+            this.toolStripButton20.Name = "toolStripButton20";
+            this.toolStripButton20.Text = "toolStripButton20";
+            // 
+            // toolStripSeparator12
+            // 
+            this.toolStripSeparator12.Name = "toolStripSeparator12";
+            // 
+            // toolStripTextBox3
+            // 
+            this.toolStripTextBox3.Name = "toolStripTextBox3";
+            // 
+            // toolStripSeparator13
+            // 
+            this.toolStripSeparator13.Name = "toolStripSeparator13";
+            // 
+            // toolStripButton21
+            // 
+            this.toolStripButton21.Name = "toolStripButton21";
+            this.toolStripButton21.Text = "toolStripButton21";
+            // 
+            // toolStripButton22
+            // 
+            this.toolStripButton22.Name = "toolStripButton22";
+            this.toolStripButton22.Text = "toolStripButton22";
+            // 
+            // toolStripSeparator14
+            // 
+            this.toolStripSeparator14.Name = "toolStripSeparator14";
+            // 
+            // panel3
+            // 
+            this.panel3.Controls.Add(this.paSimple);
+            this.panel3.AutoScroll = true;
+            this.panel3.Location = new System.Drawing.Point(6, 3208);
+            this.panel3.Size = new System.Drawing.Size(990, 781);
+            this.panel3.Name = "panel3";
+            // 
+            // paSimple
+            // 
+            this.paSimple.Controls.Add(this.paAvanza);
+            this.paSimple.Controls.Add(this.panel8);
+            this.paSimple.Controls.Add(this.panel9);
+            this.paSimple.AutoScroll = true;
+            this.paSimple.Location = new System.Drawing.Point(6, 6);
+            this.paSimple.Size = new System.Drawing.Size(970, 759);
+            this.paSimple.Name = "paSimple";
+            // 
+            // paAvanza
+            // 
+            this.paAvanza.Controls.Add(this.comboBox16);
+            this.paAvanza.AutoScroll = true;
+            this.paAvanza.Location = new System.Drawing.Point(6, 6);
+            this.paAvanza.Size = new System.Drawing.Size(182, 43);
+            this.paAvanza.Name = "paAvanza";
+            // 
+            // comboBox16
+            // 
+            this.comboBox16.Location = new System.Drawing.Point(6, 6);
+            this.comboBox16.Size = new System.Drawing.Size(160, 21);
+            this.comboBox16.Name = "comboBox16";
+            // 
+            // panel8
+            // 
+            this.panel8.Controls.Add(this.label19);
+            this.panel8.Controls.Add(this.radioButton5);
+            this.panel8.Controls.Add(this.radioButton6);
+            this.panel8.Controls.Add(this.textBox37);
+            this.panel8.Controls.Add(this.checkBox29);
+            this.panel8.Controls.Add(this.textBox36);
+            this.panel8.Controls.Add(this.checkBox28);
+            this.panel8.Controls.Add(this.textBox35);
+            this.panel8.Controls.Add(this.checkBox27);
+            this.panel8.Controls.Add(this.textBox34);
+            this.panel8.Controls.Add(this.checkBox26);
+            this.panel8.Controls.Add(this.checkBox9);
+            this.panel8.Controls.Add(this.checkedListBox1);
+            this.panel8.Controls.Add(this.checkBox30);
+            this.panel8.Controls.Add(this.checkedListBox5);
+            this.panel8.Controls.Add(this.checkBox25);
+            this.panel8.Controls.Add(this.checkedListBox4);
+            this.panel8.Controls.Add(this.checkBox24);
+            this.panel8.Controls.Add(this.checkedListBox3);
+            this.panel8.Controls.Add(this.checkBox23);
+            this.panel8.Controls.Add(this.checkedListBox2);
+            this.panel8.Controls.Add(this.textBox33);
+            this.panel8.Controls.Add(this.checkBox22);
+            this.panel8.Controls.Add(this.textBox32);
+            this.panel8.Controls.Add(this.checkBox21);
+            this.panel8.Controls.Add(this.textBox31);
+            this.panel8.Controls.Add(this.checkBox20);
+            this.panel8.Controls.Add(this.textBox30);
+            this.panel8.Controls.Add(this.checkBox19);
+            this.panel8.Controls.Add(this.comboBox15);
+            this.panel8.Controls.Add(this.checkBox18);
+            this.panel8.Controls.Add(this.comboBox14);
+            this.panel8.Controls.Add(this.checkBox17);
+            this.panel8.Controls.Add(this.comboBox13);
+            this.panel8.Controls.Add(this.checkBox16);
+            this.panel8.Controls.Add(this.textBox28);
+            this.panel8.Controls.Add(this.checkBox15);
+            this.panel8.Controls.Add(this.textBox27);
+            this.panel8.Controls.Add(this.checkBox14);
+            this.panel8.Controls.Add(this.textBox26);
+            this.panel8.Controls.Add(this.checkBox13);
+            this.panel8.Controls.Add(this.textBox25);
+            this.panel8.Controls.Add(this.checkBox12);
+            this.panel8.Controls.Add(this.textBox24);
+            this.panel8.Controls.Add(this.checkBox11);
+            this.panel8.Controls.Add(this.textBox23);
+            this.panel8.Controls.Add(this.checkBox10);
+            this.panel8.Controls.Add(this.textBox22);
+            this.panel8.Controls.Add(this.checkBox8);
+            this.panel8.Controls.Add(this.checkBox7);
+            this.panel8.Controls.Add(this.textBox20);
+            this.panel8.Controls.Add(this.checkBox6);
+            this.panel8.Controls.Add(this.textBox19);
+            this.panel8.Controls.Add(this.textBox15);
+            this.panel8.Controls.Add(this.checkBox5);
+            this.panel8.Controls.Add(this.checkBox4);
+            this.panel8.Controls.Add(this.bindingNavigator1);
+            this.panel8.Controls.Add(this.btmenoDir);
+            this.panel8.Controls.Add(this.btmenoTEl);
+            this.panel8.Controls.Add(this.label33);
+            this.panel8.Controls.Add(this.txCiudad);
+            this.panel8.Controls.Add(this.txDepto);
+            this.panel8.Controls.Add(this.txPais);
+            this.panel8.Controls.Add(this.txnameid);
+            this.panel8.Controls.Add(this.txID);
+            this.panel8.Controls.Add(this.textBox4);
+            this.panel8.Controls.Add(this.txRete);
+            this.panel8.Controls.Add(this.txNombreUsuario);
+            this.panel8.Controls.Add(this.txDinEst);
+            this.panel8.Controls.Add(this.textBox3);
+            this.panel8.Controls.Add(this.txNITCC);
+            this.panel8.Controls.Add(this.label1);
+            this.panel8.Controls.Add(this.textBox1);
+            this.panel8.Controls.Add(this.lbIDtel);
+            this.panel8.Controls.Add(this.lbIDdir);
+            this.panel8.Controls.Add(this.RBDmanual);
+            this.panel8.Controls.Add(this.btUsuario);
+            this.panel8.Controls.Add(this.button1);
+            this.panel8.Controls.Add(this.BtEliminar);
+            this.panel8.Controls.Add(this.txBusquedaSimple);
+            this.panel8.AutoScroll = true;
+            this.panel8.Location = new System.Drawing.Point(6, 55);
+            this.panel8.Size = new System.Drawing.Size(950, 608);
+            this.panel8.Name = "panel8";
+            // 
+            // label19
+            // 
+            this.label19.Location = new System.Drawing.Point(6, 6);
+            this.label19.Size = new System.Drawing.Size(130, 20);
+            this.label19.Name = "label19";
+            this.label19.Text = "label19";
+            // 
+            // radioButton5
+            // 
+            this.radioButton5.Location = new System.Drawing.Point(142, 6);
+            this.radioButton5.Size = new System.Drawing.Size(130, 20);
+            this.radioButton5.Name = "radioButton5";
+            this.radioButton5.Text = "radioButton5";
+            // 
+            // radioButton6
+            // 
+            this.radioButton6.Location = new System.Drawing.Point(278, 6);
+            this.radioButton6.Size = new System.Drawing.Size(130, 20);
+            this.radioButton6.Name = "radioButton6";
+            this.radioButton6.Text = "radioButton6";
+            // 
+            // textBox37
+            // 
+            this.textBox37.Location = new System.Drawing.Point(414, 6);
+            this.textBox37.Size = new System.Drawing.Size(160, 20);
+            this.textBox37.Name = "textBox37";
+            // 
+            // checkBox29
+            // 
+            this.checkBox29.Location = new System.Drawing.Point(580, 6);
+            this.checkBox29.Size = new System.Drawing.Size(160, 20);
+            this.checkBox29.Name = "checkBox29";
+            this.checkBox29.Text = "checkBox29";
+            // 
+            // textBox36
+            // 
+            this.textBox36.Location = new System.Drawing.Point(746, 6);
+            this.textBox36.Size = new System.Drawing.Size(160, 20);
+            this.textBox36.Name = "textBox36";
+            // 
+            // checkBox28
+            // 
+            this.checkBox28.Location = new System.Drawing.Point(6, 32);
+            this.checkBox28.Size = new System.Drawing.Size(160, 20);
+            this.checkBox28.Name = "checkBox28";
+            this.checkBox28.Text = "checkBox28";
+            // 
+            // textBox35
+            // 
+            this.textBox35.Location = new System.Drawing.Point(172, 32);
+            this.textBox35.Size = new System.Drawing.Size(160, 20);
+            this.textBox35.Name = "textBox35";
+            // 
+            // checkBox27
+            // 
+            this.checkBox27.Location = new System.Drawing.Point(338, 32);
+            this.checkBox27.Size = new System.Drawing.Size(160, 20);
+            this.checkBox27.Name = "checkBox27";
+            this.checkBox27.Text = "checkBox27";
+            // 
+            // textBox34
+            // 
+            this.textBox34.Location = new System.Drawing.Point(504, 32);
+            this.textBox34.Size = new System.Drawing.Size(160, 20);
+            this.textBox34.Name = "textBox34";
+            // 
+            // checkBox26
+            // 
+            this.checkBox26.Location = new System.Drawing.Point(670, 32);
+            this.checkBox26.Size = new System.Drawing.Size(160, 20);
+            this.checkBox26.Name = "checkBox26";
+            this.checkBox26.Text = "checkBox26";
+            // 
+            // checkBox9
+            // 
+            this.checkBox9.Location = new System.Drawing.Point(6, 58);
+            this.checkBox9.Size = new System.Drawing.Size(160, 20);
+            this.checkBox9.Name = "checkBox9";
+            this.checkBox9.Text = "checkBox9";
+            // 
+            // checkedListBox1
+            // 
+            this.checkedListBox1.Location = new System.Drawing.Point(172, 58);
+            this.checkedListBox1.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox1.Name = "checkedListBox1";
+            // 
+            // checkBox30
+            // 
+            this.checkBox30.Location = new System.Drawing.Point(378, 58);
+            this.checkBox30.Size = new System.Drawing.Size(160, 20);
+            this.checkBox30.Name = "checkBox30";
+            this.checkBox30.Text = "checkBox30";
+            // 
+            // checkedListBox5
+            // 
+            this.checkedListBox5.Location = new System.Drawing.Point(544, 58);
+            this.checkedListBox5.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox5.Name = "checkedListBox5";
+            // 
+            // checkBox25
+            // 
+            this.checkBox25.Location = new System.Drawing.Point(750, 58);
+            this.checkBox25.Size = new System.Drawing.Size(160, 20);
+            this.checkBox25.Name = "checkBox25";
+            this.checkBox25.Text = "checkBox25";
+            // 
+            // checkedListBox4
+            // 
+            this.checkedListBox4.Location = new System.Drawing.Point(6, 164);
+            this.checkedListBox4.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox4.Name = "checkedListBox4";
+            // 
+            // checkBox24
+            // 
+            this.checkBox24.Location = new System.Drawing.Point(212, 164);
+            this.checkBox24.Size = new System.Drawing.Size(160, 20);
+            this.checkBox24.Name = "checkBox24";
+            this.checkBox24.Text = "checkBox24";
+            // 
+            // checkedListBox3
+            // 
+            this.checkedListBox3.Location = new System.Drawing.Point(378, 164);
+            this.checkedListBox3.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox3.Name = "checkedListBox3";
+            // 
+            // checkBox23
+            // 
+            this.checkBox23.Location = new System.Drawing.Point(584, 164);
+            this.checkBox23.Size = new System.Drawing.Size(160, 20);
+            this.checkBox23.Name = "checkBox23";
+            this.checkBox23.Text = "checkBox23";
+            // 
+            // checkedListBox2
+            // 
+            this.checkedListBox2.Location = new System.Drawing.Point(750, 164);
+            this.checkedListBox2.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox2.Name = "checkedListBox2";
+            // 
+            // textBox33
+            // 
+            this.textBox33.Location = new System.Drawing.Point(6, 270);
+            this.textBox33.Size = new System.Drawing.Size(160, 20);
+            this.textBox33.Name = "textBox33";
+            // 
+            // checkBox22
+            // 
+            this.checkBox22.Location = new System.Drawing.Point(172, 270);
+            this.checkBox22.Size = new System.Drawing.Size(160, 20);
+            this.checkBox22.Name = "checkBox22";
+            this.checkBox22.Text = "checkBox22";
+            // 
+            // textBox32
+            // 
+            this.textBox32.Location = new System.Drawing.Point(338, 270);
+            this.textBox32.Size = new System.Drawing.Size(160, 20);
+            this.textBox32.Name = "textBox32";
+            // 
+            // checkBox21
+            // 
+            this.checkBox21.Location = new System.Drawing.Point(504, 270);
+            this.checkBox21.Size = new System.Drawing.Size(160, 20);
+            this.checkBox21.Name = "checkBox21";
+            this.checkBox21.Text = "checkBox21";
+            // 
+            // textBox31
+            // 
+            this.textBox31.Location = new System.Drawing.Point(670, 270);
+            this.textBox31.Size = new System.Drawing.Size(160, 20);
+            this.textBox31.Name = "textBox31";
+            // 
+            // checkBox20
+            // 
+            this.checkBox20.Location = new System.Drawing.Point(6, 296);
+            this.checkBox20.Size = new System.Drawing.Size(160, 20);
+            this.checkBox20.Name = "checkBox20";
+            this.checkBox20.Text = "checkBox20";
+            // 
+            // textBox30
+            // 
+            this.textBox30.Location = new System.Drawing.Point(172, 296);
+            this.textBox30.Size = new System.Drawing.Size(160, 20);
+            this.textBox30.Name = "textBox30";
+            // 
+            // checkBox19
+            // 
+            this.checkBox19.Location = new System.Drawing.Point(338, 296);
+            this.checkBox19.Size = new System.Drawing.Size(160, 20);
+            this.checkBox19.Name = "checkBox19";
+            this.checkBox19.Text = "checkBox19";
+            // 
+            // comboBox15
+            // 
+            this.comboBox15.Location = new System.Drawing.Point(504, 296);
+            this.comboBox15.Size = new System.Drawing.Size(160, 21);
+            this.comboBox15.Name = "comboBox15";
+            // 
+            // checkBox18
+            // 
+            this.checkBox18.Location = new System.Drawing.Point(670, 296);
+            this.checkBox18.Size = new System.Drawing.Size(160, 20);
+            this.checkBox18.Name = "checkBox18";
+            this.checkBox18.Text = "checkBox18";
+            // 
+            // comboBox14
+            // 
+            this.comboBox14.Location = new System.Drawing.Point(6, 323);
+            this.comboBox14.Size = new System.Drawing.Size(160, 21);
+            this.comboBox14.Name = "comboBox14";
+            // 
+            // checkBox17
+            // 
+            this.checkBox17.Location = new System.Drawing.Point(172, 323);
+            this.checkBox17.Size = new System.Drawing.Size(160, 20);
+            this.checkBox17.Name = "checkBox17";
+            this.checkBox17.Text = "checkBox17";
+            // 
+            // comboBox13
+            // 
+            this.comboBox13.Location = new System.Drawing.Point(338, 323);
+            this.comboBox13.Size = new System.Drawing.Size(160, 21);
+            this.comboBox13.Name = "comboBox13";
+            // 
+            // checkBox16
+            // 
+            this.checkBox16.Location = new System.Drawing.Point(504, 323);
+            this.checkBox16.Size = new System.Drawing.Size(160, 20);
+            this.checkBox16.Name = "checkBox16";
+            this.checkBox16.Text = "checkBox16";
+            // 
+            // textBox28
+            // 
+            this.textBox28.Location = new System.Drawing.Point(670, 323);
+            this.textBox28.Size = new System.Drawing.Size(160, 20);
+            this.textBox28.Name = "textBox28";
+            // 
+            // checkBox15
+            // 
+            this.checkBox15.Location = new System.Drawing.Point(6, 350);
+            this.checkBox15.Size = new System.Drawing.Size(160, 20);
+            this.checkBox15.Name = "checkBox15";
+            this.checkBox15.Text = "checkBox15";
+            // 
+            // textBox27
+            // 
+            this.textBox27.Location = new System.Drawing.Point(172, 350);
+            this.textBox27.Size = new System.Drawing.Size(160, 20);
+            this.textBox27.Name = "textBox27";
+            // 
+            // checkBox14
+            // 
+            this.checkBox14.Location = new System.Drawing.Point(338, 350);
+            this.checkBox14.Size = new System.Drawing.Size(160, 20);
+            this.checkBox14.Name = "checkBox14";
+            this.checkBox14.Text = "checkBox14";
+            // 
+            // textBox26
+            // 
+            this.textBox26.Location = new System.Drawing.Point(504, 350);
+            this.textBox26.Size = new System.Drawing.Size(160, 20);
+            this.textBox26.Name = "textBox26";
+            // 
+            // checkBox13
+            // 
+            this.checkBox13.Location = new System.Drawing.Point(670, 350);
+            this.checkBox13.Size = new System.Drawing.Size(160, 20);
+            this.checkBox13.Name = "checkBox13";
+            this.checkBox13.Text = "checkBox13";
+            // 
+            // textBox25
+            // 
+            this.textBox25.Location = new System.Drawing.Point(6, 376);
+            this.textBox25.Size = new System.Drawing.Size(160, 20);
+            this.textBox25.Name = "textBox25";
+            // 
+            // checkBox12
+            // 
+            this.checkBox12.Location = new System.Drawing.Point(172, 376);
+            this.checkBox12.Size = new System.Drawing.Size(160, 20);
+            this.checkBox12.Name = "checkBox12";
+            this.checkBox12.Text = "checkBox12";
+            // 
+            // textBox24
+            // 
+            this.textBox24.Location = new System.Drawing.Point(338, 376);
+            this.textBox24.Size = new System.Drawing.Size(160, 20);
+            this.textBox24.Name = "textBox24";
+            // 
+            // checkBox11
+            // 
+            this.checkBox11.Location = new System.Drawing.Point(504, 376);
+            this.checkBox11.Size = new System.Drawing.Size(160, 20);
+            this.checkBox11.Name = "checkBox11";
+            this.checkBox11.Text = "checkBox11";
+            // 
+            // textBox23
+            // 
+            this.textBox23.Location = new System.Drawing.Point(670, 376);
+            this.textBox23.Size = new System.Drawing.Size(160, 20);
+            this.textBox23.Name = "textBox23";
+            // 
+            // checkBox10
+            // 
+            this.checkBox10.Location = new System.Drawing.Point(6, 402);
+            this.checkBox10.Size = new System.Drawing.Size(160, 20);
+            this.checkBox10.Name = "checkBox10";
+            this.checkBox10.Text = "checkBox10";
+            // 
+            // textBox22
+            // 
+            this.textBox22.Location = new System.Drawing.Point(172, 402);
+            this.textBox22.Size = new System.Drawing.Size(160, 20);
+            this.textBox22.Name = "textBox22";
+            // 
+            // checkBox8
+            // 
+            this.checkBox8.Location = new System.Drawing.Point(338, 402);
+            this.checkBox8.Size = new System.Drawing.Size(160, 20);
+            this.checkBox8.Name = "checkBox8";
+            this.checkBox8.Text = "checkBox8";
+            // 
+            // checkBox7
+            // 
+            this.checkBox7.Location = new System.Drawing.Point(504, 402);
+            this.checkBox7.Size = new System.Drawing.Size(160, 20);
+            this.checkBox7.Name = "checkBox7";
+            this.checkBox7.Text = "checkBox7";
+            // 
+            // textBox20
+            // 
+            this.textBox20.Location = new System.Drawing.Point(670, 402);
+            this.textBox20.Size = new System.Drawing.Size(160, 20);
+            this.textBox20.Name = "textBox20";
+            // 
+            // checkBox6
+            // 
+            this.checkBox6.Location = new System.Drawing.Point(6, 428);
+            this.checkBox6.Size = new System.Drawing.Size(160, 20);
+            this.checkBox6.Name = "checkBox6";
+            this.checkBox6.Text = "checkBox6";
+            // 
+            // textBox19
+            // 
+            this.textBox19.Location = new System.Drawing.Point(172, 428);
+            this.textBox19.Size = new System.Drawing.Size(160, 20);
+            this.textBox19.Name = "textBox19";
+            // 
+            // textBox15
+            // 
+            this.textBox15.Location = new System.Drawing.Point(338, 428);
+            this.textBox15.Size = new System.Drawing.Size(160, 20);
+            this.textBox15.Name = "textBox15";
+            // 
+            // checkBox5
+            // 
+            this.checkBox5.Location = new System.Drawing.Point(504, 428);
+            this.checkBox5.Size = new System.Drawing.Size(160, 20);
+            this.checkBox5.Name = "checkBox5";
+            this.checkBox5.Text = "checkBox5";
+            // 
+            // checkBox4
+            // 
+            this.checkBox4.Location = new System.Drawing.Point(670, 428);
+            this.checkBox4.Size = new System.Drawing.Size(160, 20);
+            this.checkBox4.Name = "checkBox4";
+            this.checkBox4.Text = "checkBox4";
+            // 
+            // bindingNavigator1
+            // 
+            this.bindingNavigator1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton29, this.toolStripLabel7, this.toolStripButton30, this.toolStripButton31, this.toolStripButton32, this.toolStripSeparator23, this.toolStripTextBox5, this.toolStripSeparator24, this.toolStripButton33, this.toolStripButton34, this.toolStripSeparator25, this.toolStripTextBox6, this.tsTXnum, this.tooltel, this.tooldir });
+            this.bindingNavigator1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.bindingNavigator1.AddNewItem = null;
+            this.bindingNavigator1.CountItem = null;
+            this.bindingNavigator1.DeleteItem = null;
+            this.bindingNavigator1.Name = "bindingNavigator1";
+            // 
+            // toolStripButton29
+            // 
+            this.toolStripButton29.Name = "toolStripButton29";
+            this.toolStripButton29.Text = "toolStripButton29";
+            // 
+            // toolStripLabel7
+            // 
+            this.toolStripLabel7.Name = "toolStripLabel7";
+            this.toolStripLabel7.Text = "toolStripLabel7";
+            // 
+            // toolStripButton30
+            // 
+            this.toolStripButton30.Name = "toolStripButton30";
+            this.toolStripButton30.Text = "toolStripButton30";
+            // 
+            // toolStripButton31
+            // 
+            this.toolStripButton31.Name = "toolStripButton31";
+            this.toolStripButton31.Text = "toolStripButton31";
+            // 
+            // toolStripButton32
+            // 
+            this.toolStripButton32.Name = "toolStripButton32";
+            this.toolStripButton32.Text = "toolStripButton32";
+            // 
+            // toolStripSeparator23
+            // 
+            this.toolStripSeparator23.Name = "toolStripSeparator23";
+            // 
+            // toolStripTextBox5
+            // 
+            this.toolStripTextBox5.Name = "toolStripTextBox5";
+            // 
+            // toolStripSeparator24
+            // 
+            this.toolStripSeparator24.Name = "toolStripSeparator24";
+            // 
+            // toolStripButton33
+            // 
+            this.toolStripButton33.Name = "toolStripButton33";
+            this.toolStripButton33.Text = "toolStripButton33";
+            // 
+            // toolStripButton34
+            // 
+            this.toolStripButton34.Name = "toolStripButton34";
+            this.toolStripButton34.Text = "toolStripButton34";
+            // 
+            // toolStripSeparator25
+            // 
+            this.toolStripSeparator25.Name = "toolStripSeparator25";
+            // 
+            // btmenoDir
+            // 
+            this.btmenoDir.Location = new System.Drawing.Point(836, 428);
+            this.btmenoDir.Size = new System.Drawing.Size(110, 25);
+            this.btmenoDir.Name = "btmenoDir";
+            this.btmenoDir.Text = "btmenoDir";
+            this.btmenoDir.Click += new System.EventHandler(this.btmenoDir_Click);
+            // 
+            // btmenoTEl
+            // 
+            this.btmenoTEl.Location = new System.Drawing.Point(6, 459);
+            this.btmenoTEl.Size = new System.Drawing.Size(110, 25);
+            this.btmenoTEl.Name = "btmenoTEl";
+            this.btmenoTEl.Text = "btmenoTEl";
+            this.btmenoTEl.Click += new System.EventHandler(this.btmenoTEl_Click);
+            // 
+            // label33
+            // 
+            this.label33.Location = new System.Drawing.Point(122, 459);
+            this.label33.Size = new System.Drawing.Size(130, 20);
+            this.label33.Name = "label33";
+            this.label33.Text = "label33";
+            // 
+            // toolStripTextBox6
+            // 
+            this.toolStripTextBox6.Name = "toolStripTextBox6";
+            // 
+            // tsTXnum
+            // 
+            this.tsTXnum.Name = "tsTXnum";
+            // 
+            // bindingSource1
+            // 
+            // 
+            // txCiudad
+            // 
+            this.txCiudad.Location = new System.Drawing.Point(258, 459);
+            this.txCiudad.Size = new System.Drawing.Size(160, 20);
+            this.txCiudad.Name = "txCiudad";
+            // 
+            // txDepto
+            // 
+            this.txDepto.Location = new System.Drawing.Point(424, 459);
+            this.txDepto.Size = new System.Drawing.Size(160, 20);
+            this.txDepto.Name = "txDepto";
+            // 
+            // txPais
+            // 
+            this.txPais.Location = new System.Drawing.Point(590, 459);
+            this.txPais.Size = new System.Drawing.Size(160, 20);
+            this.txPais.Name = "txPais";
+            // 
+            // txnameid
+            // 
+            this.txnameid.Location = new System.Drawing.Point(756, 459);
+            this.txnameid.Size = new System.Drawing.Size(160, 20);
+            this.txnameid.Name = "txnameid";
+            // 
+            // txID
+            // 
+            this.txID.Location = new System.Drawing.Point(6, 490);
+            this.txID.Size = new System.Drawing.Size(160, 20);
+            this.txID.Name = "txID";
+            // 
+            // textBox4
+            // 
+            this.textBox4.Location = new System.Drawing.Point(172, 490);
+            this.textBox4.Size = new System.Drawing.Size(160, 20);
+            this.textBox4.Name = "textBox4";
+            // 
+            // txRete
+            // 
+            this.txRete.Location = new System.Drawing.Point(338, 490);
+            this.txRete.Size = new System.Drawing.Size(160, 20);
+            this.txRete.Name = "txRete";
+            // 
+            // txNombreUsuario
+            // 
+            this.txNombreUsuario.Location = new System.Drawing.Point(504, 490);
+            this.txNombreUsuario.Size = new System.Drawing.Size(160, 20);
+            this.txNombreUsuario.Name = "txNombreUsuario";
+            // 
+            // txDinEst
+            // 
+            this.txDinEst.Location = new System.Drawing.Point(670, 490);
+            this.txDinEst.Size = new System.Drawing.Size(160, 20);
+            this.txDinEst.Name = "txDinEst";
+            // 
+            // textBox3
+            // 
+            this.textBox3.Location = new System.Drawing.Point(6, 516);
+            this.textBox3.Size = new System.Drawing.Size(160, 20);
+            this.textBox3.Name = "textBox3";
+            // 
+            // txNITCC
+            // 
+            this.txNITCC.Location = new System.Drawing.Point(172, 516);
+            this.txNITCC.Size = new System.Drawing.Size(160, 20);
+            this.txNITCC.Name = "txNITCC";
+            // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(338, 516);
+            this.label1.Size = new System.Drawing.Size(130, 20);
+            this.label1.Name = "label1";
+            this.label1.Text = "label1";
+            // 
+            // textBox1
+            // 
+            this.textBox1.Location = new System.Drawing.Point(474, 516);
+            this.textBox1.Size = new System.Drawing.Size(160, 20);
+            this.textBox1.Name = "textBox1";
+            // 
+            // tooltel
+            // 
+            this.tooltel.Name = "tooltel";
+            this.tooltel.Text = "tooltel";
+            // 
+            // BStel
+            // 
+            // 
+            // tooldir
+            // 
+            this.tooldir.Name = "tooldir";
+            this.tooldir.Text = "tooldir";
+            // 
+            // lbIDtel
+            // 
+            this.lbIDtel.Location = new System.Drawing.Point(640, 516);
+            this.lbIDtel.Size = new System.Drawing.Size(130, 20);
+            this.lbIDtel.Name = "lbIDtel";
+            this.lbIDtel.Text = "lbIDtel";
+            // 
+            // lbIDdir
+            // 
+            this.lbIDdir.Location = new System.Drawing.Point(776, 516);
+            this.lbIDdir.Size = new System.Drawing.Size(130, 20);
+            this.lbIDdir.Name = "lbIDdir";
+            this.lbIDdir.Text = "lbIDdir";
+            // 
+            // BSdir
+            // 
+            // 
+            // RBDmanual
+            // 
+            this.RBDmanual.Location = new System.Drawing.Point(6, 542);
+            this.RBDmanual.Size = new System.Drawing.Size(130, 20);
+            this.RBDmanual.Name = "RBDmanual";
+            this.RBDmanual.Text = "RBDmanual";
+            this.RBDmanual.CheckedChanged += new System.EventHandler(this.RBDmanual_CheckedChanged);
+            // 
+            // BSret
+            // 
+            // 
+            // BSimp
+            // 
+            // 
+            // BSauto
+            // 
+            // 
+            // btUsuario
+            // 
+            this.btUsuario.Location = new System.Drawing.Point(142, 542);
+            this.btUsuario.Size = new System.Drawing.Size(110, 25);
+            this.btUsuario.Name = "btUsuario";
+            this.btUsuario.Text = "btUsuario";
+            this.btUsuario.Click += new System.EventHandler(this.btUsuario_Click);
+            // 
+            // button1
+            // 
+            this.button1.Location = new System.Drawing.Point(258, 542);
+            this.button1.Size = new System.Drawing.Size(110, 25);
+            this.button1.Name = "button1";
+            this.button1.Text = "button1";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // BtEliminar
+            // 
+            this.BtEliminar.Location = new System.Drawing.Point(374, 542);
+            this.BtEliminar.Size = new System.Drawing.Size(110, 25);
+            this.BtEliminar.Name = "BtEliminar";
+            this.BtEliminar.Text = "BtEliminar";
+            this.BtEliminar.Click += new System.EventHandler(this.BtEliminar_Click);
+            // 
+            // txBusquedaSimple
+            // 
+            this.txBusquedaSimple.Location = new System.Drawing.Point(490, 542);
+            this.txBusquedaSimple.Size = new System.Drawing.Size(160, 20);
+            this.txBusquedaSimple.Name = "txBusquedaSimple";
+            // 
+            // panel9
+            // 
+            this.panel9.Controls.Add(this.label27);
+            this.panel9.Controls.Add(this.cbuserOperativo);
+            this.panel9.Controls.Add(this.label2);
+            this.panel9.Controls.Add(this.CBtipoNITCC);
+            this.panel9.Controls.Add(this.btMoneda);
+            this.panel9.Controls.Add(this.btEmpresa);
+            this.panel9.Controls.Add(this.txEmpresa);
+            this.panel9.Controls.Add(this.vtxEmpresa);
+            this.panel9.Controls.Add(this.cbGrupoEmpresarial);
+            this.panel9.Controls.Add(this.label16);
+            this.panel9.Controls.Add(this.txNombreGrupoEmpresarial);
+            this.panel9.Controls.Add(this.label4);
+            this.panel9.AutoScroll = true;
+            this.panel9.Location = new System.Drawing.Point(6, 669);
+            this.panel9.Size = new System.Drawing.Size(950, 74);
+            this.panel9.Name = "panel9";
+            // 
+            // label27
+            // 
+            this.label27.Location = new System.Drawing.Point(6, 6);
+            this.label27.Size = new System.Drawing.Size(130, 20);
+            this.label27.Name = "label27";
+            this.label27.Text = "label27";
+            // 
+            // cbuserOperativo
+            // 
+            this.cbuserOperativo.Location = new System.Drawing.Point(142, 6);
+            this.cbuserOperativo.Size = new System.Drawing.Size(160, 21);
+            this.cbuserOperativo.Name = "cbuserOperativo";
+            // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(308, 6);
+            this.label2.Size = new System.Drawing.Size(130, 20);
+            this.label2.Name = "label2";
+            this.label2.Text = "label2";
+            // 
+            // CBtipoNITCC
+            // 
+            this.CBtipoNITCC.Location = new System.Drawing.Point(444, 6);
+            this.CBtipoNITCC.Size = new System.Drawing.Size(160, 21);
+            this.CBtipoNITCC.Name = "CBtipoNITCC";
+            // 
+            // btMoneda
+            // 
+            this.btMoneda.Location = new System.Drawing.Point(610, 6);
+            this.btMoneda.Size = new System.Drawing.Size(110, 25);
+            this.btMoneda.Name = "btMoneda";
+            this.btMoneda.Text = "btMoneda";
+            this.btMoneda.Click += new System.EventHandler(this.btMoneda_Click);
+            // 
+            // btEmpresa
+            // 
+            this.btEmpresa.Location = new System.Drawing.Point(726, 6);
+            this.btEmpresa.Size = new System.Drawing.Size(110, 25);
+            this.btEmpresa.Name = "btEmpresa";
+            this.btEmpresa.Text = "btEmpresa";
+            this.btEmpresa.Click += new System.EventHandler(this.btEmpresa_Click_1);
+            // 
+            // txEmpresa
+            // 
+            this.txEmpresa.Location = new System.Drawing.Point(6, 37);
+            this.txEmpresa.Size = new System.Drawing.Size(160, 20);
+            this.txEmpresa.Name = "txEmpresa";
+            // 
+            // vtxEmpresa
+            // 
+            this.vtxEmpresa.Location = new System.Drawing.Point(172, 37);
+            this.vtxEmpresa.Size = new System.Drawing.Size(130, 20);
+            this.vtxEmpresa.Name = "vtxEmpresa";
+            this.vtxEmpresa.Text = "vtxEmpresa";
+            // 
+            // cbGrupoEmpresarial
+            // 
+            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(308, 37);
+            this.cbGrupoEmpresarial.Size = new System.Drawing.Size(160, 21);
+            this.cbGrupoEmpresarial.Name = "cbGrupoEmpresarial";
+            // 
+            // label16
+            // 
+            this.label16.Location = new System.Drawing.Point(474, 37);
+            this.label16.Size = new System.Drawing.Size(130, 20);
+            this.label16.Name = "label16";
+            this.label16.Text = "label16";
+            // 
+            // txNombreGrupoEmpresarial
+            // 
+            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(610, 37);
+            this.txNombreGrupoEmpresarial.Size = new System.Drawing.Size(160, 20);
+            this.txNombreGrupoEmpresarial.Name = "txNombreGrupoEmpresarial";
+            // 
+            // label4
+            // 
+            this.label4.Location = new System.Drawing.Point(776, 37);
+            this.label4.Size = new System.Drawing.Size(130, 20);
+            this.label4.Name = "label4";
+            this.label4.Text = "label4";
+            // 
+            // tabPage3
+            // 
+            this.tabPage3.Controls.Add(this.btAgregard);
+            this.tabPage3.Controls.Add(this.btDirSn);
+            this.tabPage3.Controls.Add(this.txDirectrorio);
+            this.tabPage3.Controls.Add(this.cbpropiedadesDir);
+            this.tabPage3.Controls.Add(this.cbActiOF);
+            this.tabPage3.Controls.Add(this.label35);
+            this.tabPage3.Controls.Add(this.txActividadEconomica);
+            this.tabPage3.Controls.Add(this.label34);
+            this.tabPage3.Controls.Add(this.DGDirectorios);
+            this.tabPage3.Controls.Add(this.bnDirectorio);
+            this.tabPage3.AutoScroll = true;
+            this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Text = "tabPage3";
+            // 
+            // btAgregard
+            // 
+            this.btAgregard.Location = new System.Drawing.Point(6, 6);
+            this.btAgregard.Size = new System.Drawing.Size(110, 25);
+            this.btAgregard.Name = "btAgregard";
+            this.btAgregard.Text = "btAgregard";
+            // 
+            // btDirSn
+            // 
+            this.btDirSn.Location = new System.Drawing.Point(122, 6);
+            this.btDirSn.Size = new System.Drawing.Size(110, 25);
+            this.btDirSn.Name = "btDirSn";
+            this.btDirSn.Text = "btDirSn";
+            // 
+            // txDirectrorio
+            // 
+            this.txDirectrorio.Location = new System.Drawing.Point(238, 6);
+            this.txDirectrorio.Size = new System.Drawing.Size(160, 20);
+            this.txDirectrorio.Name = "txDirectrorio";
+            // 
+            // cbpropiedadesDir
+            // 
+            this.cbpropiedadesDir.Location = new System.Drawing.Point(404, 6);
+            this.cbpropiedadesDir.Size = new System.Drawing.Size(160, 21);
+            this.cbpropiedadesDir.Name = "cbpropiedadesDir";
+            // 
+            // cbActiOF
+            // 
+            this.cbActiOF.Location = new System.Drawing.Point(570, 6);
+            this.cbActiOF.Size = new System.Drawing.Size(160, 21);
+            this.cbActiOF.Name = "cbActiOF";
+            // 
+            // label35
+            // 
+            this.label35.Location = new System.Drawing.Point(736, 6);
+            this.label35.Size = new System.Drawing.Size(130, 20);
+            this.label35.Name = "label35";
+            this.label35.Text = "label35";
+            // 
+            // txActividadEconomica
+            // 
+            this.txActividadEconomica.Location = new System.Drawing.Point(6, 37);
+            this.txActividadEconomica.Size = new System.Drawing.Size(160, 20);
+            this.txActividadEconomica.Name = "txActividadEconomica";
+            // 
+            // label34
+            // 
+            this.label34.Location = new System.Drawing.Point(172, 37);
+            this.label34.Size = new System.Drawing.Size(130, 20);
+            this.label34.Name = "label34";
+            this.label34.Text = "label34";
+            // 
+            // DGDirectorios
+            // 
+            this.DGDirectorios.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGDirectorios.Location = new System.Drawing.Point(6, 63);
+            this.DGDirectorios.Size = new System.Drawing.Size(700, 220);
+            this.DGDirectorios.Name = "DGDirectorios";
+            // 
+            // bnDirectorio
+            // 
+            this.bnDirectorio.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton41, this.toolStripLabel10, this.toolStripButton42, this.toolStripButton43, this.toolStripButton44, this.toolStripSeparator29, this.toolStripTextBox8, this.toolStripSeparator30, this.toolStripButton45, this.toolStripButton46, this.toolStripSeparator31, this.toolStripLabel11 });
+            this.bnDirectorio.Dock = System.Windows.Forms.DockStyle.Top;
+            this.bnDirectorio.AddNewItem = null;
+            this.bnDirectorio.CountItem = null;
+            this.bnDirectorio.DeleteItem = null;
+            this.bnDirectorio.Name = "bnDirectorio";
+            // 
+            // toolStripButton41
+            // 
+            this.toolStripButton41.Name = "toolStripButton41";
+            this.toolStripButton41.Text = "toolStripButton41";
+            // 
+            // toolStripLabel10
+            // 
+            this.toolStripLabel10.Name = "toolStripLabel10";
+            this.toolStripLabel10.Text = "toolStripLabel10";
+            // 
+            // toolStripButton42
+            // 
+            this.toolStripButton42.Name = "toolStripButton42";
+            this.toolStripButton42.Text = "toolStripButton42";
+            // 
+            // toolStripButton43
+            // 
+            this.toolStripButton43.Name = "toolStripButton43";
+            this.toolStripButton43.Text = "toolStripButton43";
+            // 
+            // toolStripButton44
+            // 
+            this.toolStripButton44.Name = "toolStripButton44";
+            this.toolStripButton44.Text = "toolStripButton44";
+            // 
+            // toolStripSeparator29
+            // 
+            this.toolStripSeparator29.Name = "toolStripSeparator29";
+            // 
+            // toolStripTextBox8
+            // 
+            this.toolStripTextBox8.Name = "toolStripTextBox8";
+            // 
+            // toolStripSeparator30
+            // 
+            this.toolStripSeparator30.Name = "toolStripSeparator30";
+            // 
+            // toolStripButton45
+            // 
+            this.toolStripButton45.Name = "toolStripButton45";
+            this.toolStripButton45.Text = "toolStripButton45";
+            // 
+            // toolStripButton46
+            // 
+            this.toolStripButton46.Name = "toolStripButton46";
+            this.toolStripButton46.Text = "toolStripButton46";
+            // 
+            // toolStripSeparator31
+            // 
+            this.toolStripSeparator31.Name = "toolStripSeparator31";
+            // 
+            // toolStripLabel11
+            // 
+            this.toolStripLabel11.Name = "toolStripLabel11";
+            this.toolStripLabel11.Text = "toolStripLabel11";
+            // 
+            // groupBox14
+            // 
+            this.groupBox14.Controls.Add(this.CHKeps);
+            this.groupBox14.Controls.Add(this.CHKCaja);
+            this.groupBox14.Controls.Add(this.CHKarl);
+            this.groupBox14.Controls.Add(this.CHKPension);
+            this.groupBox14.Controls.Add(this.textBox5);
+            this.groupBox14.Controls.Add(this.textBox6);
+            this.groupBox14.Controls.Add(this.textBox7);
+            this.groupBox14.Controls.Add(this.textBox8);
+            this.groupBox14.Controls.Add(this.txNomina);
+            this.groupBox14.Controls.Add(this.label32);
+            this.groupBox14.Location = new System.Drawing.Point(6, 3995);
+            this.groupBox14.Size = new System.Drawing.Size(990, 92);
+            this.groupBox14.Name = "groupBox14";
+            this.groupBox14.Text = "groupBox14";
+            // 
+            // CHKeps
+            // 
+            this.CHKeps.Location = new System.Drawing.Point(6, 6);
+            this.CHKeps.Size = new System.Drawing.Size(160, 20);
+            this.CHKeps.Name = "CHKeps";
+            this.CHKeps.Text = "CHKeps";
+            this.CHKeps.CheckedChanged += new System.EventHandler(this.CHKeps_CheckedChanged);
+            // 
+            // CHKCaja
+            // 
+            this.CHKCaja.Location = new System.Drawing.Point(172, 6);
+            this.CHKCaja.Size = new System.Drawing.Size(160, 20);
+            this.CHKCaja.Name = "CHKCaja";
+            this.CHKCaja.Text = "CHKCaja";
+            this.CHKCaja.CheckedChanged += new System.EventHandler(this.CHKCaja_CheckedChanged);
+            // 
+            // CHKarl
+            // 
+            this.CHKarl.Location = new System.Drawing.Point(338, 6);
+            this.CHKarl.Size = new System.Drawing.Size(160, 20);
+            this.CHKarl.Name = "CHKarl";
+            this.CHKarl.Text = "CHKarl";
+            this.CHKarl.CheckedChanged += new System.EventHandler(this.CHKarl_CheckedChanged);
+            // 
+            // CHKPension
+            // 
+            this.CHKPension.Location = new System.Drawing.Point(504, 6);
+            this.CHKPension.Size = new System.Drawing.Size(160, 20);
+            this.CHKPension.Name = "CHKPension";
+            this.CHKPension.Text = "CHKPension";
+            this.CHKPension.CheckedChanged += new System.EventHandler(this.CHKPension_CheckedChanged);
+            // 
+            // textBox5
+            // 
+            this.textBox5.Location = new System.Drawing.Point(670, 6);
+            this.textBox5.Size = new System.Drawing.Size(160, 20);
+            this.textBox5.Name = "textBox5";
+            // 
+            // textBox6
+            // 
+            this.textBox6.Location = new System.Drawing.Point(6, 32);
+            this.textBox6.Size = new System.Drawing.Size(160, 20);
+            this.textBox6.Name = "textBox6";
+            // 
+            // textBox7
+            // 
+            this.textBox7.Location = new System.Drawing.Point(172, 32);
+            this.textBox7.Size = new System.Drawing.Size(160, 20);
+            this.textBox7.Name = "textBox7";
+            // 
+            // textBox8
+            // 
+            this.textBox8.Location = new System.Drawing.Point(338, 32);
+            this.textBox8.Size = new System.Drawing.Size(160, 20);
+            this.textBox8.Name = "textBox8";
+            // 
+            // txNomina
+            // 
+            this.txNomina.Location = new System.Drawing.Point(504, 32);
+            this.txNomina.Size = new System.Drawing.Size(160, 20);
+            this.txNomina.Name = "txNomina";
+            this.txNomina.TextChanged += new System.EventHandler(this.txNomina_TextChanged);
+            // 
+            // label32
+            // 
+            this.label32.Location = new System.Drawing.Point(670, 32);
+            this.label32.Size = new System.Drawing.Size(130, 20);
+            this.label32.Name = "label32";
+            this.label32.Text = "label32";
+            // 
+            // splitContainer5
+            // 
+            this.splitContainer5.Panel1.Controls.Add(this.panel6);
+            this.splitContainer5.Panel2Collapsed = true;
+            this.splitContainer5.Panel1.AutoScroll = true;
+            this.splitContainer5.Location = new System.Drawing.Point(6, 4093);
+            this.splitContainer5.Size = new System.Drawing.Size(990, 342);
+            this.splitContainer5.Name = "splitContainer5";
+            // 
+            // panel6
+            // 
+            this.panel6.Controls.Add(this.panel10);
+            this.panel6.AutoScroll = true;
+            this.panel6.Location = new System.Drawing.Point(6, 6);
+            this.panel6.Size = new System.Drawing.Size(970, 320);
+            this.panel6.Name = "panel6";
+            // 
+            // panel10
+            // 
+            this.panel10.Controls.Add(this.BtAdjuntarAceptar);
+            this.panel10.Controls.Add(this.lbTextNameFile);
+            this.panel10.Controls.Add(this.BNhistAnex);
+            this.panel10.Controls.Add(this.lbtextDireccionPC);
+            this.panel10.Controls.Add(this.txPath);
+            this.panel10.Controls.Add(this.BtAdjuntar);
+            this.panel10.Controls.Add(this.txNombreArchivo);
+            this.panel10.Controls.Add(this.DGhistAnexos);
+            this.panel10.Controls.Add(this.RBDinamicaArt);
+            this.panel10.AutoScroll = true;
+            this.panel10.Location = new System.Drawing.Point(6, 6);
+            this.panel10.Size = new System.Drawing.Size(950, 298);
+            this.panel10.Name = "panel10";
+            // 
+            // BtAdjuntarAceptar
+            // 
+            this.BtAdjuntarAceptar.Location = new System.Drawing.Point(6, 6);
+            this.BtAdjuntarAceptar.Size = new System.Drawing.Size(110, 25);
+            this.BtAdjuntarAceptar.Name = "BtAdjuntarAceptar";
+            this.BtAdjuntarAceptar.Text = "BtAdjuntarAceptar";
+            this.BtAdjuntarAceptar.Click += new System.EventHandler(this.BtAdjuntarAceptar_Click);
+            // 
+            // lbTextNameFile
+            // 
+            this.lbTextNameFile.Location = new System.Drawing.Point(122, 6);
+            this.lbTextNameFile.Size = new System.Drawing.Size(160, 20);
+            this.lbTextNameFile.Name = "lbTextNameFile";
+            // 
+            // BNhistAnex
+            // 
+            this.BNhistAnex.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripLabel8, this.toolStripButton35, this.toolStripButton36, this.toolStripSeparator26, this.toolStripTextBox7, this.toolStripSeparator27, this.toolStripButton37, this.toolStripButton38, this.toolStripSeparator28, this.toolStripSeparator32, this.toolStripSeparator33, this.toolStripTextBox9, this.toCanMaxAnexos, this.btActualizar });
+            this.BNhistAnex.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNhistAnex.AddNewItem = null;
+            this.BNhistAnex.CountItem = null;
+            this.BNhistAnex.DeleteItem = null;
+            this.BNhistAnex.Name = "BNhistAnex";
+            // 
+            // toolStripLabel8
+            // 
+            this.toolStripLabel8.Name = "toolStripLabel8";
+            this.toolStripLabel8.Text = "toolStripLabel8";
+            // 
+            // toolStripButton35
+            // 
+            this.toolStripButton35.Name = "toolStripButton35";
+            this.toolStripButton35.Text = "toolStripButton35";
+            // 
+            // toolStripButton36
+            // 
+            this.toolStripButton36.Name = "toolStripButton36";
+            this.toolStripButton36.Text = "toolStripButton36";
+            // 
+            // toolStripSeparator26
+            // 
+            this.toolStripSeparator26.Name = "toolStripSeparator26";
+            // 
+            // toolStripTextBox7
+            // 
+            this.toolStripTextBox7.Name = "toolStripTextBox7";
+            // 
+            // toolStripSeparator27
+            // 
+            this.toolStripSeparator27.Name = "toolStripSeparator27";
+            // 
+            // toolStripButton37
+            // 
+            this.toolStripButton37.Name = "toolStripButton37";
+            this.toolStripButton37.Text = "toolStripButton37";
+            // 
+            // toolStripButton38
+            // 
+            this.toolStripButton38.Name = "toolStripButton38";
+            this.toolStripButton38.Text = "toolStripButton38";
+            // 
+            // toolStripSeparator28
+            // 
+            this.toolStripSeparator28.Name = "toolStripSeparator28";
+            // 
+            // toolStripSeparator32
+            // 
+            this.toolStripSeparator32.Name = "toolStripSeparator32";
+            // 
+            // toolStripSeparator33
+            // 
+            this.toolStripSeparator33.Name = "toolStripSeparator33";
+            // 
+            // toolStripTextBox9
+            // 
+            this.toolStripTextBox9.Name = "toolStripTextBox9";
+            // 
+            // toCanMaxAnexos
+            // 
+            this.toCanMaxAnexos.Name = "toCanMaxAnexos";
+            // 
+            // btActualizar
+            // 
+            this.btActualizar.Name = "btActualizar";
+            this.btActualizar.Text = "btActualizar";
+            this.btActualizar.Click += new System.EventHandler(this.btActualizar_Click);
+            // 
+            // lbtextDireccionPC
+            // 
+            this.lbtextDireccionPC.Location = new System.Drawing.Point(288, 6);
+            this.lbtextDireccionPC.Size = new System.Drawing.Size(160, 20);
+            this.lbtextDireccionPC.Name = "lbtextDireccionPC";
+            // 
+            // txPath
+            // 
+            this.txPath.Location = new System.Drawing.Point(454, 6);
+            this.txPath.Size = new System.Drawing.Size(160, 20);
+            this.txPath.Name = "txPath";
+            // 
+            // BtAdjuntar
+            // 
+            this.BtAdjuntar.Location = new System.Drawing.Point(620, 6);
+            this.BtAdjuntar.Size = new System.Drawing.Size(110, 25);
+            this.BtAdjuntar.Name = "BtAdjuntar";
+            this.BtAdjuntar.Text = "BtAdjuntar";
+            this.BtAdjuntar.Click += new System.EventHandler(this.BtAdjuntar_Click);
+            // 
+            // txNombreArchivo
+            // 
+            this.txNombreArchivo.Location = new System.Drawing.Point(736, 6);
+            this.txNombreArchivo.Size = new System.Drawing.Size(160, 20);
+            this.txNombreArchivo.Name = "txNombreArchivo";
+            // 
+            // DGhistAnexos
+            // 
+            this.DGhistAnexos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGhistAnexos.Location = new System.Drawing.Point(6, 37);
+            this.DGhistAnexos.Size = new System.Drawing.Size(700, 220);
+            this.DGhistAnexos.Name = "DGhistAnexos";
+            this.DGhistAnexos.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGhistAnexos_CellDoubleClick);
+            this.DGhistAnexos.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DGhistAnexos_KeyUp);
+            // 
+            // BShisAnexos
+            // 
+            // 
+            // RBDinamicaArt
+            // 
+            this.RBDinamicaArt.Location = new System.Drawing.Point(712, 37);
+            this.RBDinamicaArt.Size = new System.Drawing.Size(130, 20);
+            this.RBDinamicaArt.Name = "RBDinamicaArt";
+            this.RBDinamicaArt.Text = "RBDinamicaArt";
+            this.RBDinamicaArt.CheckedChanged += new System.EventHandler(this.RBDinamicaArt_CheckedChanged);
+            // 
+            // SociosNegocio
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(1150, 720);
+            this.Controls.Add(this.tabControl1);
+            this.Name = "SociosNegocio";
+            this.Text = "Socios de Negocio";
+            this.Load += new System.EventHandler(this.FormCompras_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.BShisAnexos)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DGhistAnexos)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BNhistAnex)).EndInit();
+            this.BNhistAnex.ResumeLayout(false);
+            this.panel10.ResumeLayout(false);
+            this.panel6.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer5)).EndInit();
+            this.splitContainer5.ResumeLayout(false);
+            this.groupBox14.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.bnDirectorio)).EndInit();
+            this.bnDirectorio.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DGDirectorios)).EndInit();
+            this.tabPage3.ResumeLayout(false);
+            this.panel9.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.BSauto)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BSimp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BSret)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BSdir)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BStel)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavigator1)).EndInit();
+            this.bindingNavigator1.ResumeLayout(false);
+            this.panel8.ResumeLayout(false);
+            this.paAvanza.ResumeLayout(false);
+            this.paSimple.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.BNTel)).EndInit();
+            this.BNTel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.BNDir)).EndInit();
+            this.BNDir.ResumeLayout(false);
+            this.groupBox13.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.BNRetenciones)).EndInit();
+            this.BNRetenciones.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.BNImpuestos)).EndInit();
+            this.BNImpuestos.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.BNArre)).EndInit();
+            this.BNArre.ResumeLayout(false);
+            this.tabAnexos.ResumeLayout(false);
+            this.groupBox11.ResumeLayout(false);
+            this.panel5.ResumeLayout(false);
+            this.panel4.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.BinNavHist)).EndInit();
+            this.BinNavHist.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGHisto)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitConHIst)).EndInit();
+            this.splitConHIst.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DGRetenciones)).EndInit();
+            this.groupBox8.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DGImpuestos)).EndInit();
+            this.groupBox9.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DGGastosAdicionales)).EndInit();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox7.ResumeLayout(false);
+            this.groupBox5.ResumeLayout(false);
+            this.groupBox6.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DGDir)).EndInit();
+            this.groupBox16.ResumeLayout(false);
+            this.tabFinanzas.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DGTel)).EndInit();
+            this.groupBox3.ResumeLayout(false);
+            this.groupBox4.ResumeLayout(false);
+            this.tabPage5.ResumeLayout(false);
+            this.tabAtributos.ResumeLayout(false);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox2.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.binNavCampos)).EndInit();
+            this.binNavCampos.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.ToStripADsDocumento)).EndInit();
+            this.paBtHist.ResumeLayout(false);
+            this.paVinculados.ResumeLayout(false);
+            this.paCampos.ResumeLayout(false);
+            this.paBtFinciA.ResumeLayout(false);
+            this.paBtFormul.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            this.menuStrip1.ResumeLayout(false);
+            this.panel7.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer4)).EndInit();
+            this.splitContainer4.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer3)).EndInit();
+            this.splitContainer3.ResumeLayout(false);
+            this.tabGeneral.ResumeLayout(false);
+            this.tabPagos.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer7)).EndInit();
+            this.splitContainer7.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer6)).EndInit();
+            this.splitContainer6.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer2)).EndInit();
+            this.splitContainer2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer8)).EndInit();
+            this.splitContainer8.ResumeLayout(false);
+            this.tabPage2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
+            this.splitContainer1.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+    }
+}
