@@ -22,6 +22,9 @@ namespace Zalnotor.Tests
             var r3 = Ayuda.Responder(() => { var (s, f) = Ayuda.AbrirDesdeMenu<NominaEmpresas>("Empresas de Nomina"); s.Close(); });
             System.Console.WriteLine("NE: " + string.Join(" // ", r3));
             Ayuda.SinErrores();
+            var r4 = Ayuda.Responder(() => { var (s, f) = Ayuda.AbrirDesdeMenu<Articulos>("Articulos"); s.Close(); });
+            System.Console.WriteLine("AR: " + string.Join(" // ", r4));
+            Ayuda.SinErrores();
         }
     }
 }

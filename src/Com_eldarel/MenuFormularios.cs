@@ -25,7 +25,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Reports", "Balance de Prueba", () => new informeContabilidadAux()),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
-            //TMP Nueva("Inventory", "Articulos", () => new Articulos()),
+            Nueva("Inventory", "Articulos", () => new Articulos()),
             Nueva("Business Partners", "Socios de Negocio", () => new SociosNegocio()),
             Nueva("Administration", "Permisos de Modulos", () => new PermisosModulos()),
             Nueva("Human Resources", "Empresas de Nomina", () => new NominaEmpresas()),
