@@ -29,6 +29,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Business Partners", "Socios de Negocio", () => new SociosNegocio()),
             Nueva("Administration", "Permisos de Modulos", () => new PermisosModulos()),
             Nueva("Human Resources", "Empresas de Nomina", () => new NominaEmpresas()),
+            Nueva("Administration", "Probador de Temas", () => new probador()),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>
