@@ -981,6 +981,7 @@ namespace Zalnotor.Formularios
             // tsTXnumC
             // 
             this.tsTXnumC.Name = "tsTXnumC";
+            this.tsTXnumC.Text = "50";
             // 
             // toolStripButton10
             // 
@@ -1075,6 +1076,7 @@ namespace Zalnotor.Formularios
             // tsTXnumV
             // 
             this.tsTXnumV.Name = "tsTXnumV";
+            this.tsTXnumV.Text = "50";
             // 
             // toolStripButton9
             // 
@@ -1291,6 +1293,7 @@ namespace Zalnotor.Formularios
             // toCanMaxAnexos
             // 
             this.toCanMaxAnexos.Name = "toCanMaxAnexos";
+            this.toCanMaxAnexos.Text = "50";
             // 
             // btActualizar
             // 

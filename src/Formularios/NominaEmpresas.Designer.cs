@@ -625,9 +625,8 @@ namespace Zalnotor.Formularios
             // panel7
             // 
             this.panel7.Controls.Add(this.label40);
+            this.panel7.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel7.AutoScroll = true;
-            this.panel7.Location = new System.Drawing.Point(6, 6);
-            this.panel7.Size = new System.Drawing.Size(152, 42);
             this.panel7.Name = "panel7";
             // 
             // label40
@@ -640,8 +639,8 @@ namespace Zalnotor.Formularios
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.tabPage1);
-            this.tabControl1.Location = new System.Drawing.Point(6, 54);
-            this.tabControl1.Size = new System.Drawing.Size(1080, 3116);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Name = "tabControl1";
             // 
             // tabPage1
@@ -654,23 +653,25 @@ namespace Zalnotor.Formularios
             // splitContainer1
             // 
             this.splitContainer1.Panel1.Controls.Add(this.splitContainer8);
-            this.splitContainer1.Panel1.Controls.Add(this.panel4);
-            this.splitContainer1.Panel1.Controls.Add(this.paBtFormul);
             this.splitContainer1.Panel1.Controls.Add(this.paBtFinciA);
-            this.splitContainer1.Panel1.Controls.Add(this.splitContainer2);
-            this.splitContainer1.Panel2Collapsed = true;
+            this.splitContainer1.Panel2.Controls.Add(this.splitContainer2);
+            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Panel1.AutoScroll = true;
-            this.splitContainer1.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer1.Size = new System.Drawing.Size(1050, 3060);
             this.splitContainer1.Name = "splitContainer1";
             // 
             // splitContainer8
             // 
+            this.splitContainer8.Panel1.Controls.Add(this.panel4);
+            this.splitContainer8.Panel1.Controls.Add(this.panel2);
+            this.splitContainer8.Panel1.Controls.Add(this.BtGuardar);
+            this.splitContainer8.Panel1.Controls.Add(this.BtModificar);
+            this.splitContainer8.Panel1.Controls.Add(this.BtNuevo);
+            this.splitContainer8.Panel1.Controls.Add(this.paBtFormul);
             this.splitContainer8.Panel1.Controls.Add(this.BtBuscar);
             this.splitContainer8.Panel2Collapsed = true;
+            this.splitContainer8.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer8.Panel1.AutoScroll = true;
-            this.splitContainer8.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer8.Size = new System.Drawing.Size(1030, 47);
             this.splitContainer8.Name = "splitContainer8";
             // 
             // BtBuscar
@@ -684,49 +685,40 @@ namespace Zalnotor.Formularios
             // 
             this.panel4.Controls.Add(this.BtAceptar);
             this.panel4.Controls.Add(this.BtCancelar);
-            this.panel4.Controls.Add(this.BtGuardar);
-            this.panel4.Controls.Add(this.BtModificar);
-            this.panel4.Controls.Add(this.BtNuevo);
+            this.panel4.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel4.AutoScroll = true;
-            this.panel4.Location = new System.Drawing.Point(6, 59);
-            this.panel4.Size = new System.Drawing.Size(1030, 47);
             this.panel4.Name = "panel4";
             // 
             // BtAceptar
             // 
-            this.BtAceptar.Location = new System.Drawing.Point(6, 6);
-            this.BtAceptar.Size = new System.Drawing.Size(110, 25);
+            this.BtAceptar.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtAceptar.Name = "BtAceptar";
             this.BtAceptar.Text = "BtAceptar";
             // 
             // BtCancelar
             // 
-            this.BtCancelar.Location = new System.Drawing.Point(122, 6);
-            this.BtCancelar.Size = new System.Drawing.Size(110, 25);
+            this.BtCancelar.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtCancelar.Name = "BtCancelar";
             this.BtCancelar.Text = "BtCancelar";
             this.BtCancelar.Click += new System.EventHandler(this.BtCancelar_Click);
             // 
             // BtGuardar
             // 
-            this.BtGuardar.Location = new System.Drawing.Point(238, 6);
-            this.BtGuardar.Size = new System.Drawing.Size(110, 25);
+            this.BtGuardar.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtGuardar.Name = "BtGuardar";
             this.BtGuardar.Text = "BtGuardar";
             this.BtGuardar.Click += new System.EventHandler(this.BtGuardar_Click);
             // 
             // BtModificar
             // 
-            this.BtModificar.Location = new System.Drawing.Point(354, 6);
-            this.BtModificar.Size = new System.Drawing.Size(110, 25);
+            this.BtModificar.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtModificar.Name = "BtModificar";
             this.BtModificar.Text = "BtModificar";
             this.BtModificar.Click += new System.EventHandler(this.BtModificar_Click);
             // 
             // BtNuevo
             // 
-            this.BtNuevo.Location = new System.Drawing.Point(470, 6);
-            this.BtNuevo.Size = new System.Drawing.Size(110, 25);
+            this.BtNuevo.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtNuevo.Name = "BtNuevo";
             this.BtNuevo.Text = "BtNuevo";
             this.BtNuevo.Click += new System.EventHandler(this.BtNuevo_Click);
@@ -738,9 +730,8 @@ namespace Zalnotor.Formularios
             this.paBtFormul.Controls.Add(this.Btniff);
             this.paBtFormul.Controls.Add(this.BtContable);
             this.paBtFormul.Controls.Add(this.Btcartera);
+            this.paBtFormul.Dock = System.Windows.Forms.DockStyle.Top;
             this.paBtFormul.AutoScroll = true;
-            this.paBtFormul.Location = new System.Drawing.Point(6, 112);
-            this.paBtFormul.Size = new System.Drawing.Size(1030, 47);
             this.paBtFormul.Name = "paBtFormul";
             // 
             // laBtForm
@@ -782,7 +773,7 @@ namespace Zalnotor.Formularios
             // 
             this.paBtFinciA.Controls.Add(this.laBtVFinc);
             this.paBtFinciA.AutoScroll = true;
-            this.paBtFinciA.Location = new System.Drawing.Point(6, 165);
+            this.paBtFinciA.Location = new System.Drawing.Point(6, 6);
             this.paBtFinciA.Size = new System.Drawing.Size(152, 42);
             this.paBtFinciA.Name = "paBtFinciA";
             // 
@@ -796,58 +787,59 @@ namespace Zalnotor.Formularios
             // splitContainer2
             // 
             this.splitContainer2.Panel1.Controls.Add(this.splitContainer6);
-            this.splitContainer2.Panel1.Controls.Add(this.groupBox16);
-            this.splitContainer2.Panel1.Controls.Add(this.splitContainer7);
-            this.splitContainer2.Panel2Collapsed = true;
+            this.splitContainer2.Panel2.Controls.Add(this.splitContainer3);
+            this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer2.Panel1.AutoScroll = true;
-            this.splitContainer2.Location = new System.Drawing.Point(6, 213);
-            this.splitContainer2.Size = new System.Drawing.Size(1030, 2831);
             this.splitContainer2.Name = "splitContainer2";
             // 
             // splitContainer6
             // 
-            this.splitContainer6.Panel1.Controls.Add(this.btMoneda);
-            this.splitContainer6.Panel1.Controls.Add(this.btNumInterneo);
+            this.splitContainer6.Panel1.Controls.Add(this.label1);
             this.splitContainer6.Panel1.Controls.Add(this.txNumInterno);
             this.splitContainer6.Panel1.Controls.Add(this.label30);
-            this.splitContainer6.Panel2Collapsed = true;
+            this.splitContainer6.Panel1.Controls.Add(this.vtxNumRef);
+            this.splitContainer6.Panel1.Controls.Add(this.txNumRef);
+            this.splitContainer6.Panel1.Controls.Add(this.groupBox16);
+            this.splitContainer6.Panel1.Controls.Add(this.btMoneda);
+            this.splitContainer6.Panel1.Controls.Add(this.btNumInterneo);
+            this.splitContainer6.Panel2.Controls.Add(this.splitContainer7);
+            this.splitContainer6.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer6.Panel1.AutoScroll = true;
-            this.splitContainer6.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer6.Size = new System.Drawing.Size(1010, 47);
             this.splitContainer6.Name = "splitContainer6";
             // 
             // btMoneda
             // 
-            this.btMoneda.Location = new System.Drawing.Point(6, 6);
+            this.btMoneda.Location = new System.Drawing.Point(6, 157);
             this.btMoneda.Size = new System.Drawing.Size(110, 25);
             this.btMoneda.Name = "btMoneda";
             this.btMoneda.Text = "btMoneda";
             // 
             // btNumInterneo
             // 
-            this.btNumInterneo.Location = new System.Drawing.Point(122, 6);
+            this.btNumInterneo.Location = new System.Drawing.Point(122, 157);
             this.btNumInterneo.Size = new System.Drawing.Size(110, 25);
             this.btNumInterneo.Name = "btNumInterneo";
             this.btNumInterneo.Text = "btNumInterneo";
             // 
             // txNumInterno
             // 
-            this.txNumInterno.Location = new System.Drawing.Point(238, 6);
+            this.txNumInterno.Location = new System.Drawing.Point(142, 6);
             this.txNumInterno.Size = new System.Drawing.Size(160, 20);
             this.txNumInterno.Name = "txNumInterno";
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(404, 6);
+            this.label30.Location = new System.Drawing.Point(308, 6);
             this.label30.Size = new System.Drawing.Size(130, 20);
             this.label30.Name = "label30";
             this.label30.Text = "label30";
             // 
             // groupBox16
             // 
+            this.groupBox16.Controls.Add(this.txEstadoDocu);
             this.groupBox16.Controls.Add(this.RDinactivo);
             this.groupBox16.Controls.Add(this.RDactivo);
-            this.groupBox16.Controls.Add(this.txEstadoDocu);
             this.groupBox16.Controls.Add(this.vtxestpro);
             this.groupBox16.Controls.Add(this.txEstadoProceso);
             this.groupBox16.Controls.Add(this.cbSC);
@@ -856,35 +848,33 @@ namespace Zalnotor.Formularios
             this.groupBox16.Controls.Add(this.txNombre);
             this.groupBox16.Controls.Add(this.vtxMoneda);
             this.groupBox16.Controls.Add(this.txPerContac);
-            this.groupBox16.Controls.Add(this.vtxNumRef);
-            this.groupBox16.Controls.Add(this.txNumRef);
             this.groupBox16.Controls.Add(this.vtxPercontac);
             this.groupBox16.Controls.Add(this.txMoneda);
             this.groupBox16.Controls.Add(this.vtxNombre);
-            this.groupBox16.Location = new System.Drawing.Point(6, 59);
-            this.groupBox16.Size = new System.Drawing.Size(1010, 119);
+            this.groupBox16.Location = new System.Drawing.Point(6, 32);
+            this.groupBox16.Size = new System.Drawing.Size(970, 119);
             this.groupBox16.Name = "groupBox16";
             this.groupBox16.Text = "groupBox16";
             // 
             // RDinactivo
             // 
-            this.RDinactivo.Location = new System.Drawing.Point(6, 6);
+            this.RDinactivo.Location = new System.Drawing.Point(172, 6);
             this.RDinactivo.Size = new System.Drawing.Size(130, 20);
             this.RDinactivo.Name = "RDinactivo";
-            this.RDinactivo.Text = "RDinactivo";
+            this.RDinactivo.Text = "Inactivo";
             this.RDinactivo.CheckedChanged += new System.EventHandler(this.RDinactivo_CheckedChanged);
             // 
             // RDactivo
             // 
-            this.RDactivo.Location = new System.Drawing.Point(142, 6);
+            this.RDactivo.Location = new System.Drawing.Point(308, 6);
             this.RDactivo.Size = new System.Drawing.Size(130, 20);
             this.RDactivo.Name = "RDactivo";
-            this.RDactivo.Text = "RDactivo";
+            this.RDactivo.Text = "Activo";
             this.RDactivo.CheckedChanged += new System.EventHandler(this.RDactivo_CheckedChanged);
             // 
             // txEstadoDocu
             // 
-            this.txEstadoDocu.Location = new System.Drawing.Point(278, 6);
+            this.txEstadoDocu.Location = new System.Drawing.Point(6, 6);
             this.txEstadoDocu.Size = new System.Drawing.Size(160, 20);
             this.txEstadoDocu.Name = "txEstadoDocu";
             // 
@@ -938,31 +928,31 @@ namespace Zalnotor.Formularios
             // 
             // vtxNumRef
             // 
-            this.vtxNumRef.Location = new System.Drawing.Point(836, 33);
+            this.vtxNumRef.Location = new System.Drawing.Point(444, 6);
             this.vtxNumRef.Size = new System.Drawing.Size(160, 20);
             this.vtxNumRef.Name = "vtxNumRef";
             // 
             // txNumRef
             // 
-            this.txNumRef.Location = new System.Drawing.Point(6, 59);
+            this.txNumRef.Location = new System.Drawing.Point(610, 6);
             this.txNumRef.Size = new System.Drawing.Size(160, 20);
             this.txNumRef.Name = "txNumRef";
             // 
             // vtxPercontac
             // 
-            this.vtxPercontac.Location = new System.Drawing.Point(172, 59);
+            this.vtxPercontac.Location = new System.Drawing.Point(6, 59);
             this.vtxPercontac.Size = new System.Drawing.Size(160, 20);
             this.vtxPercontac.Name = "vtxPercontac";
             // 
             // txMoneda
             // 
-            this.txMoneda.Location = new System.Drawing.Point(338, 59);
+            this.txMoneda.Location = new System.Drawing.Point(172, 59);
             this.txMoneda.Size = new System.Drawing.Size(160, 20);
             this.txMoneda.Name = "txMoneda";
             // 
             // vtxNombre
             // 
-            this.vtxNombre.Location = new System.Drawing.Point(504, 59);
+            this.vtxNombre.Location = new System.Drawing.Point(338, 59);
             this.vtxNombre.Size = new System.Drawing.Size(160, 20);
             this.vtxNombre.Name = "vtxNombre";
             // 
@@ -971,12 +961,9 @@ namespace Zalnotor.Formularios
             this.splitContainer7.Panel1.Controls.Add(this.tabPagos);
             this.splitContainer7.Panel1.Controls.Add(this.groupBox10);
             this.splitContainer7.Panel1.Controls.Add(this.groupBox9);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox8);
-            this.splitContainer7.Panel1.Controls.Add(this.splitContainer3);
             this.splitContainer7.Panel2Collapsed = true;
+            this.splitContainer7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer7.Panel1.AutoScroll = true;
-            this.splitContainer7.Location = new System.Drawing.Point(6, 184);
-            this.splitContainer7.Size = new System.Drawing.Size(1010, 2631);
             this.splitContainer7.Name = "splitContainer7";
             // 
             // tabPagos
@@ -985,17 +972,16 @@ namespace Zalnotor.Formularios
             this.tabPagos.Controls.Add(this.tabAtributos);
             this.tabPagos.Controls.Add(this.tabPage5);
             this.tabPagos.Controls.Add(this.tabFinanzas);
-            this.tabPagos.Controls.Add(this.tabAnexos);
             this.tabPagos.Controls.Add(this.tabPage3);
-            this.tabPagos.Controls.Add(this.tabPage2);
+            this.tabPagos.Controls.Add(this.tabAnexos);
             this.tabPagos.Controls.Add(this.tabPage4);
             this.tabPagos.Controls.Add(this.tabInfoNom);
-            this.tabPagos.Location = new System.Drawing.Point(6, 6);
-            this.tabPagos.Size = new System.Drawing.Size(990, 1610);
+            this.tabPagos.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabPagos.Name = "tabPagos";
             // 
             // tabGeneral
             // 
+            this.tabGeneral.Controls.Add(this.groupBox7);
             this.tabGeneral.Controls.Add(this.groupBox11);
             this.tabGeneral.Controls.Add(this.groupBox4);
             this.tabGeneral.Controls.Add(this.groupBox3);
@@ -1007,6 +993,8 @@ namespace Zalnotor.Formularios
             // 
             // groupBox11
             // 
+            this.groupBox11.Controls.Add(this.textBox5);
+            this.groupBox11.Controls.Add(this.label4);
             this.groupBox11.Controls.Add(this.txCiudad);
             this.groupBox11.Controls.Add(this.txDepto);
             this.groupBox11.Controls.Add(this.txPais);
@@ -1016,67 +1004,67 @@ namespace Zalnotor.Formularios
             this.groupBox11.Controls.Add(this.label23);
             this.groupBox11.Controls.Add(this.Cbpais);
             this.groupBox11.Controls.Add(this.label28);
-            this.groupBox11.Location = new System.Drawing.Point(6, 6);
-            this.groupBox11.Size = new System.Drawing.Size(960, 94);
+            this.groupBox11.Location = new System.Drawing.Point(6, 136);
+            this.groupBox11.Size = new System.Drawing.Size(920, 93);
             this.groupBox11.Name = "groupBox11";
             this.groupBox11.Text = "groupBox11";
             // 
             // txCiudad
             // 
-            this.txCiudad.Location = new System.Drawing.Point(6, 6);
+            this.txCiudad.Location = new System.Drawing.Point(308, 6);
             this.txCiudad.Size = new System.Drawing.Size(160, 20);
             this.txCiudad.Name = "txCiudad";
             // 
             // txDepto
             // 
-            this.txDepto.Location = new System.Drawing.Point(172, 6);
+            this.txDepto.Location = new System.Drawing.Point(474, 6);
             this.txDepto.Size = new System.Drawing.Size(160, 20);
             this.txDepto.Name = "txDepto";
             // 
             // txPais
             // 
-            this.txPais.Location = new System.Drawing.Point(338, 6);
+            this.txPais.Location = new System.Drawing.Point(640, 6);
             this.txPais.Size = new System.Drawing.Size(160, 20);
             this.txPais.Name = "txPais";
             // 
             // cbCiudad
             // 
-            this.cbCiudad.Location = new System.Drawing.Point(504, 6);
+            this.cbCiudad.Location = new System.Drawing.Point(6, 32);
             this.cbCiudad.Size = new System.Drawing.Size(160, 21);
             this.cbCiudad.Name = "cbCiudad";
             this.cbCiudad.SelectedIndexChanged += new System.EventHandler(this.cbCiudad_SelectedIndexChanged);
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(670, 6);
+            this.label18.Location = new System.Drawing.Point(172, 32);
             this.label18.Size = new System.Drawing.Size(130, 20);
             this.label18.Name = "label18";
             this.label18.Text = "label18";
             // 
             // cbDepto
             // 
-            this.cbDepto.Location = new System.Drawing.Point(6, 33);
+            this.cbDepto.Location = new System.Drawing.Point(308, 32);
             this.cbDepto.Size = new System.Drawing.Size(160, 21);
             this.cbDepto.Name = "cbDepto";
             this.cbDepto.SelectedIndexChanged += new System.EventHandler(this.cbDepto_SelectedIndexChanged);
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(172, 33);
+            this.label23.Location = new System.Drawing.Point(474, 32);
             this.label23.Size = new System.Drawing.Size(130, 20);
             this.label23.Name = "label23";
             this.label23.Text = "label23";
             // 
             // Cbpais
             // 
-            this.Cbpais.Location = new System.Drawing.Point(308, 33);
+            this.Cbpais.Location = new System.Drawing.Point(610, 32);
             this.Cbpais.Size = new System.Drawing.Size(160, 21);
             this.Cbpais.Name = "Cbpais";
             this.Cbpais.SelectedIndexChanged += new System.EventHandler(this.Cbpais_SelectedIndexChanged);
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(474, 33);
+            this.label28.Location = new System.Drawing.Point(776, 32);
             this.label28.Size = new System.Drawing.Size(130, 20);
             this.label28.Name = "label28";
             this.label28.Text = "label28";
@@ -1084,7 +1072,7 @@ namespace Zalnotor.Formularios
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.txComentarios);
-            this.groupBox4.Location = new System.Drawing.Point(6, 106);
+            this.groupBox4.Location = new System.Drawing.Point(6, 235);
             this.groupBox4.Size = new System.Drawing.Size(182, 66);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Text = "groupBox4";
@@ -1100,15 +1088,13 @@ namespace Zalnotor.Formularios
             this.groupBox3.Controls.Add(this.BtBorrarUsersis);
             this.groupBox3.Controls.Add(this.btUsuario);
             this.groupBox3.Controls.Add(this.cbResponsable);
-            this.groupBox3.Controls.Add(this.label7);
             this.groupBox3.Controls.Add(this.cbPuntoVenta);
-            this.groupBox3.Controls.Add(this.label3);
             this.groupBox3.Controls.Add(this.lausuario);
             this.groupBox3.Controls.Add(this.txUsuario);
             this.groupBox3.Controls.Add(this.CbComercial);
             this.groupBox3.Controls.Add(this.laAsesor);
-            this.groupBox3.Location = new System.Drawing.Point(6, 178);
-            this.groupBox3.Size = new System.Drawing.Size(960, 98);
+            this.groupBox3.Location = new System.Drawing.Point(6, 307);
+            this.groupBox3.Size = new System.Drawing.Size(920, 98);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Text = "groupBox3";
             // 
@@ -1134,46 +1120,46 @@ namespace Zalnotor.Formularios
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(404, 6);
+            this.label7.Location = new System.Drawing.Point(712, 6);
             this.label7.Size = new System.Drawing.Size(130, 20);
             this.label7.Name = "label7";
             this.label7.Text = "label7";
             // 
             // cbPuntoVenta
             // 
-            this.cbPuntoVenta.Location = new System.Drawing.Point(540, 6);
+            this.cbPuntoVenta.Location = new System.Drawing.Point(404, 6);
             this.cbPuntoVenta.Size = new System.Drawing.Size(160, 21);
             this.cbPuntoVenta.Name = "cbPuntoVenta";
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(706, 6);
+            this.label3.Location = new System.Drawing.Point(142, 6);
             this.label3.Size = new System.Drawing.Size(130, 20);
             this.label3.Name = "label3";
             this.label3.Text = "label3";
             // 
             // lausuario
             // 
-            this.lausuario.Location = new System.Drawing.Point(6, 37);
+            this.lausuario.Location = new System.Drawing.Point(570, 6);
             this.lausuario.Size = new System.Drawing.Size(130, 20);
             this.lausuario.Name = "lausuario";
             this.lausuario.Text = "lausuario";
             // 
             // txUsuario
             // 
-            this.txUsuario.Location = new System.Drawing.Point(142, 37);
+            this.txUsuario.Location = new System.Drawing.Point(706, 6);
             this.txUsuario.Size = new System.Drawing.Size(160, 20);
             this.txUsuario.Name = "txUsuario";
             // 
             // CbComercial
             // 
-            this.CbComercial.Location = new System.Drawing.Point(308, 37);
+            this.CbComercial.Location = new System.Drawing.Point(6, 37);
             this.CbComercial.Size = new System.Drawing.Size(160, 21);
             this.CbComercial.Name = "CbComercial";
             // 
             // laAsesor
             // 
-            this.laAsesor.Location = new System.Drawing.Point(474, 37);
+            this.laAsesor.Location = new System.Drawing.Point(172, 37);
             this.laAsesor.Size = new System.Drawing.Size(130, 20);
             this.laAsesor.Name = "laAsesor";
             this.laAsesor.Text = "laAsesor";
@@ -1183,8 +1169,8 @@ namespace Zalnotor.Formularios
             this.groupBox2.Controls.Add(this.BNDir);
             this.groupBox2.Controls.Add(this.DGDir);
             this.groupBox2.Controls.Add(this.lbIDdir);
-            this.groupBox2.Location = new System.Drawing.Point(6, 282);
-            this.groupBox2.Size = new System.Drawing.Size(960, 291);
+            this.groupBox2.Location = new System.Drawing.Point(6, 411);
+            this.groupBox2.Size = new System.Drawing.Size(920, 291);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Text = "groupBox2";
             // 
@@ -1275,8 +1261,8 @@ namespace Zalnotor.Formularios
             this.groupBox1.Controls.Add(this.BNTel);
             this.groupBox1.Controls.Add(this.DGTel);
             this.groupBox1.Controls.Add(this.lbIDtel);
-            this.groupBox1.Location = new System.Drawing.Point(6, 579);
-            this.groupBox1.Size = new System.Drawing.Size(960, 291);
+            this.groupBox1.Location = new System.Drawing.Point(6, 708);
+            this.groupBox1.Size = new System.Drawing.Size(920, 291);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Text = "groupBox1";
             // 
@@ -1364,9 +1350,10 @@ namespace Zalnotor.Formularios
             // 
             // tabAtributos
             // 
+            this.tabAtributos.Controls.Add(this.groupBox8);
+            this.tabAtributos.Controls.Add(this.groupBox5);
             this.tabAtributos.Controls.Add(this.groupBox14);
             this.tabAtributos.Controls.Add(this.groupBox6);
-            this.tabAtributos.Controls.Add(this.groupBox5);
             this.tabAtributos.AutoScroll = true;
             this.tabAtributos.Name = "tabAtributos";
             this.tabAtributos.Text = "tabAtributos";
@@ -1380,8 +1367,8 @@ namespace Zalnotor.Formularios
             this.groupBox14.Controls.Add(this.cbGrupoEmpresarial);
             this.groupBox14.Controls.Add(this.label16);
             this.groupBox14.Controls.Add(this.txNombreGrupoEmpresarial);
-            this.groupBox14.Location = new System.Drawing.Point(6, 6);
-            this.groupBox14.Size = new System.Drawing.Size(960, 93);
+            this.groupBox14.Location = new System.Drawing.Point(6, 511);
+            this.groupBox14.Size = new System.Drawing.Size(920, 93);
             this.groupBox14.Name = "groupBox14";
             this.groupBox14.Text = "groupBox14";
             // 
@@ -1437,16 +1424,14 @@ namespace Zalnotor.Formularios
             this.groupBox6.Controls.Add(this.cbActiOF);
             this.groupBox6.Controls.Add(this.label35);
             this.groupBox6.Controls.Add(this.cbuserOperativo);
-            this.groupBox6.Controls.Add(this.textBox9);
             this.groupBox6.Controls.Add(this.btUserOpera);
             this.groupBox6.Controls.Add(this.label17);
             this.groupBox6.Controls.Add(this.txClaveAcceso);
             this.groupBox6.Controls.Add(this.label20);
             this.groupBox6.Controls.Add(this.label21);
             this.groupBox6.Controls.Add(this.txTecnico);
-            this.groupBox6.Controls.Add(this.label4);
-            this.groupBox6.Location = new System.Drawing.Point(6, 105);
-            this.groupBox6.Size = new System.Drawing.Size(960, 97);
+            this.groupBox6.Location = new System.Drawing.Point(6, 610);
+            this.groupBox6.Size = new System.Drawing.Size(920, 97);
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Text = "groupBox6";
             // 
@@ -1471,59 +1456,60 @@ namespace Zalnotor.Formularios
             // 
             // textBox9
             // 
-            this.textBox9.Location = new System.Drawing.Point(474, 6);
+            this.textBox9.Location = new System.Drawing.Point(278, 6);
             this.textBox9.Size = new System.Drawing.Size(160, 20);
             this.textBox9.Name = "textBox9";
             // 
             // btUserOpera
             // 
-            this.btUserOpera.Location = new System.Drawing.Point(640, 6);
+            this.btUserOpera.Location = new System.Drawing.Point(474, 6);
             this.btUserOpera.Size = new System.Drawing.Size(110, 25);
             this.btUserOpera.Name = "btUserOpera";
             this.btUserOpera.Text = "btUserOpera";
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(756, 6);
+            this.label17.Location = new System.Drawing.Point(590, 6);
             this.label17.Size = new System.Drawing.Size(130, 20);
             this.label17.Name = "label17";
             this.label17.Text = "label17";
             // 
             // txClaveAcceso
             // 
-            this.txClaveAcceso.Location = new System.Drawing.Point(6, 37);
+            this.txClaveAcceso.Location = new System.Drawing.Point(726, 6);
             this.txClaveAcceso.Size = new System.Drawing.Size(160, 20);
             this.txClaveAcceso.Name = "txClaveAcceso";
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(172, 37);
+            this.label20.Location = new System.Drawing.Point(6, 37);
             this.label20.Size = new System.Drawing.Size(130, 20);
             this.label20.Name = "label20";
             this.label20.Text = "label20";
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(308, 37);
+            this.label21.Location = new System.Drawing.Point(142, 37);
             this.label21.Size = new System.Drawing.Size(130, 20);
             this.label21.Name = "label21";
             this.label21.Text = "label21";
             // 
             // txTecnico
             // 
-            this.txTecnico.Location = new System.Drawing.Point(444, 37);
+            this.txTecnico.Location = new System.Drawing.Point(278, 37);
             this.txTecnico.Size = new System.Drawing.Size(160, 20);
             this.txTecnico.Name = "txTecnico";
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(610, 37);
+            this.label4.Location = new System.Drawing.Point(172, 6);
             this.label4.Size = new System.Drawing.Size(130, 20);
             this.label4.Name = "label4";
             this.label4.Text = "label4";
             // 
             // groupBox5
             // 
+            this.groupBox5.Controls.Add(this.label2);
             this.groupBox5.Controls.Add(this.label14);
             this.groupBox5.Controls.Add(this.txWeb2);
             this.groupBox5.Controls.Add(this.label13);
@@ -1531,118 +1517,119 @@ namespace Zalnotor.Formularios
             this.groupBox5.Controls.Add(this.label12);
             this.groupBox5.Controls.Add(this.txCorreo2);
             this.groupBox5.Controls.Add(this.CBRamo);
-            this.groupBox5.Controls.Add(this.label8);
             this.groupBox5.Controls.Add(this.CBproyecto);
             this.groupBox5.Controls.Add(this.label9);
             this.groupBox5.Controls.Add(this.CBmedioPublicitario);
             this.groupBox5.Controls.Add(this.label10);
             this.groupBox5.Controls.Add(this.label11);
             this.groupBox5.Controls.Add(this.txCorreo1);
-            this.groupBox5.Location = new System.Drawing.Point(6, 208);
-            this.groupBox5.Size = new System.Drawing.Size(960, 119);
+            this.groupBox5.Location = new System.Drawing.Point(6, 386);
+            this.groupBox5.Size = new System.Drawing.Size(920, 119);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Text = "groupBox5";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(6, 6);
+            this.label14.Location = new System.Drawing.Point(142, 6);
             this.label14.Size = new System.Drawing.Size(130, 20);
             this.label14.Name = "label14";
             this.label14.Text = "label14";
             // 
             // txWeb2
             // 
-            this.txWeb2.Location = new System.Drawing.Point(142, 6);
+            this.txWeb2.Location = new System.Drawing.Point(278, 6);
             this.txWeb2.Size = new System.Drawing.Size(160, 20);
             this.txWeb2.Name = "txWeb2";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(308, 6);
+            this.label13.Location = new System.Drawing.Point(444, 6);
             this.label13.Size = new System.Drawing.Size(130, 20);
             this.label13.Name = "label13";
             this.label13.Text = "label13";
             // 
             // txWeb1
             // 
-            this.txWeb1.Location = new System.Drawing.Point(444, 6);
+            this.txWeb1.Location = new System.Drawing.Point(580, 6);
             this.txWeb1.Size = new System.Drawing.Size(160, 20);
             this.txWeb1.Name = "txWeb1";
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(610, 6);
+            this.label12.Location = new System.Drawing.Point(746, 6);
             this.label12.Size = new System.Drawing.Size(130, 20);
             this.label12.Name = "label12";
             this.label12.Text = "label12";
             // 
             // txCorreo2
             // 
-            this.txCorreo2.Location = new System.Drawing.Point(746, 6);
+            this.txCorreo2.Location = new System.Drawing.Point(6, 32);
             this.txCorreo2.Size = new System.Drawing.Size(160, 20);
             this.txCorreo2.Name = "txCorreo2";
             // 
             // CBRamo
             // 
-            this.CBRamo.Location = new System.Drawing.Point(6, 32);
+            this.CBRamo.Location = new System.Drawing.Point(172, 32);
             this.CBRamo.Size = new System.Drawing.Size(160, 21);
             this.CBRamo.Name = "CBRamo";
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(172, 32);
+            this.label8.Location = new System.Drawing.Point(6, 6);
             this.label8.Size = new System.Drawing.Size(130, 20);
             this.label8.Name = "label8";
             this.label8.Text = "label8";
             // 
             // CBproyecto
             // 
-            this.CBproyecto.Location = new System.Drawing.Point(308, 32);
+            this.CBproyecto.Location = new System.Drawing.Point(338, 32);
             this.CBproyecto.Size = new System.Drawing.Size(160, 21);
             this.CBproyecto.Name = "CBproyecto";
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(474, 32);
+            this.label9.Location = new System.Drawing.Point(504, 32);
             this.label9.Size = new System.Drawing.Size(130, 20);
             this.label9.Name = "label9";
             this.label9.Text = "label9";
             // 
             // CBmedioPublicitario
             // 
-            this.CBmedioPublicitario.Location = new System.Drawing.Point(610, 32);
+            this.CBmedioPublicitario.Location = new System.Drawing.Point(640, 32);
             this.CBmedioPublicitario.Size = new System.Drawing.Size(160, 21);
             this.CBmedioPublicitario.Name = "CBmedioPublicitario";
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(776, 32);
+            this.label10.Location = new System.Drawing.Point(6, 59);
             this.label10.Size = new System.Drawing.Size(130, 20);
             this.label10.Name = "label10";
             this.label10.Text = "label10";
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(6, 59);
+            this.label11.Location = new System.Drawing.Point(142, 59);
             this.label11.Size = new System.Drawing.Size(130, 20);
             this.label11.Name = "label11";
             this.label11.Text = "label11";
             // 
             // txCorreo1
             // 
-            this.txCorreo1.Location = new System.Drawing.Point(142, 59);
+            this.txCorreo1.Location = new System.Drawing.Point(278, 59);
             this.txCorreo1.Size = new System.Drawing.Size(160, 20);
             this.txCorreo1.Name = "txCorreo1";
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.groupBox7);
+            this.tabPage5.Controls.Add(this.panel11);
             this.tabPage5.AutoScroll = true;
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Text = "tabPage5";
             // 
             // groupBox7
             // 
+            this.groupBox7.Controls.Add(this.button2);
+            this.groupBox7.Controls.Add(this.textBox2);
             this.groupBox7.Controls.Add(this.RBDmanual);
             this.groupBox7.Controls.Add(this.txDinEst);
             this.groupBox7.Controls.Add(this.label31);
@@ -1657,100 +1644,100 @@ namespace Zalnotor.Formularios
             this.groupBox7.Controls.Add(this.CBlistasPrecio);
             this.groupBox7.Controls.Add(this.label25);
             this.groupBox7.Location = new System.Drawing.Point(6, 6);
-            this.groupBox7.Size = new System.Drawing.Size(960, 119);
+            this.groupBox7.Size = new System.Drawing.Size(920, 124);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Text = "groupBox7";
             // 
             // RBDmanual
             // 
-            this.RBDmanual.Location = new System.Drawing.Point(6, 6);
+            this.RBDmanual.Location = new System.Drawing.Point(288, 6);
             this.RBDmanual.Size = new System.Drawing.Size(130, 20);
             this.RBDmanual.Name = "RBDmanual";
             this.RBDmanual.Text = "RBDmanual";
             // 
             // txDinEst
             // 
-            this.txDinEst.Location = new System.Drawing.Point(142, 6);
+            this.txDinEst.Location = new System.Drawing.Point(424, 6);
             this.txDinEst.Size = new System.Drawing.Size(160, 20);
             this.txDinEst.Name = "txDinEst";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(308, 6);
+            this.label31.Location = new System.Drawing.Point(590, 6);
             this.label31.Size = new System.Drawing.Size(130, 20);
             this.label31.Name = "label31";
             this.label31.Text = "label31";
             // 
             // txDias
             // 
-            this.txDias.Location = new System.Drawing.Point(444, 6);
+            this.txDias.Location = new System.Drawing.Point(726, 6);
             this.txDias.Size = new System.Drawing.Size(160, 20);
             this.txDias.Name = "txDias";
             // 
             // RBDinamica
             // 
-            this.RBDinamica.Location = new System.Drawing.Point(610, 6);
+            this.RBDinamica.Location = new System.Drawing.Point(6, 37);
             this.RBDinamica.Size = new System.Drawing.Size(130, 20);
             this.RBDinamica.Name = "RBDinamica";
             this.RBDinamica.Text = "RBDinamica";
             // 
             // RBestaticas
             // 
-            this.RBestaticas.Location = new System.Drawing.Point(746, 6);
+            this.RBestaticas.Location = new System.Drawing.Point(142, 37);
             this.RBestaticas.Size = new System.Drawing.Size(130, 20);
             this.RBestaticas.Name = "RBestaticas";
             this.RBestaticas.Text = "RBestaticas";
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(6, 32);
+            this.label29.Location = new System.Drawing.Point(278, 37);
             this.label29.Size = new System.Drawing.Size(130, 20);
             this.label29.Name = "label29";
             this.label29.Text = "label29";
             // 
             // txLimiteCredito
             // 
-            this.txLimiteCredito.Location = new System.Drawing.Point(142, 32);
+            this.txLimiteCredito.Location = new System.Drawing.Point(414, 37);
             this.txLimiteCredito.Size = new System.Drawing.Size(160, 20);
             this.txLimiteCredito.Name = "txLimiteCredito";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(308, 32);
+            this.label22.Location = new System.Drawing.Point(580, 37);
             this.label22.Size = new System.Drawing.Size(130, 20);
             this.label22.Name = "label22";
             this.label22.Text = "label22";
             // 
             // txDescuento
             // 
-            this.txDescuento.Location = new System.Drawing.Point(444, 32);
+            this.txDescuento.Location = new System.Drawing.Point(716, 37);
             this.txDescuento.Size = new System.Drawing.Size(160, 20);
             this.txDescuento.Name = "txDescuento";
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(610, 32);
+            this.label24.Location = new System.Drawing.Point(6, 63);
             this.label24.Size = new System.Drawing.Size(130, 20);
             this.label24.Name = "label24";
             this.label24.Text = "label24";
             // 
             // CBlistasPrecio
             // 
-            this.CBlistasPrecio.Location = new System.Drawing.Point(746, 32);
+            this.CBlistasPrecio.Location = new System.Drawing.Point(142, 63);
             this.CBlistasPrecio.Size = new System.Drawing.Size(160, 21);
             this.CBlistasPrecio.Name = "CBlistasPrecio";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(6, 59);
+            this.label25.Location = new System.Drawing.Point(308, 63);
             this.label25.Size = new System.Drawing.Size(130, 20);
             this.label25.Name = "label25";
             this.label25.Text = "label25";
             // 
             // tabFinanzas
             // 
+            this.tabFinanzas.Controls.Add(this.panel10);
             this.tabFinanzas.Controls.Add(this.cbTipoPersona);
-            this.tabFinanzas.Controls.Add(this.textBox2);
             this.tabFinanzas.Controls.Add(this.cbNacionalidad);
             this.tabFinanzas.Controls.Add(this.cbRegimenTributario);
             this.tabFinanzas.Controls.Add(this.textBox41);
@@ -1767,73 +1754,73 @@ namespace Zalnotor.Formularios
             // 
             // cbTipoPersona
             // 
-            this.cbTipoPersona.Location = new System.Drawing.Point(6, 6);
+            this.cbTipoPersona.Location = new System.Drawing.Point(132, 6);
             this.cbTipoPersona.Size = new System.Drawing.Size(160, 21);
             this.cbTipoPersona.Name = "cbTipoPersona";
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(172, 6);
+            this.textBox2.Location = new System.Drawing.Point(122, 6);
             this.textBox2.Size = new System.Drawing.Size(160, 20);
             this.textBox2.Name = "textBox2";
             // 
             // cbNacionalidad
             // 
-            this.cbNacionalidad.Location = new System.Drawing.Point(338, 6);
+            this.cbNacionalidad.Location = new System.Drawing.Point(298, 6);
             this.cbNacionalidad.Size = new System.Drawing.Size(160, 21);
             this.cbNacionalidad.Name = "cbNacionalidad";
             // 
             // cbRegimenTributario
             // 
-            this.cbRegimenTributario.Location = new System.Drawing.Point(504, 6);
+            this.cbRegimenTributario.Location = new System.Drawing.Point(464, 6);
             this.cbRegimenTributario.Size = new System.Drawing.Size(160, 21);
             this.cbRegimenTributario.Name = "cbRegimenTributario";
             // 
             // textBox41
             // 
-            this.textBox41.Location = new System.Drawing.Point(670, 6);
+            this.textBox41.Location = new System.Drawing.Point(630, 6);
             this.textBox41.Size = new System.Drawing.Size(160, 20);
             this.textBox41.Name = "textBox41";
             // 
             // txNombreExo
             // 
-            this.txNombreExo.Location = new System.Drawing.Point(6, 33);
+            this.txNombreExo.Location = new System.Drawing.Point(6, 52);
             this.txNombreExo.Size = new System.Drawing.Size(160, 20);
             this.txNombreExo.Name = "txNombreExo";
             // 
             // textBox44
             // 
-            this.textBox44.Location = new System.Drawing.Point(172, 33);
+            this.textBox44.Location = new System.Drawing.Point(172, 52);
             this.textBox44.Size = new System.Drawing.Size(160, 20);
             this.textBox44.Name = "textBox44";
             // 
             // tx1apellidoExo
             // 
-            this.tx1apellidoExo.Location = new System.Drawing.Point(338, 33);
+            this.tx1apellidoExo.Location = new System.Drawing.Point(338, 52);
             this.tx1apellidoExo.Size = new System.Drawing.Size(160, 20);
             this.tx1apellidoExo.Name = "tx1apellidoExo";
             // 
             // textBox46
             // 
-            this.textBox46.Location = new System.Drawing.Point(504, 33);
+            this.textBox46.Location = new System.Drawing.Point(504, 52);
             this.textBox46.Size = new System.Drawing.Size(160, 20);
             this.textBox46.Name = "textBox46";
             // 
             // tx2ApellidoExo
             // 
-            this.tx2ApellidoExo.Location = new System.Drawing.Point(670, 33);
+            this.tx2ApellidoExo.Location = new System.Drawing.Point(670, 52);
             this.tx2ApellidoExo.Size = new System.Drawing.Size(160, 20);
             this.tx2ApellidoExo.Name = "tx2ApellidoExo";
             // 
             // textBox48
             // 
-            this.textBox48.Location = new System.Drawing.Point(6, 59);
+            this.textBox48.Location = new System.Drawing.Point(6, 78);
             this.textBox48.Size = new System.Drawing.Size(160, 20);
             this.textBox48.Name = "textBox48";
             // 
             // textBox50
             // 
-            this.textBox50.Location = new System.Drawing.Point(172, 59);
+            this.textBox50.Location = new System.Drawing.Point(172, 78);
             this.textBox50.Size = new System.Drawing.Size(160, 20);
             this.textBox50.Name = "textBox50";
             // 
@@ -1843,8 +1830,8 @@ namespace Zalnotor.Formularios
             this.groupBox10.Controls.Add(this.btMenoAdi);
             this.groupBox10.Controls.Add(this.DGGastosAdicionales);
             this.groupBox10.Controls.Add(this.btAgreGadi);
-            this.groupBox10.Location = new System.Drawing.Point(6, 1622);
-            this.groupBox10.Size = new System.Drawing.Size(990, 291);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
+            this.groupBox10.Size = new System.Drawing.Size(950, 291);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Text = "groupBox10";
             // 
@@ -1918,6 +1905,7 @@ namespace Zalnotor.Formularios
             // DGGastosAdicionales
             // 
             this.DGGastosAdicionales.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGGastosAdicionales.AllowUserToAddRows = false;
             this.DGGastosAdicionales.Location = new System.Drawing.Point(122, 6);
             this.DGGastosAdicionales.Size = new System.Drawing.Size(700, 220);
             this.DGGastosAdicionales.Name = "DGGastosAdicionales";
@@ -1935,8 +1923,8 @@ namespace Zalnotor.Formularios
             this.groupBox9.Controls.Add(this.btMenoImp);
             this.groupBox9.Controls.Add(this.DGImpuestos);
             this.groupBox9.Controls.Add(this.btAgreImp);
-            this.groupBox9.Location = new System.Drawing.Point(6, 1919);
-            this.groupBox9.Size = new System.Drawing.Size(990, 291);
+            this.groupBox9.Location = new System.Drawing.Point(6, 303);
+            this.groupBox9.Size = new System.Drawing.Size(950, 291);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Text = "groupBox9";
             // 
@@ -2010,6 +1998,7 @@ namespace Zalnotor.Formularios
             // DGImpuestos
             // 
             this.DGImpuestos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGImpuestos.AllowUserToAddRows = false;
             this.DGImpuestos.Location = new System.Drawing.Point(122, 6);
             this.DGImpuestos.Size = new System.Drawing.Size(700, 220);
             this.DGImpuestos.Name = "DGImpuestos";
@@ -2023,12 +2012,26 @@ namespace Zalnotor.Formularios
             // 
             // groupBox8
             // 
+            this.groupBox8.Controls.Add(this.label8);
+            this.groupBox8.Controls.Add(this.label3);
+            this.groupBox8.Controls.Add(this.textBox9);
+            this.groupBox8.Controls.Add(this.textBox7);
+            this.groupBox8.Controls.Add(this.textBox14);
+            this.groupBox8.Controls.Add(this.textBox34);
+            this.groupBox8.Controls.Add(this.textBox25);
+            this.groupBox8.Controls.Add(this.textBox27);
+            this.groupBox8.Controls.Add(this.textBox29);
+            this.groupBox8.Controls.Add(this.textBox12);
+            this.groupBox8.Controls.Add(this.textBox15);
+            this.groupBox8.Controls.Add(this.textBox20);
+            this.groupBox8.Controls.Add(this.textBox10);
+            this.groupBox8.Controls.Add(this.textBox8);
             this.groupBox8.Controls.Add(this.BNRetenciones);
             this.groupBox8.Controls.Add(this.btMenoRte);
             this.groupBox8.Controls.Add(this.DGRetenciones);
             this.groupBox8.Controls.Add(this.btAgreRte);
-            this.groupBox8.Location = new System.Drawing.Point(6, 2216);
-            this.groupBox8.Size = new System.Drawing.Size(990, 291);
+            this.groupBox8.Location = new System.Drawing.Point(6, 6);
+            this.groupBox8.Size = new System.Drawing.Size(920, 374);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Text = "groupBox8";
             // 
@@ -2094,7 +2097,7 @@ namespace Zalnotor.Formularios
             // 
             // btMenoRte
             // 
-            this.btMenoRte.Location = new System.Drawing.Point(6, 6);
+            this.btMenoRte.Location = new System.Drawing.Point(670, 58);
             this.btMenoRte.Size = new System.Drawing.Size(110, 25);
             this.btMenoRte.Name = "btMenoRte";
             this.btMenoRte.Text = "btMenoRte";
@@ -2102,13 +2105,14 @@ namespace Zalnotor.Formularios
             // DGRetenciones
             // 
             this.DGRetenciones.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.DGRetenciones.Location = new System.Drawing.Point(122, 6);
+            this.DGRetenciones.AllowUserToAddRows = false;
+            this.DGRetenciones.Location = new System.Drawing.Point(6, 89);
             this.DGRetenciones.Size = new System.Drawing.Size(700, 220);
             this.DGRetenciones.Name = "DGRetenciones";
             // 
             // btAgreRte
             // 
-            this.btAgreRte.Location = new System.Drawing.Point(828, 6);
+            this.btAgreRte.Location = new System.Drawing.Point(712, 89);
             this.btAgreRte.Size = new System.Drawing.Size(110, 25);
             this.btAgreRte.Name = "btAgreRte";
             this.btAgreRte.Text = "btAgreRte";
@@ -2131,7 +2135,7 @@ namespace Zalnotor.Formularios
             this.groupBox12.Controls.Add(this.textBox21);
             this.groupBox12.Controls.Add(this.textBox38);
             this.groupBox12.Location = new System.Drawing.Point(6, 6);
-            this.groupBox12.Size = new System.Drawing.Size(960, 322);
+            this.groupBox12.Size = new System.Drawing.Size(920, 322);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Text = "groupBox12";
             // 
@@ -2203,6 +2207,7 @@ namespace Zalnotor.Formularios
             // DGadjuntos
             // 
             this.DGadjuntos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGadjuntos.AllowUserToAddRows = false;
             this.DGadjuntos.Location = new System.Drawing.Point(6, 6);
             this.DGadjuntos.Size = new System.Drawing.Size(700, 220);
             this.DGadjuntos.Name = "DGadjuntos";
@@ -2247,13 +2252,13 @@ namespace Zalnotor.Formularios
             // 
             // tabPage3
             // 
+            this.tabPage3.Controls.Add(this.panel6);
             this.tabPage3.Controls.Add(this.bnDirectorio);
             this.tabPage3.Controls.Add(this.DGDirectorios);
             this.tabPage3.Controls.Add(this.btAgregard);
             this.tabPage3.Controls.Add(this.btDirSn);
             this.tabPage3.Controls.Add(this.txDirectrorio);
             this.tabPage3.Controls.Add(this.cbpropiedadesDir);
-            this.tabPage3.Controls.Add(this.label1);
             this.tabPage3.Controls.Add(this.txMenajeDelForm);
             this.tabPage3.AutoScroll = true;
             this.tabPage3.Name = "tabPage3";
@@ -2327,67 +2332,69 @@ namespace Zalnotor.Formularios
             // DGDirectorios
             // 
             this.DGDirectorios.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.DGDirectorios.Location = new System.Drawing.Point(6, 6);
+            this.DGDirectorios.AllowUserToAddRows = false;
+            this.DGDirectorios.Location = new System.Drawing.Point(6, 280);
             this.DGDirectorios.Size = new System.Drawing.Size(700, 220);
             this.DGDirectorios.Name = "DGDirectorios";
             // 
             // btAgregard
             // 
-            this.btAgregard.Location = new System.Drawing.Point(712, 6);
+            this.btAgregard.Location = new System.Drawing.Point(712, 280);
             this.btAgregard.Size = new System.Drawing.Size(110, 25);
             this.btAgregard.Name = "btAgregard";
             this.btAgregard.Text = "btAgregard";
             // 
             // btDirSn
             // 
-            this.btDirSn.Location = new System.Drawing.Point(828, 6);
+            this.btDirSn.Location = new System.Drawing.Point(828, 280);
             this.btDirSn.Size = new System.Drawing.Size(110, 25);
             this.btDirSn.Name = "btDirSn";
             this.btDirSn.Text = "btDirSn";
             // 
             // txDirectrorio
             // 
-            this.txDirectrorio.Location = new System.Drawing.Point(6, 232);
+            this.txDirectrorio.Location = new System.Drawing.Point(6, 506);
             this.txDirectrorio.Size = new System.Drawing.Size(160, 20);
             this.txDirectrorio.Name = "txDirectrorio";
             // 
             // cbpropiedadesDir
             // 
-            this.cbpropiedadesDir.Location = new System.Drawing.Point(172, 232);
+            this.cbpropiedadesDir.Location = new System.Drawing.Point(172, 506);
             this.cbpropiedadesDir.Size = new System.Drawing.Size(160, 21);
             this.cbpropiedadesDir.Name = "cbpropiedadesDir";
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(338, 232);
+            this.label1.Location = new System.Drawing.Point(6, 6);
             this.label1.Size = new System.Drawing.Size(130, 20);
             this.label1.Name = "label1";
             this.label1.Text = "label1";
             // 
             // txMenajeDelForm
             // 
-            this.txMenajeDelForm.Location = new System.Drawing.Point(474, 232);
+            this.txMenajeDelForm.Location = new System.Drawing.Point(338, 506);
             this.txMenajeDelForm.Size = new System.Drawing.Size(160, 20);
             this.txMenajeDelForm.Name = "txMenajeDelForm";
             // 
             // splitContainer3
             // 
-            this.splitContainer3.Panel1.Controls.Add(this.pictureBox1);
-            this.splitContainer3.Panel2Collapsed = true;
+            this.splitContainer3.Panel1.Controls.Add(this.comboBox4);
+            this.splitContainer3.Panel2.Controls.Add(this.pictureBox1);
+            this.splitContainer3.Panel2.Controls.Add(this.paVinculados);
+            this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer3.Panel1.AutoScroll = true;
-            this.splitContainer3.Location = new System.Drawing.Point(6, 2513);
-            this.splitContainer3.Size = new System.Drawing.Size(990, 102);
             this.splitContainer3.Name = "splitContainer3";
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 6);
-            this.pictureBox1.Size = new System.Drawing.Size(100, 80);
+            this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pictureBox1.Name = "pictureBox1";
             // 
             // tabPage2
             // 
             this.tabPage2.Controls.Add(this.splitContainer4);
+            this.tabPage2.Controls.Add(this.splitConHIst);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Text = "tabPage2";
@@ -2395,12 +2402,13 @@ namespace Zalnotor.Formularios
             // splitContainer4
             // 
             this.splitContainer4.Panel1.Controls.Add(this.panel5);
+            this.splitContainer4.Panel1.Controls.Add(this.BtImprimirHist);
+            this.splitContainer4.Panel1.Controls.Add(this.Buscar);
+            this.splitContainer4.Panel1.Controls.Add(this.BtVerForm);
             this.splitContainer4.Panel1.Controls.Add(this.paBtHist);
-            this.splitContainer4.Panel1.Controls.Add(this.splitConHIst);
-            this.splitContainer4.Panel2Collapsed = true;
+            this.splitContainer4.Panel2.Controls.Add(this.splitContainer9);
+            this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer4.Panel1.AutoScroll = true;
-            this.splitContainer4.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer4.Size = new System.Drawing.Size(960, 1063);
             this.splitContainer4.Name = "splitContainer4";
             // 
             // panel5
@@ -2411,13 +2419,9 @@ namespace Zalnotor.Formularios
             this.panel5.Controls.Add(this.txID);
             this.panel5.Controls.Add(this.textBox4);
             this.panel5.Controls.Add(this.txRete);
-            this.panel5.Controls.Add(this.BtImprimirHist);
             this.panel5.Controls.Add(this.BtExphis);
-            this.panel5.Controls.Add(this.Buscar);
-            this.panel5.Controls.Add(this.BtVerForm);
+            this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel5.AutoScroll = true;
-            this.panel5.Location = new System.Drawing.Point(6, 6);
-            this.panel5.Size = new System.Drawing.Size(940, 73);
             this.panel5.Name = "panel5";
             // 
             // textBox3
@@ -2452,45 +2456,41 @@ namespace Zalnotor.Formularios
             // 
             // txRete
             // 
-            this.txRete.Location = new System.Drawing.Point(6, 32);
+            this.txRete.Location = new System.Drawing.Point(836, 6);
             this.txRete.Size = new System.Drawing.Size(160, 20);
             this.txRete.Name = "txRete";
             // 
             // BtImprimirHist
             // 
-            this.BtImprimirHist.Location = new System.Drawing.Point(172, 32);
-            this.BtImprimirHist.Size = new System.Drawing.Size(110, 25);
+            this.BtImprimirHist.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtImprimirHist.Name = "BtImprimirHist";
             this.BtImprimirHist.Text = "BtImprimirHist";
             // 
             // BtExphis
             // 
-            this.BtExphis.Location = new System.Drawing.Point(288, 32);
+            this.BtExphis.Location = new System.Drawing.Point(6, 32);
             this.BtExphis.Size = new System.Drawing.Size(110, 25);
             this.BtExphis.Name = "BtExphis";
             this.BtExphis.Text = "BtExphis";
             // 
             // Buscar
             // 
-            this.Buscar.Location = new System.Drawing.Point(404, 32);
-            this.Buscar.Size = new System.Drawing.Size(110, 25);
+            this.Buscar.Dock = System.Windows.Forms.DockStyle.Top;
             this.Buscar.Name = "Buscar";
             this.Buscar.Text = "Buscar";
             this.Buscar.Click += new System.EventHandler(this.Buscar_Click);
             // 
             // BtVerForm
             // 
-            this.BtVerForm.Location = new System.Drawing.Point(520, 32);
-            this.BtVerForm.Size = new System.Drawing.Size(110, 25);
+            this.BtVerForm.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtVerForm.Name = "BtVerForm";
             this.BtVerForm.Text = "BtVerForm";
             // 
             // paBtHist
             // 
             this.paBtHist.Controls.Add(this.laBtHist);
+            this.paBtHist.Dock = System.Windows.Forms.DockStyle.Top;
             this.paBtHist.AutoScroll = true;
-            this.paBtHist.Location = new System.Drawing.Point(6, 85);
-            this.paBtHist.Size = new System.Drawing.Size(152, 42);
             this.paBtHist.Name = "paBtHist";
             // 
             // laBtHist
@@ -2502,43 +2502,37 @@ namespace Zalnotor.Formularios
             // 
             // splitConHIst
             // 
-            this.splitConHIst.Panel1.Controls.Add(this.panel3);
             this.splitConHIst.Panel2Collapsed = true;
             this.splitConHIst.Panel1.AutoScroll = true;
-            this.splitConHIst.Location = new System.Drawing.Point(6, 133);
-            this.splitConHIst.Size = new System.Drawing.Size(940, 914);
+            this.splitConHIst.Location = new System.Drawing.Point(6, 6);
+            this.splitConHIst.Size = new System.Drawing.Size(120, 40);
             this.splitConHIst.Name = "splitConHIst";
             // 
             // panel3
             // 
             this.panel3.Controls.Add(this.paSimple);
-            this.panel3.Controls.Add(this.panel9);
-            this.panel3.Controls.Add(this.paAvanza);
-            this.panel3.Controls.Add(this.panel8);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel3.AutoScroll = true;
-            this.panel3.Location = new System.Drawing.Point(6, 6);
-            this.panel3.Size = new System.Drawing.Size(920, 892);
             this.panel3.Name = "panel3";
             // 
             // paSimple
             // 
             this.paSimple.Controls.Add(this.txBusquedaSimple);
+            this.paSimple.Controls.Add(this.BinNavHist);
+            this.paSimple.Dock = System.Windows.Forms.DockStyle.Fill;
             this.paSimple.AutoScroll = true;
-            this.paSimple.Location = new System.Drawing.Point(6, 6);
-            this.paSimple.Size = new System.Drawing.Size(182, 42);
             this.paSimple.Name = "paSimple";
             // 
             // txBusquedaSimple
             // 
-            this.txBusquedaSimple.Location = new System.Drawing.Point(6, 6);
-            this.txBusquedaSimple.Size = new System.Drawing.Size(160, 20);
+            this.txBusquedaSimple.Dock = System.Windows.Forms.DockStyle.Top;
             this.txBusquedaSimple.Name = "txBusquedaSimple";
             // 
             // panel9
             // 
             this.panel9.Controls.Add(this.label27);
             this.panel9.AutoScroll = true;
-            this.panel9.Location = new System.Drawing.Point(194, 6);
+            this.panel9.Location = new System.Drawing.Point(6, 6);
             this.panel9.Size = new System.Drawing.Size(152, 42);
             this.panel9.Name = "panel9";
             // 
@@ -2553,7 +2547,7 @@ namespace Zalnotor.Formularios
             // 
             this.paAvanza.Controls.Add(this.comboBox16);
             this.paAvanza.AutoScroll = true;
-            this.paAvanza.Location = new System.Drawing.Point(352, 6);
+            this.paAvanza.Location = new System.Drawing.Point(164, 6);
             this.paAvanza.Size = new System.Drawing.Size(182, 43);
             this.paAvanza.Name = "paAvanza";
             // 
@@ -2565,6 +2559,8 @@ namespace Zalnotor.Formularios
             // 
             // panel8
             // 
+            this.panel8.Controls.Add(this.panel9);
+            this.panel8.Controls.Add(this.paAvanza);
             this.panel8.Controls.Add(this.label19);
             this.panel8.Controls.Add(this.radioButton5);
             this.panel8.Controls.Add(this.radioButton6);
@@ -2574,7 +2570,6 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.checkBox28);
             this.panel8.Controls.Add(this.textBox35);
             this.panel8.Controls.Add(this.checkBox27);
-            this.panel8.Controls.Add(this.textBox34);
             this.panel8.Controls.Add(this.checkBox26);
             this.panel8.Controls.Add(this.checkBox9);
             this.panel8.Controls.Add(this.checkedListBox1);
@@ -2602,11 +2597,9 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.checkBox16);
             this.panel8.Controls.Add(this.textBox28);
             this.panel8.Controls.Add(this.checkBox15);
-            this.panel8.Controls.Add(this.textBox27);
             this.panel8.Controls.Add(this.checkBox14);
             this.panel8.Controls.Add(this.textBox26);
             this.panel8.Controls.Add(this.checkBox13);
-            this.panel8.Controls.Add(this.textBox25);
             this.panel8.Controls.Add(this.checkBox12);
             this.panel8.Controls.Add(this.textBox24);
             this.panel8.Controls.Add(this.checkBox11);
@@ -2615,381 +2608,377 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.textBox22);
             this.panel8.Controls.Add(this.checkBox8);
             this.panel8.Controls.Add(this.checkBox7);
-            this.panel8.Controls.Add(this.textBox20);
             this.panel8.Controls.Add(this.checkBox6);
             this.panel8.Controls.Add(this.textBox19);
-            this.panel8.Controls.Add(this.textBox15);
             this.panel8.Controls.Add(this.checkBox5);
             this.panel8.Controls.Add(this.checkBox4);
-            this.panel8.Controls.Add(this.dataGHisto);
-            this.panel8.Controls.Add(this.BinNavHist);
             this.panel8.AutoScroll = true;
-            this.panel8.Location = new System.Drawing.Point(6, 55);
-            this.panel8.Size = new System.Drawing.Size(900, 821);
+            this.panel8.Location = new System.Drawing.Point(6, 6);
+            this.panel8.Size = new System.Drawing.Size(1060, 461);
             this.panel8.Name = "panel8";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(6, 6);
+            this.label19.Location = new System.Drawing.Point(352, 6);
             this.label19.Size = new System.Drawing.Size(130, 20);
             this.label19.Name = "label19";
             this.label19.Text = "label19";
             // 
             // radioButton5
             // 
-            this.radioButton5.Location = new System.Drawing.Point(142, 6);
+            this.radioButton5.Location = new System.Drawing.Point(488, 6);
             this.radioButton5.Size = new System.Drawing.Size(130, 20);
             this.radioButton5.Name = "radioButton5";
             this.radioButton5.Text = "radioButton5";
             // 
             // radioButton6
             // 
-            this.radioButton6.Location = new System.Drawing.Point(278, 6);
+            this.radioButton6.Location = new System.Drawing.Point(624, 6);
             this.radioButton6.Size = new System.Drawing.Size(130, 20);
             this.radioButton6.Name = "radioButton6";
             this.radioButton6.Text = "radioButton6";
             // 
             // textBox37
             // 
-            this.textBox37.Location = new System.Drawing.Point(414, 6);
+            this.textBox37.Location = new System.Drawing.Point(760, 6);
             this.textBox37.Size = new System.Drawing.Size(160, 20);
             this.textBox37.Name = "textBox37";
             // 
             // checkBox29
             // 
-            this.checkBox29.Location = new System.Drawing.Point(580, 6);
+            this.checkBox29.Location = new System.Drawing.Point(6, 55);
             this.checkBox29.Size = new System.Drawing.Size(160, 20);
             this.checkBox29.Name = "checkBox29";
             this.checkBox29.Text = "checkBox29";
             // 
             // textBox36
             // 
-            this.textBox36.Location = new System.Drawing.Point(6, 32);
+            this.textBox36.Location = new System.Drawing.Point(172, 55);
             this.textBox36.Size = new System.Drawing.Size(160, 20);
             this.textBox36.Name = "textBox36";
             // 
             // checkBox28
             // 
-            this.checkBox28.Location = new System.Drawing.Point(172, 32);
+            this.checkBox28.Location = new System.Drawing.Point(338, 55);
             this.checkBox28.Size = new System.Drawing.Size(160, 20);
             this.checkBox28.Name = "checkBox28";
             this.checkBox28.Text = "checkBox28";
             // 
             // textBox35
             // 
-            this.textBox35.Location = new System.Drawing.Point(338, 32);
+            this.textBox35.Location = new System.Drawing.Point(504, 55);
             this.textBox35.Size = new System.Drawing.Size(160, 20);
             this.textBox35.Name = "textBox35";
             // 
             // checkBox27
             // 
-            this.checkBox27.Location = new System.Drawing.Point(504, 32);
+            this.checkBox27.Location = new System.Drawing.Point(670, 55);
             this.checkBox27.Size = new System.Drawing.Size(160, 20);
             this.checkBox27.Name = "checkBox27";
             this.checkBox27.Text = "checkBox27";
             // 
             // textBox34
             // 
-            this.textBox34.Location = new System.Drawing.Point(670, 32);
+            this.textBox34.Location = new System.Drawing.Point(6, 32);
             this.textBox34.Size = new System.Drawing.Size(160, 20);
             this.textBox34.Name = "textBox34";
             // 
             // checkBox26
             // 
-            this.checkBox26.Location = new System.Drawing.Point(6, 58);
+            this.checkBox26.Location = new System.Drawing.Point(836, 55);
             this.checkBox26.Size = new System.Drawing.Size(160, 20);
             this.checkBox26.Name = "checkBox26";
             this.checkBox26.Text = "checkBox26";
             // 
             // checkBox9
             // 
-            this.checkBox9.Location = new System.Drawing.Point(172, 58);
+            this.checkBox9.Location = new System.Drawing.Point(6, 81);
             this.checkBox9.Size = new System.Drawing.Size(160, 20);
             this.checkBox9.Name = "checkBox9";
             this.checkBox9.Text = "checkBox9";
             // 
             // checkedListBox1
             // 
-            this.checkedListBox1.Location = new System.Drawing.Point(338, 58);
+            this.checkedListBox1.Location = new System.Drawing.Point(172, 81);
             this.checkedListBox1.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox1.Name = "checkedListBox1";
             // 
             // checkBox30
             // 
-            this.checkBox30.Location = new System.Drawing.Point(544, 58);
+            this.checkBox30.Location = new System.Drawing.Point(378, 81);
             this.checkBox30.Size = new System.Drawing.Size(160, 20);
             this.checkBox30.Name = "checkBox30";
             this.checkBox30.Text = "checkBox30";
             // 
             // checkedListBox5
             // 
-            this.checkedListBox5.Location = new System.Drawing.Point(6, 164);
+            this.checkedListBox5.Location = new System.Drawing.Point(544, 81);
             this.checkedListBox5.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox5.Name = "checkedListBox5";
             // 
             // checkBox25
             // 
-            this.checkBox25.Location = new System.Drawing.Point(212, 164);
+            this.checkBox25.Location = new System.Drawing.Point(750, 81);
             this.checkBox25.Size = new System.Drawing.Size(160, 20);
             this.checkBox25.Name = "checkBox25";
             this.checkBox25.Text = "checkBox25";
             // 
             // checkedListBox4
             // 
-            this.checkedListBox4.Location = new System.Drawing.Point(378, 164);
+            this.checkedListBox4.Location = new System.Drawing.Point(6, 187);
             this.checkedListBox4.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox4.Name = "checkedListBox4";
             // 
             // checkBox24
             // 
-            this.checkBox24.Location = new System.Drawing.Point(584, 164);
+            this.checkBox24.Location = new System.Drawing.Point(212, 187);
             this.checkBox24.Size = new System.Drawing.Size(160, 20);
             this.checkBox24.Name = "checkBox24";
             this.checkBox24.Text = "checkBox24";
             // 
             // checkedListBox3
             // 
-            this.checkedListBox3.Location = new System.Drawing.Point(6, 270);
+            this.checkedListBox3.Location = new System.Drawing.Point(378, 187);
             this.checkedListBox3.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox3.Name = "checkedListBox3";
             // 
             // checkBox23
             // 
-            this.checkBox23.Location = new System.Drawing.Point(212, 270);
+            this.checkBox23.Location = new System.Drawing.Point(584, 187);
             this.checkBox23.Size = new System.Drawing.Size(160, 20);
             this.checkBox23.Name = "checkBox23";
             this.checkBox23.Text = "checkBox23";
             // 
             // checkedListBox2
             // 
-            this.checkedListBox2.Location = new System.Drawing.Point(378, 270);
+            this.checkedListBox2.Location = new System.Drawing.Point(750, 187);
             this.checkedListBox2.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox2.Name = "checkedListBox2";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(584, 270);
+            this.textBox33.Location = new System.Drawing.Point(6, 293);
             this.textBox33.Size = new System.Drawing.Size(160, 20);
             this.textBox33.Name = "textBox33";
             // 
             // checkBox22
             // 
-            this.checkBox22.Location = new System.Drawing.Point(6, 376);
+            this.checkBox22.Location = new System.Drawing.Point(172, 293);
             this.checkBox22.Size = new System.Drawing.Size(160, 20);
             this.checkBox22.Name = "checkBox22";
             this.checkBox22.Text = "checkBox22";
             // 
             // textBox32
             // 
-            this.textBox32.Location = new System.Drawing.Point(172, 376);
+            this.textBox32.Location = new System.Drawing.Point(338, 293);
             this.textBox32.Size = new System.Drawing.Size(160, 20);
             this.textBox32.Name = "textBox32";
             // 
             // checkBox21
             // 
-            this.checkBox21.Location = new System.Drawing.Point(338, 376);
+            this.checkBox21.Location = new System.Drawing.Point(504, 293);
             this.checkBox21.Size = new System.Drawing.Size(160, 20);
             this.checkBox21.Name = "checkBox21";
             this.checkBox21.Text = "checkBox21";
             // 
             // textBox31
             // 
-            this.textBox31.Location = new System.Drawing.Point(504, 376);
+            this.textBox31.Location = new System.Drawing.Point(670, 293);
             this.textBox31.Size = new System.Drawing.Size(160, 20);
             this.textBox31.Name = "textBox31";
             // 
             // checkBox20
             // 
-            this.checkBox20.Location = new System.Drawing.Point(670, 376);
+            this.checkBox20.Location = new System.Drawing.Point(836, 293);
             this.checkBox20.Size = new System.Drawing.Size(160, 20);
             this.checkBox20.Name = "checkBox20";
             this.checkBox20.Text = "checkBox20";
             // 
             // textBox30
             // 
-            this.textBox30.Location = new System.Drawing.Point(6, 402);
+            this.textBox30.Location = new System.Drawing.Point(6, 319);
             this.textBox30.Size = new System.Drawing.Size(160, 20);
             this.textBox30.Name = "textBox30";
             // 
             // checkBox19
             // 
-            this.checkBox19.Location = new System.Drawing.Point(172, 402);
+            this.checkBox19.Location = new System.Drawing.Point(172, 319);
             this.checkBox19.Size = new System.Drawing.Size(160, 20);
             this.checkBox19.Name = "checkBox19";
             this.checkBox19.Text = "checkBox19";
             // 
             // comboBox15
             // 
-            this.comboBox15.Location = new System.Drawing.Point(338, 402);
+            this.comboBox15.Location = new System.Drawing.Point(338, 319);
             this.comboBox15.Size = new System.Drawing.Size(160, 21);
             this.comboBox15.Name = "comboBox15";
             // 
             // checkBox18
             // 
-            this.checkBox18.Location = new System.Drawing.Point(504, 402);
+            this.checkBox18.Location = new System.Drawing.Point(504, 319);
             this.checkBox18.Size = new System.Drawing.Size(160, 20);
             this.checkBox18.Name = "checkBox18";
             this.checkBox18.Text = "checkBox18";
             // 
             // comboBox14
             // 
-            this.comboBox14.Location = new System.Drawing.Point(670, 402);
+            this.comboBox14.Location = new System.Drawing.Point(670, 319);
             this.comboBox14.Size = new System.Drawing.Size(160, 21);
             this.comboBox14.Name = "comboBox14";
             // 
             // checkBox17
             // 
-            this.checkBox17.Location = new System.Drawing.Point(6, 429);
+            this.checkBox17.Location = new System.Drawing.Point(836, 319);
             this.checkBox17.Size = new System.Drawing.Size(160, 20);
             this.checkBox17.Name = "checkBox17";
             this.checkBox17.Text = "checkBox17";
             // 
             // comboBox13
             // 
-            this.comboBox13.Location = new System.Drawing.Point(172, 429);
+            this.comboBox13.Location = new System.Drawing.Point(6, 346);
             this.comboBox13.Size = new System.Drawing.Size(160, 21);
             this.comboBox13.Name = "comboBox13";
             // 
             // checkBox16
             // 
-            this.checkBox16.Location = new System.Drawing.Point(338, 429);
+            this.checkBox16.Location = new System.Drawing.Point(172, 346);
             this.checkBox16.Size = new System.Drawing.Size(160, 20);
             this.checkBox16.Name = "checkBox16";
             this.checkBox16.Text = "checkBox16";
             // 
             // textBox28
             // 
-            this.textBox28.Location = new System.Drawing.Point(504, 429);
+            this.textBox28.Location = new System.Drawing.Point(338, 346);
             this.textBox28.Size = new System.Drawing.Size(160, 20);
             this.textBox28.Name = "textBox28";
             // 
             // checkBox15
             // 
-            this.checkBox15.Location = new System.Drawing.Point(670, 429);
+            this.checkBox15.Location = new System.Drawing.Point(504, 346);
             this.checkBox15.Size = new System.Drawing.Size(160, 20);
             this.checkBox15.Name = "checkBox15";
             this.checkBox15.Text = "checkBox15";
             // 
             // textBox27
             // 
-            this.textBox27.Location = new System.Drawing.Point(6, 456);
+            this.textBox27.Location = new System.Drawing.Point(338, 32);
             this.textBox27.Size = new System.Drawing.Size(160, 20);
             this.textBox27.Name = "textBox27";
             // 
             // checkBox14
             // 
-            this.checkBox14.Location = new System.Drawing.Point(172, 456);
+            this.checkBox14.Location = new System.Drawing.Point(670, 346);
             this.checkBox14.Size = new System.Drawing.Size(160, 20);
             this.checkBox14.Name = "checkBox14";
             this.checkBox14.Text = "checkBox14";
             // 
             // textBox26
             // 
-            this.textBox26.Location = new System.Drawing.Point(338, 456);
+            this.textBox26.Location = new System.Drawing.Point(836, 346);
             this.textBox26.Size = new System.Drawing.Size(160, 20);
             this.textBox26.Name = "textBox26";
             // 
             // checkBox13
             // 
-            this.checkBox13.Location = new System.Drawing.Point(504, 456);
+            this.checkBox13.Location = new System.Drawing.Point(6, 373);
             this.checkBox13.Size = new System.Drawing.Size(160, 20);
             this.checkBox13.Name = "checkBox13";
             this.checkBox13.Text = "checkBox13";
             // 
             // textBox25
             // 
-            this.textBox25.Location = new System.Drawing.Point(670, 456);
+            this.textBox25.Location = new System.Drawing.Point(172, 32);
             this.textBox25.Size = new System.Drawing.Size(160, 20);
             this.textBox25.Name = "textBox25";
             // 
             // checkBox12
             // 
-            this.checkBox12.Location = new System.Drawing.Point(6, 482);
+            this.checkBox12.Location = new System.Drawing.Point(172, 373);
             this.checkBox12.Size = new System.Drawing.Size(160, 20);
             this.checkBox12.Name = "checkBox12";
             this.checkBox12.Text = "checkBox12";
             // 
             // textBox24
             // 
-            this.textBox24.Location = new System.Drawing.Point(172, 482);
+            this.textBox24.Location = new System.Drawing.Point(338, 373);
             this.textBox24.Size = new System.Drawing.Size(160, 20);
             this.textBox24.Name = "textBox24";
             // 
             // checkBox11
             // 
-            this.checkBox11.Location = new System.Drawing.Point(338, 482);
+            this.checkBox11.Location = new System.Drawing.Point(504, 373);
             this.checkBox11.Size = new System.Drawing.Size(160, 20);
             this.checkBox11.Name = "checkBox11";
             this.checkBox11.Text = "checkBox11";
             // 
             // textBox23
             // 
-            this.textBox23.Location = new System.Drawing.Point(504, 482);
+            this.textBox23.Location = new System.Drawing.Point(670, 373);
             this.textBox23.Size = new System.Drawing.Size(160, 20);
             this.textBox23.Name = "textBox23";
             // 
             // checkBox10
             // 
-            this.checkBox10.Location = new System.Drawing.Point(670, 482);
+            this.checkBox10.Location = new System.Drawing.Point(836, 373);
             this.checkBox10.Size = new System.Drawing.Size(160, 20);
             this.checkBox10.Name = "checkBox10";
             this.checkBox10.Text = "checkBox10";
             // 
             // textBox22
             // 
-            this.textBox22.Location = new System.Drawing.Point(6, 508);
+            this.textBox22.Location = new System.Drawing.Point(6, 399);
             this.textBox22.Size = new System.Drawing.Size(160, 20);
             this.textBox22.Name = "textBox22";
             // 
             // checkBox8
             // 
-            this.checkBox8.Location = new System.Drawing.Point(172, 508);
+            this.checkBox8.Location = new System.Drawing.Point(172, 399);
             this.checkBox8.Size = new System.Drawing.Size(160, 20);
             this.checkBox8.Name = "checkBox8";
             this.checkBox8.Text = "checkBox8";
             // 
             // checkBox7
             // 
-            this.checkBox7.Location = new System.Drawing.Point(338, 508);
+            this.checkBox7.Location = new System.Drawing.Point(338, 399);
             this.checkBox7.Size = new System.Drawing.Size(160, 20);
             this.checkBox7.Name = "checkBox7";
             this.checkBox7.Text = "checkBox7";
             // 
             // textBox20
             // 
-            this.textBox20.Location = new System.Drawing.Point(504, 508);
+            this.textBox20.Location = new System.Drawing.Point(172, 58);
             this.textBox20.Size = new System.Drawing.Size(160, 20);
             this.textBox20.Name = "textBox20";
             // 
             // checkBox6
             // 
-            this.checkBox6.Location = new System.Drawing.Point(670, 508);
+            this.checkBox6.Location = new System.Drawing.Point(504, 399);
             this.checkBox6.Size = new System.Drawing.Size(160, 20);
             this.checkBox6.Name = "checkBox6";
             this.checkBox6.Text = "checkBox6";
             // 
             // textBox19
             // 
-            this.textBox19.Location = new System.Drawing.Point(6, 534);
+            this.textBox19.Location = new System.Drawing.Point(670, 399);
             this.textBox19.Size = new System.Drawing.Size(160, 20);
             this.textBox19.Name = "textBox19";
             // 
             // textBox15
             // 
-            this.textBox15.Location = new System.Drawing.Point(172, 534);
+            this.textBox15.Location = new System.Drawing.Point(6, 58);
             this.textBox15.Size = new System.Drawing.Size(160, 20);
             this.textBox15.Name = "textBox15";
             // 
             // checkBox5
             // 
-            this.checkBox5.Location = new System.Drawing.Point(338, 534);
+            this.checkBox5.Location = new System.Drawing.Point(836, 399);
             this.checkBox5.Size = new System.Drawing.Size(160, 20);
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.Text = "checkBox5";
             // 
             // checkBox4
             // 
-            this.checkBox4.Location = new System.Drawing.Point(504, 534);
+            this.checkBox4.Location = new System.Drawing.Point(6, 425);
             this.checkBox4.Size = new System.Drawing.Size(160, 20);
             this.checkBox4.Name = "checkBox4";
             this.checkBox4.Text = "checkBox4";
@@ -2997,8 +2986,8 @@ namespace Zalnotor.Formularios
             // dataGHisto
             // 
             this.dataGHisto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGHisto.Location = new System.Drawing.Point(6, 560);
-            this.dataGHisto.Size = new System.Drawing.Size(700, 220);
+            this.dataGHisto.AllowUserToAddRows = false;
+            this.dataGHisto.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGHisto.Name = "dataGHisto";
             // 
             // BinNavHist
@@ -3066,12 +3055,11 @@ namespace Zalnotor.Formularios
             // tsTXnum
             // 
             this.tsTXnum.Name = "tsTXnum";
+            this.tsTXnum.Text = "50";
             // 
             // tabPage4
             // 
             this.tabPage4.Controls.Add(this.btCentroCostos);
-            this.tabPage4.Controls.Add(this.textBox10);
-            this.tabPage4.Controls.Add(this.label2);
             this.tabPage4.Controls.Add(this.CBtipoNITCC);
             this.tabPage4.AutoScroll = true;
             this.tabPage4.Name = "tabPage4";
@@ -3086,63 +3074,57 @@ namespace Zalnotor.Formularios
             // 
             // textBox10
             // 
-            this.textBox10.Location = new System.Drawing.Point(122, 6);
+            this.textBox10.Location = new System.Drawing.Point(338, 58);
             this.textBox10.Size = new System.Drawing.Size(160, 20);
             this.textBox10.Name = "textBox10";
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(288, 6);
+            this.label2.Location = new System.Drawing.Point(6, 6);
             this.label2.Size = new System.Drawing.Size(130, 20);
             this.label2.Name = "label2";
             this.label2.Text = "label2";
             // 
             // CBtipoNITCC
             // 
-            this.CBtipoNITCC.Location = new System.Drawing.Point(424, 6);
+            this.CBtipoNITCC.Location = new System.Drawing.Point(122, 6);
             this.CBtipoNITCC.Size = new System.Drawing.Size(160, 21);
             this.CBtipoNITCC.Name = "CBtipoNITCC";
             // 
             // tabInfoNom
             // 
-            this.tabInfoNom.Controls.Add(this.paVinculados);
-            this.tabInfoNom.Controls.Add(this.panel1);
-            this.tabInfoNom.Controls.Add(this.grupoDepartamentosAdmin);
-            this.tabInfoNom.Controls.Add(this.splitContainer5);
             this.tabInfoNom.AutoScroll = true;
             this.tabInfoNom.Name = "tabInfoNom";
             this.tabInfoNom.Text = "tabInfoNom";
             // 
             // paVinculados
             // 
-            this.paVinculados.Controls.Add(this.button13);
             this.paVinculados.Controls.Add(this.label5);
+            this.paVinculados.Controls.Add(this.button13);
+            this.paVinculados.Dock = System.Windows.Forms.DockStyle.Top;
             this.paVinculados.AutoScroll = true;
-            this.paVinculados.Location = new System.Drawing.Point(6, 6);
-            this.paVinculados.Size = new System.Drawing.Size(960, 47);
             this.paVinculados.Name = "paVinculados";
             // 
             // button13
             // 
-            this.button13.Location = new System.Drawing.Point(6, 6);
+            this.button13.Location = new System.Drawing.Point(142, 6);
             this.button13.Size = new System.Drawing.Size(110, 25);
             this.button13.Name = "button13";
             this.button13.Text = "button13";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(122, 6);
+            this.label5.Location = new System.Drawing.Point(6, 6);
             this.label5.Size = new System.Drawing.Size(130, 20);
             this.label5.Name = "label5";
             this.label5.Text = "label5";
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.button2);
             this.panel1.Controls.Add(this.label6);
+            this.panel1.Controls.Add(this.tabControl1);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.AutoScroll = true;
-            this.panel1.Location = new System.Drawing.Point(6, 59);
-            this.panel1.Size = new System.Drawing.Size(960, 47);
             this.panel1.Name = "panel1";
             // 
             // button2
@@ -3154,7 +3136,7 @@ namespace Zalnotor.Formularios
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(122, 6);
+            this.label6.Location = new System.Drawing.Point(6, 6);
             this.label6.Size = new System.Drawing.Size(130, 20);
             this.label6.Name = "label6";
             this.label6.Text = "label6";
@@ -3171,13 +3153,12 @@ namespace Zalnotor.Formularios
             this.grupoDepartamentosAdmin.Controls.Add(this.vtxestDoc);
             this.grupoDepartamentosAdmin.Controls.Add(this.TxActEcono);
             this.grupoDepartamentosAdmin.Controls.Add(this.txRepresentanteLegal);
-            this.grupoDepartamentosAdmin.Controls.Add(this.textBox8);
             this.grupoDepartamentosAdmin.Controls.Add(this.txNitRrelegal);
             this.grupoDepartamentosAdmin.Controls.Add(this.textBox11);
             this.grupoDepartamentosAdmin.Controls.Add(this.BtBuscarCCompen);
             this.grupoDepartamentosAdmin.Controls.Add(this.BtBuscarArl);
-            this.grupoDepartamentosAdmin.Location = new System.Drawing.Point(6, 112);
-            this.grupoDepartamentosAdmin.Size = new System.Drawing.Size(960, 379);
+            this.grupoDepartamentosAdmin.Location = new System.Drawing.Point(6, 6);
+            this.grupoDepartamentosAdmin.Size = new System.Drawing.Size(1080, 348);
             this.grupoDepartamentosAdmin.Name = "grupoDepartamentosAdmin";
             this.grupoDepartamentosAdmin.Text = "grupoDepartamentosAdmin";
             // 
@@ -3260,67 +3241,67 @@ namespace Zalnotor.Formularios
             // 
             // textBox13
             // 
-            this.textBox13.Location = new System.Drawing.Point(6, 232);
+            this.textBox13.Location = new System.Drawing.Point(848, 6);
             this.textBox13.Size = new System.Drawing.Size(160, 20);
             this.textBox13.Name = "textBox13";
             // 
             // txCajaCompensacion
             // 
-            this.txCajaCompensacion.Location = new System.Drawing.Point(172, 232);
+            this.txCajaCompensacion.Location = new System.Drawing.Point(6, 232);
             this.txCajaCompensacion.Size = new System.Drawing.Size(160, 20);
             this.txCajaCompensacion.Name = "txCajaCompensacion";
             // 
             // textBox6
             // 
-            this.textBox6.Location = new System.Drawing.Point(338, 232);
+            this.textBox6.Location = new System.Drawing.Point(172, 232);
             this.textBox6.Size = new System.Drawing.Size(160, 20);
             this.textBox6.Name = "textBox6";
             // 
             // txArl
             // 
-            this.txArl.Location = new System.Drawing.Point(504, 232);
+            this.txArl.Location = new System.Drawing.Point(338, 232);
             this.txArl.Size = new System.Drawing.Size(160, 20);
             this.txArl.Name = "txArl";
             // 
             // vtxestDoc
             // 
-            this.vtxestDoc.Location = new System.Drawing.Point(670, 232);
+            this.vtxestDoc.Location = new System.Drawing.Point(504, 232);
             this.vtxestDoc.Size = new System.Drawing.Size(160, 20);
             this.vtxestDoc.Name = "vtxestDoc";
             // 
             // TxActEcono
             // 
-            this.TxActEcono.Location = new System.Drawing.Point(6, 258);
+            this.TxActEcono.Location = new System.Drawing.Point(670, 232);
             this.TxActEcono.Size = new System.Drawing.Size(160, 20);
             this.TxActEcono.Name = "TxActEcono";
             // 
             // txRepresentanteLegal
             // 
-            this.txRepresentanteLegal.Location = new System.Drawing.Point(172, 258);
+            this.txRepresentanteLegal.Location = new System.Drawing.Point(836, 232);
             this.txRepresentanteLegal.Size = new System.Drawing.Size(160, 20);
             this.txRepresentanteLegal.Name = "txRepresentanteLegal";
             // 
             // textBox8
             // 
-            this.textBox8.Location = new System.Drawing.Point(338, 258);
+            this.textBox8.Location = new System.Drawing.Point(504, 58);
             this.textBox8.Size = new System.Drawing.Size(160, 20);
             this.textBox8.Name = "textBox8";
             // 
             // txNitRrelegal
             // 
-            this.txNitRrelegal.Location = new System.Drawing.Point(504, 258);
+            this.txNitRrelegal.Location = new System.Drawing.Point(6, 258);
             this.txNitRrelegal.Size = new System.Drawing.Size(160, 20);
             this.txNitRrelegal.Name = "txNitRrelegal";
             // 
             // textBox11
             // 
-            this.textBox11.Location = new System.Drawing.Point(670, 258);
+            this.textBox11.Location = new System.Drawing.Point(172, 258);
             this.textBox11.Size = new System.Drawing.Size(160, 20);
             this.textBox11.Name = "textBox11";
             // 
             // BtBuscarCCompen
             // 
-            this.BtBuscarCCompen.Location = new System.Drawing.Point(836, 258);
+            this.BtBuscarCCompen.Location = new System.Drawing.Point(338, 258);
             this.BtBuscarCCompen.Size = new System.Drawing.Size(110, 25);
             this.BtBuscarCCompen.Name = "BtBuscarCCompen";
             this.BtBuscarCCompen.Text = "BtBuscarCCompen";
@@ -3328,7 +3309,7 @@ namespace Zalnotor.Formularios
             // 
             // BtBuscarArl
             // 
-            this.BtBuscarArl.Location = new System.Drawing.Point(6, 289);
+            this.BtBuscarArl.Location = new System.Drawing.Point(454, 258);
             this.BtBuscarArl.Size = new System.Drawing.Size(110, 25);
             this.BtBuscarArl.Name = "BtBuscarArl";
             this.BtBuscarArl.Text = "BtBuscarArl";
@@ -3339,30 +3320,24 @@ namespace Zalnotor.Formularios
             // 
             // splitContainer5
             // 
-            this.splitContainer5.Panel1.Controls.Add(this.panel2);
-            this.splitContainer5.Panel1.Controls.Add(this.panel6);
-            this.splitContainer5.Panel1.Controls.Add(this.splitContainer9);
+            this.splitContainer5.Panel1.Controls.Add(this.panel8);
             this.splitContainer5.Panel2Collapsed = true;
+            this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer5.Panel1.AutoScroll = true;
-            this.splitContainer5.Location = new System.Drawing.Point(6, 497);
-            this.splitContainer5.Size = new System.Drawing.Size(960, 1063);
             this.splitContainer5.Name = "splitContainer5";
             // 
             // panel2
             // 
-            this.panel2.Controls.Add(this.textBox5);
-            this.panel2.Controls.Add(this.textBox7);
-            this.panel2.Controls.Add(this.textBox12);
-            this.panel2.Controls.Add(this.textBox14);
+            this.panel2.Controls.Add(this.radioButton2);
+            this.panel2.Controls.Add(this.radioButton1);
             this.panel2.Controls.Add(this.textBox17);
             this.panel2.Controls.Add(this.textBox18);
             this.panel2.Controls.Add(this.button8);
             this.panel2.Controls.Add(this.button9);
             this.panel2.Controls.Add(this.button10);
             this.panel2.Controls.Add(this.button11);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel2.AutoScroll = true;
-            this.panel2.Location = new System.Drawing.Point(6, 6);
-            this.panel2.Size = new System.Drawing.Size(940, 73);
             this.panel2.Name = "panel2";
             // 
             // textBox5
@@ -3373,108 +3348,108 @@ namespace Zalnotor.Formularios
             // 
             // textBox7
             // 
-            this.textBox7.Location = new System.Drawing.Point(172, 6);
+            this.textBox7.Location = new System.Drawing.Point(444, 6);
             this.textBox7.Size = new System.Drawing.Size(160, 20);
             this.textBox7.Name = "textBox7";
             // 
             // textBox12
             // 
-            this.textBox12.Location = new System.Drawing.Point(338, 6);
+            this.textBox12.Location = new System.Drawing.Point(670, 32);
             this.textBox12.Size = new System.Drawing.Size(160, 20);
             this.textBox12.Name = "textBox12";
             // 
             // textBox14
             // 
-            this.textBox14.Location = new System.Drawing.Point(504, 6);
+            this.textBox14.Location = new System.Drawing.Point(610, 6);
             this.textBox14.Size = new System.Drawing.Size(160, 20);
             this.textBox14.Name = "textBox14";
             // 
             // textBox17
             // 
-            this.textBox17.Location = new System.Drawing.Point(670, 6);
+            this.textBox17.Location = new System.Drawing.Point(278, 6);
             this.textBox17.Size = new System.Drawing.Size(160, 20);
             this.textBox17.Name = "textBox17";
             // 
             // textBox18
             // 
-            this.textBox18.Location = new System.Drawing.Point(6, 32);
+            this.textBox18.Location = new System.Drawing.Point(444, 6);
             this.textBox18.Size = new System.Drawing.Size(160, 20);
             this.textBox18.Name = "textBox18";
             // 
             // button8
             // 
-            this.button8.Location = new System.Drawing.Point(172, 32);
+            this.button8.Location = new System.Drawing.Point(610, 6);
             this.button8.Size = new System.Drawing.Size(110, 25);
             this.button8.Name = "button8";
             this.button8.Text = "button8";
             // 
             // button9
             // 
-            this.button9.Location = new System.Drawing.Point(288, 32);
+            this.button9.Location = new System.Drawing.Point(726, 6);
             this.button9.Size = new System.Drawing.Size(110, 25);
             this.button9.Name = "button9";
             this.button9.Text = "button9";
             // 
             // button10
             // 
-            this.button10.Location = new System.Drawing.Point(404, 32);
+            this.button10.Location = new System.Drawing.Point(842, 6);
             this.button10.Size = new System.Drawing.Size(110, 25);
             this.button10.Name = "button10";
             this.button10.Text = "button10";
             // 
             // button11
             // 
-            this.button11.Location = new System.Drawing.Point(520, 32);
+            this.button11.Location = new System.Drawing.Point(6, 37);
             this.button11.Size = new System.Drawing.Size(110, 25);
             this.button11.Name = "button11";
             this.button11.Text = "button11";
             // 
             // panel6
             // 
+            this.panel6.Controls.Add(this.dataGridView2);
+            this.panel6.Controls.Add(this.label7);
             this.panel6.Controls.Add(this.label26);
             this.panel6.AutoScroll = true;
-            this.panel6.Location = new System.Drawing.Point(6, 85);
-            this.panel6.Size = new System.Drawing.Size(152, 42);
+            this.panel6.Location = new System.Drawing.Point(6, 6);
+            this.panel6.Size = new System.Drawing.Size(920, 268);
             this.panel6.Name = "panel6";
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(6, 6);
+            this.label26.Location = new System.Drawing.Point(6, 232);
             this.label26.Size = new System.Drawing.Size(130, 20);
             this.label26.Name = "label26";
             this.label26.Text = "label26";
             // 
             // splitContainer9
             // 
-            this.splitContainer9.Panel1.Controls.Add(this.panel10);
-            this.splitContainer9.Panel2Collapsed = true;
+            this.splitContainer9.Panel1.Controls.Add(this.panel3);
+            this.splitContainer9.Panel2.Controls.Add(this.dataGHisto);
+            this.splitContainer9.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer9.Panel1.AutoScroll = true;
-            this.splitContainer9.Location = new System.Drawing.Point(6, 133);
-            this.splitContainer9.Size = new System.Drawing.Size(940, 914);
             this.splitContainer9.Name = "splitContainer9";
             // 
             // panel10
             // 
-            this.panel10.Controls.Add(this.panel11);
-            this.panel10.Controls.Add(this.panel12);
-            this.panel10.Controls.Add(this.panel13);
-            this.panel10.Controls.Add(this.panel14);
             this.panel10.AutoScroll = true;
             this.panel10.Location = new System.Drawing.Point(6, 6);
-            this.panel10.Size = new System.Drawing.Size(920, 892);
+            this.panel10.Size = new System.Drawing.Size(120, 40);
             this.panel10.Name = "panel10";
             // 
             // panel11
             // 
-            this.panel11.Controls.Add(this.textBox29);
+            this.panel11.Controls.Add(this.panel12);
+            this.panel11.Controls.Add(this.panel13);
+            this.panel11.Controls.Add(this.panel14);
             this.panel11.AutoScroll = true;
             this.panel11.Location = new System.Drawing.Point(6, 6);
-            this.panel11.Size = new System.Drawing.Size(182, 42);
+            this.panel11.Size = new System.Drawing.Size(920, 640);
             this.panel11.Name = "panel11";
             // 
             // textBox29
             // 
-            this.textBox29.Location = new System.Drawing.Point(6, 6);
+            this.textBox29.Location = new System.Drawing.Point(504, 32);
             this.textBox29.Size = new System.Drawing.Size(160, 20);
             this.textBox29.Name = "textBox29";
             // 
@@ -3482,7 +3457,7 @@ namespace Zalnotor.Formularios
             // 
             this.panel12.Controls.Add(this.label32);
             this.panel12.AutoScroll = true;
-            this.panel12.Location = new System.Drawing.Point(194, 6);
+            this.panel12.Location = new System.Drawing.Point(6, 6);
             this.panel12.Size = new System.Drawing.Size(152, 42);
             this.panel12.Name = "panel12";
             // 
@@ -3497,7 +3472,7 @@ namespace Zalnotor.Formularios
             // 
             this.panel13.Controls.Add(this.comboBox2);
             this.panel13.AutoScroll = true;
-            this.panel13.Location = new System.Drawing.Point(352, 6);
+            this.panel13.Location = new System.Drawing.Point(164, 6);
             this.panel13.Size = new System.Drawing.Size(182, 43);
             this.panel13.Name = "panel13";
             // 
@@ -3510,8 +3485,6 @@ namespace Zalnotor.Formularios
             // panel14
             // 
             this.panel14.Controls.Add(this.label33);
-            this.panel14.Controls.Add(this.radioButton1);
-            this.panel14.Controls.Add(this.radioButton2);
             this.panel14.Controls.Add(this.textBox42);
             this.panel14.Controls.Add(this.checkBox1);
             this.panel14.Controls.Add(this.textBox43);
@@ -3540,7 +3513,6 @@ namespace Zalnotor.Formularios
             this.panel14.Controls.Add(this.checkBox40);
             this.panel14.Controls.Add(this.comboBox3);
             this.panel14.Controls.Add(this.checkBox41);
-            this.panel14.Controls.Add(this.comboBox4);
             this.panel14.Controls.Add(this.checkBox42);
             this.panel14.Controls.Add(this.comboBox5);
             this.panel14.Controls.Add(this.checkBox43);
@@ -3565,11 +3537,10 @@ namespace Zalnotor.Formularios
             this.panel14.Controls.Add(this.textBox63);
             this.panel14.Controls.Add(this.checkBox53);
             this.panel14.Controls.Add(this.checkBox54);
-            this.panel14.Controls.Add(this.dataGridView2);
             this.panel14.Controls.Add(this.bindingNavigator2);
             this.panel14.AutoScroll = true;
             this.panel14.Location = new System.Drawing.Point(6, 55);
-            this.panel14.Size = new System.Drawing.Size(900, 821);
+            this.panel14.Size = new System.Drawing.Size(900, 569);
             this.panel14.Name = "panel14";
             // 
             // label33
@@ -3588,352 +3559,351 @@ namespace Zalnotor.Formularios
             // 
             // radioButton2
             // 
-            this.radioButton2.Location = new System.Drawing.Point(278, 6);
+            this.radioButton2.Location = new System.Drawing.Point(6, 6);
             this.radioButton2.Size = new System.Drawing.Size(130, 20);
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.Text = "radioButton2";
             // 
             // textBox42
             // 
-            this.textBox42.Location = new System.Drawing.Point(414, 6);
+            this.textBox42.Location = new System.Drawing.Point(142, 6);
             this.textBox42.Size = new System.Drawing.Size(160, 20);
             this.textBox42.Name = "textBox42";
             // 
             // checkBox1
             // 
-            this.checkBox1.Location = new System.Drawing.Point(580, 6);
+            this.checkBox1.Location = new System.Drawing.Point(308, 6);
             this.checkBox1.Size = new System.Drawing.Size(160, 20);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Text = "checkBox1";
             // 
             // textBox43
             // 
-            this.textBox43.Location = new System.Drawing.Point(6, 32);
+            this.textBox43.Location = new System.Drawing.Point(474, 6);
             this.textBox43.Size = new System.Drawing.Size(160, 20);
             this.textBox43.Name = "textBox43";
             // 
             // checkBox2
             // 
-            this.checkBox2.Location = new System.Drawing.Point(172, 32);
+            this.checkBox2.Location = new System.Drawing.Point(640, 6);
             this.checkBox2.Size = new System.Drawing.Size(160, 20);
             this.checkBox2.Name = "checkBox2";
             this.checkBox2.Text = "checkBox2";
             // 
             // textBox45
             // 
-            this.textBox45.Location = new System.Drawing.Point(338, 32);
+            this.textBox45.Location = new System.Drawing.Point(6, 32);
             this.textBox45.Size = new System.Drawing.Size(160, 20);
             this.textBox45.Name = "textBox45";
             // 
             // checkBox3
             // 
-            this.checkBox3.Location = new System.Drawing.Point(504, 32);
+            this.checkBox3.Location = new System.Drawing.Point(172, 32);
             this.checkBox3.Size = new System.Drawing.Size(160, 20);
             this.checkBox3.Name = "checkBox3";
             this.checkBox3.Text = "checkBox3";
             // 
             // textBox47
             // 
-            this.textBox47.Location = new System.Drawing.Point(670, 32);
+            this.textBox47.Location = new System.Drawing.Point(338, 32);
             this.textBox47.Size = new System.Drawing.Size(160, 20);
             this.textBox47.Name = "textBox47";
             // 
             // checkBox31
             // 
-            this.checkBox31.Location = new System.Drawing.Point(6, 58);
+            this.checkBox31.Location = new System.Drawing.Point(504, 32);
             this.checkBox31.Size = new System.Drawing.Size(160, 20);
             this.checkBox31.Name = "checkBox31";
             this.checkBox31.Text = "checkBox31";
             // 
             // checkBox32
             // 
-            this.checkBox32.Location = new System.Drawing.Point(172, 58);
+            this.checkBox32.Location = new System.Drawing.Point(670, 32);
             this.checkBox32.Size = new System.Drawing.Size(160, 20);
             this.checkBox32.Name = "checkBox32";
             this.checkBox32.Text = "checkBox32";
             // 
             // checkedListBox6
             // 
-            this.checkedListBox6.Location = new System.Drawing.Point(338, 58);
+            this.checkedListBox6.Location = new System.Drawing.Point(6, 58);
             this.checkedListBox6.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox6.Name = "checkedListBox6";
             // 
             // checkBox33
             // 
-            this.checkBox33.Location = new System.Drawing.Point(544, 58);
+            this.checkBox33.Location = new System.Drawing.Point(212, 58);
             this.checkBox33.Size = new System.Drawing.Size(160, 20);
             this.checkBox33.Name = "checkBox33";
             this.checkBox33.Text = "checkBox33";
             // 
             // checkedListBox7
             // 
-            this.checkedListBox7.Location = new System.Drawing.Point(6, 164);
+            this.checkedListBox7.Location = new System.Drawing.Point(378, 58);
             this.checkedListBox7.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox7.Name = "checkedListBox7";
             // 
             // checkBox34
             // 
-            this.checkBox34.Location = new System.Drawing.Point(212, 164);
+            this.checkBox34.Location = new System.Drawing.Point(584, 58);
             this.checkBox34.Size = new System.Drawing.Size(160, 20);
             this.checkBox34.Name = "checkBox34";
             this.checkBox34.Text = "checkBox34";
             // 
             // checkedListBox8
             // 
-            this.checkedListBox8.Location = new System.Drawing.Point(378, 164);
+            this.checkedListBox8.Location = new System.Drawing.Point(6, 164);
             this.checkedListBox8.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox8.Name = "checkedListBox8";
             // 
             // checkBox35
             // 
-            this.checkBox35.Location = new System.Drawing.Point(584, 164);
+            this.checkBox35.Location = new System.Drawing.Point(212, 164);
             this.checkBox35.Size = new System.Drawing.Size(160, 20);
             this.checkBox35.Name = "checkBox35";
             this.checkBox35.Text = "checkBox35";
             // 
             // checkedListBox9
             // 
-            this.checkedListBox9.Location = new System.Drawing.Point(6, 270);
+            this.checkedListBox9.Location = new System.Drawing.Point(378, 164);
             this.checkedListBox9.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox9.Name = "checkedListBox9";
             // 
             // checkBox36
             // 
-            this.checkBox36.Location = new System.Drawing.Point(212, 270);
+            this.checkBox36.Location = new System.Drawing.Point(584, 164);
             this.checkBox36.Size = new System.Drawing.Size(160, 20);
             this.checkBox36.Name = "checkBox36";
             this.checkBox36.Text = "checkBox36";
             // 
             // checkedListBox10
             // 
-            this.checkedListBox10.Location = new System.Drawing.Point(378, 270);
+            this.checkedListBox10.Location = new System.Drawing.Point(6, 270);
             this.checkedListBox10.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox10.Name = "checkedListBox10";
             // 
             // textBox49
             // 
-            this.textBox49.Location = new System.Drawing.Point(584, 270);
+            this.textBox49.Location = new System.Drawing.Point(212, 270);
             this.textBox49.Size = new System.Drawing.Size(160, 20);
             this.textBox49.Name = "textBox49";
             // 
             // checkBox37
             // 
-            this.checkBox37.Location = new System.Drawing.Point(6, 376);
+            this.checkBox37.Location = new System.Drawing.Point(378, 270);
             this.checkBox37.Size = new System.Drawing.Size(160, 20);
             this.checkBox37.Name = "checkBox37";
             this.checkBox37.Text = "checkBox37";
             // 
             // textBox51
             // 
-            this.textBox51.Location = new System.Drawing.Point(172, 376);
+            this.textBox51.Location = new System.Drawing.Point(544, 270);
             this.textBox51.Size = new System.Drawing.Size(160, 20);
             this.textBox51.Name = "textBox51";
             // 
             // checkBox38
             // 
-            this.checkBox38.Location = new System.Drawing.Point(338, 376);
+            this.checkBox38.Location = new System.Drawing.Point(710, 270);
             this.checkBox38.Size = new System.Drawing.Size(160, 20);
             this.checkBox38.Name = "checkBox38";
             this.checkBox38.Text = "checkBox38";
             // 
             // textBox52
             // 
-            this.textBox52.Location = new System.Drawing.Point(504, 376);
+            this.textBox52.Location = new System.Drawing.Point(6, 376);
             this.textBox52.Size = new System.Drawing.Size(160, 20);
             this.textBox52.Name = "textBox52";
             // 
             // checkBox39
             // 
-            this.checkBox39.Location = new System.Drawing.Point(670, 376);
+            this.checkBox39.Location = new System.Drawing.Point(172, 376);
             this.checkBox39.Size = new System.Drawing.Size(160, 20);
             this.checkBox39.Name = "checkBox39";
             this.checkBox39.Text = "checkBox39";
             // 
             // textBox53
             // 
-            this.textBox53.Location = new System.Drawing.Point(6, 402);
+            this.textBox53.Location = new System.Drawing.Point(338, 376);
             this.textBox53.Size = new System.Drawing.Size(160, 20);
             this.textBox53.Name = "textBox53";
             // 
             // checkBox40
             // 
-            this.checkBox40.Location = new System.Drawing.Point(172, 402);
+            this.checkBox40.Location = new System.Drawing.Point(504, 376);
             this.checkBox40.Size = new System.Drawing.Size(160, 20);
             this.checkBox40.Name = "checkBox40";
             this.checkBox40.Text = "checkBox40";
             // 
             // comboBox3
             // 
-            this.comboBox3.Location = new System.Drawing.Point(338, 402);
+            this.comboBox3.Location = new System.Drawing.Point(670, 376);
             this.comboBox3.Size = new System.Drawing.Size(160, 21);
             this.comboBox3.Name = "comboBox3";
             // 
             // checkBox41
             // 
-            this.checkBox41.Location = new System.Drawing.Point(504, 402);
+            this.checkBox41.Location = new System.Drawing.Point(6, 403);
             this.checkBox41.Size = new System.Drawing.Size(160, 20);
             this.checkBox41.Name = "checkBox41";
             this.checkBox41.Text = "checkBox41";
             // 
             // comboBox4
             // 
-            this.comboBox4.Location = new System.Drawing.Point(670, 402);
-            this.comboBox4.Size = new System.Drawing.Size(160, 21);
+            this.comboBox4.Dock = System.Windows.Forms.DockStyle.Top;
             this.comboBox4.Name = "comboBox4";
             // 
             // checkBox42
             // 
-            this.checkBox42.Location = new System.Drawing.Point(6, 429);
+            this.checkBox42.Location = new System.Drawing.Point(172, 403);
             this.checkBox42.Size = new System.Drawing.Size(160, 20);
             this.checkBox42.Name = "checkBox42";
             this.checkBox42.Text = "checkBox42";
             // 
             // comboBox5
             // 
-            this.comboBox5.Location = new System.Drawing.Point(172, 429);
+            this.comboBox5.Location = new System.Drawing.Point(338, 403);
             this.comboBox5.Size = new System.Drawing.Size(160, 21);
             this.comboBox5.Name = "comboBox5";
             // 
             // checkBox43
             // 
-            this.checkBox43.Location = new System.Drawing.Point(338, 429);
+            this.checkBox43.Location = new System.Drawing.Point(504, 403);
             this.checkBox43.Size = new System.Drawing.Size(160, 20);
             this.checkBox43.Name = "checkBox43";
             this.checkBox43.Text = "checkBox43";
             // 
             // textBox54
             // 
-            this.textBox54.Location = new System.Drawing.Point(504, 429);
+            this.textBox54.Location = new System.Drawing.Point(670, 403);
             this.textBox54.Size = new System.Drawing.Size(160, 20);
             this.textBox54.Name = "textBox54";
             // 
             // checkBox44
             // 
-            this.checkBox44.Location = new System.Drawing.Point(670, 429);
+            this.checkBox44.Location = new System.Drawing.Point(6, 430);
             this.checkBox44.Size = new System.Drawing.Size(160, 20);
             this.checkBox44.Name = "checkBox44";
             this.checkBox44.Text = "checkBox44";
             // 
             // textBox55
             // 
-            this.textBox55.Location = new System.Drawing.Point(6, 456);
+            this.textBox55.Location = new System.Drawing.Point(172, 430);
             this.textBox55.Size = new System.Drawing.Size(160, 20);
             this.textBox55.Name = "textBox55";
             // 
             // checkBox45
             // 
-            this.checkBox45.Location = new System.Drawing.Point(172, 456);
+            this.checkBox45.Location = new System.Drawing.Point(338, 430);
             this.checkBox45.Size = new System.Drawing.Size(160, 20);
             this.checkBox45.Name = "checkBox45";
             this.checkBox45.Text = "checkBox45";
             // 
             // textBox56
             // 
-            this.textBox56.Location = new System.Drawing.Point(338, 456);
+            this.textBox56.Location = new System.Drawing.Point(504, 430);
             this.textBox56.Size = new System.Drawing.Size(160, 20);
             this.textBox56.Name = "textBox56";
             // 
             // checkBox46
             // 
-            this.checkBox46.Location = new System.Drawing.Point(504, 456);
+            this.checkBox46.Location = new System.Drawing.Point(670, 430);
             this.checkBox46.Size = new System.Drawing.Size(160, 20);
             this.checkBox46.Name = "checkBox46";
             this.checkBox46.Text = "checkBox46";
             // 
             // textBox57
             // 
-            this.textBox57.Location = new System.Drawing.Point(670, 456);
+            this.textBox57.Location = new System.Drawing.Point(6, 456);
             this.textBox57.Size = new System.Drawing.Size(160, 20);
             this.textBox57.Name = "textBox57";
             // 
             // checkBox47
             // 
-            this.checkBox47.Location = new System.Drawing.Point(6, 482);
+            this.checkBox47.Location = new System.Drawing.Point(172, 456);
             this.checkBox47.Size = new System.Drawing.Size(160, 20);
             this.checkBox47.Name = "checkBox47";
             this.checkBox47.Text = "checkBox47";
             // 
             // textBox58
             // 
-            this.textBox58.Location = new System.Drawing.Point(172, 482);
+            this.textBox58.Location = new System.Drawing.Point(338, 456);
             this.textBox58.Size = new System.Drawing.Size(160, 20);
             this.textBox58.Name = "textBox58";
             // 
             // checkBox48
             // 
-            this.checkBox48.Location = new System.Drawing.Point(338, 482);
+            this.checkBox48.Location = new System.Drawing.Point(504, 456);
             this.checkBox48.Size = new System.Drawing.Size(160, 20);
             this.checkBox48.Name = "checkBox48";
             this.checkBox48.Text = "checkBox48";
             // 
             // textBox59
             // 
-            this.textBox59.Location = new System.Drawing.Point(504, 482);
+            this.textBox59.Location = new System.Drawing.Point(670, 456);
             this.textBox59.Size = new System.Drawing.Size(160, 20);
             this.textBox59.Name = "textBox59";
             // 
             // checkBox49
             // 
-            this.checkBox49.Location = new System.Drawing.Point(670, 482);
+            this.checkBox49.Location = new System.Drawing.Point(6, 482);
             this.checkBox49.Size = new System.Drawing.Size(160, 20);
             this.checkBox49.Name = "checkBox49";
             this.checkBox49.Text = "checkBox49";
             // 
             // textBox60
             // 
-            this.textBox60.Location = new System.Drawing.Point(6, 508);
+            this.textBox60.Location = new System.Drawing.Point(172, 482);
             this.textBox60.Size = new System.Drawing.Size(160, 20);
             this.textBox60.Name = "textBox60";
             // 
             // checkBox50
             // 
-            this.checkBox50.Location = new System.Drawing.Point(172, 508);
+            this.checkBox50.Location = new System.Drawing.Point(338, 482);
             this.checkBox50.Size = new System.Drawing.Size(160, 20);
             this.checkBox50.Name = "checkBox50";
             this.checkBox50.Text = "checkBox50";
             // 
             // checkBox51
             // 
-            this.checkBox51.Location = new System.Drawing.Point(338, 508);
+            this.checkBox51.Location = new System.Drawing.Point(504, 482);
             this.checkBox51.Size = new System.Drawing.Size(160, 20);
             this.checkBox51.Name = "checkBox51";
             this.checkBox51.Text = "checkBox51";
             // 
             // textBox61
             // 
-            this.textBox61.Location = new System.Drawing.Point(504, 508);
+            this.textBox61.Location = new System.Drawing.Point(670, 482);
             this.textBox61.Size = new System.Drawing.Size(160, 20);
             this.textBox61.Name = "textBox61";
             // 
             // checkBox52
             // 
-            this.checkBox52.Location = new System.Drawing.Point(670, 508);
+            this.checkBox52.Location = new System.Drawing.Point(6, 508);
             this.checkBox52.Size = new System.Drawing.Size(160, 20);
             this.checkBox52.Name = "checkBox52";
             this.checkBox52.Text = "checkBox52";
             // 
             // textBox62
             // 
-            this.textBox62.Location = new System.Drawing.Point(6, 534);
+            this.textBox62.Location = new System.Drawing.Point(172, 508);
             this.textBox62.Size = new System.Drawing.Size(160, 20);
             this.textBox62.Name = "textBox62";
             // 
             // textBox63
             // 
-            this.textBox63.Location = new System.Drawing.Point(172, 534);
+            this.textBox63.Location = new System.Drawing.Point(338, 508);
             this.textBox63.Size = new System.Drawing.Size(160, 20);
             this.textBox63.Name = "textBox63";
             // 
             // checkBox53
             // 
-            this.checkBox53.Location = new System.Drawing.Point(338, 534);
+            this.checkBox53.Location = new System.Drawing.Point(504, 508);
             this.checkBox53.Size = new System.Drawing.Size(160, 20);
             this.checkBox53.Name = "checkBox53";
             this.checkBox53.Text = "checkBox53";
             // 
             // checkBox54
             // 
-            this.checkBox54.Location = new System.Drawing.Point(504, 534);
+            this.checkBox54.Location = new System.Drawing.Point(670, 508);
             this.checkBox54.Size = new System.Drawing.Size(160, 20);
             this.checkBox54.Name = "checkBox54";
             this.checkBox54.Text = "checkBox54";
@@ -3941,7 +3911,8 @@ namespace Zalnotor.Formularios
             // dataGridView2
             // 
             this.dataGridView2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView2.Location = new System.Drawing.Point(6, 560);
+            this.dataGridView2.AllowUserToAddRows = false;
+            this.dataGridView2.Location = new System.Drawing.Point(6, 6);
             this.dataGridView2.Size = new System.Drawing.Size(700, 220);
             this.dataGridView2.Name = "dataGridView2";
             // 
@@ -4090,8 +4061,10 @@ namespace Zalnotor.Formularios
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1150, 720);
-            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.grupoDepartamentosAdmin);
+            this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel7);
+            this.Controls.Add(this.splitContainer5);
             this.Name = "NominaEmpresas";
             this.Text = "Empresas de Nomina";
             this.Load += new System.EventHandler(this.NominaEmpresas_Load);

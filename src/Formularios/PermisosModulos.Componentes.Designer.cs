@@ -258,7 +258,7 @@ namespace Zalnotor.Formularios
             this.splitContainer3.Panel2Collapsed = true;
             this.splitContainer3.Panel1.AutoScroll = true;
             this.splitContainer3.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer3.Size = new System.Drawing.Size(1080, 1493);
+            this.splitContainer3.Size = new System.Drawing.Size(1080, 1509);
             this.splitContainer3.Name = "splitContainer3";
             // 
             // panel2
@@ -1261,6 +1261,7 @@ namespace Zalnotor.Formularios
             // DGhistorial
             // 
             this.DGhistorial.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGhistorial.AllowUserToAddRows = false;
             this.DGhistorial.Location = new System.Drawing.Point(6, 6);
             this.DGhistorial.Size = new System.Drawing.Size(700, 220);
             this.DGhistorial.Name = "DGhistorial";

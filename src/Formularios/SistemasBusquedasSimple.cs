@@ -291,11 +291,11 @@ namespace Zalnotor.Formularios
             // matching assignment in this method wins. If no flag is set, an empty query string is
             // passed to buscarboton.
             if (NuevaVentanaTerceros)
-                cadenaconect = "select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS = '%"+buscarsistemasimple+ "%' OR  NITCC like '%"+ buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo'  ORDER BY FC DESC limit 0, "+numRegistros+" ";
+                cadenaconect = "select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS like '%"+buscarsistemasimple+ "%' OR  NITCC like '%"+ buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo'  ORDER BY FC DESC limit 0, "+numRegistros+" ";
 
             if (NuevaVentanaTercerosycontactos)
-                cadenaconect = " select * from ( select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from TerContactos     where (TS = '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo'   UNION ALL " +
-                   "                       select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS = '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo'   ) as ContactosyTerceros ORDER BY ID DESC   limit 0, " + numRegistros + " ";
+                cadenaconect = " select * from ( select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from TerContactos     where (TS like '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo'   UNION ALL " +
+                   "                       select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS like '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo'   ) as ContactosyTerceros ORDER BY ID DESC   limit 0, " + numRegistros + " ";
 
             if (NuevaVentanaArticulos)
                 cadenaconect = "SELECT ID,TA,CODIGO_ARTICULO,DESCRIPCION1,NUMERO_DE_REF FROM ARTICULOS WHERE (TA like '%" + buscarsistemasimple + "%' or CODIGO_ARTICULO like '%" + buscarsistemasimple + "%'  or DESCRIPCION1 like '%" + buscarsistemasimple + "%' or DESCRIPCION2 like '%" + buscarsistemasimple + "%' ) and ESTADODOCU = 'Activo' ORDER BY FC DESC limit 0, " + numRegistros + " ";
@@ -377,16 +377,16 @@ namespace Zalnotor.Formularios
                 cadenaconect = "SELECT DISTINCT ANO AS 'ID' , ANO AS 'NUMERO_DE_REF' , ANO FROM TB_Periodos WHERE ANO like '%" + buscarsistemasimple + "%' ";
            
             if (NuevaVentanaTercerosArl)
-                cadenaconect = "select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS = '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo' and ARL = 'SI'  ORDER BY FC DESC limit 0, " + numRegistros + " ";
+                cadenaconect = "select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS like '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo' and ARL = 'SI'  ORDER BY FC DESC limit 0, " + numRegistros + " ";
 
             if (NuevaVentanaTercerosCaja)
-                cadenaconect = "select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS = '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo' and CAJA = 'SI'  ORDER BY FC DESC limit 0, " + numRegistros + " ";
+                cadenaconect = "select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS like '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo' and CAJA = 'SI'  ORDER BY FC DESC limit 0, " + numRegistros + " ";
 
             if (NuevaVentanaTercerosEps)
-                cadenaconect = "select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS = '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo' and EPS = 'SI'  ORDER BY FC DESC limit 0, " + numRegistros + " ";
+                cadenaconect = "select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS like '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo' and EPS = 'SI'  ORDER BY FC DESC limit 0, " + numRegistros + " ";
 
             if (NuevaVentanaTercerosPension)
-                cadenaconect = "select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS = '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo' and PENSION = 'SI'  ORDER BY FC DESC limit 0, " + numRegistros + " ";
+                cadenaconect = "select ID,TS,NITCC,NOMBRES,NUMERO_DE_REF  from Terceros where (TS like '%" + buscarsistemasimple + "%' OR  NITCC like '%" + buscarsistemasimple + "%' OR NOMBRES like '%" + buscarsistemasimple + "%') and ESTADO = 'Activo' and PENSION = 'SI'  ORDER BY FC DESC limit 0, " + numRegistros + " ";
 
             if (NuevaVentanaREFBANCOS)
                 cadenaconect = "SELECT NOMBRES AS 'ID' , NOMBRES, NOMBRES AS 'NUMERO_DE_REF'  FROM TablaContenidosDetalles WHERE NOMBRES like '%" + buscarsistemasimple + "%' AND NombreTabla = 'REFERENCIAS'  ORDER BY NOMBRES DESC limit 0, " + numRegistros + " ";

@@ -572,8 +572,7 @@ namespace Zalnotor.Formularios
             // 
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
-            this.tabControl1.Location = new System.Drawing.Point(6, 6);
-            this.tabControl1.Size = new System.Drawing.Size(1080, 4656);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -586,181 +585,179 @@ namespace Zalnotor.Formularios
             // 
             // splitContainer1
             // 
-            this.splitContainer1.Panel2Collapsed = true;
+            this.splitContainer1.Panel1.Controls.Add(this.splitContainer8);
+            this.splitContainer1.Panel1.Controls.Add(this.paBtFinciA);
+            this.splitContainer1.Panel2.Controls.Add(this.splitContainer2);
+            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Panel1.AutoScroll = true;
-            this.splitContainer1.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer1.Size = new System.Drawing.Size(120, 40);
             this.splitContainer1.Name = "splitContainer1";
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.splitContainer8);
+            this.tabPage2.Controls.Add(this.splitContainer4);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Text = "tabPage2";
             // 
             // splitContainer8
             // 
-            this.splitContainer8.Panel1.Controls.Add(this.splitContainer2);
+            this.splitContainer8.Panel1.Controls.Add(this.panel4);
+            this.splitContainer8.Panel1.Controls.Add(this.panel2);
+            this.splitContainer8.Panel1.Controls.Add(this.BtGuardar);
+            this.splitContainer8.Panel1.Controls.Add(this.BtModificar);
+            this.splitContainer8.Panel1.Controls.Add(this.BtNuevo);
+            this.splitContainer8.Panel1.Controls.Add(this.paBtFormul);
             this.splitContainer8.Panel2Collapsed = true;
+            this.splitContainer8.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer8.Panel1.AutoScroll = true;
-            this.splitContainer8.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer8.Size = new System.Drawing.Size(1050, 4600);
             this.splitContainer8.Name = "splitContainer8";
             // 
             // splitContainer2
             // 
             this.splitContainer2.Panel1.Controls.Add(this.splitContainer6);
-            this.splitContainer2.Panel1.Controls.Add(this.splitContainer7);
-            this.splitContainer2.Panel2Collapsed = true;
+            this.splitContainer2.Panel1.Controls.Add(this.groupBox5);
+            this.splitContainer2.Panel1.Controls.Add(this.groupBox6);
+            this.splitContainer2.Panel2.Controls.Add(this.splitContainer3);
+            this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer2.Panel1.AutoScroll = true;
-            this.splitContainer2.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer2.Size = new System.Drawing.Size(1030, 4578);
             this.splitContainer2.Name = "splitContainer2";
             // 
             // splitContainer6
             // 
-            this.splitContainer6.Panel1.Controls.Add(this.cbSC);
-            this.splitContainer6.Panel1.Controls.Add(this.vtxListas);
-            this.splitContainer6.Panel1.Controls.Add(this.txEstadoDocu);
-            this.splitContainer6.Panel1.Controls.Add(this.BtConSis);
+            this.splitContainer6.Panel1.Controls.Add(this.label1);
+            this.splitContainer6.Panel1.Controls.Add(this.txNumInterno);
+            this.splitContainer6.Panel1.Controls.Add(this.label30);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxNumRef);
+            this.splitContainer6.Panel1.Controls.Add(this.txNumRef);
+            this.splitContainer6.Panel1.Controls.Add(this.lbTipoLista);
+            this.splitContainer6.Panel1.Controls.Add(this.cbTipoLista);
+            this.splitContainer6.Panel1.Controls.Add(this.groupBox16);
             this.splitContainer6.Panel1.Controls.Add(this.laConsSis);
             this.splitContainer6.Panel1.Controls.Add(this.CbConseSis);
-            this.splitContainer6.Panel1.Controls.Add(this.txTipoTercero);
             this.splitContainer6.Panel1.Controls.Add(this.txNumSis);
+            this.splitContainer6.Panel1.Controls.Add(this.cbSC);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxListas);
+            this.splitContainer6.Panel1.Controls.Add(this.BtConSis);
+            this.splitContainer6.Panel1.Controls.Add(this.txTipoTercero);
             this.splitContainer6.Panel1.Controls.Add(this.txNombre);
             this.splitContainer6.Panel1.Controls.Add(this.vtxMoneda);
             this.splitContainer6.Panel1.Controls.Add(this.txPerContac);
-            this.splitContainer6.Panel1.Controls.Add(this.vtxNumRef);
-            this.splitContainer6.Panel1.Controls.Add(this.txNumRef);
             this.splitContainer6.Panel1.Controls.Add(this.vtxPercontac);
             this.splitContainer6.Panel1.Controls.Add(this.txMoneda);
             this.splitContainer6.Panel1.Controls.Add(this.vtxNombre);
-            this.splitContainer6.Panel2Collapsed = true;
+            this.splitContainer6.Panel2.Controls.Add(this.splitContainer7);
+            this.splitContainer6.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer6.Panel1.AutoScroll = true;
-            this.splitContainer6.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer6.Size = new System.Drawing.Size(1010, 99);
             this.splitContainer6.Name = "splitContainer6";
             // 
             // cbSC
             // 
-            this.cbSC.Location = new System.Drawing.Point(6, 6);
+            this.cbSC.Location = new System.Drawing.Point(474, 419);
             this.cbSC.Size = new System.Drawing.Size(160, 21);
             this.cbSC.Name = "cbSC";
             // 
             // vtxListas
             // 
-            this.vtxListas.Location = new System.Drawing.Point(172, 6);
+            this.vtxListas.Location = new System.Drawing.Point(640, 419);
             this.vtxListas.Size = new System.Drawing.Size(160, 20);
             this.vtxListas.Name = "vtxListas";
             // 
             // txEstadoDocu
             // 
-            this.txEstadoDocu.Location = new System.Drawing.Point(338, 6);
+            this.txEstadoDocu.Location = new System.Drawing.Point(6, 6);
             this.txEstadoDocu.Size = new System.Drawing.Size(160, 20);
             this.txEstadoDocu.Name = "txEstadoDocu";
             // 
             // BtConSis
             // 
-            this.BtConSis.Location = new System.Drawing.Point(504, 6);
+            this.BtConSis.Location = new System.Drawing.Point(806, 419);
             this.BtConSis.Size = new System.Drawing.Size(110, 25);
             this.BtConSis.Name = "BtConSis";
             this.BtConSis.Text = "BtConSis";
             // 
             // laConsSis
             // 
-            this.laConsSis.Location = new System.Drawing.Point(620, 6);
+            this.laConsSis.Location = new System.Drawing.Point(6, 419);
             this.laConsSis.Size = new System.Drawing.Size(130, 20);
             this.laConsSis.Name = "laConsSis";
             this.laConsSis.Text = "laConsSis";
             // 
             // CbConseSis
             // 
-            this.CbConseSis.Location = new System.Drawing.Point(756, 6);
+            this.CbConseSis.Location = new System.Drawing.Point(142, 419);
             this.CbConseSis.Size = new System.Drawing.Size(160, 21);
             this.CbConseSis.Name = "CbConseSis";
             // 
             // txTipoTercero
             // 
-            this.txTipoTercero.Location = new System.Drawing.Point(6, 37);
+            this.txTipoTercero.Location = new System.Drawing.Point(6, 450);
             this.txTipoTercero.Size = new System.Drawing.Size(160, 20);
             this.txTipoTercero.Name = "txTipoTercero";
             // 
             // txNumSis
             // 
-            this.txNumSis.Location = new System.Drawing.Point(172, 37);
+            this.txNumSis.Location = new System.Drawing.Point(308, 419);
             this.txNumSis.Size = new System.Drawing.Size(160, 20);
             this.txNumSis.Name = "txNumSis";
             // 
             // txNombre
             // 
-            this.txNombre.Location = new System.Drawing.Point(338, 37);
+            this.txNombre.Location = new System.Drawing.Point(172, 450);
             this.txNombre.Size = new System.Drawing.Size(160, 20);
             this.txNombre.Name = "txNombre";
             // 
             // vtxMoneda
             // 
-            this.vtxMoneda.Location = new System.Drawing.Point(504, 37);
+            this.vtxMoneda.Location = new System.Drawing.Point(338, 450);
             this.vtxMoneda.Size = new System.Drawing.Size(160, 20);
             this.vtxMoneda.Name = "vtxMoneda";
             // 
             // txPerContac
             // 
-            this.txPerContac.Location = new System.Drawing.Point(670, 37);
+            this.txPerContac.Location = new System.Drawing.Point(504, 450);
             this.txPerContac.Size = new System.Drawing.Size(160, 20);
             this.txPerContac.Name = "txPerContac";
             // 
             // vtxNumRef
             // 
-            this.vtxNumRef.Location = new System.Drawing.Point(836, 37);
+            this.vtxNumRef.Location = new System.Drawing.Point(444, 6);
             this.vtxNumRef.Size = new System.Drawing.Size(160, 20);
             this.vtxNumRef.Name = "vtxNumRef";
             // 
             // txNumRef
             // 
-            this.txNumRef.Location = new System.Drawing.Point(6, 63);
+            this.txNumRef.Location = new System.Drawing.Point(610, 6);
             this.txNumRef.Size = new System.Drawing.Size(160, 20);
             this.txNumRef.Name = "txNumRef";
             // 
             // vtxPercontac
             // 
-            this.vtxPercontac.Location = new System.Drawing.Point(172, 63);
+            this.vtxPercontac.Location = new System.Drawing.Point(670, 450);
             this.vtxPercontac.Size = new System.Drawing.Size(160, 20);
             this.vtxPercontac.Name = "vtxPercontac";
             // 
             // txMoneda
             // 
-            this.txMoneda.Location = new System.Drawing.Point(338, 63);
+            this.txMoneda.Location = new System.Drawing.Point(6, 476);
             this.txMoneda.Size = new System.Drawing.Size(160, 20);
             this.txMoneda.Name = "txMoneda";
             // 
             // vtxNombre
             // 
-            this.vtxNombre.Location = new System.Drawing.Point(504, 63);
+            this.vtxNombre.Location = new System.Drawing.Point(172, 476);
             this.vtxNombre.Size = new System.Drawing.Size(160, 20);
             this.vtxNombre.Name = "vtxNombre";
             // 
             // splitContainer7
             // 
             this.splitContainer7.Panel1.Controls.Add(this.tabPagos);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox16);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox6);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox5);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox7);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox10);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox9);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox8);
-            this.splitContainer7.Panel1.Controls.Add(this.splitConHIst);
-            this.splitContainer7.Panel1.Controls.Add(this.panel4);
-            this.splitContainer7.Panel1.Controls.Add(this.panel5);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox13);
-            this.splitContainer7.Panel1.Controls.Add(this.panel3);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox14);
             this.splitContainer7.Panel1.Controls.Add(this.splitContainer5);
+            this.splitContainer7.Panel1.Controls.Add(this.groupBox14);
             this.splitContainer7.Panel2Collapsed = true;
+            this.splitContainer7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer7.Panel1.AutoScroll = true;
-            this.splitContainer7.Location = new System.Drawing.Point(6, 111);
-            this.splitContainer7.Size = new System.Drawing.Size(1010, 4451);
             this.splitContainer7.Name = "splitContainer7";
             // 
             // tabPagos
@@ -769,52 +766,55 @@ namespace Zalnotor.Formularios
             this.tabPagos.Controls.Add(this.tabAtributos);
             this.tabPagos.Controls.Add(this.tabPage5);
             this.tabPagos.Controls.Add(this.tabFinanzas);
-            this.tabPagos.Controls.Add(this.tabAnexos);
             this.tabPagos.Controls.Add(this.tabPage3);
-            this.tabPagos.Location = new System.Drawing.Point(6, 6);
-            this.tabPagos.Size = new System.Drawing.Size(990, 899);
+            this.tabPagos.Controls.Add(this.tabAnexos);
+            this.tabPagos.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabPagos.Name = "tabPagos";
             // 
             // tabGeneral
             // 
-            this.tabGeneral.Controls.Add(this.splitContainer3);
+            this.tabGeneral.Controls.Add(this.groupBox7);
+            this.tabGeneral.Controls.Add(this.groupBox11);
+            this.tabGeneral.Controls.Add(this.groupBox4);
+            this.tabGeneral.Controls.Add(this.groupBox3);
+            this.tabGeneral.Controls.Add(this.groupBox2);
+            this.tabGeneral.Controls.Add(this.groupBox1);
+            this.tabGeneral.Controls.Add(this.groupBox10);
+            this.tabGeneral.Controls.Add(this.groupBox9);
             this.tabGeneral.AutoScroll = true;
             this.tabGeneral.Name = "tabGeneral";
             this.tabGeneral.Text = "tabGeneral";
             // 
             // splitContainer3
             // 
-            this.splitContainer3.Panel1.Controls.Add(this.splitContainer4);
-            this.splitContainer3.Panel2Collapsed = true;
+            this.splitContainer3.Panel1.Controls.Add(this.ToStripADsDocumento);
+            this.splitContainer3.Panel1.Controls.Add(this.binNavCampos);
+            this.splitContainer3.Panel1.Controls.Add(this.comboBox4);
+            this.splitContainer3.Panel1.Controls.Add(this.paCampos);
+            this.splitContainer3.Panel2.Controls.Add(this.pictureBox1);
+            this.splitContainer3.Panel2.Controls.Add(this.paVinculados);
+            this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer3.Panel1.AutoScroll = true;
-            this.splitContainer3.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer3.Size = new System.Drawing.Size(960, 843);
             this.splitContainer3.Name = "splitContainer3";
             // 
             // splitContainer4
             // 
-            this.splitContainer4.Panel1.Controls.Add(this.panel7);
-            this.splitContainer4.Panel1.Controls.Add(this.panel1);
-            this.splitContainer4.Panel1.Controls.Add(this.paBtFormul);
-            this.splitContainer4.Panel1.Controls.Add(this.paBtFinciA);
-            this.splitContainer4.Panel1.Controls.Add(this.paCampos);
-            this.splitContainer4.Panel1.Controls.Add(this.paVinculados);
+            this.splitContainer4.Panel1.Controls.Add(this.panel5);
+            this.splitContainer4.Panel1.Controls.Add(this.BtImprimirHist);
+            this.splitContainer4.Panel1.Controls.Add(this.Buscar);
+            this.splitContainer4.Panel1.Controls.Add(this.BtVerForm);
             this.splitContainer4.Panel1.Controls.Add(this.paBtHist);
-            this.splitContainer4.Panel1.Controls.Add(this.panel2);
-            this.splitContainer4.Panel1.Controls.Add(this.groupBox2);
             this.splitContainer4.Panel2Collapsed = true;
+            this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer4.Panel1.AutoScroll = true;
-            this.splitContainer4.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer4.Size = new System.Drawing.Size(940, 821);
             this.splitContainer4.Name = "splitContainer4";
             // 
             // panel7
             // 
             this.panel7.Controls.Add(this.label40);
-            this.panel7.Controls.Add(this.menuStrip1);
+            this.panel7.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel7.AutoScroll = true;
-            this.panel7.Location = new System.Drawing.Point(6, 6);
-            this.panel7.Size = new System.Drawing.Size(152, 67);
             this.panel7.Name = "panel7";
             // 
             // label40
@@ -842,34 +842,28 @@ namespace Zalnotor.Formularios
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.BtGuardar);
-            this.panel1.Controls.Add(this.BtModificar);
-            this.panel1.Controls.Add(this.BtNuevo);
+            this.panel1.Controls.Add(this.tabControl1);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.AutoScroll = true;
-            this.panel1.Location = new System.Drawing.Point(6, 79);
-            this.panel1.Size = new System.Drawing.Size(920, 47);
             this.panel1.Name = "panel1";
             // 
             // BtGuardar
             // 
-            this.BtGuardar.Location = new System.Drawing.Point(6, 6);
-            this.BtGuardar.Size = new System.Drawing.Size(110, 25);
+            this.BtGuardar.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtGuardar.Name = "BtGuardar";
             this.BtGuardar.Text = "BtGuardar";
             this.BtGuardar.Click += new System.EventHandler(this.BtGuardar_Click);
             // 
             // BtModificar
             // 
-            this.BtModificar.Location = new System.Drawing.Point(122, 6);
-            this.BtModificar.Size = new System.Drawing.Size(110, 25);
+            this.BtModificar.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtModificar.Name = "BtModificar";
             this.BtModificar.Text = "BtModificar";
             this.BtModificar.Click += new System.EventHandler(this.BtModificar_Click);
             // 
             // BtNuevo
             // 
-            this.BtNuevo.Location = new System.Drawing.Point(238, 6);
-            this.BtNuevo.Size = new System.Drawing.Size(110, 25);
+            this.BtNuevo.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtNuevo.Name = "BtNuevo";
             this.BtNuevo.Text = "BtNuevo";
             this.BtNuevo.Click += new System.EventHandler(this.BtNuevo_Click);
@@ -877,9 +871,8 @@ namespace Zalnotor.Formularios
             // paBtFormul
             // 
             this.paBtFormul.Controls.Add(this.laBtForm);
+            this.paBtFormul.Dock = System.Windows.Forms.DockStyle.Top;
             this.paBtFormul.AutoScroll = true;
-            this.paBtFormul.Location = new System.Drawing.Point(6, 132);
-            this.paBtFormul.Size = new System.Drawing.Size(152, 42);
             this.paBtFormul.Name = "paBtFormul";
             // 
             // laBtForm
@@ -892,14 +885,13 @@ namespace Zalnotor.Formularios
             // paBtFinciA
             // 
             this.paBtFinciA.Controls.Add(this.laBtVFinc);
-            this.paBtFinciA.Controls.Add(this.txComentarios);
             this.paBtFinciA.Controls.Add(this.CbComercial);
             this.paBtFinciA.Controls.Add(this.laAsesor);
             this.paBtFinciA.Controls.Add(this.txUsuario);
             this.paBtFinciA.Controls.Add(this.lausuario);
             this.paBtFinciA.AutoScroll = true;
-            this.paBtFinciA.Location = new System.Drawing.Point(6, 180);
-            this.paBtFinciA.Size = new System.Drawing.Size(920, 43);
+            this.paBtFinciA.Location = new System.Drawing.Point(6, 6);
+            this.paBtFinciA.Size = new System.Drawing.Size(756, 43);
             this.paBtFinciA.Name = "paBtFinciA";
             // 
             // laBtVFinc
@@ -911,32 +903,32 @@ namespace Zalnotor.Formularios
             // 
             // txComentarios
             // 
-            this.txComentarios.Location = new System.Drawing.Point(142, 6);
+            this.txComentarios.Location = new System.Drawing.Point(6, 6);
             this.txComentarios.Size = new System.Drawing.Size(160, 20);
             this.txComentarios.Name = "txComentarios";
             // 
             // CbComercial
             // 
-            this.CbComercial.Location = new System.Drawing.Point(308, 6);
+            this.CbComercial.Location = new System.Drawing.Point(142, 6);
             this.CbComercial.Size = new System.Drawing.Size(160, 21);
             this.CbComercial.Name = "CbComercial";
             // 
             // laAsesor
             // 
-            this.laAsesor.Location = new System.Drawing.Point(474, 6);
+            this.laAsesor.Location = new System.Drawing.Point(308, 6);
             this.laAsesor.Size = new System.Drawing.Size(130, 20);
             this.laAsesor.Name = "laAsesor";
             this.laAsesor.Text = "laAsesor";
             // 
             // txUsuario
             // 
-            this.txUsuario.Location = new System.Drawing.Point(610, 6);
+            this.txUsuario.Location = new System.Drawing.Point(444, 6);
             this.txUsuario.Size = new System.Drawing.Size(160, 20);
             this.txUsuario.Name = "txUsuario";
             // 
             // lausuario
             // 
-            this.lausuario.Location = new System.Drawing.Point(776, 6);
+            this.lausuario.Location = new System.Drawing.Point(610, 6);
             this.lausuario.Size = new System.Drawing.Size(130, 20);
             this.lausuario.Name = "lausuario";
             this.lausuario.Text = "lausuario";
@@ -944,9 +936,8 @@ namespace Zalnotor.Formularios
             // paCampos
             // 
             this.paCampos.Controls.Add(this.label6);
+            this.paCampos.Dock = System.Windows.Forms.DockStyle.Top;
             this.paCampos.AutoScroll = true;
-            this.paCampos.Location = new System.Drawing.Point(6, 229);
-            this.paCampos.Size = new System.Drawing.Size(152, 42);
             this.paCampos.Name = "paCampos";
             // 
             // label6
@@ -959,14 +950,10 @@ namespace Zalnotor.Formularios
             // paVinculados
             // 
             this.paVinculados.Controls.Add(this.label5);
-            this.paVinculados.Controls.Add(this.BtImprimirHist);
             this.paVinculados.Controls.Add(this.BtExphis);
-            this.paVinculados.Controls.Add(this.Buscar);
             this.paVinculados.Controls.Add(this.BtVistaBusqueda);
-            this.paVinculados.Controls.Add(this.BtVerForm);
+            this.paVinculados.Dock = System.Windows.Forms.DockStyle.Top;
             this.paVinculados.AutoScroll = true;
-            this.paVinculados.Location = new System.Drawing.Point(6, 277);
-            this.paVinculados.Size = new System.Drawing.Size(920, 47);
             this.paVinculados.Name = "paVinculados";
             // 
             // label5
@@ -978,37 +965,34 @@ namespace Zalnotor.Formularios
             // 
             // BtImprimirHist
             // 
-            this.BtImprimirHist.Location = new System.Drawing.Point(142, 6);
-            this.BtImprimirHist.Size = new System.Drawing.Size(110, 25);
+            this.BtImprimirHist.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtImprimirHist.Name = "BtImprimirHist";
             this.BtImprimirHist.Text = "BtImprimirHist";
             // 
             // BtExphis
             // 
-            this.BtExphis.Location = new System.Drawing.Point(258, 6);
+            this.BtExphis.Location = new System.Drawing.Point(142, 6);
             this.BtExphis.Size = new System.Drawing.Size(110, 25);
             this.BtExphis.Name = "BtExphis";
             this.BtExphis.Text = "BtExphis";
             // 
             // Buscar
             // 
-            this.Buscar.Location = new System.Drawing.Point(374, 6);
-            this.Buscar.Size = new System.Drawing.Size(110, 25);
+            this.Buscar.Dock = System.Windows.Forms.DockStyle.Top;
             this.Buscar.Name = "Buscar";
             this.Buscar.Text = "Buscar";
             this.Buscar.Click += new System.EventHandler(this.Buscar_Click);
             // 
             // BtVistaBusqueda
             // 
-            this.BtVistaBusqueda.Location = new System.Drawing.Point(490, 6);
+            this.BtVistaBusqueda.Location = new System.Drawing.Point(258, 6);
             this.BtVistaBusqueda.Size = new System.Drawing.Size(110, 25);
             this.BtVistaBusqueda.Name = "BtVistaBusqueda";
             this.BtVistaBusqueda.Text = "BtVistaBusqueda";
             // 
             // BtVerForm
             // 
-            this.BtVerForm.Location = new System.Drawing.Point(606, 6);
-            this.BtVerForm.Size = new System.Drawing.Size(110, 25);
+            this.BtVerForm.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtVerForm.Name = "BtVerForm";
             this.BtVerForm.Text = "BtVerForm";
             // 
@@ -1017,15 +1001,11 @@ namespace Zalnotor.Formularios
             this.paBtHist.Controls.Add(this.laBtHist);
             this.paBtHist.Controls.Add(this.vtxestpro);
             this.paBtHist.Controls.Add(this.txEstadoProceso);
-            this.paBtHist.Controls.Add(this.ToStripADsDocumento);
-            this.paBtHist.Controls.Add(this.binNavCampos);
-            this.paBtHist.Controls.Add(this.comboBox4);
             this.paBtHist.Controls.Add(this.Btcartera);
             this.paBtHist.Controls.Add(this.Btniff);
             this.paBtHist.Controls.Add(this.BtContable);
+            this.paBtHist.Dock = System.Windows.Forms.DockStyle.Top;
             this.paBtHist.AutoScroll = true;
-            this.paBtHist.Location = new System.Drawing.Point(6, 330);
-            this.paBtHist.Size = new System.Drawing.Size(920, 324);
             this.paBtHist.Name = "paBtHist";
             // 
             // laBtHist
@@ -1051,8 +1031,8 @@ namespace Zalnotor.Formularios
             // 
             this.ToStripADsDocumento.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.CLNum, this.CLTipo, this.CLLabel, this.CLResutado, this.CLControl });
             this.ToStripADsDocumento.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.ToStripADsDocumento.Location = new System.Drawing.Point(6, 32);
-            this.ToStripADsDocumento.Size = new System.Drawing.Size(700, 220);
+            this.ToStripADsDocumento.AllowUserToAddRows = false;
+            this.ToStripADsDocumento.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ToStripADsDocumento.Name = "ToStripADsDocumento";
             // 
             // CLNum
@@ -1140,14 +1120,13 @@ namespace Zalnotor.Formularios
             // 
             // comboBox4
             // 
-            this.comboBox4.Location = new System.Drawing.Point(712, 32);
-            this.comboBox4.Size = new System.Drawing.Size(160, 21);
+            this.comboBox4.Dock = System.Windows.Forms.DockStyle.Top;
             this.comboBox4.Name = "comboBox4";
             this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             // 
             // Btcartera
             // 
-            this.Btcartera.Location = new System.Drawing.Point(6, 258);
+            this.Btcartera.Location = new System.Drawing.Point(474, 6);
             this.Btcartera.Size = new System.Drawing.Size(110, 25);
             this.Btcartera.Name = "Btcartera";
             this.Btcartera.Text = "Btcartera";
@@ -1169,14 +1148,14 @@ namespace Zalnotor.Formularios
             // 
             // Btniff
             // 
-            this.Btniff.Location = new System.Drawing.Point(122, 258);
+            this.Btniff.Location = new System.Drawing.Point(590, 6);
             this.Btniff.Size = new System.Drawing.Size(110, 25);
             this.Btniff.Name = "Btniff";
             this.Btniff.Text = "Btniff";
             // 
             // BtContable
             // 
-            this.BtContable.Location = new System.Drawing.Point(238, 258);
+            this.BtContable.Location = new System.Drawing.Point(706, 6);
             this.BtContable.Size = new System.Drawing.Size(110, 25);
             this.BtContable.Name = "BtContable";
             this.BtContable.Text = "BtContable";
@@ -1187,9 +1166,8 @@ namespace Zalnotor.Formularios
             this.panel2.Controls.Add(this.radioButton1);
             this.panel2.Controls.Add(this.Btadela);
             this.panel2.Controls.Add(this.Btatras);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel2.AutoScroll = true;
-            this.panel2.Location = new System.Drawing.Point(6, 660);
-            this.panel2.Size = new System.Drawing.Size(920, 47);
             this.panel2.Name = "panel2";
             // 
             // radioButton2
@@ -1208,64 +1186,63 @@ namespace Zalnotor.Formularios
             // 
             // Btadela
             // 
-            this.Btadela.Location = new System.Drawing.Point(278, 6);
-            this.Btadela.Size = new System.Drawing.Size(110, 25);
+            this.Btadela.Dock = System.Windows.Forms.DockStyle.Right;
             this.Btadela.Name = "Btadela";
             this.Btadela.Text = "Btadela";
             // 
             // Btatras
             // 
-            this.Btatras.Location = new System.Drawing.Point(394, 6);
-            this.Btatras.Size = new System.Drawing.Size(110, 25);
+            this.Btatras.Dock = System.Windows.Forms.DockStyle.Left;
             this.Btatras.Name = "Btatras";
             this.Btatras.Text = "Btatras";
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.groupBox1);
-            this.groupBox2.Location = new System.Drawing.Point(6, 713);
-            this.groupBox2.Size = new System.Drawing.Size(920, 92);
+            this.groupBox2.Location = new System.Drawing.Point(6, 580);
+            this.groupBox2.Size = new System.Drawing.Size(120, 46);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Text = "groupBox2";
             // 
             // groupBox1
             // 
-            this.groupBox1.Location = new System.Drawing.Point(6, 6);
+            this.groupBox1.Location = new System.Drawing.Point(132, 580);
             this.groupBox1.Size = new System.Drawing.Size(120, 46);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Text = "groupBox1";
             // 
             // tabAtributos
             // 
+            this.tabAtributos.Controls.Add(this.panel3);
+            this.tabAtributos.Controls.Add(this.groupBox8);
+            this.tabAtributos.Controls.Add(this.groupBox13);
+            this.tabAtributos.Controls.Add(this.splitConHIst);
             this.tabAtributos.AutoScroll = true;
             this.tabAtributos.Name = "tabAtributos";
             this.tabAtributos.Text = "tabAtributos";
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.groupBox4);
             this.tabPage5.AutoScroll = true;
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Text = "tabPage5";
             // 
             // groupBox4
             // 
-            this.groupBox4.Controls.Add(this.groupBox3);
-            this.groupBox4.Location = new System.Drawing.Point(6, 6);
-            this.groupBox4.Size = new System.Drawing.Size(960, 366);
+            this.groupBox4.Controls.Add(this.txComentarios);
+            this.groupBox4.Location = new System.Drawing.Point(6, 205);
+            this.groupBox4.Size = new System.Drawing.Size(182, 66);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Text = "groupBox4";
             // 
             // groupBox3
             // 
             this.groupBox3.Controls.Add(this.cbPuntoVenta);
-            this.groupBox3.Controls.Add(this.label3);
             this.groupBox3.Controls.Add(this.DGTel);
             this.groupBox3.Controls.Add(this.btAgregarTel);
             this.groupBox3.Controls.Add(this.txIngresoTel);
             this.groupBox3.Controls.Add(this.cbClaseTel);
-            this.groupBox3.Location = new System.Drawing.Point(6, 6);
-            this.groupBox3.Size = new System.Drawing.Size(940, 320);
+            this.groupBox3.Location = new System.Drawing.Point(6, 277);
+            this.groupBox3.Size = new System.Drawing.Size(920, 297);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Text = "groupBox3";
             // 
@@ -1277,7 +1254,7 @@ namespace Zalnotor.Formularios
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(172, 6);
+            this.label3.Location = new System.Drawing.Point(142, 6);
             this.label3.Size = new System.Drawing.Size(130, 20);
             this.label3.Name = "label3";
             this.label3.Text = "label3";
@@ -1285,14 +1262,15 @@ namespace Zalnotor.Formularios
             // DGTel
             // 
             this.DGTel.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.DGTel.Location = new System.Drawing.Point(6, 33);
+            this.DGTel.AllowUserToAddRows = false;
+            this.DGTel.Location = new System.Drawing.Point(172, 6);
             this.DGTel.Size = new System.Drawing.Size(700, 220);
             this.DGTel.Name = "DGTel";
             this.DGTel.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGTel_CellClick);
             // 
             // btAgregarTel
             // 
-            this.btAgregarTel.Location = new System.Drawing.Point(712, 33);
+            this.btAgregarTel.Location = new System.Drawing.Point(6, 232);
             this.btAgregarTel.Size = new System.Drawing.Size(110, 25);
             this.btAgregarTel.Name = "btAgregarTel";
             this.btAgregarTel.Text = "btAgregarTel";
@@ -1300,20 +1278,21 @@ namespace Zalnotor.Formularios
             // 
             // txIngresoTel
             // 
-            this.txIngresoTel.Location = new System.Drawing.Point(6, 259);
+            this.txIngresoTel.Location = new System.Drawing.Point(122, 232);
             this.txIngresoTel.Size = new System.Drawing.Size(160, 20);
             this.txIngresoTel.Name = "txIngresoTel";
             this.txIngresoTel.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txIngresoTel_KeyUp);
             // 
             // cbClaseTel
             // 
-            this.cbClaseTel.Location = new System.Drawing.Point(172, 259);
+            this.cbClaseTel.Location = new System.Drawing.Point(288, 232);
             this.cbClaseTel.Size = new System.Drawing.Size(160, 21);
             this.cbClaseTel.Name = "cbClaseTel";
             this.cbClaseTel.SelectedIndexChanged += new System.EventHandler(this.cbClaseTel_SelectedIndexChanged);
             // 
             // tabFinanzas
             // 
+            this.tabFinanzas.Controls.Add(this.panel10);
             this.tabFinanzas.Controls.Add(this.txSalVentas);
             this.tabFinanzas.Controls.Add(this.btSalVentas);
             this.tabFinanzas.Controls.Add(this.label15);
@@ -1323,26 +1302,27 @@ namespace Zalnotor.Formularios
             // 
             // txSalVentas
             // 
-            this.txSalVentas.Location = new System.Drawing.Point(6, 6);
+            this.txSalVentas.Location = new System.Drawing.Point(164, 6);
             this.txSalVentas.Size = new System.Drawing.Size(160, 20);
             this.txSalVentas.Name = "txSalVentas";
             // 
             // btSalVentas
             // 
-            this.btSalVentas.Location = new System.Drawing.Point(172, 6);
+            this.btSalVentas.Location = new System.Drawing.Point(330, 6);
             this.btSalVentas.Size = new System.Drawing.Size(110, 25);
             this.btSalVentas.Name = "btSalVentas";
             this.btSalVentas.Text = "btSalVentas";
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(288, 6);
+            this.label15.Location = new System.Drawing.Point(446, 6);
             this.label15.Size = new System.Drawing.Size(130, 20);
             this.label15.Name = "label15";
             this.label15.Text = "label15";
             // 
             // groupBox16
             // 
+            this.groupBox16.Controls.Add(this.txEstadoDocu);
             this.groupBox16.Controls.Add(this.RDinactivo);
             this.groupBox16.Controls.Add(this.RDactivo);
             this.groupBox16.Controls.Add(this.CHBcrm);
@@ -1352,37 +1332,36 @@ namespace Zalnotor.Formularios
             this.groupBox16.Controls.Add(this.BtSalCompras);
             this.groupBox16.Controls.Add(this.laConseInt);
             this.groupBox16.Controls.Add(this.cbResponsable);
-            this.groupBox16.Controls.Add(this.label7);
             this.groupBox16.Controls.Add(this.btDefDir);
             this.groupBox16.Controls.Add(this.DGDir);
             this.groupBox16.Controls.Add(this.btAgregarDir);
             this.groupBox16.Controls.Add(this.txIngresoDir);
             this.groupBox16.Controls.Add(this.cbClaseDir);
             this.groupBox16.Controls.Add(this.btDeftel);
-            this.groupBox16.Location = new System.Drawing.Point(6, 911);
-            this.groupBox16.Size = new System.Drawing.Size(990, 354);
+            this.groupBox16.Location = new System.Drawing.Point(6, 59);
+            this.groupBox16.Size = new System.Drawing.Size(970, 354);
             this.groupBox16.Name = "groupBox16";
             this.groupBox16.Text = "groupBox16";
             // 
             // RDinactivo
             // 
-            this.RDinactivo.Location = new System.Drawing.Point(6, 6);
+            this.RDinactivo.Location = new System.Drawing.Point(172, 6);
             this.RDinactivo.Size = new System.Drawing.Size(130, 20);
             this.RDinactivo.Name = "RDinactivo";
-            this.RDinactivo.Text = "RDinactivo";
+            this.RDinactivo.Text = "Inactivo";
             this.RDinactivo.CheckedChanged += new System.EventHandler(this.RDinactivo_CheckedChanged);
             // 
             // RDactivo
             // 
-            this.RDactivo.Location = new System.Drawing.Point(142, 6);
+            this.RDactivo.Location = new System.Drawing.Point(308, 6);
             this.RDactivo.Size = new System.Drawing.Size(130, 20);
             this.RDactivo.Name = "RDactivo";
-            this.RDactivo.Text = "RDactivo";
+            this.RDactivo.Text = "Activo";
             this.RDactivo.CheckedChanged += new System.EventHandler(this.RDactivo_CheckedChanged);
             // 
             // CHBcrm
             // 
-            this.CHBcrm.Location = new System.Drawing.Point(278, 6);
+            this.CHBcrm.Location = new System.Drawing.Point(444, 6);
             this.CHBcrm.Size = new System.Drawing.Size(160, 20);
             this.CHBcrm.Name = "CHBcrm";
             this.CHBcrm.Text = "CHBcrm";
@@ -1390,7 +1369,7 @@ namespace Zalnotor.Formularios
             // 
             // CHBcliente
             // 
-            this.CHBcliente.Location = new System.Drawing.Point(444, 6);
+            this.CHBcliente.Location = new System.Drawing.Point(610, 6);
             this.CHBcliente.Size = new System.Drawing.Size(160, 20);
             this.CHBcliente.Name = "CHBcliente";
             this.CHBcliente.Text = "CHBcliente";
@@ -1398,7 +1377,7 @@ namespace Zalnotor.Formularios
             // 
             // CHBproveedor
             // 
-            this.CHBproveedor.Location = new System.Drawing.Point(610, 6);
+            this.CHBproveedor.Location = new System.Drawing.Point(776, 6);
             this.CHBproveedor.Size = new System.Drawing.Size(160, 20);
             this.CHBproveedor.Name = "CHBproveedor";
             this.CHBproveedor.Text = "CHBproveedor";
@@ -1406,41 +1385,41 @@ namespace Zalnotor.Formularios
             // 
             // txSalCompras
             // 
-            this.txSalCompras.Location = new System.Drawing.Point(776, 6);
+            this.txSalCompras.Location = new System.Drawing.Point(6, 32);
             this.txSalCompras.Size = new System.Drawing.Size(160, 20);
             this.txSalCompras.Name = "txSalCompras";
             this.txSalCompras.TextChanged += new System.EventHandler(this.txSalCompras_TextChanged);
             // 
             // BtSalCompras
             // 
-            this.BtSalCompras.Location = new System.Drawing.Point(6, 32);
+            this.BtSalCompras.Location = new System.Drawing.Point(172, 32);
             this.BtSalCompras.Size = new System.Drawing.Size(110, 25);
             this.BtSalCompras.Name = "BtSalCompras";
             this.BtSalCompras.Text = "BtSalCompras";
             // 
             // laConseInt
             // 
-            this.laConseInt.Location = new System.Drawing.Point(122, 32);
+            this.laConseInt.Location = new System.Drawing.Point(288, 32);
             this.laConseInt.Size = new System.Drawing.Size(130, 20);
             this.laConseInt.Name = "laConseInt";
             this.laConseInt.Text = "laConseInt";
             // 
             // cbResponsable
             // 
-            this.cbResponsable.Location = new System.Drawing.Point(258, 32);
+            this.cbResponsable.Location = new System.Drawing.Point(424, 32);
             this.cbResponsable.Size = new System.Drawing.Size(160, 21);
             this.cbResponsable.Name = "cbResponsable";
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(424, 32);
+            this.label7.Location = new System.Drawing.Point(6, 6);
             this.label7.Size = new System.Drawing.Size(130, 20);
             this.label7.Name = "label7";
             this.label7.Text = "label7";
             // 
             // btDefDir
             // 
-            this.btDefDir.Location = new System.Drawing.Point(560, 32);
+            this.btDefDir.Location = new System.Drawing.Point(590, 32);
             this.btDefDir.Size = new System.Drawing.Size(110, 25);
             this.btDefDir.Name = "btDefDir";
             this.btDefDir.Text = "btDefDir";
@@ -1449,6 +1428,7 @@ namespace Zalnotor.Formularios
             // DGDir
             // 
             this.DGDir.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGDir.AllowUserToAddRows = false;
             this.DGDir.Location = new System.Drawing.Point(6, 63);
             this.DGDir.Size = new System.Drawing.Size(700, 220);
             this.DGDir.Name = "DGDir";
@@ -1464,19 +1444,19 @@ namespace Zalnotor.Formularios
             // 
             // txIngresoDir
             // 
-            this.txIngresoDir.Location = new System.Drawing.Point(828, 63);
+            this.txIngresoDir.Location = new System.Drawing.Point(6, 289);
             this.txIngresoDir.Size = new System.Drawing.Size(160, 20);
             this.txIngresoDir.Name = "txIngresoDir";
             // 
             // cbClaseDir
             // 
-            this.cbClaseDir.Location = new System.Drawing.Point(6, 289);
+            this.cbClaseDir.Location = new System.Drawing.Point(172, 289);
             this.cbClaseDir.Size = new System.Drawing.Size(160, 21);
             this.cbClaseDir.Name = "cbClaseDir";
             // 
             // btDeftel
             // 
-            this.btDeftel.Location = new System.Drawing.Point(172, 289);
+            this.btDeftel.Location = new System.Drawing.Point(338, 289);
             this.btDeftel.Size = new System.Drawing.Size(110, 25);
             this.btDeftel.Name = "btDeftel";
             this.btDeftel.Text = "btDeftel";
@@ -1484,27 +1464,26 @@ namespace Zalnotor.Formularios
             // 
             // groupBox6
             // 
-            this.groupBox6.Controls.Add(this.textBox9);
             this.groupBox6.Controls.Add(this.btUserOpera);
             this.groupBox6.Controls.Add(this.label17);
             this.groupBox6.Controls.Add(this.txClaveAcceso);
             this.groupBox6.Controls.Add(this.label20);
             this.groupBox6.Controls.Add(this.label21);
             this.groupBox6.Controls.Add(this.txTecnico);
-            this.groupBox6.Location = new System.Drawing.Point(6, 1271);
-            this.groupBox6.Size = new System.Drawing.Size(990, 97);
+            this.groupBox6.Location = new System.Drawing.Point(6, 137);
+            this.groupBox6.Size = new System.Drawing.Size(990, 71);
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Text = "groupBox6";
             // 
             // textBox9
             // 
-            this.textBox9.Location = new System.Drawing.Point(6, 6);
+            this.textBox9.Location = new System.Drawing.Point(278, 6);
             this.textBox9.Size = new System.Drawing.Size(160, 20);
             this.textBox9.Name = "textBox9";
             // 
             // btUserOpera
             // 
-            this.btUserOpera.Location = new System.Drawing.Point(172, 6);
+            this.btUserOpera.Location = new System.Drawing.Point(6, 6);
             this.btUserOpera.Size = new System.Drawing.Size(110, 25);
             this.btUserOpera.Name = "btUserOpera";
             this.btUserOpera.Text = "btUserOpera";
@@ -1512,39 +1491,42 @@ namespace Zalnotor.Formularios
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(288, 6);
+            this.label17.Location = new System.Drawing.Point(122, 6);
             this.label17.Size = new System.Drawing.Size(130, 20);
             this.label17.Name = "label17";
             this.label17.Text = "label17";
             // 
             // txClaveAcceso
             // 
-            this.txClaveAcceso.Location = new System.Drawing.Point(424, 6);
+            this.txClaveAcceso.Location = new System.Drawing.Point(258, 6);
             this.txClaveAcceso.Size = new System.Drawing.Size(160, 20);
             this.txClaveAcceso.Name = "txClaveAcceso";
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(590, 6);
+            this.label20.Location = new System.Drawing.Point(424, 6);
             this.label20.Size = new System.Drawing.Size(130, 20);
             this.label20.Name = "label20";
             this.label20.Text = "label20";
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(726, 6);
+            this.label21.Location = new System.Drawing.Point(560, 6);
             this.label21.Size = new System.Drawing.Size(130, 20);
             this.label21.Name = "label21";
             this.label21.Text = "label21";
             // 
             // txTecnico
             // 
-            this.txTecnico.Location = new System.Drawing.Point(6, 37);
+            this.txTecnico.Location = new System.Drawing.Point(696, 6);
             this.txTecnico.Size = new System.Drawing.Size(160, 20);
             this.txTecnico.Name = "txTecnico";
             // 
             // groupBox5
             // 
+            this.groupBox5.Controls.Add(this.button1);
+            this.groupBox5.Controls.Add(this.label2);
+            this.groupBox5.Controls.Add(this.textBox1);
             this.groupBox5.Controls.Add(this.label14);
             this.groupBox5.Controls.Add(this.txWeb2);
             this.groupBox5.Controls.Add(this.label13);
@@ -1552,121 +1534,118 @@ namespace Zalnotor.Formularios
             this.groupBox5.Controls.Add(this.label12);
             this.groupBox5.Controls.Add(this.txCorreo2);
             this.groupBox5.Controls.Add(this.CBRamo);
-            this.groupBox5.Controls.Add(this.label8);
             this.groupBox5.Controls.Add(this.CBproyecto);
             this.groupBox5.Controls.Add(this.label9);
             this.groupBox5.Controls.Add(this.CBmedioPublicitario);
             this.groupBox5.Controls.Add(this.label10);
             this.groupBox5.Controls.Add(this.label11);
             this.groupBox5.Controls.Add(this.txCorreo1);
-            this.groupBox5.Controls.Add(this.lbTipoLista);
-            this.groupBox5.Controls.Add(this.cbTipoLista);
-            this.groupBox5.Location = new System.Drawing.Point(6, 1374);
-            this.groupBox5.Size = new System.Drawing.Size(990, 120);
+            this.groupBox5.Location = new System.Drawing.Point(6, 6);
+            this.groupBox5.Size = new System.Drawing.Size(990, 125);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Text = "groupBox5";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(6, 6);
+            this.label14.Location = new System.Drawing.Point(424, 6);
             this.label14.Size = new System.Drawing.Size(130, 20);
             this.label14.Name = "label14";
             this.label14.Text = "label14";
             // 
             // txWeb2
             // 
-            this.txWeb2.Location = new System.Drawing.Point(142, 6);
+            this.txWeb2.Location = new System.Drawing.Point(560, 6);
             this.txWeb2.Size = new System.Drawing.Size(160, 20);
             this.txWeb2.Name = "txWeb2";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(308, 6);
+            this.label13.Location = new System.Drawing.Point(726, 6);
             this.label13.Size = new System.Drawing.Size(130, 20);
             this.label13.Name = "label13";
             this.label13.Text = "label13";
             // 
             // txWeb1
             // 
-            this.txWeb1.Location = new System.Drawing.Point(444, 6);
+            this.txWeb1.Location = new System.Drawing.Point(6, 37);
             this.txWeb1.Size = new System.Drawing.Size(160, 20);
             this.txWeb1.Name = "txWeb1";
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(610, 6);
+            this.label12.Location = new System.Drawing.Point(172, 37);
             this.label12.Size = new System.Drawing.Size(130, 20);
             this.label12.Name = "label12";
             this.label12.Text = "label12";
             // 
             // txCorreo2
             // 
-            this.txCorreo2.Location = new System.Drawing.Point(746, 6);
+            this.txCorreo2.Location = new System.Drawing.Point(308, 37);
             this.txCorreo2.Size = new System.Drawing.Size(160, 20);
             this.txCorreo2.Name = "txCorreo2";
             // 
             // CBRamo
             // 
-            this.CBRamo.Location = new System.Drawing.Point(6, 32);
+            this.CBRamo.Location = new System.Drawing.Point(474, 37);
             this.CBRamo.Size = new System.Drawing.Size(160, 21);
             this.CBRamo.Name = "CBRamo";
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(172, 32);
+            this.label8.Location = new System.Drawing.Point(6, 6);
             this.label8.Size = new System.Drawing.Size(130, 20);
             this.label8.Name = "label8";
             this.label8.Text = "label8";
             // 
             // CBproyecto
             // 
-            this.CBproyecto.Location = new System.Drawing.Point(308, 32);
+            this.CBproyecto.Location = new System.Drawing.Point(640, 37);
             this.CBproyecto.Size = new System.Drawing.Size(160, 21);
             this.CBproyecto.Name = "CBproyecto";
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(474, 32);
+            this.label9.Location = new System.Drawing.Point(806, 37);
             this.label9.Size = new System.Drawing.Size(130, 20);
             this.label9.Name = "label9";
             this.label9.Text = "label9";
             // 
             // CBmedioPublicitario
             // 
-            this.CBmedioPublicitario.Location = new System.Drawing.Point(610, 32);
+            this.CBmedioPublicitario.Location = new System.Drawing.Point(6, 64);
             this.CBmedioPublicitario.Size = new System.Drawing.Size(160, 21);
             this.CBmedioPublicitario.Name = "CBmedioPublicitario";
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(776, 32);
+            this.label10.Location = new System.Drawing.Point(172, 64);
             this.label10.Size = new System.Drawing.Size(130, 20);
             this.label10.Name = "label10";
             this.label10.Text = "label10";
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(6, 59);
+            this.label11.Location = new System.Drawing.Point(308, 64);
             this.label11.Size = new System.Drawing.Size(130, 20);
             this.label11.Name = "label11";
             this.label11.Text = "label11";
             // 
             // txCorreo1
             // 
-            this.txCorreo1.Location = new System.Drawing.Point(142, 59);
+            this.txCorreo1.Location = new System.Drawing.Point(444, 64);
             this.txCorreo1.Size = new System.Drawing.Size(160, 20);
             this.txCorreo1.Name = "txCorreo1";
             // 
             // lbTipoLista
             // 
-            this.lbTipoLista.Location = new System.Drawing.Point(308, 59);
+            this.lbTipoLista.Location = new System.Drawing.Point(776, 6);
             this.lbTipoLista.Size = new System.Drawing.Size(130, 20);
             this.lbTipoLista.Name = "lbTipoLista";
             this.lbTipoLista.Text = "lbTipoLista";
             // 
             // cbTipoLista
             // 
-            this.cbTipoLista.Location = new System.Drawing.Point(444, 59);
+            this.cbTipoLista.Location = new System.Drawing.Point(6, 32);
             this.cbTipoLista.Size = new System.Drawing.Size(160, 21);
             this.cbTipoLista.Name = "cbTipoLista";
             this.cbTipoLista.Items.AddRange(new object[] { "Tercero", "Empleado", "Contacto", "No Definido" });
@@ -1674,6 +1653,7 @@ namespace Zalnotor.Formularios
             // 
             // groupBox7
             // 
+            this.groupBox7.Controls.Add(this.textBox2);
             this.groupBox7.Controls.Add(this.txLimiteCredito);
             this.groupBox7.Controls.Add(this.label22);
             this.groupBox7.Controls.Add(this.txDescuento);
@@ -1681,14 +1661,14 @@ namespace Zalnotor.Formularios
             this.groupBox7.Controls.Add(this.CBlistasPrecio);
             this.groupBox7.Controls.Add(this.label25);
             this.groupBox7.Controls.Add(this.label26);
-            this.groupBox7.Location = new System.Drawing.Point(6, 1500);
-            this.groupBox7.Size = new System.Drawing.Size(990, 93);
+            this.groupBox7.Location = new System.Drawing.Point(6, 6);
+            this.groupBox7.Size = new System.Drawing.Size(920, 93);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Text = "groupBox7";
             // 
             // txLimiteCredito
             // 
-            this.txLimiteCredito.Location = new System.Drawing.Point(6, 6);
+            this.txLimiteCredito.Location = new System.Drawing.Point(172, 6);
             this.txLimiteCredito.Size = new System.Drawing.Size(160, 20);
             this.txLimiteCredito.Name = "txLimiteCredito";
             this.txLimiteCredito.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txLimiteCredito_KeyPress);
@@ -1696,14 +1676,14 @@ namespace Zalnotor.Formularios
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(172, 6);
+            this.label22.Location = new System.Drawing.Point(338, 6);
             this.label22.Size = new System.Drawing.Size(130, 20);
             this.label22.Name = "label22";
             this.label22.Text = "label22";
             // 
             // txDescuento
             // 
-            this.txDescuento.Location = new System.Drawing.Point(308, 6);
+            this.txDescuento.Location = new System.Drawing.Point(474, 6);
             this.txDescuento.Size = new System.Drawing.Size(160, 20);
             this.txDescuento.Name = "txDescuento";
             this.txDescuento.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txDescuento_KeyPress);
@@ -1711,28 +1691,28 @@ namespace Zalnotor.Formularios
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(474, 6);
+            this.label24.Location = new System.Drawing.Point(640, 6);
             this.label24.Size = new System.Drawing.Size(130, 20);
             this.label24.Name = "label24";
             this.label24.Text = "label24";
             // 
             // CBlistasPrecio
             // 
-            this.CBlistasPrecio.Location = new System.Drawing.Point(610, 6);
+            this.CBlistasPrecio.Location = new System.Drawing.Point(6, 32);
             this.CBlistasPrecio.Size = new System.Drawing.Size(160, 21);
             this.CBlistasPrecio.Name = "CBlistasPrecio";
             this.CBlistasPrecio.SelectedIndexChanged += new System.EventHandler(this.CBlistasPrecio_SelectedIndexChanged);
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(776, 6);
+            this.label25.Location = new System.Drawing.Point(172, 32);
             this.label25.Size = new System.Drawing.Size(130, 20);
             this.label25.Name = "label25";
             this.label25.Text = "label25";
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(6, 33);
+            this.label26.Location = new System.Drawing.Point(308, 32);
             this.label26.Size = new System.Drawing.Size(130, 20);
             this.label26.Name = "label26";
             this.label26.Text = "label26";
@@ -1742,8 +1722,8 @@ namespace Zalnotor.Formularios
             this.groupBox10.Controls.Add(this.btMenoAdi);
             this.groupBox10.Controls.Add(this.DGGastosAdicionales);
             this.groupBox10.Controls.Add(this.btAgreGadi);
-            this.groupBox10.Location = new System.Drawing.Point(6, 1599);
-            this.groupBox10.Size = new System.Drawing.Size(990, 266);
+            this.groupBox10.Location = new System.Drawing.Point(6, 632);
+            this.groupBox10.Size = new System.Drawing.Size(920, 297);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Text = "groupBox10";
             // 
@@ -1758,13 +1738,14 @@ namespace Zalnotor.Formularios
             // DGGastosAdicionales
             // 
             this.DGGastosAdicionales.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGGastosAdicionales.AllowUserToAddRows = false;
             this.DGGastosAdicionales.Location = new System.Drawing.Point(122, 6);
             this.DGGastosAdicionales.Size = new System.Drawing.Size(700, 220);
             this.DGGastosAdicionales.Name = "DGGastosAdicionales";
             // 
             // btAgreGadi
             // 
-            this.btAgreGadi.Location = new System.Drawing.Point(828, 6);
+            this.btAgreGadi.Location = new System.Drawing.Point(6, 232);
             this.btAgreGadi.Size = new System.Drawing.Size(110, 25);
             this.btAgreGadi.Name = "btAgreGadi";
             this.btAgreGadi.Text = "btAgreGadi";
@@ -1775,8 +1756,8 @@ namespace Zalnotor.Formularios
             this.groupBox9.Controls.Add(this.btMenoImp);
             this.groupBox9.Controls.Add(this.DGImpuestos);
             this.groupBox9.Controls.Add(this.btAgreImp);
-            this.groupBox9.Location = new System.Drawing.Point(6, 1871);
-            this.groupBox9.Size = new System.Drawing.Size(990, 266);
+            this.groupBox9.Location = new System.Drawing.Point(6, 935);
+            this.groupBox9.Size = new System.Drawing.Size(920, 297);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Text = "groupBox9";
             // 
@@ -1791,13 +1772,14 @@ namespace Zalnotor.Formularios
             // DGImpuestos
             // 
             this.DGImpuestos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGImpuestos.AllowUserToAddRows = false;
             this.DGImpuestos.Location = new System.Drawing.Point(122, 6);
             this.DGImpuestos.Size = new System.Drawing.Size(700, 220);
             this.DGImpuestos.Name = "DGImpuestos";
             // 
             // btAgreImp
             // 
-            this.btAgreImp.Location = new System.Drawing.Point(828, 6);
+            this.btAgreImp.Location = new System.Drawing.Point(6, 232);
             this.btAgreImp.Size = new System.Drawing.Size(110, 25);
             this.btAgreImp.Name = "btAgreImp";
             this.btAgreImp.Text = "btAgreImp";
@@ -1805,19 +1787,28 @@ namespace Zalnotor.Formularios
             // 
             // groupBox8
             // 
+            this.groupBox8.Controls.Add(this.label8);
+            this.groupBox8.Controls.Add(this.label3);
+            this.groupBox8.Controls.Add(this.textBox9);
+            this.groupBox8.Controls.Add(this.textBox7);
+            this.groupBox8.Controls.Add(this.textBox34);
+            this.groupBox8.Controls.Add(this.textBox25);
+            this.groupBox8.Controls.Add(this.textBox27);
+            this.groupBox8.Controls.Add(this.textBox15);
+            this.groupBox8.Controls.Add(this.textBox20);
+            this.groupBox8.Controls.Add(this.textBox8);
             this.groupBox8.Controls.Add(this.btMenoRte);
             this.groupBox8.Controls.Add(this.DGRetenciones);
             this.groupBox8.Controls.Add(this.btAgreRte);
             this.groupBox8.Controls.Add(this.button13);
-            this.groupBox8.Controls.Add(this.pictureBox1);
-            this.groupBox8.Location = new System.Drawing.Point(6, 2143);
-            this.groupBox8.Size = new System.Drawing.Size(990, 352);
+            this.groupBox8.Location = new System.Drawing.Point(6, 6);
+            this.groupBox8.Size = new System.Drawing.Size(920, 349);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Text = "groupBox8";
             // 
             // btMenoRte
             // 
-            this.btMenoRte.Location = new System.Drawing.Point(6, 6);
+            this.btMenoRte.Location = new System.Drawing.Point(6, 58);
             this.btMenoRte.Size = new System.Drawing.Size(110, 25);
             this.btMenoRte.Name = "btMenoRte";
             this.btMenoRte.Text = "btMenoRte";
@@ -1826,13 +1817,14 @@ namespace Zalnotor.Formularios
             // DGRetenciones
             // 
             this.DGRetenciones.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.DGRetenciones.Location = new System.Drawing.Point(122, 6);
+            this.DGRetenciones.AllowUserToAddRows = false;
+            this.DGRetenciones.Location = new System.Drawing.Point(122, 58);
             this.DGRetenciones.Size = new System.Drawing.Size(700, 220);
             this.DGRetenciones.Name = "DGRetenciones";
             // 
             // btAgreRte
             // 
-            this.btAgreRte.Location = new System.Drawing.Point(828, 6);
+            this.btAgreRte.Location = new System.Drawing.Point(6, 284);
             this.btAgreRte.Size = new System.Drawing.Size(110, 25);
             this.btAgreRte.Name = "btAgreRte";
             this.btAgreRte.Text = "btAgreRte";
@@ -1840,32 +1832,30 @@ namespace Zalnotor.Formularios
             // 
             // button13
             // 
-            this.button13.Location = new System.Drawing.Point(6, 232);
+            this.button13.Location = new System.Drawing.Point(122, 284);
             this.button13.Size = new System.Drawing.Size(110, 25);
             this.button13.Name = "button13";
             this.button13.Text = "button13";
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(122, 232);
-            this.pictureBox1.Size = new System.Drawing.Size(100, 80);
+            this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pictureBox1.Name = "pictureBox1";
             // 
             // splitConHIst
             // 
             this.splitConHIst.Panel1.Controls.Add(this.dataGHisto);
-            this.splitConHIst.Panel1.Controls.Add(this.BinNavHist);
             this.splitConHIst.Panel2Collapsed = true;
             this.splitConHIst.Panel1.AutoScroll = true;
-            this.splitConHIst.Location = new System.Drawing.Point(6, 2501);
-            this.splitConHIst.Size = new System.Drawing.Size(990, 267);
+            this.splitConHIst.Location = new System.Drawing.Point(6, 647);
+            this.splitConHIst.Size = new System.Drawing.Size(120, 40);
             this.splitConHIst.Name = "splitConHIst";
             // 
             // dataGHisto
             // 
             this.dataGHisto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGHisto.Location = new System.Drawing.Point(6, 6);
-            this.dataGHisto.Size = new System.Drawing.Size(700, 220);
+            this.dataGHisto.AllowUserToAddRows = false;
+            this.dataGHisto.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGHisto.Name = "dataGHisto";
             this.dataGHisto.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGHisto_CellClick);
             this.dataGHisto.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGHisto_CellDoubleClick);
@@ -1933,30 +1923,27 @@ namespace Zalnotor.Formularios
             this.panel4.Controls.Add(this.BtAceptar);
             this.panel4.Controls.Add(this.BtCancelar);
             this.panel4.Controls.Add(this.BtBuscar);
+            this.panel4.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel4.AutoScroll = true;
-            this.panel4.Location = new System.Drawing.Point(6, 2774);
-            this.panel4.Size = new System.Drawing.Size(990, 47);
             this.panel4.Name = "panel4";
             // 
             // BtAceptar
             // 
-            this.BtAceptar.Location = new System.Drawing.Point(6, 6);
-            this.BtAceptar.Size = new System.Drawing.Size(110, 25);
+            this.BtAceptar.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtAceptar.Name = "BtAceptar";
             this.BtAceptar.Text = "BtAceptar";
             this.BtAceptar.Click += new System.EventHandler(this.BtAceptar_Click);
             // 
             // BtCancelar
             // 
-            this.BtCancelar.Location = new System.Drawing.Point(122, 6);
-            this.BtCancelar.Size = new System.Drawing.Size(110, 25);
+            this.BtCancelar.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtCancelar.Name = "BtCancelar";
             this.BtCancelar.Text = "BtCancelar";
             this.BtCancelar.Click += new System.EventHandler(this.BtCancelar_Click);
             // 
             // BtBuscar
             // 
-            this.BtBuscar.Location = new System.Drawing.Point(238, 6);
+            this.BtBuscar.Location = new System.Drawing.Point(6, 6);
             this.BtBuscar.Size = new System.Drawing.Size(110, 25);
             this.BtBuscar.Name = "BtBuscar";
             this.BtBuscar.Text = "BtBuscar";
@@ -1964,63 +1951,69 @@ namespace Zalnotor.Formularios
             // 
             // panel5
             // 
-            this.panel5.Controls.Add(this.groupBox11);
+            this.panel5.Controls.Add(this.textBox3);
+            this.panel5.Controls.Add(this.txNITCC);
+            this.panel5.Controls.Add(this.txnameid);
+            this.panel5.Controls.Add(this.txID);
+            this.panel5.Controls.Add(this.textBox4);
+            this.panel5.Controls.Add(this.txRete);
+            this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel5.AutoScroll = true;
-            this.panel5.Location = new System.Drawing.Point(6, 2827);
-            this.panel5.Size = new System.Drawing.Size(990, 89);
             this.panel5.Name = "panel5";
             // 
             // groupBox11
             // 
+            this.groupBox11.Controls.Add(this.textBox5);
+            this.groupBox11.Controls.Add(this.label4);
             this.groupBox11.Controls.Add(this.cbCiudad);
             this.groupBox11.Controls.Add(this.label18);
             this.groupBox11.Controls.Add(this.cbDepto);
             this.groupBox11.Controls.Add(this.label23);
             this.groupBox11.Controls.Add(this.Cbpais);
             this.groupBox11.Controls.Add(this.label28);
-            this.groupBox11.Location = new System.Drawing.Point(6, 6);
-            this.groupBox11.Size = new System.Drawing.Size(922, 67);
+            this.groupBox11.Location = new System.Drawing.Point(6, 105);
+            this.groupBox11.Size = new System.Drawing.Size(920, 94);
             this.groupBox11.Name = "groupBox11";
             this.groupBox11.Text = "groupBox11";
             // 
             // cbCiudad
             // 
-            this.cbCiudad.Location = new System.Drawing.Point(6, 6);
+            this.cbCiudad.Location = new System.Drawing.Point(308, 6);
             this.cbCiudad.Size = new System.Drawing.Size(160, 21);
             this.cbCiudad.Name = "cbCiudad";
             this.cbCiudad.SelectedIndexChanged += new System.EventHandler(this.cbCiudad_SelectedIndexChanged);
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(172, 6);
+            this.label18.Location = new System.Drawing.Point(474, 6);
             this.label18.Size = new System.Drawing.Size(130, 20);
             this.label18.Name = "label18";
             this.label18.Text = "label18";
             // 
             // cbDepto
             // 
-            this.cbDepto.Location = new System.Drawing.Point(308, 6);
+            this.cbDepto.Location = new System.Drawing.Point(610, 6);
             this.cbDepto.Size = new System.Drawing.Size(160, 21);
             this.cbDepto.Name = "cbDepto";
             this.cbDepto.SelectedIndexChanged += new System.EventHandler(this.cbDepto_SelectedIndexChanged);
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(474, 6);
+            this.label23.Location = new System.Drawing.Point(776, 6);
             this.label23.Size = new System.Drawing.Size(130, 20);
             this.label23.Name = "label23";
             this.label23.Text = "label23";
             // 
             // Cbpais
             // 
-            this.Cbpais.Location = new System.Drawing.Point(610, 6);
+            this.Cbpais.Location = new System.Drawing.Point(6, 33);
             this.Cbpais.Size = new System.Drawing.Size(160, 21);
             this.Cbpais.Name = "Cbpais";
             this.Cbpais.SelectedIndexChanged += new System.EventHandler(this.Cbpais_SelectedIndexChanged);
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(776, 6);
+            this.label28.Location = new System.Drawing.Point(172, 33);
             this.label28.Size = new System.Drawing.Size(130, 20);
             this.label28.Name = "label28";
             this.label28.Text = "label28";
@@ -2231,17 +2224,14 @@ namespace Zalnotor.Formularios
             this.groupBox13.Controls.Add(this.RBestaticas);
             this.groupBox13.Controls.Add(this.label29);
             this.groupBox13.Controls.Add(this.btNumInterneo);
-            this.groupBox13.Controls.Add(this.txNumInterno);
-            this.groupBox13.Controls.Add(this.label30);
             this.groupBox13.Controls.Add(this.label31);
             this.groupBox13.Controls.Add(this.txDias);
             this.groupBox13.Controls.Add(this.CBcondicionesPago);
             this.groupBox13.Controls.Add(this.cbTipoPersona);
-            this.groupBox13.Controls.Add(this.textBox2);
             this.groupBox13.Controls.Add(this.BNDir);
             this.groupBox13.Controls.Add(this.BNTel);
-            this.groupBox13.Location = new System.Drawing.Point(6, 2922);
-            this.groupBox13.Size = new System.Drawing.Size(990, 280);
+            this.groupBox13.Location = new System.Drawing.Point(6, 361);
+            this.groupBox13.Size = new System.Drawing.Size(920, 280);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Text = "groupBox13";
             // 
@@ -2317,7 +2307,7 @@ namespace Zalnotor.Formularios
             this.RBDinamica.Location = new System.Drawing.Point(172, 138);
             this.RBDinamica.Size = new System.Drawing.Size(130, 20);
             this.RBDinamica.Name = "RBDinamica";
-            this.RBDinamica.Text = "RBDinamica";
+            this.RBDinamica.Text = "Dinamica";
             this.RBDinamica.CheckedChanged += new System.EventHandler(this.RBDinamica_CheckedChanged);
             // 
             // RBestaticas
@@ -2325,7 +2315,7 @@ namespace Zalnotor.Formularios
             this.RBestaticas.Location = new System.Drawing.Point(308, 138);
             this.RBestaticas.Size = new System.Drawing.Size(130, 20);
             this.RBestaticas.Name = "RBestaticas";
-            this.RBestaticas.Text = "RBestaticas";
+            this.RBestaticas.Text = "Estatica";
             this.RBestaticas.CheckedChanged += new System.EventHandler(this.RBestaticas_CheckedChanged);
             // 
             // label29
@@ -2345,27 +2335,27 @@ namespace Zalnotor.Formularios
             // 
             // txNumInterno
             // 
-            this.txNumInterno.Location = new System.Drawing.Point(696, 138);
+            this.txNumInterno.Location = new System.Drawing.Point(142, 6);
             this.txNumInterno.Size = new System.Drawing.Size(160, 20);
             this.txNumInterno.Name = "txNumInterno";
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(6, 169);
+            this.label30.Location = new System.Drawing.Point(308, 6);
             this.label30.Size = new System.Drawing.Size(130, 20);
             this.label30.Name = "label30";
             this.label30.Text = "label30";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(142, 169);
+            this.label31.Location = new System.Drawing.Point(696, 138);
             this.label31.Size = new System.Drawing.Size(130, 20);
             this.label31.Name = "label31";
             this.label31.Text = "label31";
             // 
             // txDias
             // 
-            this.txDias.Location = new System.Drawing.Point(278, 169);
+            this.txDias.Location = new System.Drawing.Point(6, 169);
             this.txDias.Size = new System.Drawing.Size(160, 20);
             this.txDias.Name = "txDias";
             this.txDias.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txDias_KeyPress);
@@ -2373,19 +2363,19 @@ namespace Zalnotor.Formularios
             // 
             // CBcondicionesPago
             // 
-            this.CBcondicionesPago.Location = new System.Drawing.Point(444, 169);
+            this.CBcondicionesPago.Location = new System.Drawing.Point(172, 169);
             this.CBcondicionesPago.Size = new System.Drawing.Size(160, 21);
             this.CBcondicionesPago.Name = "CBcondicionesPago";
             // 
             // cbTipoPersona
             // 
-            this.cbTipoPersona.Location = new System.Drawing.Point(610, 169);
+            this.cbTipoPersona.Location = new System.Drawing.Point(338, 169);
             this.cbTipoPersona.Size = new System.Drawing.Size(160, 21);
             this.cbTipoPersona.Name = "cbTipoPersona";
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(776, 169);
+            this.textBox2.Location = new System.Drawing.Point(6, 6);
             this.textBox2.Size = new System.Drawing.Size(160, 20);
             this.textBox2.Name = "textBox2";
             // 
@@ -2512,19 +2502,17 @@ namespace Zalnotor.Formularios
             // panel3
             // 
             this.panel3.Controls.Add(this.paSimple);
+            this.panel3.Controls.Add(this.paAvanza);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel3.AutoScroll = true;
-            this.panel3.Location = new System.Drawing.Point(6, 3208);
-            this.panel3.Size = new System.Drawing.Size(990, 781);
             this.panel3.Name = "panel3";
             // 
             // paSimple
             // 
-            this.paSimple.Controls.Add(this.paAvanza);
-            this.paSimple.Controls.Add(this.panel8);
-            this.paSimple.Controls.Add(this.panel9);
+            this.paSimple.Controls.Add(this.txBusquedaSimple);
+            this.paSimple.Controls.Add(this.BinNavHist);
+            this.paSimple.Dock = System.Windows.Forms.DockStyle.Fill;
             this.paSimple.AutoScroll = true;
-            this.paSimple.Location = new System.Drawing.Point(6, 6);
-            this.paSimple.Size = new System.Drawing.Size(970, 759);
             this.paSimple.Name = "paSimple";
             // 
             // paAvanza
@@ -2543,6 +2531,7 @@ namespace Zalnotor.Formularios
             // 
             // panel8
             // 
+            this.panel8.Controls.Add(this.panel9);
             this.panel8.Controls.Add(this.label19);
             this.panel8.Controls.Add(this.radioButton5);
             this.panel8.Controls.Add(this.radioButton6);
@@ -2552,7 +2541,6 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.checkBox28);
             this.panel8.Controls.Add(this.textBox35);
             this.panel8.Controls.Add(this.checkBox27);
-            this.panel8.Controls.Add(this.textBox34);
             this.panel8.Controls.Add(this.checkBox26);
             this.panel8.Controls.Add(this.checkBox9);
             this.panel8.Controls.Add(this.checkedListBox1);
@@ -2580,11 +2568,9 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.checkBox16);
             this.panel8.Controls.Add(this.textBox28);
             this.panel8.Controls.Add(this.checkBox15);
-            this.panel8.Controls.Add(this.textBox27);
             this.panel8.Controls.Add(this.checkBox14);
             this.panel8.Controls.Add(this.textBox26);
             this.panel8.Controls.Add(this.checkBox13);
-            this.panel8.Controls.Add(this.textBox25);
             this.panel8.Controls.Add(this.checkBox12);
             this.panel8.Controls.Add(this.textBox24);
             this.panel8.Controls.Add(this.checkBox11);
@@ -2593,10 +2579,8 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.textBox22);
             this.panel8.Controls.Add(this.checkBox8);
             this.panel8.Controls.Add(this.checkBox7);
-            this.panel8.Controls.Add(this.textBox20);
             this.panel8.Controls.Add(this.checkBox6);
             this.panel8.Controls.Add(this.textBox19);
-            this.panel8.Controls.Add(this.textBox15);
             this.panel8.Controls.Add(this.checkBox5);
             this.panel8.Controls.Add(this.checkBox4);
             this.panel8.Controls.Add(this.bindingNavigator1);
@@ -2606,390 +2590,380 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.txCiudad);
             this.panel8.Controls.Add(this.txDepto);
             this.panel8.Controls.Add(this.txPais);
-            this.panel8.Controls.Add(this.txnameid);
-            this.panel8.Controls.Add(this.txID);
-            this.panel8.Controls.Add(this.textBox4);
-            this.panel8.Controls.Add(this.txRete);
             this.panel8.Controls.Add(this.txNombreUsuario);
             this.panel8.Controls.Add(this.txDinEst);
-            this.panel8.Controls.Add(this.textBox3);
-            this.panel8.Controls.Add(this.txNITCC);
-            this.panel8.Controls.Add(this.label1);
-            this.panel8.Controls.Add(this.textBox1);
             this.panel8.Controls.Add(this.lbIDtel);
             this.panel8.Controls.Add(this.lbIDdir);
             this.panel8.Controls.Add(this.RBDmanual);
             this.panel8.Controls.Add(this.btUsuario);
-            this.panel8.Controls.Add(this.button1);
             this.panel8.Controls.Add(this.BtEliminar);
-            this.panel8.Controls.Add(this.txBusquedaSimple);
             this.panel8.AutoScroll = true;
-            this.panel8.Location = new System.Drawing.Point(6, 55);
-            this.panel8.Size = new System.Drawing.Size(950, 608);
+            this.panel8.Location = new System.Drawing.Point(6, 6);
+            this.panel8.Size = new System.Drawing.Size(930, 993);
             this.panel8.Name = "panel8";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(6, 6);
+            this.label19.Location = new System.Drawing.Point(6, 368);
             this.label19.Size = new System.Drawing.Size(130, 20);
             this.label19.Name = "label19";
             this.label19.Text = "label19";
             // 
             // radioButton5
             // 
-            this.radioButton5.Location = new System.Drawing.Point(142, 6);
+            this.radioButton5.Location = new System.Drawing.Point(142, 368);
             this.radioButton5.Size = new System.Drawing.Size(130, 20);
             this.radioButton5.Name = "radioButton5";
             this.radioButton5.Text = "radioButton5";
             // 
             // radioButton6
             // 
-            this.radioButton6.Location = new System.Drawing.Point(278, 6);
+            this.radioButton6.Location = new System.Drawing.Point(278, 368);
             this.radioButton6.Size = new System.Drawing.Size(130, 20);
             this.radioButton6.Name = "radioButton6";
             this.radioButton6.Text = "radioButton6";
             // 
             // textBox37
             // 
-            this.textBox37.Location = new System.Drawing.Point(414, 6);
+            this.textBox37.Location = new System.Drawing.Point(414, 368);
             this.textBox37.Size = new System.Drawing.Size(160, 20);
             this.textBox37.Name = "textBox37";
             // 
             // checkBox29
             // 
-            this.checkBox29.Location = new System.Drawing.Point(580, 6);
+            this.checkBox29.Location = new System.Drawing.Point(580, 368);
             this.checkBox29.Size = new System.Drawing.Size(160, 20);
             this.checkBox29.Name = "checkBox29";
             this.checkBox29.Text = "checkBox29";
             // 
             // textBox36
             // 
-            this.textBox36.Location = new System.Drawing.Point(746, 6);
+            this.textBox36.Location = new System.Drawing.Point(746, 368);
             this.textBox36.Size = new System.Drawing.Size(160, 20);
             this.textBox36.Name = "textBox36";
             // 
             // checkBox28
             // 
-            this.checkBox28.Location = new System.Drawing.Point(6, 32);
+            this.checkBox28.Location = new System.Drawing.Point(6, 394);
             this.checkBox28.Size = new System.Drawing.Size(160, 20);
             this.checkBox28.Name = "checkBox28";
             this.checkBox28.Text = "checkBox28";
             // 
             // textBox35
             // 
-            this.textBox35.Location = new System.Drawing.Point(172, 32);
+            this.textBox35.Location = new System.Drawing.Point(172, 394);
             this.textBox35.Size = new System.Drawing.Size(160, 20);
             this.textBox35.Name = "textBox35";
             // 
             // checkBox27
             // 
-            this.checkBox27.Location = new System.Drawing.Point(338, 32);
+            this.checkBox27.Location = new System.Drawing.Point(338, 394);
             this.checkBox27.Size = new System.Drawing.Size(160, 20);
             this.checkBox27.Name = "checkBox27";
             this.checkBox27.Text = "checkBox27";
             // 
             // textBox34
             // 
-            this.textBox34.Location = new System.Drawing.Point(504, 32);
+            this.textBox34.Location = new System.Drawing.Point(610, 6);
             this.textBox34.Size = new System.Drawing.Size(160, 20);
             this.textBox34.Name = "textBox34";
             // 
             // checkBox26
             // 
-            this.checkBox26.Location = new System.Drawing.Point(670, 32);
+            this.checkBox26.Location = new System.Drawing.Point(504, 394);
             this.checkBox26.Size = new System.Drawing.Size(160, 20);
             this.checkBox26.Name = "checkBox26";
             this.checkBox26.Text = "checkBox26";
             // 
             // checkBox9
             // 
-            this.checkBox9.Location = new System.Drawing.Point(6, 58);
+            this.checkBox9.Location = new System.Drawing.Point(670, 394);
             this.checkBox9.Size = new System.Drawing.Size(160, 20);
             this.checkBox9.Name = "checkBox9";
             this.checkBox9.Text = "checkBox9";
             // 
             // checkedListBox1
             // 
-            this.checkedListBox1.Location = new System.Drawing.Point(172, 58);
+            this.checkedListBox1.Location = new System.Drawing.Point(6, 420);
             this.checkedListBox1.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox1.Name = "checkedListBox1";
             // 
             // checkBox30
             // 
-            this.checkBox30.Location = new System.Drawing.Point(378, 58);
+            this.checkBox30.Location = new System.Drawing.Point(212, 420);
             this.checkBox30.Size = new System.Drawing.Size(160, 20);
             this.checkBox30.Name = "checkBox30";
             this.checkBox30.Text = "checkBox30";
             // 
             // checkedListBox5
             // 
-            this.checkedListBox5.Location = new System.Drawing.Point(544, 58);
+            this.checkedListBox5.Location = new System.Drawing.Point(378, 420);
             this.checkedListBox5.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox5.Name = "checkedListBox5";
             // 
             // checkBox25
             // 
-            this.checkBox25.Location = new System.Drawing.Point(750, 58);
+            this.checkBox25.Location = new System.Drawing.Point(584, 420);
             this.checkBox25.Size = new System.Drawing.Size(160, 20);
             this.checkBox25.Name = "checkBox25";
             this.checkBox25.Text = "checkBox25";
             // 
             // checkedListBox4
             // 
-            this.checkedListBox4.Location = new System.Drawing.Point(6, 164);
+            this.checkedListBox4.Location = new System.Drawing.Point(6, 526);
             this.checkedListBox4.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox4.Name = "checkedListBox4";
             // 
             // checkBox24
             // 
-            this.checkBox24.Location = new System.Drawing.Point(212, 164);
+            this.checkBox24.Location = new System.Drawing.Point(212, 526);
             this.checkBox24.Size = new System.Drawing.Size(160, 20);
             this.checkBox24.Name = "checkBox24";
             this.checkBox24.Text = "checkBox24";
             // 
             // checkedListBox3
             // 
-            this.checkedListBox3.Location = new System.Drawing.Point(378, 164);
+            this.checkedListBox3.Location = new System.Drawing.Point(378, 526);
             this.checkedListBox3.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox3.Name = "checkedListBox3";
             // 
             // checkBox23
             // 
-            this.checkBox23.Location = new System.Drawing.Point(584, 164);
+            this.checkBox23.Location = new System.Drawing.Point(584, 526);
             this.checkBox23.Size = new System.Drawing.Size(160, 20);
             this.checkBox23.Name = "checkBox23";
             this.checkBox23.Text = "checkBox23";
             // 
             // checkedListBox2
             // 
-            this.checkedListBox2.Location = new System.Drawing.Point(750, 164);
+            this.checkedListBox2.Location = new System.Drawing.Point(6, 632);
             this.checkedListBox2.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox2.Name = "checkedListBox2";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(6, 270);
+            this.textBox33.Location = new System.Drawing.Point(212, 632);
             this.textBox33.Size = new System.Drawing.Size(160, 20);
             this.textBox33.Name = "textBox33";
             // 
             // checkBox22
             // 
-            this.checkBox22.Location = new System.Drawing.Point(172, 270);
+            this.checkBox22.Location = new System.Drawing.Point(378, 632);
             this.checkBox22.Size = new System.Drawing.Size(160, 20);
             this.checkBox22.Name = "checkBox22";
             this.checkBox22.Text = "checkBox22";
             // 
             // textBox32
             // 
-            this.textBox32.Location = new System.Drawing.Point(338, 270);
+            this.textBox32.Location = new System.Drawing.Point(544, 632);
             this.textBox32.Size = new System.Drawing.Size(160, 20);
             this.textBox32.Name = "textBox32";
             // 
             // checkBox21
             // 
-            this.checkBox21.Location = new System.Drawing.Point(504, 270);
+            this.checkBox21.Location = new System.Drawing.Point(710, 632);
             this.checkBox21.Size = new System.Drawing.Size(160, 20);
             this.checkBox21.Name = "checkBox21";
             this.checkBox21.Text = "checkBox21";
             // 
             // textBox31
             // 
-            this.textBox31.Location = new System.Drawing.Point(670, 270);
+            this.textBox31.Location = new System.Drawing.Point(6, 738);
             this.textBox31.Size = new System.Drawing.Size(160, 20);
             this.textBox31.Name = "textBox31";
             // 
             // checkBox20
             // 
-            this.checkBox20.Location = new System.Drawing.Point(6, 296);
+            this.checkBox20.Location = new System.Drawing.Point(172, 738);
             this.checkBox20.Size = new System.Drawing.Size(160, 20);
             this.checkBox20.Name = "checkBox20";
             this.checkBox20.Text = "checkBox20";
             // 
             // textBox30
             // 
-            this.textBox30.Location = new System.Drawing.Point(172, 296);
+            this.textBox30.Location = new System.Drawing.Point(338, 738);
             this.textBox30.Size = new System.Drawing.Size(160, 20);
             this.textBox30.Name = "textBox30";
             // 
             // checkBox19
             // 
-            this.checkBox19.Location = new System.Drawing.Point(338, 296);
+            this.checkBox19.Location = new System.Drawing.Point(504, 738);
             this.checkBox19.Size = new System.Drawing.Size(160, 20);
             this.checkBox19.Name = "checkBox19";
             this.checkBox19.Text = "checkBox19";
             // 
             // comboBox15
             // 
-            this.comboBox15.Location = new System.Drawing.Point(504, 296);
+            this.comboBox15.Location = new System.Drawing.Point(670, 738);
             this.comboBox15.Size = new System.Drawing.Size(160, 21);
             this.comboBox15.Name = "comboBox15";
             // 
             // checkBox18
             // 
-            this.checkBox18.Location = new System.Drawing.Point(670, 296);
+            this.checkBox18.Location = new System.Drawing.Point(6, 765);
             this.checkBox18.Size = new System.Drawing.Size(160, 20);
             this.checkBox18.Name = "checkBox18";
             this.checkBox18.Text = "checkBox18";
             // 
             // comboBox14
             // 
-            this.comboBox14.Location = new System.Drawing.Point(6, 323);
+            this.comboBox14.Location = new System.Drawing.Point(172, 765);
             this.comboBox14.Size = new System.Drawing.Size(160, 21);
             this.comboBox14.Name = "comboBox14";
             // 
             // checkBox17
             // 
-            this.checkBox17.Location = new System.Drawing.Point(172, 323);
+            this.checkBox17.Location = new System.Drawing.Point(338, 765);
             this.checkBox17.Size = new System.Drawing.Size(160, 20);
             this.checkBox17.Name = "checkBox17";
             this.checkBox17.Text = "checkBox17";
             // 
             // comboBox13
             // 
-            this.comboBox13.Location = new System.Drawing.Point(338, 323);
+            this.comboBox13.Location = new System.Drawing.Point(504, 765);
             this.comboBox13.Size = new System.Drawing.Size(160, 21);
             this.comboBox13.Name = "comboBox13";
             // 
             // checkBox16
             // 
-            this.checkBox16.Location = new System.Drawing.Point(504, 323);
+            this.checkBox16.Location = new System.Drawing.Point(670, 765);
             this.checkBox16.Size = new System.Drawing.Size(160, 20);
             this.checkBox16.Name = "checkBox16";
             this.checkBox16.Text = "checkBox16";
             // 
             // textBox28
             // 
-            this.textBox28.Location = new System.Drawing.Point(670, 323);
+            this.textBox28.Location = new System.Drawing.Point(6, 792);
             this.textBox28.Size = new System.Drawing.Size(160, 20);
             this.textBox28.Name = "textBox28";
             // 
             // checkBox15
             // 
-            this.checkBox15.Location = new System.Drawing.Point(6, 350);
+            this.checkBox15.Location = new System.Drawing.Point(172, 792);
             this.checkBox15.Size = new System.Drawing.Size(160, 20);
             this.checkBox15.Name = "checkBox15";
             this.checkBox15.Text = "checkBox15";
             // 
             // textBox27
             // 
-            this.textBox27.Location = new System.Drawing.Point(172, 350);
+            this.textBox27.Location = new System.Drawing.Point(172, 32);
             this.textBox27.Size = new System.Drawing.Size(160, 20);
             this.textBox27.Name = "textBox27";
             // 
             // checkBox14
             // 
-            this.checkBox14.Location = new System.Drawing.Point(338, 350);
+            this.checkBox14.Location = new System.Drawing.Point(338, 792);
             this.checkBox14.Size = new System.Drawing.Size(160, 20);
             this.checkBox14.Name = "checkBox14";
             this.checkBox14.Text = "checkBox14";
             // 
             // textBox26
             // 
-            this.textBox26.Location = new System.Drawing.Point(504, 350);
+            this.textBox26.Location = new System.Drawing.Point(504, 792);
             this.textBox26.Size = new System.Drawing.Size(160, 20);
             this.textBox26.Name = "textBox26";
             // 
             // checkBox13
             // 
-            this.checkBox13.Location = new System.Drawing.Point(670, 350);
+            this.checkBox13.Location = new System.Drawing.Point(670, 792);
             this.checkBox13.Size = new System.Drawing.Size(160, 20);
             this.checkBox13.Name = "checkBox13";
             this.checkBox13.Text = "checkBox13";
             // 
             // textBox25
             // 
-            this.textBox25.Location = new System.Drawing.Point(6, 376);
+            this.textBox25.Location = new System.Drawing.Point(6, 32);
             this.textBox25.Size = new System.Drawing.Size(160, 20);
             this.textBox25.Name = "textBox25";
             // 
             // checkBox12
             // 
-            this.checkBox12.Location = new System.Drawing.Point(172, 376);
+            this.checkBox12.Location = new System.Drawing.Point(6, 818);
             this.checkBox12.Size = new System.Drawing.Size(160, 20);
             this.checkBox12.Name = "checkBox12";
             this.checkBox12.Text = "checkBox12";
             // 
             // textBox24
             // 
-            this.textBox24.Location = new System.Drawing.Point(338, 376);
+            this.textBox24.Location = new System.Drawing.Point(172, 818);
             this.textBox24.Size = new System.Drawing.Size(160, 20);
             this.textBox24.Name = "textBox24";
             // 
             // checkBox11
             // 
-            this.checkBox11.Location = new System.Drawing.Point(504, 376);
+            this.checkBox11.Location = new System.Drawing.Point(338, 818);
             this.checkBox11.Size = new System.Drawing.Size(160, 20);
             this.checkBox11.Name = "checkBox11";
             this.checkBox11.Text = "checkBox11";
             // 
             // textBox23
             // 
-            this.textBox23.Location = new System.Drawing.Point(670, 376);
+            this.textBox23.Location = new System.Drawing.Point(504, 818);
             this.textBox23.Size = new System.Drawing.Size(160, 20);
             this.textBox23.Name = "textBox23";
             // 
             // checkBox10
             // 
-            this.checkBox10.Location = new System.Drawing.Point(6, 402);
+            this.checkBox10.Location = new System.Drawing.Point(670, 818);
             this.checkBox10.Size = new System.Drawing.Size(160, 20);
             this.checkBox10.Name = "checkBox10";
             this.checkBox10.Text = "checkBox10";
             // 
             // textBox22
             // 
-            this.textBox22.Location = new System.Drawing.Point(172, 402);
+            this.textBox22.Location = new System.Drawing.Point(6, 844);
             this.textBox22.Size = new System.Drawing.Size(160, 20);
             this.textBox22.Name = "textBox22";
             // 
             // checkBox8
             // 
-            this.checkBox8.Location = new System.Drawing.Point(338, 402);
+            this.checkBox8.Location = new System.Drawing.Point(172, 844);
             this.checkBox8.Size = new System.Drawing.Size(160, 20);
             this.checkBox8.Name = "checkBox8";
             this.checkBox8.Text = "checkBox8";
             // 
             // checkBox7
             // 
-            this.checkBox7.Location = new System.Drawing.Point(504, 402);
+            this.checkBox7.Location = new System.Drawing.Point(338, 844);
             this.checkBox7.Size = new System.Drawing.Size(160, 20);
             this.checkBox7.Name = "checkBox7";
             this.checkBox7.Text = "checkBox7";
             // 
             // textBox20
             // 
-            this.textBox20.Location = new System.Drawing.Point(670, 402);
+            this.textBox20.Location = new System.Drawing.Point(504, 32);
             this.textBox20.Size = new System.Drawing.Size(160, 20);
             this.textBox20.Name = "textBox20";
             // 
             // checkBox6
             // 
-            this.checkBox6.Location = new System.Drawing.Point(6, 428);
+            this.checkBox6.Location = new System.Drawing.Point(504, 844);
             this.checkBox6.Size = new System.Drawing.Size(160, 20);
             this.checkBox6.Name = "checkBox6";
             this.checkBox6.Text = "checkBox6";
             // 
             // textBox19
             // 
-            this.textBox19.Location = new System.Drawing.Point(172, 428);
+            this.textBox19.Location = new System.Drawing.Point(670, 844);
             this.textBox19.Size = new System.Drawing.Size(160, 20);
             this.textBox19.Name = "textBox19";
             // 
             // textBox15
             // 
-            this.textBox15.Location = new System.Drawing.Point(338, 428);
+            this.textBox15.Location = new System.Drawing.Point(338, 32);
             this.textBox15.Size = new System.Drawing.Size(160, 20);
             this.textBox15.Name = "textBox15";
             // 
             // checkBox5
             // 
-            this.checkBox5.Location = new System.Drawing.Point(504, 428);
+            this.checkBox5.Location = new System.Drawing.Point(6, 870);
             this.checkBox5.Size = new System.Drawing.Size(160, 20);
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.Text = "checkBox5";
             // 
             // checkBox4
             // 
-            this.checkBox4.Location = new System.Drawing.Point(670, 428);
+            this.checkBox4.Location = new System.Drawing.Point(172, 870);
             this.checkBox4.Size = new System.Drawing.Size(160, 20);
             this.checkBox4.Name = "checkBox4";
             this.checkBox4.Text = "checkBox4";
@@ -3056,7 +3030,7 @@ namespace Zalnotor.Formularios
             // 
             // btmenoDir
             // 
-            this.btmenoDir.Location = new System.Drawing.Point(836, 428);
+            this.btmenoDir.Location = new System.Drawing.Point(338, 870);
             this.btmenoDir.Size = new System.Drawing.Size(110, 25);
             this.btmenoDir.Name = "btmenoDir";
             this.btmenoDir.Text = "btmenoDir";
@@ -3064,7 +3038,7 @@ namespace Zalnotor.Formularios
             // 
             // btmenoTEl
             // 
-            this.btmenoTEl.Location = new System.Drawing.Point(6, 459);
+            this.btmenoTEl.Location = new System.Drawing.Point(454, 870);
             this.btmenoTEl.Size = new System.Drawing.Size(110, 25);
             this.btmenoTEl.Name = "btmenoTEl";
             this.btmenoTEl.Text = "btmenoTEl";
@@ -3072,7 +3046,7 @@ namespace Zalnotor.Formularios
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(122, 459);
+            this.label33.Location = new System.Drawing.Point(570, 870);
             this.label33.Size = new System.Drawing.Size(130, 20);
             this.label33.Name = "label33";
             this.label33.Text = "label33";
@@ -3084,86 +3058,87 @@ namespace Zalnotor.Formularios
             // tsTXnum
             // 
             this.tsTXnum.Name = "tsTXnum";
+            this.tsTXnum.Text = "50";
             // 
             // bindingSource1
             // 
             // 
             // txCiudad
             // 
-            this.txCiudad.Location = new System.Drawing.Point(258, 459);
+            this.txCiudad.Location = new System.Drawing.Point(706, 870);
             this.txCiudad.Size = new System.Drawing.Size(160, 20);
             this.txCiudad.Name = "txCiudad";
             // 
             // txDepto
             // 
-            this.txDepto.Location = new System.Drawing.Point(424, 459);
+            this.txDepto.Location = new System.Drawing.Point(6, 901);
             this.txDepto.Size = new System.Drawing.Size(160, 20);
             this.txDepto.Name = "txDepto";
             // 
             // txPais
             // 
-            this.txPais.Location = new System.Drawing.Point(590, 459);
+            this.txPais.Location = new System.Drawing.Point(172, 901);
             this.txPais.Size = new System.Drawing.Size(160, 20);
             this.txPais.Name = "txPais";
             // 
             // txnameid
             // 
-            this.txnameid.Location = new System.Drawing.Point(756, 459);
+            this.txnameid.Location = new System.Drawing.Point(338, 6);
             this.txnameid.Size = new System.Drawing.Size(160, 20);
             this.txnameid.Name = "txnameid";
             // 
             // txID
             // 
-            this.txID.Location = new System.Drawing.Point(6, 490);
+            this.txID.Location = new System.Drawing.Point(504, 6);
             this.txID.Size = new System.Drawing.Size(160, 20);
             this.txID.Name = "txID";
             // 
             // textBox4
             // 
-            this.textBox4.Location = new System.Drawing.Point(172, 490);
+            this.textBox4.Location = new System.Drawing.Point(670, 6);
             this.textBox4.Size = new System.Drawing.Size(160, 20);
             this.textBox4.Name = "textBox4";
             // 
             // txRete
             // 
-            this.txRete.Location = new System.Drawing.Point(338, 490);
+            this.txRete.Location = new System.Drawing.Point(836, 6);
             this.txRete.Size = new System.Drawing.Size(160, 20);
             this.txRete.Name = "txRete";
             // 
             // txNombreUsuario
             // 
-            this.txNombreUsuario.Location = new System.Drawing.Point(504, 490);
+            this.txNombreUsuario.Location = new System.Drawing.Point(338, 901);
             this.txNombreUsuario.Size = new System.Drawing.Size(160, 20);
             this.txNombreUsuario.Name = "txNombreUsuario";
             // 
             // txDinEst
             // 
-            this.txDinEst.Location = new System.Drawing.Point(670, 490);
+            this.txDinEst.Location = new System.Drawing.Point(504, 901);
             this.txDinEst.Size = new System.Drawing.Size(160, 20);
             this.txDinEst.Name = "txDinEst";
             // 
             // textBox3
             // 
-            this.textBox3.Location = new System.Drawing.Point(6, 516);
+            this.textBox3.Location = new System.Drawing.Point(6, 6);
             this.textBox3.Size = new System.Drawing.Size(160, 20);
             this.textBox3.Name = "textBox3";
             // 
             // txNITCC
             // 
-            this.txNITCC.Location = new System.Drawing.Point(172, 516);
+            this.txNITCC.Location = new System.Drawing.Point(172, 6);
             this.txNITCC.Size = new System.Drawing.Size(160, 20);
             this.txNITCC.Name = "txNITCC";
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(338, 516);
+            this.label1.Location = new System.Drawing.Point(6, 6);
             this.label1.Size = new System.Drawing.Size(130, 20);
             this.label1.Name = "label1";
             this.label1.Text = "label1";
             // 
             // textBox1
             // 
-            this.textBox1.Location = new System.Drawing.Point(474, 516);
+            this.textBox1.Location = new System.Drawing.Point(258, 6);
             this.textBox1.Size = new System.Drawing.Size(160, 20);
             this.textBox1.Name = "textBox1";
             // 
@@ -3182,14 +3157,14 @@ namespace Zalnotor.Formularios
             // 
             // lbIDtel
             // 
-            this.lbIDtel.Location = new System.Drawing.Point(640, 516);
+            this.lbIDtel.Location = new System.Drawing.Point(670, 901);
             this.lbIDtel.Size = new System.Drawing.Size(130, 20);
             this.lbIDtel.Name = "lbIDtel";
             this.lbIDtel.Text = "lbIDtel";
             // 
             // lbIDdir
             // 
-            this.lbIDdir.Location = new System.Drawing.Point(776, 516);
+            this.lbIDdir.Location = new System.Drawing.Point(6, 927);
             this.lbIDdir.Size = new System.Drawing.Size(130, 20);
             this.lbIDdir.Name = "lbIDdir";
             this.lbIDdir.Text = "lbIDdir";
@@ -3199,10 +3174,10 @@ namespace Zalnotor.Formularios
             // 
             // RBDmanual
             // 
-            this.RBDmanual.Location = new System.Drawing.Point(6, 542);
+            this.RBDmanual.Location = new System.Drawing.Point(142, 927);
             this.RBDmanual.Size = new System.Drawing.Size(130, 20);
             this.RBDmanual.Name = "RBDmanual";
-            this.RBDmanual.Text = "RBDmanual";
+            this.RBDmanual.Text = "Manual";
             this.RBDmanual.CheckedChanged += new System.EventHandler(this.RBDmanual_CheckedChanged);
             // 
             // BSret
@@ -3216,7 +3191,7 @@ namespace Zalnotor.Formularios
             // 
             // btUsuario
             // 
-            this.btUsuario.Location = new System.Drawing.Point(142, 542);
+            this.btUsuario.Location = new System.Drawing.Point(278, 927);
             this.btUsuario.Size = new System.Drawing.Size(110, 25);
             this.btUsuario.Name = "btUsuario";
             this.btUsuario.Text = "btUsuario";
@@ -3224,7 +3199,7 @@ namespace Zalnotor.Formularios
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(258, 542);
+            this.button1.Location = new System.Drawing.Point(6, 6);
             this.button1.Size = new System.Drawing.Size(110, 25);
             this.button1.Name = "button1";
             this.button1.Text = "button1";
@@ -3232,7 +3207,7 @@ namespace Zalnotor.Formularios
             // 
             // BtEliminar
             // 
-            this.BtEliminar.Location = new System.Drawing.Point(374, 542);
+            this.BtEliminar.Location = new System.Drawing.Point(394, 927);
             this.BtEliminar.Size = new System.Drawing.Size(110, 25);
             this.BtEliminar.Name = "BtEliminar";
             this.BtEliminar.Text = "BtEliminar";
@@ -3240,15 +3215,21 @@ namespace Zalnotor.Formularios
             // 
             // txBusquedaSimple
             // 
-            this.txBusquedaSimple.Location = new System.Drawing.Point(490, 542);
-            this.txBusquedaSimple.Size = new System.Drawing.Size(160, 20);
+            this.txBusquedaSimple.Dock = System.Windows.Forms.DockStyle.Top;
             this.txBusquedaSimple.Name = "txBusquedaSimple";
             // 
             // panel9
             // 
+            this.panel9.Controls.Add(this.BtAdjuntarAceptar);
+            this.panel9.Controls.Add(this.lbTextNameFile);
+            this.panel9.Controls.Add(this.BNhistAnex);
+            this.panel9.Controls.Add(this.lbtextDireccionPC);
+            this.panel9.Controls.Add(this.txPath);
+            this.panel9.Controls.Add(this.BtAdjuntar);
+            this.panel9.Controls.Add(this.txNombreArchivo);
+            this.panel9.Controls.Add(this.DGhistAnexos);
             this.panel9.Controls.Add(this.label27);
             this.panel9.Controls.Add(this.cbuserOperativo);
-            this.panel9.Controls.Add(this.label2);
             this.panel9.Controls.Add(this.CBtipoNITCC);
             this.panel9.Controls.Add(this.btMoneda);
             this.panel9.Controls.Add(this.btEmpresa);
@@ -3257,41 +3238,40 @@ namespace Zalnotor.Formularios
             this.panel9.Controls.Add(this.cbGrupoEmpresarial);
             this.panel9.Controls.Add(this.label16);
             this.panel9.Controls.Add(this.txNombreGrupoEmpresarial);
-            this.panel9.Controls.Add(this.label4);
             this.panel9.AutoScroll = true;
-            this.panel9.Location = new System.Drawing.Point(6, 669);
-            this.panel9.Size = new System.Drawing.Size(950, 74);
+            this.panel9.Location = new System.Drawing.Point(6, 6);
+            this.panel9.Size = new System.Drawing.Size(910, 356);
             this.panel9.Name = "panel9";
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(6, 6);
+            this.label27.Location = new System.Drawing.Point(712, 37);
             this.label27.Size = new System.Drawing.Size(130, 20);
             this.label27.Name = "label27";
             this.label27.Text = "label27";
             // 
             // cbuserOperativo
             // 
-            this.cbuserOperativo.Location = new System.Drawing.Point(142, 6);
+            this.cbuserOperativo.Location = new System.Drawing.Point(6, 263);
             this.cbuserOperativo.Size = new System.Drawing.Size(160, 21);
             this.cbuserOperativo.Name = "cbuserOperativo";
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(308, 6);
+            this.label2.Location = new System.Drawing.Point(122, 6);
             this.label2.Size = new System.Drawing.Size(130, 20);
             this.label2.Name = "label2";
             this.label2.Text = "label2";
             // 
             // CBtipoNITCC
             // 
-            this.CBtipoNITCC.Location = new System.Drawing.Point(444, 6);
+            this.CBtipoNITCC.Location = new System.Drawing.Point(172, 263);
             this.CBtipoNITCC.Size = new System.Drawing.Size(160, 21);
             this.CBtipoNITCC.Name = "CBtipoNITCC";
             // 
             // btMoneda
             // 
-            this.btMoneda.Location = new System.Drawing.Point(610, 6);
+            this.btMoneda.Location = new System.Drawing.Point(338, 263);
             this.btMoneda.Size = new System.Drawing.Size(110, 25);
             this.btMoneda.Name = "btMoneda";
             this.btMoneda.Text = "btMoneda";
@@ -3299,7 +3279,7 @@ namespace Zalnotor.Formularios
             // 
             // btEmpresa
             // 
-            this.btEmpresa.Location = new System.Drawing.Point(726, 6);
+            this.btEmpresa.Location = new System.Drawing.Point(454, 263);
             this.btEmpresa.Size = new System.Drawing.Size(110, 25);
             this.btEmpresa.Name = "btEmpresa";
             this.btEmpresa.Text = "btEmpresa";
@@ -3307,45 +3287,46 @@ namespace Zalnotor.Formularios
             // 
             // txEmpresa
             // 
-            this.txEmpresa.Location = new System.Drawing.Point(6, 37);
+            this.txEmpresa.Location = new System.Drawing.Point(570, 263);
             this.txEmpresa.Size = new System.Drawing.Size(160, 20);
             this.txEmpresa.Name = "txEmpresa";
             // 
             // vtxEmpresa
             // 
-            this.vtxEmpresa.Location = new System.Drawing.Point(172, 37);
+            this.vtxEmpresa.Location = new System.Drawing.Point(736, 263);
             this.vtxEmpresa.Size = new System.Drawing.Size(130, 20);
             this.vtxEmpresa.Name = "vtxEmpresa";
             this.vtxEmpresa.Text = "vtxEmpresa";
             // 
             // cbGrupoEmpresarial
             // 
-            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(308, 37);
+            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(6, 294);
             this.cbGrupoEmpresarial.Size = new System.Drawing.Size(160, 21);
             this.cbGrupoEmpresarial.Name = "cbGrupoEmpresarial";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(474, 37);
+            this.label16.Location = new System.Drawing.Point(172, 294);
             this.label16.Size = new System.Drawing.Size(130, 20);
             this.label16.Name = "label16";
             this.label16.Text = "label16";
             // 
             // txNombreGrupoEmpresarial
             // 
-            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(610, 37);
+            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(308, 294);
             this.txNombreGrupoEmpresarial.Size = new System.Drawing.Size(160, 20);
             this.txNombreGrupoEmpresarial.Name = "txNombreGrupoEmpresarial";
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(776, 37);
+            this.label4.Location = new System.Drawing.Point(172, 6);
             this.label4.Size = new System.Drawing.Size(130, 20);
             this.label4.Name = "label4";
             this.label4.Text = "label4";
             // 
             // tabPage3
             // 
+            this.tabPage3.Controls.Add(this.panel6);
             this.tabPage3.Controls.Add(this.btAgregard);
             this.tabPage3.Controls.Add(this.btDirSn);
             this.tabPage3.Controls.Add(this.txDirectrorio);
@@ -3362,52 +3343,52 @@ namespace Zalnotor.Formularios
             // 
             // btAgregard
             // 
-            this.btAgregard.Location = new System.Drawing.Point(6, 6);
+            this.btAgregard.Location = new System.Drawing.Point(164, 6);
             this.btAgregard.Size = new System.Drawing.Size(110, 25);
             this.btAgregard.Name = "btAgregard";
             this.btAgregard.Text = "btAgregard";
             // 
             // btDirSn
             // 
-            this.btDirSn.Location = new System.Drawing.Point(122, 6);
+            this.btDirSn.Location = new System.Drawing.Point(280, 6);
             this.btDirSn.Size = new System.Drawing.Size(110, 25);
             this.btDirSn.Name = "btDirSn";
             this.btDirSn.Text = "btDirSn";
             // 
             // txDirectrorio
             // 
-            this.txDirectrorio.Location = new System.Drawing.Point(238, 6);
+            this.txDirectrorio.Location = new System.Drawing.Point(396, 6);
             this.txDirectrorio.Size = new System.Drawing.Size(160, 20);
             this.txDirectrorio.Name = "txDirectrorio";
             // 
             // cbpropiedadesDir
             // 
-            this.cbpropiedadesDir.Location = new System.Drawing.Point(404, 6);
+            this.cbpropiedadesDir.Location = new System.Drawing.Point(562, 6);
             this.cbpropiedadesDir.Size = new System.Drawing.Size(160, 21);
             this.cbpropiedadesDir.Name = "cbpropiedadesDir";
             // 
             // cbActiOF
             // 
-            this.cbActiOF.Location = new System.Drawing.Point(570, 6);
+            this.cbActiOF.Location = new System.Drawing.Point(728, 6);
             this.cbActiOF.Size = new System.Drawing.Size(160, 21);
             this.cbActiOF.Name = "cbActiOF";
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(736, 6);
+            this.label35.Location = new System.Drawing.Point(6, 54);
             this.label35.Size = new System.Drawing.Size(130, 20);
             this.label35.Name = "label35";
             this.label35.Text = "label35";
             // 
             // txActividadEconomica
             // 
-            this.txActividadEconomica.Location = new System.Drawing.Point(6, 37);
+            this.txActividadEconomica.Location = new System.Drawing.Point(142, 54);
             this.txActividadEconomica.Size = new System.Drawing.Size(160, 20);
             this.txActividadEconomica.Name = "txActividadEconomica";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(172, 37);
+            this.label34.Location = new System.Drawing.Point(308, 54);
             this.label34.Size = new System.Drawing.Size(130, 20);
             this.label34.Name = "label34";
             this.label34.Text = "label34";
@@ -3415,7 +3396,8 @@ namespace Zalnotor.Formularios
             // DGDirectorios
             // 
             this.DGDirectorios.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.DGDirectorios.Location = new System.Drawing.Point(6, 63);
+            this.DGDirectorios.AllowUserToAddRows = false;
+            this.DGDirectorios.Location = new System.Drawing.Point(6, 80);
             this.DGDirectorios.Size = new System.Drawing.Size(700, 220);
             this.DGDirectorios.Name = "DGDirectorios";
             // 
@@ -3490,14 +3472,11 @@ namespace Zalnotor.Formularios
             this.groupBox14.Controls.Add(this.CHKCaja);
             this.groupBox14.Controls.Add(this.CHKarl);
             this.groupBox14.Controls.Add(this.CHKPension);
-            this.groupBox14.Controls.Add(this.textBox5);
             this.groupBox14.Controls.Add(this.textBox6);
-            this.groupBox14.Controls.Add(this.textBox7);
-            this.groupBox14.Controls.Add(this.textBox8);
             this.groupBox14.Controls.Add(this.txNomina);
             this.groupBox14.Controls.Add(this.label32);
-            this.groupBox14.Location = new System.Drawing.Point(6, 3995);
-            this.groupBox14.Size = new System.Drawing.Size(990, 92);
+            this.groupBox14.Location = new System.Drawing.Point(6, 6);
+            this.groupBox14.Size = new System.Drawing.Size(950, 92);
             this.groupBox14.Name = "groupBox14";
             this.groupBox14.Text = "groupBox14";
             // 
@@ -3535,73 +3514,64 @@ namespace Zalnotor.Formularios
             // 
             // textBox5
             // 
-            this.textBox5.Location = new System.Drawing.Point(670, 6);
+            this.textBox5.Location = new System.Drawing.Point(6, 6);
             this.textBox5.Size = new System.Drawing.Size(160, 20);
             this.textBox5.Name = "textBox5";
             // 
             // textBox6
             // 
-            this.textBox6.Location = new System.Drawing.Point(6, 32);
+            this.textBox6.Location = new System.Drawing.Point(670, 6);
             this.textBox6.Size = new System.Drawing.Size(160, 20);
             this.textBox6.Name = "textBox6";
             // 
             // textBox7
             // 
-            this.textBox7.Location = new System.Drawing.Point(172, 32);
+            this.textBox7.Location = new System.Drawing.Point(444, 6);
             this.textBox7.Size = new System.Drawing.Size(160, 20);
             this.textBox7.Name = "textBox7";
             // 
             // textBox8
             // 
-            this.textBox8.Location = new System.Drawing.Point(338, 32);
+            this.textBox8.Location = new System.Drawing.Point(670, 32);
             this.textBox8.Size = new System.Drawing.Size(160, 20);
             this.textBox8.Name = "textBox8";
             // 
             // txNomina
             // 
-            this.txNomina.Location = new System.Drawing.Point(504, 32);
+            this.txNomina.Location = new System.Drawing.Point(6, 32);
             this.txNomina.Size = new System.Drawing.Size(160, 20);
             this.txNomina.Name = "txNomina";
             this.txNomina.TextChanged += new System.EventHandler(this.txNomina_TextChanged);
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(670, 32);
+            this.label32.Location = new System.Drawing.Point(172, 32);
             this.label32.Size = new System.Drawing.Size(130, 20);
             this.label32.Name = "label32";
             this.label32.Text = "label32";
             // 
             // splitContainer5
             // 
-            this.splitContainer5.Panel1.Controls.Add(this.panel6);
+            this.splitContainer5.Panel1.Controls.Add(this.panel8);
             this.splitContainer5.Panel2Collapsed = true;
+            this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer5.Panel1.AutoScroll = true;
-            this.splitContainer5.Location = new System.Drawing.Point(6, 4093);
-            this.splitContainer5.Size = new System.Drawing.Size(990, 342);
             this.splitContainer5.Name = "splitContainer5";
             // 
             // panel6
             // 
-            this.panel6.Controls.Add(this.panel10);
+            this.panel6.Controls.Add(this.label7);
             this.panel6.AutoScroll = true;
             this.panel6.Location = new System.Drawing.Point(6, 6);
-            this.panel6.Size = new System.Drawing.Size(970, 320);
+            this.panel6.Size = new System.Drawing.Size(152, 42);
             this.panel6.Name = "panel6";
             // 
             // panel10
             // 
-            this.panel10.Controls.Add(this.BtAdjuntarAceptar);
-            this.panel10.Controls.Add(this.lbTextNameFile);
-            this.panel10.Controls.Add(this.BNhistAnex);
-            this.panel10.Controls.Add(this.lbtextDireccionPC);
-            this.panel10.Controls.Add(this.txPath);
-            this.panel10.Controls.Add(this.BtAdjuntar);
-            this.panel10.Controls.Add(this.txNombreArchivo);
-            this.panel10.Controls.Add(this.DGhistAnexos);
             this.panel10.Controls.Add(this.RBDinamicaArt);
             this.panel10.AutoScroll = true;
             this.panel10.Location = new System.Drawing.Point(6, 6);
-            this.panel10.Size = new System.Drawing.Size(950, 298);
+            this.panel10.Size = new System.Drawing.Size(152, 42);
             this.panel10.Name = "panel10";
             // 
             // BtAdjuntarAceptar
@@ -3683,6 +3653,7 @@ namespace Zalnotor.Formularios
             // toCanMaxAnexos
             // 
             this.toCanMaxAnexos.Name = "toCanMaxAnexos";
+            this.toCanMaxAnexos.Text = "50";
             // 
             // btActualizar
             // 
@@ -3719,6 +3690,7 @@ namespace Zalnotor.Formularios
             // DGhistAnexos
             // 
             this.DGhistAnexos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGhistAnexos.AllowUserToAddRows = false;
             this.DGhistAnexos.Location = new System.Drawing.Point(6, 37);
             this.DGhistAnexos.Size = new System.Drawing.Size(700, 220);
             this.DGhistAnexos.Name = "DGhistAnexos";
@@ -3730,10 +3702,10 @@ namespace Zalnotor.Formularios
             // 
             // RBDinamicaArt
             // 
-            this.RBDinamicaArt.Location = new System.Drawing.Point(712, 37);
+            this.RBDinamicaArt.Location = new System.Drawing.Point(6, 6);
             this.RBDinamicaArt.Size = new System.Drawing.Size(130, 20);
             this.RBDinamicaArt.Name = "RBDinamicaArt";
-            this.RBDinamicaArt.Text = "RBDinamicaArt";
+            this.RBDinamicaArt.Text = "Dinamica x Articulos";
             this.RBDinamicaArt.CheckedChanged += new System.EventHandler(this.RBDinamicaArt_CheckedChanged);
             // 
             // SociosNegocio
@@ -3742,7 +3714,9 @@ namespace Zalnotor.Formularios
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1150, 720);
-            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.panel7);
             this.Name = "SociosNegocio";
             this.Text = "Socios de Negocio";
             this.Load += new System.EventHandler(this.FormCompras_Load);
