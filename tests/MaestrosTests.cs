@@ -20,6 +20,43 @@ namespace Zalnotor.Tests
         static T C<T>(object f, string n) => Ayuda.Campo<T>(f, n);
         static string Unico(string p) => p + DateTime.Now.Ticks.ToString().Substring(8);
 
+
+        /// <summary>Runs accion; when a modal T opens, runs dentro on it. Any other modal box is
+        /// answered with OK.</summary>
+        static void EnDialogo<T>(Action accion, Action<T> dentro) where T : Form
+        {
+            var antes = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (antes.Contains(m) || !m.Modal || !m.Visible) continue;
+                    antes.Add(m);
+                    if (m is T t) dentro(t);
+                    else { m.DialogResult = DialogResult.OK; m.Close(); }
+                }
+            };
+            timer.Start();
+            try { accion(); } finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>In the lookup dialog: picks the row of the partner with this NIT and accepts it
+        /// (double click).</summary>
+        static void ElegirEnBusqueda(SistemasBusquedasSimple d, string nit)
+        {
+            var g = C<DataGridView>(d, "dataGHisto");
+            var fila = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["NITCC"].Value) == nit);
+            g.CurrentCell = fila.Cells["NITCC"];
+            Ayuda.Llamar(d, "dataGHisto_CellClick", g, null);
+            Ayuda.Llamar(d, "dataGHisto_CellDoubleClick", g, null);
+        }
+
+        static void SocioDirecto(string nit, string nombre, string campo)
+        {
+            new DBconMysql().Insert($"INSERT INTO Terceros (FC, TS, NITCC, NOMBRES, NUMERO_DE_REF, ESTADO, {campo}) VALUES (NOW(), 'Tercero', '{nit}', '{nombre}', 'R{nit}', 'Activo', 'SI')");
+        }
+
         /// <summary>Creates a partner through SociosNegocio and returns its reference number.</summary>
         static string CrearSocio(SociosNegocio f, string nit, string nombre, string clave = "")
         {
@@ -99,6 +136,48 @@ namespace Zalnotor.Tests
             Assert.Equal("TORNILLO MODIFICADO", C<TextBox>(f, "txDes1").Text);
             Assert.Equal(refe, C<TextBox>(f, "txNumRef").Text);
             Assert.True(C<CheckBox>(f, "CHBinventariar").Checked);
+            shell.Close();
+        }
+        [Fact]
+        public void NominaEmpresasGuardaUnaEmpresa()
+        {
+            string arl = Unico("8"), caja = Unico("7"), nit = Unico("6");
+            SocioDirecto(arl, "ARL PRUEBA", "ARL");
+            SocioDirecto(caja, "CAJA PRUEBA", "CAJA");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<NominaEmpresas>("Empresas de Nomina");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            C<TextBox>(f, "txTipoTercero").Text = nit;
+            C<TextBox>(f, "txNombre").Text = "EMPRESA NOMINA PRUEBA";
+            C<TextBox>(f, "txRepresentanteLegal").Text = "REPRESENTANTE";
+            C<TextBox>(f, "txNitRrelegal").Text = "123";
+            C<TextBox>(f, "TxActEcono").Text = "4711";
+            C<RadioButton>(f, "RDactivo").Checked = true;
+            C<TextBox>(f, "txNITCC").Text = arl;
+            EnDialogo<SistemasBusquedasSimple>(() => Ayuda.Clic(f, "BtBuscarArl"), d => ElegirEnBusqueda(d, arl));
+            C<TextBox>(f, "txNITCC").Text = caja;
+            EnDialogo<SistemasBusquedasSimple>(() => Ayuda.Clic(f, "BtBuscarCCompen"), d => ElegirEnBusqueda(d, caja));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            var fila = Consulta($"SELECT * FROM NominaEmpresas WHERE NITCC = '{nit}'").Rows[0];
+            Assert.Equal("EMPRESA NOMINA PRUEBA", fila["NOMBRES"]);
+            Assert.Equal(arl + "//ARL PRUEBA//R" + arl, fila["ARL"]);
+            Assert.Equal(caja + "//CAJA PRUEBA//R" + caja, fila["CAJA"]);
+            shell.Close();
+        }
+
+        /// <summary>The lookup dialog finds a partner by its type (TS) too: the TS condition uses
+        /// LIKE, as the NIT and name conditions do.</summary>
+        [Fact]
+        public void LaBusquedaEncuentraUnSocioPorSuTipo()
+        {
+            string nit = Unico("5");
+            SocioDirecto(nit, "ARL POR TIPO", "ARL");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<NominaEmpresas>("Empresas de Nomina");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            C<TextBox>(f, "txNITCC").Text = "Tercer";
+            EnDialogo<SistemasBusquedasSimple>(() => Ayuda.Clic(f, "BtBuscarArl"), d => ElegirEnBusqueda(d, nit));
+            Ayuda.SinErrores();
+            Assert.Equal(nit + "//ARL POR TIPO//R" + nit, C<TextBox>(f, "txArl").Text);
             shell.Close();
         }
     }

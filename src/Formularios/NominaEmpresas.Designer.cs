@@ -1243,6 +1243,7 @@ namespace Zalnotor.Formularios
             // 
             this.DGDir.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.DGDirNumber, this.DGDirNombre, this.DGDirDireccion, this.DGDirModificar });
             this.DGDir.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGDir.AllowUserToAddRows = false;
             this.DGDir.Location = new System.Drawing.Point(6, 6);
             this.DGDir.Size = new System.Drawing.Size(700, 220);
             this.DGDir.Name = "DGDir";
@@ -1335,6 +1336,7 @@ namespace Zalnotor.Formularios
             // 
             this.DGTel.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.DGTelNumber, this.DGTelNombre, this.DGTelTelefono, this.DGTelModificar });
             this.DGTel.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGTel.AllowUserToAddRows = false;
             this.DGTel.Location = new System.Drawing.Point(6, 6);
             this.DGTel.Size = new System.Drawing.Size(700, 220);
             this.DGTel.Name = "DGTel";
@@ -3226,6 +3228,7 @@ namespace Zalnotor.Formularios
             // 
             this.DGdep.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.DGDepNumber, this.DGDepNombre, this.DGDepModificar });
             this.DGdep.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGdep.AllowUserToAddRows = false;
             this.DGdep.Location = new System.Drawing.Point(6, 6);
             this.DGdep.Size = new System.Drawing.Size(700, 220);
             this.DGdep.Name = "DGdep";
