@@ -180,5 +180,82 @@ namespace Zalnotor.Tests
             Assert.Equal(nit + "//ARL POR TIPO//R" + nit, C<TextBox>(f, "txArl").Text);
             shell.Close();
         }
+        /// <summary>A permission turned off in PermisosModulos is saved into modulospermisos and the
+        /// lookup dialog obeys it: without "Activo" on the partner master it offers no "create".</summary>
+        [Fact]
+        public void UnPermisoApagadoSeGuardaYSeObedece()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<PermisosModulos>("Permisos de Modulos");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            C<ComboBox>(f, "cbFormulario").SelectedItem = "MAESTRO DE TERCEROS";
+            var usuarios = C<CheckedListBox>(f, "CHLAU");
+            usuarios.SetItemChecked(usuarios.Items.IndexOf("sistemas"), true);
+            Ayuda.Clic(f, "btMc1");
+            C<ComboBox>(f, "cbActivo").SelectedItem = "NO";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            var filas = Consulta("SELECT cbActivo, cbNuevo FROM modulospermisos WHERE Nombre = 'MAESTRO DE TERCEROS' AND USUARIO = 'sistemas'");
+            Assert.Equal(1, filas.Rows.Count);
+            Assert.Equal("NO", filas.Rows[0]["cbActivo"]);
+            Assert.Equal("SI", filas.Rows[0]["cbNuevo"]);
+            shell.Close();
+
+            var (shell2, n) = Ayuda.AbrirDesdeMenu<NominaEmpresas>("Empresas de Nomina");
+            Ayuda.Responder(() => Ayuda.Clic(n, "BtNuevo"));
+            bool? crear = null;
+            EnDialogo<SistemasBusquedasSimple>(() => Ayuda.Clic(n, "BtBuscarArl"), d => { crear = C<Button>(d, "BtCrear").Enabled; d.Close(); });
+            Ayuda.SinErrores();
+            Assert.False(crear);
+            new DBconMysql().Update("UPDATE modulospermisos SET cbActivo = 'SI' WHERE Nombre = 'MAESTRO DE TERCEROS'");
+            shell2.Close();
+        }
+
+        /// <summary>Access keys are stored as their MD5, on creation and on modification.</summary>
+        [Fact]
+        public void LaClaveDeAccesoSeGuardaComoMD5()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<SociosNegocio>("Socios de Negocio");
+            string refe = CrearSocio(f, Unico("4"), "SOCIO CON CLAVE", "clave1");
+            Assert.Equal(Md5("clave1"), Valor($"SELECT CLAVE_ACCESO FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            C<TextBox>(f, "txClaveAcceso").Text = "otra clave";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(Md5("otra clave"), Valor($"SELECT CLAVE_ACCESO FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
+            shell.Close();
+        }
+
+        static string Md5(string s) => string.Concat(System.Security.Cryptography.MD5.Create()
+            .ComputeHash(System.Text.Encoding.UTF8.GetBytes(s)).Select(b => b.ToString("x2")));
+
+        /// <summary>A partner that a document or an accounting entry names can't be deleted; one
+        /// that none names is deleted.</summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void UnSocioEnUsoNoSeElimina(bool enUso)
+        {
+            var db = new DBconMysql();
+            // A document type whose tables the guard searches (the document forms register theirs).
+            db.Update("CREATE TABLE IF NOT EXISTS PR_DOCPRUEBA (ID INT AUTO_INCREMENT PRIMARY KEY, CONSECUTIVO_INTERNO VARCHAR(20), NUMERO_SISTEMAS VARCHAR(20), DOC_FORMULARIO VARCHAR(50), NUMERO_DE_REF VARCHAR(20))");
+            db.Update("CREATE TABLE IF NOT EXISTS PR_DOCPRUEBA_RD (ID INT AUTO_INCREMENT PRIMARY KEY, NUMERO_INTERNO VARCHAR(20), CONSECUTIVO_SISTEMA VARCHAR(20), FORMULARIO VARCHAR(50), NUMERO_DE_REF VARCHAR(20))");
+            db.Insert("INSERT INTO FormulariosDetalles (FORMULARIO, REFERENCIA, NOMBRE) VALUES ('DOC PRUEBA', 'PR', 'DOCPRUEBA')");
+            try
+            {
+                var (shell, f) = Ayuda.AbrirDesdeMenu<SociosNegocio>("Socios de Negocio");
+                string refe = CrearSocio(f, Unico("3"), "SOCIO A ELIMINAR");
+                if (enUso) db.Insert($"INSERT INTO PR_DOCPRUEBA (CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, NUMERO_DE_REF) VALUES ('1', 'PR-1', 'DOC PRUEBA', '{refe}')");
+                Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+                var textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtEliminar"));
+                Ayuda.SinErrores();
+                Assert.Equal(enUso ? 1 : 0, Consulta($"SELECT ID FROM Terceros WHERE NUMERO_DE_REF = '{refe}'").Rows.Count);
+                shell.Close();
+            }
+            finally
+            {
+                db.Update("DELETE FROM FormulariosDetalles WHERE REFERENCIA = 'PR'");
+                db.Update("DROP TABLE PR_DOCPRUEBA, PR_DOCPRUEBA_RD");
+            }
+        }
     }
 }

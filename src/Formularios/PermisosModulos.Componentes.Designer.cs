@@ -254,12 +254,16 @@ namespace Zalnotor.Formularios
             this.splitContainer3.Panel1.Controls.Add(this.panel2);
             this.splitContainer3.Panel1.Controls.Add(this.paBtFormul);
             this.splitContainer3.Panel1.Controls.Add(this.groupBox2);
-            this.splitContainer3.Panel1.Controls.Add(this.groupBox1);
-            this.splitContainer3.Panel2Collapsed = true;
+            this.splitContainer3.Panel1.Controls.Add(this.panel1);
+            this.splitContainer3.Panel2.Controls.Add(this.groupBox1);
+            this.splitContainer3.Panel2.Controls.Add(this.tabControl1);
+            this.splitContainer3.Panel2.Controls.Add(this.tabControl2);
+            this.splitContainer3.Panel2.Controls.Add(this.groupBox5);
             this.splitContainer3.Panel1.AutoScroll = true;
             this.splitContainer3.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer3.Size = new System.Drawing.Size(1080, 1509);
+            this.splitContainer3.Size = new System.Drawing.Size(1080, 1621);
             this.splitContainer3.Name = "splitContainer3";
+            this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // panel2
             // 
@@ -468,11 +472,8 @@ namespace Zalnotor.Formularios
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.tabControl1);
-            this.groupBox1.Controls.Add(this.tabControl2);
-            this.groupBox1.Controls.Add(this.groupBox5);
-            this.groupBox1.Location = new System.Drawing.Point(6, 229);
-            this.groupBox1.Size = new System.Drawing.Size(1060, 1248);
+            this.groupBox1.Location = new System.Drawing.Point(6, 6);
+            this.groupBox1.Size = new System.Drawing.Size(120, 46);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Text = "groupBox1";
             // 
@@ -481,9 +482,10 @@ namespace Zalnotor.Formularios
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage3);
             this.tabControl1.Controls.Add(this.tabPage2);
-            this.tabControl1.Location = new System.Drawing.Point(6, 6);
-            this.tabControl1.Size = new System.Drawing.Size(1040, 749);
+            this.tabControl1.Location = new System.Drawing.Point(6, 58);
+            this.tabControl1.Size = new System.Drawing.Size(1060, 749);
             this.tabControl1.Name = "tabControl1";
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // tabPage1
             // 
@@ -505,7 +507,7 @@ namespace Zalnotor.Formularios
             this.groupBox3.Controls.Add(this.textBox20);
             this.groupBox3.Controls.Add(this.label1);
             this.groupBox3.Location = new System.Drawing.Point(6, 6);
-            this.groupBox3.Size = new System.Drawing.Size(1010, 93);
+            this.groupBox3.Size = new System.Drawing.Size(1030, 93);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Text = "groupBox3";
             // 
@@ -561,7 +563,7 @@ namespace Zalnotor.Formularios
             this.panel4.Controls.Add(this.CHLAU);
             this.panel4.AutoScroll = true;
             this.panel4.Location = new System.Drawing.Point(6, 105);
-            this.panel4.Size = new System.Drawing.Size(1010, 122);
+            this.panel4.Size = new System.Drawing.Size(1030, 122);
             this.panel4.Name = "panel4";
             // 
             // cbFormulario
@@ -605,7 +607,7 @@ namespace Zalnotor.Formularios
             this.panel5.Controls.Add(this.textBox25);
             this.panel5.AutoScroll = true;
             this.panel5.Location = new System.Drawing.Point(6, 233);
-            this.panel5.Size = new System.Drawing.Size(1010, 127);
+            this.panel5.Size = new System.Drawing.Size(1030, 127);
             this.panel5.Name = "panel5";
             // 
             // btau
@@ -834,7 +836,7 @@ namespace Zalnotor.Formularios
             this.groupBox4.Controls.Add(this.cbAnular);
             this.groupBox4.Controls.Add(this.cbNuevo);
             this.groupBox4.Location = new System.Drawing.Point(6, 366);
-            this.groupBox4.Size = new System.Drawing.Size(1010, 333);
+            this.groupBox4.Size = new System.Drawing.Size(1030, 333);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Text = "groupBox4";
             // 
@@ -1245,7 +1247,6 @@ namespace Zalnotor.Formularios
             // tabPage3
             // 
             this.tabPage3.Controls.Add(this.panel3);
-            this.tabPage3.Controls.Add(this.panel1);
             this.tabPage3.AutoScroll = true;
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Text = "tabPage3";
@@ -1255,7 +1256,7 @@ namespace Zalnotor.Formularios
             this.panel3.Controls.Add(this.DGhistorial);
             this.panel3.AutoScroll = true;
             this.panel3.Location = new System.Drawing.Point(6, 6);
-            this.panel3.Size = new System.Drawing.Size(1010, 242);
+            this.panel3.Size = new System.Drawing.Size(1030, 242);
             this.panel3.Name = "panel3";
             // 
             // DGhistorial
@@ -1280,8 +1281,8 @@ namespace Zalnotor.Formularios
             this.panel1.Controls.Add(this.btMc1);
             this.panel1.Controls.Add(this.progressBar1);
             this.panel1.AutoScroll = true;
-            this.panel1.Location = new System.Drawing.Point(6, 254);
-            this.panel1.Size = new System.Drawing.Size(1010, 103);
+            this.panel1.Location = new System.Drawing.Point(6, 229);
+            this.panel1.Size = new System.Drawing.Size(1060, 103);
             this.panel1.Name = "panel1";
             // 
             // BNhistorial
@@ -1476,8 +1477,8 @@ namespace Zalnotor.Formularios
             // 
             this.tabControl2.Controls.Add(this.tabPage4);
             this.tabControl2.Controls.Add(this.tabPage5);
-            this.tabControl2.Location = new System.Drawing.Point(6, 761);
-            this.tabControl2.Size = new System.Drawing.Size(1040, 316);
+            this.tabControl2.Location = new System.Drawing.Point(6, 813);
+            this.tabControl2.Size = new System.Drawing.Size(1060, 319);
             this.tabControl2.Name = "tabControl2";
             // 
             // tabPage4
@@ -1554,49 +1555,49 @@ namespace Zalnotor.Formularios
             // 
             // CHL_lp
             // 
-            this.CHL_lp.Location = new System.Drawing.Point(6, 33);
+            this.CHL_lp.Location = new System.Drawing.Point(836, 6);
             this.CHL_lp.Size = new System.Drawing.Size(200, 100);
             this.CHL_lp.Name = "CHL_lp";
             // 
             // CHL_NS
             // 
-            this.CHL_NS.Location = new System.Drawing.Point(212, 33);
+            this.CHL_NS.Location = new System.Drawing.Point(6, 112);
             this.CHL_NS.Size = new System.Drawing.Size(200, 100);
             this.CHL_NS.Name = "CHL_NS";
             // 
             // CHL_alm
             // 
-            this.CHL_alm.Location = new System.Drawing.Point(418, 33);
+            this.CHL_alm.Location = new System.Drawing.Point(212, 112);
             this.CHL_alm.Size = new System.Drawing.Size(200, 100);
             this.CHL_alm.Name = "CHL_alm";
             // 
             // CHL_cc
             // 
-            this.CHL_cc.Location = new System.Drawing.Point(624, 33);
+            this.CHL_cc.Location = new System.Drawing.Point(418, 112);
             this.CHL_cc.Size = new System.Drawing.Size(200, 100);
             this.CHL_cc.Name = "CHL_cc";
             // 
             // textBox30
             // 
-            this.textBox30.Location = new System.Drawing.Point(830, 33);
+            this.textBox30.Location = new System.Drawing.Point(624, 112);
             this.textBox30.Size = new System.Drawing.Size(160, 20);
             this.textBox30.Name = "textBox30";
             // 
             // CHL_cu
             // 
-            this.CHL_cu.Location = new System.Drawing.Point(6, 139);
+            this.CHL_cu.Location = new System.Drawing.Point(790, 112);
             this.CHL_cu.Size = new System.Drawing.Size(200, 100);
             this.CHL_cu.Name = "CHL_cu";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(212, 139);
+            this.textBox33.Location = new System.Drawing.Point(6, 218);
             this.textBox33.Size = new System.Drawing.Size(160, 20);
             this.textBox33.Name = "textBox33";
             // 
             // cb_cu
             // 
-            this.cb_cu.Location = new System.Drawing.Point(378, 139);
+            this.cb_cu.Location = new System.Drawing.Point(172, 218);
             this.cb_cu.Size = new System.Drawing.Size(110, 25);
             this.cb_cu.Name = "cb_cu";
             this.cb_cu.Text = "cb_cu";
@@ -1604,7 +1605,7 @@ namespace Zalnotor.Formularios
             // 
             // bt_listas
             // 
-            this.bt_listas.Location = new System.Drawing.Point(494, 139);
+            this.bt_listas.Location = new System.Drawing.Point(288, 218);
             this.bt_listas.Size = new System.Drawing.Size(110, 25);
             this.bt_listas.Name = "bt_listas";
             this.bt_listas.Text = "bt_listas";
@@ -1612,7 +1613,7 @@ namespace Zalnotor.Formularios
             // 
             // bt_consecutivos
             // 
-            this.bt_consecutivos.Location = new System.Drawing.Point(610, 139);
+            this.bt_consecutivos.Location = new System.Drawing.Point(404, 218);
             this.bt_consecutivos.Size = new System.Drawing.Size(110, 25);
             this.bt_consecutivos.Name = "bt_consecutivos";
             this.bt_consecutivos.Text = "bt_consecutivos";
@@ -1620,7 +1621,7 @@ namespace Zalnotor.Formularios
             // 
             // bt_alm
             // 
-            this.bt_alm.Location = new System.Drawing.Point(726, 139);
+            this.bt_alm.Location = new System.Drawing.Point(520, 218);
             this.bt_alm.Size = new System.Drawing.Size(110, 25);
             this.bt_alm.Name = "bt_alm";
             this.bt_alm.Text = "bt_alm";
@@ -1628,7 +1629,7 @@ namespace Zalnotor.Formularios
             // 
             // bt_cc
             // 
-            this.bt_cc.Location = new System.Drawing.Point(842, 139);
+            this.bt_cc.Location = new System.Drawing.Point(636, 218);
             this.bt_cc.Size = new System.Drawing.Size(110, 25);
             this.bt_cc.Name = "bt_cc";
             this.bt_cc.Text = "bt_cc";
@@ -1636,7 +1637,7 @@ namespace Zalnotor.Formularios
             // 
             // LBmodulo
             // 
-            this.LBmodulo.Location = new System.Drawing.Point(6, 245);
+            this.LBmodulo.Location = new System.Drawing.Point(752, 218);
             this.LBmodulo.Size = new System.Drawing.Size(130, 20);
             this.LBmodulo.Name = "LBmodulo";
             this.LBmodulo.Text = "LBmodulo";
@@ -1655,14 +1656,14 @@ namespace Zalnotor.Formularios
             // 
             // cblpD
             // 
-            this.cblpD.Location = new System.Drawing.Point(142, 245);
+            this.cblpD.Location = new System.Drawing.Point(888, 218);
             this.cblpD.Size = new System.Drawing.Size(160, 21);
             this.cblpD.Name = "cblpD";
             this.cblpD.Items.AddRange(new object[] { "SI", "NO", "No Definido" });
             // 
             // txlp
             // 
-            this.txlp.Location = new System.Drawing.Point(308, 245);
+            this.txlp.Location = new System.Drawing.Point(6, 249);
             this.txlp.Size = new System.Drawing.Size(160, 20);
             this.txlp.Name = "txlp";
             // 
@@ -1683,8 +1684,8 @@ namespace Zalnotor.Formularios
             this.groupBox5.Controls.Add(this.textBox70);
             this.groupBox5.Controls.Add(this.cbAbrirCajon);
             this.groupBox5.Controls.Add(this.textBox71);
-            this.groupBox5.Location = new System.Drawing.Point(6, 1083);
-            this.groupBox5.Size = new System.Drawing.Size(1040, 125);
+            this.groupBox5.Location = new System.Drawing.Point(6, 1138);
+            this.groupBox5.Size = new System.Drawing.Size(1060, 125);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Text = "groupBox5";
             // 
