@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -57,6 +58,42 @@ namespace Zalnotor.Tests
             new DBconMysql().Insert($"INSERT INTO Terceros (FC, TS, NITCC, NOMBRES, NUMERO_DE_REF, ESTADO, {campo}) VALUES (NOW(), 'Tercero', '{nit}', '{nombre}', 'R{nit}', 'Activo', 'SI')");
         }
 
+        /// <summary>Brings the tab pages that hold the control to the front, as a person clicking
+        /// through the tabs would.</summary>
+        static void Mostrar(Control c)
+        {
+            for (; c != null; c = c.Parent)
+                if (c is TabPage p && p.Parent is TabControl t) t.SelectedTab = p;
+            Application.DoEvents();
+        }
+
+        /// <summary>Attaches a file to the record open in modify mode (the file the user picked in
+        /// the file dialog), then opens it again from the attachment list; returns the file the
+        /// form wrote and its text.</summary>
+        static string AdjuntarYAbrir(Form f, string contenido)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zalnotor_adjuntos");
+            Directory.CreateDirectory(dir);
+            string archivo = Path.Combine(dir, Unico("adjunto") + ".txt");
+            File.WriteAllText(archivo, contenido);
+            Ayuda.Asignar(f, "filePath", archivo);
+            Ayuda.Asignar(f, "fileName", Path.GetFileName(archivo));
+            Ayuda.Asignar(f, "directory", dir);
+            Ayuda.Asignar(f, "extension", ".txt");
+            Mostrar(C<Button>(f, "BtAdjuntarAceptar"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtAdjuntarAceptar"));
+            Ayuda.SinErrores();
+
+            var g = C<DataGridView>(f, "DGhistAnexos");
+            var fila = g.Rows.Cast<DataGridViewRow>().Last(r => Convert.ToString(r.Cells["nombre"].Value) == Path.GetFileName(archivo));
+            g.CurrentCell = fila.Cells["nombre"];
+            Directory.CreateDirectory(VariableSystem.Instance().dirDescargas);
+            // The form then hands the file to the system's opener, which this machine lacks.
+            try { Ayuda.Responder(() => Ayuda.Llamar(f, "DGhistAnexos_CellDoubleClick", g, null)); }
+            catch (System.Reflection.TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }
+            return File.ReadAllText(Ayuda.Campo<string>(f, "Directorio_arch"));
+        }
+
         /// <summary>Creates a partner through SociosNegocio and returns its reference number.</summary>
         static string CrearSocio(SociosNegocio f, string nit, string nombre, string clave = "")
         {
@@ -84,6 +121,10 @@ namespace Zalnotor.Tests
             var textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             Assert.Equal("SOCIO MODIFICADO", Valor($"SELECT NOMBRES FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            Assert.Equal("contrato del socio", AdjuntarYAbrir(f, "contrato del socio"));
+            Assert.Equal(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("contrato del socio")),
+                Valor($"SELECT CUERPO FROM TERCEROS_ADJUNTOS WHERE NUMERO_REF_ART = '{refe}'"));
 
             C<TabControl>(f, "tabControl1").SelectedIndex = 1;
             C<TextBox>(f, "txBusquedaSimple").Text = nit;
@@ -124,6 +165,10 @@ namespace Zalnotor.Tests
             textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             Assert.Equal("TORNILLO MODIFICADO", Valor($"SELECT DESCRIPCION1 FROM ARTICULOS WHERE NUMERO_DE_REF = '{refe}'"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            Assert.Equal("ficha tecnica", AdjuntarYAbrir(f, "ficha tecnica"));
+            Assert.Equal(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("ficha tecnica")),
+                Valor($"SELECT CUERPO FROM ARTICULOS_ADJUNTOS WHERE NUMERO_REF_ART = '{refe}'"));
 
             C<TabControl>(f, "tabControl1").SelectedIndex = 1;
             C<TextBox>(f, "txBusquedaSimple").Text = cod;
