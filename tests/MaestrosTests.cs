@@ -67,6 +67,13 @@ namespace Zalnotor.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Clicks a button after bringing its tab page to the front.</summary>
+        static void Pulsar(Form f, string boton)
+        {
+            Mostrar(C<Control>(f, boton));
+            Ayuda.Clic(f, boton);
+        }
+
         /// <summary>Attaches a file to the record open in modify mode (the file the user picked in
         /// the file dialog), then opens it again from the attachment list; returns the file the
         /// form wrote and its text.</summary>
@@ -80,8 +87,7 @@ namespace Zalnotor.Tests
             Ayuda.Asignar(f, "fileName", Path.GetFileName(archivo));
             Ayuda.Asignar(f, "directory", dir);
             Ayuda.Asignar(f, "extension", ".txt");
-            Mostrar(C<Button>(f, "BtAdjuntarAceptar"));
-            Ayuda.Responder(() => Ayuda.Clic(f, "BtAdjuntarAceptar"));
+            Ayuda.Responder(() => Pulsar(f, "BtAdjuntarAceptar"));
             Ayuda.SinErrores();
 
             var g = C<DataGridView>(f, "DGhistAnexos");
@@ -128,7 +134,7 @@ namespace Zalnotor.Tests
 
             C<TabControl>(f, "tabControl1").SelectedIndex = 1;
             C<TextBox>(f, "txBusquedaSimple").Text = nit;
-            Ayuda.Clic(f, "Buscar");
+            Pulsar(f, "Buscar");
             var grid = C<DataGridView>(f, "dataGHisto");
             Assert.Equal(1, grid.Rows.Count);
             grid.CurrentCell = grid.Rows[0].Cells["NITCC"];
@@ -172,7 +178,7 @@ namespace Zalnotor.Tests
 
             C<TabControl>(f, "tabControl1").SelectedIndex = 1;
             C<TextBox>(f, "txBusquedaSimple").Text = cod;
-            Ayuda.Clic(f, "Buscar");
+            Pulsar(f, "Buscar");
             var grid = C<DataGridView>(f, "dataGHisto");
             Assert.Equal(new[] { cod }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["CODIGO_ARTICULO"].Value)));
             grid.CurrentCell = grid.Rows[0].Cells["CODIGO_ARTICULO"];
@@ -198,9 +204,9 @@ namespace Zalnotor.Tests
             C<TextBox>(f, "TxActEcono").Text = "4711";
             C<RadioButton>(f, "RDactivo").Checked = true;
             C<TextBox>(f, "txNITCC").Text = arl;
-            EnDialogo<SistemasBusquedasSimple>(() => Ayuda.Clic(f, "BtBuscarArl"), d => ElegirEnBusqueda(d, arl));
+            EnDialogo<SistemasBusquedasSimple>(() => Pulsar(f, "BtBuscarArl"), d => ElegirEnBusqueda(d, arl));
             C<TextBox>(f, "txNITCC").Text = caja;
-            EnDialogo<SistemasBusquedasSimple>(() => Ayuda.Clic(f, "BtBuscarCCompen"), d => ElegirEnBusqueda(d, caja));
+            EnDialogo<SistemasBusquedasSimple>(() => Pulsar(f, "BtBuscarCCompen"), d => ElegirEnBusqueda(d, caja));
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             var fila = Consulta($"SELECT * FROM NominaEmpresas WHERE NITCC = '{nit}'").Rows[0];
@@ -220,7 +226,7 @@ namespace Zalnotor.Tests
             var (shell, f) = Ayuda.AbrirDesdeMenu<NominaEmpresas>("Empresas de Nomina");
             Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
             C<TextBox>(f, "txNITCC").Text = "Tercer";
-            EnDialogo<SistemasBusquedasSimple>(() => Ayuda.Clic(f, "BtBuscarArl"), d => ElegirEnBusqueda(d, nit));
+            EnDialogo<SistemasBusquedasSimple>(() => Pulsar(f, "BtBuscarArl"), d => ElegirEnBusqueda(d, nit));
             Ayuda.SinErrores();
             Assert.Equal(nit + "//ARL POR TIPO//R" + nit, C<TextBox>(f, "txArl").Text);
             shell.Close();
@@ -235,7 +241,7 @@ namespace Zalnotor.Tests
             C<ComboBox>(f, "cbFormulario").SelectedItem = "MAESTRO DE TERCEROS";
             var usuarios = C<CheckedListBox>(f, "CHLAU");
             usuarios.SetItemChecked(usuarios.Items.IndexOf("sistemas"), true);
-            Ayuda.Clic(f, "btMc1");
+            Pulsar(f, "btMc1");
             C<ComboBox>(f, "cbActivo").SelectedItem = "NO";
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
@@ -248,7 +254,7 @@ namespace Zalnotor.Tests
             var (shell2, n) = Ayuda.AbrirDesdeMenu<NominaEmpresas>("Empresas de Nomina");
             Ayuda.Responder(() => Ayuda.Clic(n, "BtNuevo"));
             bool? crear = null;
-            EnDialogo<SistemasBusquedasSimple>(() => Ayuda.Clic(n, "BtBuscarArl"), d => { crear = C<Button>(d, "BtCrear").Enabled; d.Close(); });
+            EnDialogo<SistemasBusquedasSimple>(() => Pulsar(n, "BtBuscarArl"), d => { crear = C<Button>(d, "BtCrear").Enabled; d.Close(); });
             Ayuda.SinErrores();
             Assert.False(crear);
             new DBconMysql().Update("UPDATE modulospermisos SET cbActivo = 'SI' WHERE Nombre = 'MAESTRO DE TERCEROS'");
@@ -291,7 +297,7 @@ namespace Zalnotor.Tests
                 string refe = CrearSocio(f, Unico("3"), "SOCIO A ELIMINAR");
                 if (enUso) db.Insert($"INSERT INTO PR_DOCPRUEBA (CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, NUMERO_DE_REF) VALUES ('1', 'PR-1', 'DOC PRUEBA', '{refe}')");
                 Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
-                var textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtEliminar"));
+                var textos = Ayuda.Responder(() => Pulsar(f, "BtEliminar"));
                 Ayuda.SinErrores();
                 Assert.Equal(enUso ? 1 : 0, Consulta($"SELECT ID FROM Terceros WHERE NUMERO_DE_REF = '{refe}'").Rows.Count);
                 shell.Close();

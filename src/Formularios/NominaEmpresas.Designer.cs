@@ -625,14 +625,17 @@ namespace Zalnotor.Formularios
             // panel7
             // 
             this.panel7.Controls.Add(this.label40);
+            this.panel7.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panel7.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel7.Location = new System.Drawing.Point(0, 24);
+            this.panel7.Size = new System.Drawing.Size(1318, 37);
             this.panel7.AutoScroll = true;
             this.panel7.Name = "panel7";
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(6, 6);
-            this.label40.Size = new System.Drawing.Size(130, 20);
+            this.label40.Location = new System.Drawing.Point(3, 5);
+            this.label40.Size = new System.Drawing.Size(273, 24);
             this.label40.Name = "label40";
             this.label40.Text = "label40";
             // 
@@ -641,11 +644,15 @@ namespace Zalnotor.Formularios
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(0, 0);
+            this.tabControl1.Size = new System.Drawing.Size(1316, 759);
             this.tabControl1.Name = "tabControl1";
             // 
             // tabPage1
             // 
             this.tabPage1.Controls.Add(this.splitContainer1);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Size = new System.Drawing.Size(1308, 733);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Text = "tabPage1";
@@ -653,9 +660,12 @@ namespace Zalnotor.Formularios
             // splitContainer1
             // 
             this.splitContainer1.Panel1.Controls.Add(this.splitContainer8);
-            this.splitContainer1.Panel1.Controls.Add(this.paBtFinciA);
             this.splitContainer1.Panel2.Controls.Add(this.splitContainer2);
+            this.splitContainer1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer1.Location = new System.Drawing.Point(3, 3);
+            this.splitContainer1.Size = new System.Drawing.Size(1302, 727);
+            this.splitContainer1.SplitterDistance = 158;
             this.splitContainer1.Panel1.AutoScroll = true;
             this.splitContainer1.Name = "splitContainer1";
             // 
@@ -668,9 +678,12 @@ namespace Zalnotor.Formularios
             this.splitContainer8.Panel1.Controls.Add(this.BtNuevo);
             this.splitContainer8.Panel1.Controls.Add(this.paBtFormul);
             this.splitContainer8.Panel1.Controls.Add(this.BtBuscar);
-            this.splitContainer8.Panel2Collapsed = true;
-            this.splitContainer8.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer8.Panel2.Controls.Add(this.paBtFinciA);
             this.splitContainer8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer8.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer8.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer8.Size = new System.Drawing.Size(154, 723);
+            this.splitContainer8.SplitterDistance = 419;
             this.splitContainer8.Panel1.AutoScroll = true;
             this.splitContainer8.Name = "splitContainer8";
             // 
@@ -680,47 +693,60 @@ namespace Zalnotor.Formularios
             this.BtBuscar.Size = new System.Drawing.Size(110, 25);
             this.BtBuscar.Name = "BtBuscar";
             this.BtBuscar.Text = "BtBuscar";
+            this.BtBuscar.Dock = System.Windows.Forms.DockStyle.Top;
             // 
             // panel4
             // 
             this.panel4.Controls.Add(this.BtAceptar);
             this.panel4.Controls.Add(this.BtCancelar);
             this.panel4.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel4.Location = new System.Drawing.Point(0, 294);
+            this.panel4.Size = new System.Drawing.Size(154, 85);
             this.panel4.AutoScroll = true;
             this.panel4.Name = "panel4";
             // 
             // BtAceptar
             // 
             this.BtAceptar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtAceptar.Location = new System.Drawing.Point(0, 39);
+            this.BtAceptar.Size = new System.Drawing.Size(154, 35);
+            this.BtAceptar.Text = "Aceptar";
             this.BtAceptar.Name = "BtAceptar";
-            this.BtAceptar.Text = "BtAceptar";
             // 
             // BtCancelar
             // 
             this.BtCancelar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtCancelar.Location = new System.Drawing.Point(0, 0);
+            this.BtCancelar.Size = new System.Drawing.Size(154, 39);
+            this.BtCancelar.Text = "Cancelar";
             this.BtCancelar.Name = "BtCancelar";
-            this.BtCancelar.Text = "BtCancelar";
             this.BtCancelar.Click += new System.EventHandler(this.BtCancelar_Click);
             // 
             // BtGuardar
             // 
             this.BtGuardar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtGuardar.Location = new System.Drawing.Point(0, 107);
+            this.BtGuardar.Size = new System.Drawing.Size(154, 35);
+            this.BtGuardar.Text = "Guardar";
             this.BtGuardar.Name = "BtGuardar";
-            this.BtGuardar.Text = "BtGuardar";
             this.BtGuardar.Click += new System.EventHandler(this.BtGuardar_Click);
             // 
             // BtModificar
             // 
             this.BtModificar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtModificar.Location = new System.Drawing.Point(0, 72);
+            this.BtModificar.Size = new System.Drawing.Size(154, 35);
+            this.BtModificar.Text = "Modificar";
             this.BtModificar.Name = "BtModificar";
-            this.BtModificar.Text = "BtModificar";
             this.BtModificar.Click += new System.EventHandler(this.BtModificar_Click);
             // 
             // BtNuevo
             // 
             this.BtNuevo.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtNuevo.Location = new System.Drawing.Point(0, 37);
+            this.BtNuevo.Size = new System.Drawing.Size(154, 35);
+            this.BtNuevo.Text = "Nuevo";
             this.BtNuevo.Name = "BtNuevo";
-            this.BtNuevo.Text = "BtNuevo";
             this.BtNuevo.Click += new System.EventHandler(this.BtNuevo_Click);
             // 
             // paBtFormul
@@ -730,14 +756,17 @@ namespace Zalnotor.Formularios
             this.paBtFormul.Controls.Add(this.Btniff);
             this.paBtFormul.Controls.Add(this.BtContable);
             this.paBtFormul.Controls.Add(this.Btcartera);
+            this.paBtFormul.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paBtFormul.Dock = System.Windows.Forms.DockStyle.Top;
+            this.paBtFormul.Location = new System.Drawing.Point(0, 0);
+            this.paBtFormul.Size = new System.Drawing.Size(154, 37);
             this.paBtFormul.AutoScroll = true;
             this.paBtFormul.Name = "paBtFormul";
             // 
             // laBtForm
             // 
-            this.laBtForm.Location = new System.Drawing.Point(6, 6);
-            this.laBtForm.Size = new System.Drawing.Size(130, 20);
+            this.laBtForm.Location = new System.Drawing.Point(3, 5);
+            this.laBtForm.Size = new System.Drawing.Size(146, 16);
             this.laBtForm.Name = "laBtForm";
             this.laBtForm.Text = "laBtForm";
             // 
@@ -776,6 +805,8 @@ namespace Zalnotor.Formularios
             this.paBtFinciA.Location = new System.Drawing.Point(6, 6);
             this.paBtFinciA.Size = new System.Drawing.Size(152, 42);
             this.paBtFinciA.Name = "paBtFinciA";
+            this.paBtFinciA.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paBtFinciA.AutoScroll = true;
             // 
             // laBtVFinc
             // 
@@ -788,7 +819,11 @@ namespace Zalnotor.Formularios
             // 
             this.splitContainer2.Panel1.Controls.Add(this.splitContainer6);
             this.splitContainer2.Panel2.Controls.Add(this.splitContainer3);
+            this.splitContainer2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer2.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer2.Size = new System.Drawing.Size(1140, 727);
+            this.splitContainer2.SplitterDistance = 843;
             this.splitContainer2.Panel1.AutoScroll = true;
             this.splitContainer2.Name = "splitContainer2";
             // 
@@ -803,8 +838,12 @@ namespace Zalnotor.Formularios
             this.splitContainer6.Panel1.Controls.Add(this.btMoneda);
             this.splitContainer6.Panel1.Controls.Add(this.btNumInterneo);
             this.splitContainer6.Panel2.Controls.Add(this.splitContainer7);
-            this.splitContainer6.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer6.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.splitContainer6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer6.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer6.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer6.Size = new System.Drawing.Size(843, 727);
+            this.splitContainer6.SplitterDistance = 222;
             this.splitContainer6.Panel1.AutoScroll = true;
             this.splitContainer6.Name = "splitContainer6";
             // 
@@ -824,14 +863,14 @@ namespace Zalnotor.Formularios
             // 
             // txNumInterno
             // 
-            this.txNumInterno.Location = new System.Drawing.Point(142, 6);
-            this.txNumInterno.Size = new System.Drawing.Size(160, 20);
+            this.txNumInterno.Location = new System.Drawing.Point(518, 47);
+            this.txNumInterno.Size = new System.Drawing.Size(259, 18);
             this.txNumInterno.Name = "txNumInterno";
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(308, 6);
-            this.label30.Size = new System.Drawing.Size(130, 20);
+            this.label30.Location = new System.Drawing.Point(444, 51);
+            this.label30.Size = new System.Drawing.Size(54, 11);
             this.label30.Name = "label30";
             this.label30.Text = "label30";
             // 
@@ -851,31 +890,31 @@ namespace Zalnotor.Formularios
             this.groupBox16.Controls.Add(this.vtxPercontac);
             this.groupBox16.Controls.Add(this.txMoneda);
             this.groupBox16.Controls.Add(this.vtxNombre);
-            this.groupBox16.Location = new System.Drawing.Point(6, 32);
-            this.groupBox16.Size = new System.Drawing.Size(970, 119);
+            this.groupBox16.Location = new System.Drawing.Point(423, 72);
+            this.groupBox16.Size = new System.Drawing.Size(385, 110);
             this.groupBox16.Name = "groupBox16";
             this.groupBox16.Text = "groupBox16";
             // 
             // RDinactivo
             // 
-            this.RDinactivo.Location = new System.Drawing.Point(172, 6);
-            this.RDinactivo.Size = new System.Drawing.Size(130, 20);
+            this.RDinactivo.Location = new System.Drawing.Point(62, 90);
+            this.RDinactivo.Size = new System.Drawing.Size(57, 15);
             this.RDinactivo.Name = "RDinactivo";
             this.RDinactivo.Text = "Inactivo";
             this.RDinactivo.CheckedChanged += new System.EventHandler(this.RDinactivo_CheckedChanged);
             // 
             // RDactivo
             // 
-            this.RDactivo.Location = new System.Drawing.Point(308, 6);
-            this.RDactivo.Size = new System.Drawing.Size(130, 20);
+            this.RDactivo.Location = new System.Drawing.Point(8, 90);
+            this.RDactivo.Size = new System.Drawing.Size(50, 15);
             this.RDactivo.Name = "RDactivo";
             this.RDactivo.Text = "Activo";
             this.RDactivo.CheckedChanged += new System.EventHandler(this.RDactivo_CheckedChanged);
             // 
             // txEstadoDocu
             // 
-            this.txEstadoDocu.Location = new System.Drawing.Point(6, 6);
-            this.txEstadoDocu.Size = new System.Drawing.Size(160, 20);
+            this.txEstadoDocu.Location = new System.Drawing.Point(124, 89);
+            this.txEstadoDocu.Size = new System.Drawing.Size(125, 18);
             this.txEstadoDocu.Name = "txEstadoDocu";
             // 
             // vtxestpro
@@ -928,14 +967,14 @@ namespace Zalnotor.Formularios
             // 
             // vtxNumRef
             // 
-            this.vtxNumRef.Location = new System.Drawing.Point(444, 6);
-            this.vtxNumRef.Size = new System.Drawing.Size(160, 20);
+            this.vtxNumRef.Location = new System.Drawing.Point(6, 161);
+            this.vtxNumRef.Size = new System.Drawing.Size(141, 20);
             this.vtxNumRef.Name = "vtxNumRef";
             // 
             // txNumRef
             // 
-            this.txNumRef.Location = new System.Drawing.Point(610, 6);
-            this.txNumRef.Size = new System.Drawing.Size(160, 20);
+            this.txNumRef.Location = new System.Drawing.Point(149, 162);
+            this.txNumRef.Size = new System.Drawing.Size(217, 20);
             this.txNumRef.Name = "txNumRef";
             // 
             // vtxPercontac
@@ -959,8 +998,6 @@ namespace Zalnotor.Formularios
             // splitContainer7
             // 
             this.splitContainer7.Panel1.Controls.Add(this.tabPagos);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox10);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox9);
             this.splitContainer7.Panel2Collapsed = true;
             this.splitContainer7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer7.Panel1.AutoScroll = true;
@@ -1004,8 +1041,8 @@ namespace Zalnotor.Formularios
             this.groupBox11.Controls.Add(this.label23);
             this.groupBox11.Controls.Add(this.Cbpais);
             this.groupBox11.Controls.Add(this.label28);
-            this.groupBox11.Location = new System.Drawing.Point(6, 136);
-            this.groupBox11.Size = new System.Drawing.Size(920, 93);
+            this.groupBox11.Location = new System.Drawing.Point(6, 96);
+            this.groupBox11.Size = new System.Drawing.Size(790, 107);
             this.groupBox11.Name = "groupBox11";
             this.groupBox11.Text = "groupBox11";
             // 
@@ -1072,15 +1109,15 @@ namespace Zalnotor.Formularios
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.txComentarios);
-            this.groupBox4.Location = new System.Drawing.Point(6, 235);
-            this.groupBox4.Size = new System.Drawing.Size(182, 66);
+            this.groupBox4.Location = new System.Drawing.Point(6, 209);
+            this.groupBox4.Size = new System.Drawing.Size(172, 54);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Text = "groupBox4";
             // 
             // txComentarios
             // 
-            this.txComentarios.Location = new System.Drawing.Point(6, 6);
-            this.txComentarios.Size = new System.Drawing.Size(160, 20);
+            this.txComentarios.Location = new System.Drawing.Point(6, 18);
+            this.txComentarios.Size = new System.Drawing.Size(150, 20);
             this.txComentarios.Name = "txComentarios";
             // 
             // groupBox3
@@ -1093,8 +1130,8 @@ namespace Zalnotor.Formularios
             this.groupBox3.Controls.Add(this.txUsuario);
             this.groupBox3.Controls.Add(this.CbComercial);
             this.groupBox3.Controls.Add(this.laAsesor);
-            this.groupBox3.Location = new System.Drawing.Point(6, 307);
-            this.groupBox3.Size = new System.Drawing.Size(920, 98);
+            this.groupBox3.Location = new System.Drawing.Point(6, 269);
+            this.groupBox3.Size = new System.Drawing.Size(790, 80);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Text = "groupBox3";
             // 
@@ -1120,8 +1157,8 @@ namespace Zalnotor.Formularios
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(712, 6);
-            this.label7.Size = new System.Drawing.Size(130, 20);
+            this.label7.Location = new System.Drawing.Point(6, 538);
+            this.label7.Size = new System.Drawing.Size(120, 18);
             this.label7.Name = "label7";
             this.label7.Text = "label7";
             // 
@@ -1133,8 +1170,8 @@ namespace Zalnotor.Formularios
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(142, 6);
-            this.label3.Size = new System.Drawing.Size(130, 20);
+            this.label3.Location = new System.Drawing.Point(132, 18);
+            this.label3.Size = new System.Drawing.Size(120, 18);
             this.label3.Name = "label3";
             this.label3.Text = "label3";
             // 
@@ -1169,8 +1206,8 @@ namespace Zalnotor.Formularios
             this.groupBox2.Controls.Add(this.BNDir);
             this.groupBox2.Controls.Add(this.DGDir);
             this.groupBox2.Controls.Add(this.lbIDdir);
-            this.groupBox2.Location = new System.Drawing.Point(6, 411);
-            this.groupBox2.Size = new System.Drawing.Size(920, 291);
+            this.groupBox2.Location = new System.Drawing.Point(6, 355);
+            this.groupBox2.Size = new System.Drawing.Size(790, 80);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Text = "groupBox2";
             // 
@@ -1262,8 +1299,8 @@ namespace Zalnotor.Formularios
             this.groupBox1.Controls.Add(this.BNTel);
             this.groupBox1.Controls.Add(this.DGTel);
             this.groupBox1.Controls.Add(this.lbIDtel);
-            this.groupBox1.Location = new System.Drawing.Point(6, 708);
-            this.groupBox1.Size = new System.Drawing.Size(920, 291);
+            this.groupBox1.Location = new System.Drawing.Point(6, 441);
+            this.groupBox1.Size = new System.Drawing.Size(790, 80);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Text = "groupBox1";
             // 
@@ -1458,8 +1495,8 @@ namespace Zalnotor.Formularios
             // 
             // textBox9
             // 
-            this.textBox9.Location = new System.Drawing.Point(278, 6);
-            this.textBox9.Size = new System.Drawing.Size(160, 20);
+            this.textBox9.Location = new System.Drawing.Point(258, 18);
+            this.textBox9.Size = new System.Drawing.Size(150, 20);
             this.textBox9.Name = "textBox9";
             // 
             // btUserOpera
@@ -1504,8 +1541,8 @@ namespace Zalnotor.Formularios
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(172, 6);
-            this.label4.Size = new System.Drawing.Size(130, 20);
+            this.label4.Location = new System.Drawing.Point(474, 18);
+            this.label4.Size = new System.Drawing.Size(120, 18);
             this.label4.Name = "label4";
             this.label4.Text = "label4";
             // 
@@ -1525,8 +1562,8 @@ namespace Zalnotor.Formularios
             this.groupBox5.Controls.Add(this.label10);
             this.groupBox5.Controls.Add(this.label11);
             this.groupBox5.Controls.Add(this.txCorreo1);
-            this.groupBox5.Location = new System.Drawing.Point(6, 386);
-            this.groupBox5.Size = new System.Drawing.Size(920, 119);
+            this.groupBox5.Location = new System.Drawing.Point(6, 6);
+            this.groupBox5.Size = new System.Drawing.Size(790, 376);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Text = "groupBox5";
             // 
@@ -1577,8 +1614,8 @@ namespace Zalnotor.Formularios
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(6, 6);
-            this.label8.Size = new System.Drawing.Size(130, 20);
+            this.label8.Location = new System.Drawing.Point(6, 18);
+            this.label8.Size = new System.Drawing.Size(120, 18);
             this.label8.Name = "label8";
             this.label8.Text = "label8";
             // 
@@ -1646,7 +1683,7 @@ namespace Zalnotor.Formularios
             this.groupBox7.Controls.Add(this.CBlistasPrecio);
             this.groupBox7.Controls.Add(this.label25);
             this.groupBox7.Location = new System.Drawing.Point(6, 6);
-            this.groupBox7.Size = new System.Drawing.Size(920, 124);
+            this.groupBox7.Size = new System.Drawing.Size(790, 84);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Text = "groupBox7";
             // 
@@ -1750,6 +1787,8 @@ namespace Zalnotor.Formularios
             this.tabFinanzas.Controls.Add(this.tx2ApellidoExo);
             this.tabFinanzas.Controls.Add(this.textBox48);
             this.tabFinanzas.Controls.Add(this.textBox50);
+            this.tabFinanzas.Controls.Add(this.groupBox10);
+            this.tabFinanzas.Controls.Add(this.groupBox9);
             this.tabFinanzas.AutoScroll = true;
             this.tabFinanzas.Name = "tabFinanzas";
             this.tabFinanzas.Text = "tabFinanzas";
@@ -1762,8 +1801,8 @@ namespace Zalnotor.Formularios
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(122, 6);
-            this.textBox2.Size = new System.Drawing.Size(160, 20);
+            this.textBox2.Location = new System.Drawing.Point(112, 18);
+            this.textBox2.Size = new System.Drawing.Size(150, 20);
             this.textBox2.Name = "textBox2";
             // 
             // cbNacionalidad
@@ -1832,8 +1871,8 @@ namespace Zalnotor.Formularios
             this.groupBox10.Controls.Add(this.btMenoAdi);
             this.groupBox10.Controls.Add(this.DGGastosAdicionales);
             this.groupBox10.Controls.Add(this.btAgreGadi);
-            this.groupBox10.Location = new System.Drawing.Point(6, 6);
-            this.groupBox10.Size = new System.Drawing.Size(950, 291);
+            this.groupBox10.Location = new System.Drawing.Point(6, 104);
+            this.groupBox10.Size = new System.Drawing.Size(920, 322);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Text = "groupBox10";
             // 
@@ -1914,7 +1953,7 @@ namespace Zalnotor.Formularios
             // 
             // btAgreGadi
             // 
-            this.btAgreGadi.Location = new System.Drawing.Point(828, 6);
+            this.btAgreGadi.Location = new System.Drawing.Point(6, 232);
             this.btAgreGadi.Size = new System.Drawing.Size(110, 25);
             this.btAgreGadi.Name = "btAgreGadi";
             this.btAgreGadi.Text = "btAgreGadi";
@@ -1925,8 +1964,8 @@ namespace Zalnotor.Formularios
             this.groupBox9.Controls.Add(this.btMenoImp);
             this.groupBox9.Controls.Add(this.DGImpuestos);
             this.groupBox9.Controls.Add(this.btAgreImp);
-            this.groupBox9.Location = new System.Drawing.Point(6, 303);
-            this.groupBox9.Size = new System.Drawing.Size(950, 291);
+            this.groupBox9.Location = new System.Drawing.Point(6, 432);
+            this.groupBox9.Size = new System.Drawing.Size(920, 322);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Text = "groupBox9";
             // 
@@ -2007,7 +2046,7 @@ namespace Zalnotor.Formularios
             // 
             // btAgreImp
             // 
-            this.btAgreImp.Location = new System.Drawing.Point(828, 6);
+            this.btAgreImp.Location = new System.Drawing.Point(6, 232);
             this.btAgreImp.Size = new System.Drawing.Size(110, 25);
             this.btAgreImp.Name = "btAgreImp";
             this.btAgreImp.Text = "btAgreImp";
@@ -2033,7 +2072,7 @@ namespace Zalnotor.Formularios
             this.groupBox8.Controls.Add(this.DGRetenciones);
             this.groupBox8.Controls.Add(this.btAgreRte);
             this.groupBox8.Location = new System.Drawing.Point(6, 6);
-            this.groupBox8.Size = new System.Drawing.Size(920, 374);
+            this.groupBox8.Size = new System.Drawing.Size(790, 314);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Text = "groupBox8";
             // 
@@ -2121,6 +2160,7 @@ namespace Zalnotor.Formularios
             // 
             // tabAnexos
             // 
+            this.tabAnexos.Controls.Add(this.splitContainer5);
             this.tabAnexos.Controls.Add(this.groupBox12);
             this.tabAnexos.AutoScroll = true;
             this.tabAnexos.Name = "tabAnexos";
@@ -2367,8 +2407,8 @@ namespace Zalnotor.Formularios
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(6, 6);
-            this.label1.Size = new System.Drawing.Size(130, 20);
+            this.label1.Location = new System.Drawing.Point(196, 5);
+            this.label1.Size = new System.Drawing.Size(113, 13);
             this.label1.Name = "label1";
             this.label1.Text = "label1";
             // 
@@ -2383,20 +2423,28 @@ namespace Zalnotor.Formularios
             this.splitContainer3.Panel1.Controls.Add(this.comboBox4);
             this.splitContainer3.Panel2.Controls.Add(this.pictureBox1);
             this.splitContainer3.Panel2.Controls.Add(this.paVinculados);
-            this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer3.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer3.Size = new System.Drawing.Size(289, 723);
+            this.splitContainer3.SplitterDistance = 450;
             this.splitContainer3.Panel1.AutoScroll = true;
             this.splitContainer3.Name = "splitContainer3";
             // 
             // pictureBox1
             // 
             this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pictureBox1.Location = new System.Drawing.Point(0, 54);
+            this.pictureBox1.Size = new System.Drawing.Size(287, 213);
             this.pictureBox1.Name = "pictureBox1";
             // 
             // tabPage2
             // 
             this.tabPage2.Controls.Add(this.splitContainer4);
             this.tabPage2.Controls.Add(this.splitConHIst);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2.Size = new System.Drawing.Size(1308, 733);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Text = "tabPage2";
@@ -2409,7 +2457,11 @@ namespace Zalnotor.Formularios
             this.splitContainer4.Panel1.Controls.Add(this.BtVerForm);
             this.splitContainer4.Panel1.Controls.Add(this.paBtHist);
             this.splitContainer4.Panel2.Controls.Add(this.splitContainer9);
+            this.splitContainer4.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer4.Location = new System.Drawing.Point(3, 3);
+            this.splitContainer4.Size = new System.Drawing.Size(1302, 727);
+            this.splitContainer4.SplitterDistance = 167;
             this.splitContainer4.Panel1.AutoScroll = true;
             this.splitContainer4.Name = "splitContainer4";
             // 
@@ -2423,50 +2475,54 @@ namespace Zalnotor.Formularios
             this.panel5.Controls.Add(this.txRete);
             this.panel5.Controls.Add(this.BtExphis);
             this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel5.Location = new System.Drawing.Point(0, 177);
+            this.panel5.Size = new System.Drawing.Size(163, 546);
             this.panel5.AutoScroll = true;
             this.panel5.Name = "panel5";
             // 
             // textBox3
             // 
-            this.textBox3.Location = new System.Drawing.Point(6, 6);
-            this.textBox3.Size = new System.Drawing.Size(160, 20);
+            this.textBox3.Location = new System.Drawing.Point(3, 78);
+            this.textBox3.Size = new System.Drawing.Size(157, 18);
             this.textBox3.Name = "textBox3";
             // 
             // txNITCC
             // 
-            this.txNITCC.Location = new System.Drawing.Point(172, 6);
-            this.txNITCC.Size = new System.Drawing.Size(160, 20);
+            this.txNITCC.Location = new System.Drawing.Point(3, 96);
+            this.txNITCC.Size = new System.Drawing.Size(157, 18);
             this.txNITCC.Name = "txNITCC";
             // 
             // txnameid
             // 
-            this.txnameid.Location = new System.Drawing.Point(338, 6);
-            this.txnameid.Size = new System.Drawing.Size(160, 20);
+            this.txnameid.Location = new System.Drawing.Point(3, 6);
+            this.txnameid.Size = new System.Drawing.Size(157, 18);
             this.txnameid.Name = "txnameid";
             // 
             // txID
             // 
-            this.txID.Location = new System.Drawing.Point(504, 6);
-            this.txID.Size = new System.Drawing.Size(160, 20);
+            this.txID.Location = new System.Drawing.Point(3, 24);
+            this.txID.Size = new System.Drawing.Size(157, 18);
             this.txID.Name = "txID";
             // 
             // textBox4
             // 
-            this.textBox4.Location = new System.Drawing.Point(670, 6);
-            this.textBox4.Size = new System.Drawing.Size(160, 20);
+            this.textBox4.Location = new System.Drawing.Point(3, 42);
+            this.textBox4.Size = new System.Drawing.Size(157, 18);
             this.textBox4.Name = "textBox4";
             // 
             // txRete
             // 
-            this.txRete.Location = new System.Drawing.Point(836, 6);
-            this.txRete.Size = new System.Drawing.Size(160, 20);
+            this.txRete.Location = new System.Drawing.Point(3, 60);
+            this.txRete.Size = new System.Drawing.Size(157, 18);
             this.txRete.Name = "txRete";
             // 
             // BtImprimirHist
             // 
             this.BtImprimirHist.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtImprimirHist.Location = new System.Drawing.Point(0, 142);
+            this.BtImprimirHist.Size = new System.Drawing.Size(163, 35);
+            this.BtImprimirHist.Text = "Imprimir";
             this.BtImprimirHist.Name = "BtImprimirHist";
-            this.BtImprimirHist.Text = "BtImprimirHist";
             // 
             // BtExphis
             // 
@@ -2478,27 +2534,34 @@ namespace Zalnotor.Formularios
             // Buscar
             // 
             this.Buscar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Buscar.Location = new System.Drawing.Point(0, 107);
+            this.Buscar.Size = new System.Drawing.Size(163, 35);
+            this.Buscar.Text = "BUSCAR";
             this.Buscar.Name = "Buscar";
-            this.Buscar.Text = "Buscar";
             this.Buscar.Click += new System.EventHandler(this.Buscar_Click);
             // 
             // BtVerForm
             // 
             this.BtVerForm.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtVerForm.Location = new System.Drawing.Point(0, 37);
+            this.BtVerForm.Size = new System.Drawing.Size(163, 35);
+            this.BtVerForm.Text = "Ver En El Formulario";
             this.BtVerForm.Name = "BtVerForm";
-            this.BtVerForm.Text = "BtVerForm";
             // 
             // paBtHist
             // 
             this.paBtHist.Controls.Add(this.laBtHist);
+            this.paBtHist.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paBtHist.Dock = System.Windows.Forms.DockStyle.Top;
+            this.paBtHist.Location = new System.Drawing.Point(0, 0);
+            this.paBtHist.Size = new System.Drawing.Size(163, 37);
             this.paBtHist.AutoScroll = true;
             this.paBtHist.Name = "paBtHist";
             // 
             // laBtHist
             // 
-            this.laBtHist.Location = new System.Drawing.Point(6, 6);
-            this.laBtHist.Size = new System.Drawing.Size(130, 20);
+            this.laBtHist.Location = new System.Drawing.Point(3, 5);
+            this.laBtHist.Size = new System.Drawing.Size(131, 16);
             this.laBtHist.Name = "laBtHist";
             this.laBtHist.Text = "laBtHist";
             // 
@@ -2514,6 +2577,8 @@ namespace Zalnotor.Formularios
             // 
             this.panel3.Controls.Add(this.paSimple);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel3.Location = new System.Drawing.Point(0, 0);
+            this.panel3.Size = new System.Drawing.Size(1127, 73);
             this.panel3.AutoScroll = true;
             this.panel3.Name = "panel3";
             // 
@@ -2521,21 +2586,26 @@ namespace Zalnotor.Formularios
             // 
             this.paSimple.Controls.Add(this.txBusquedaSimple);
             this.paSimple.Controls.Add(this.BinNavHist);
+            this.paSimple.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paSimple.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paSimple.Location = new System.Drawing.Point(0, 0);
+            this.paSimple.Size = new System.Drawing.Size(1127, 73);
             this.paSimple.AutoScroll = true;
             this.paSimple.Name = "paSimple";
             // 
             // txBusquedaSimple
             // 
             this.txBusquedaSimple.Dock = System.Windows.Forms.DockStyle.Top;
+            this.txBusquedaSimple.Location = new System.Drawing.Point(0, 0);
+            this.txBusquedaSimple.Size = new System.Drawing.Size(1123, 26);
             this.txBusquedaSimple.Name = "txBusquedaSimple";
             // 
             // panel9
             // 
             this.panel9.Controls.Add(this.label27);
-            this.panel9.AutoScroll = true;
             this.panel9.Location = new System.Drawing.Point(6, 6);
-            this.panel9.Size = new System.Drawing.Size(152, 42);
+            this.panel9.Size = new System.Drawing.Size(750, 363);
+            this.panel9.AutoScroll = true;
             this.panel9.Name = "panel9";
             // 
             // label27
@@ -2614,9 +2684,9 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.textBox19);
             this.panel8.Controls.Add(this.checkBox5);
             this.panel8.Controls.Add(this.checkBox4);
-            this.panel8.AutoScroll = true;
             this.panel8.Location = new System.Drawing.Point(6, 6);
-            this.panel8.Size = new System.Drawing.Size(1060, 461);
+            this.panel8.Size = new System.Drawing.Size(770, 385);
+            this.panel8.AutoScroll = true;
             this.panel8.Name = "panel8";
             // 
             // label19
@@ -2642,345 +2712,345 @@ namespace Zalnotor.Formularios
             // 
             // textBox37
             // 
-            this.textBox37.Location = new System.Drawing.Point(760, 6);
+            this.textBox37.Location = new System.Drawing.Point(6, 55);
             this.textBox37.Size = new System.Drawing.Size(160, 20);
             this.textBox37.Name = "textBox37";
             // 
             // checkBox29
             // 
-            this.checkBox29.Location = new System.Drawing.Point(6, 55);
+            this.checkBox29.Location = new System.Drawing.Point(172, 55);
             this.checkBox29.Size = new System.Drawing.Size(160, 20);
             this.checkBox29.Name = "checkBox29";
             this.checkBox29.Text = "checkBox29";
             // 
             // textBox36
             // 
-            this.textBox36.Location = new System.Drawing.Point(172, 55);
+            this.textBox36.Location = new System.Drawing.Point(338, 55);
             this.textBox36.Size = new System.Drawing.Size(160, 20);
             this.textBox36.Name = "textBox36";
             // 
             // checkBox28
             // 
-            this.checkBox28.Location = new System.Drawing.Point(338, 55);
+            this.checkBox28.Location = new System.Drawing.Point(504, 55);
             this.checkBox28.Size = new System.Drawing.Size(160, 20);
             this.checkBox28.Name = "checkBox28";
             this.checkBox28.Text = "checkBox28";
             // 
             // textBox35
             // 
-            this.textBox35.Location = new System.Drawing.Point(504, 55);
+            this.textBox35.Location = new System.Drawing.Point(670, 55);
             this.textBox35.Size = new System.Drawing.Size(160, 20);
             this.textBox35.Name = "textBox35";
             // 
             // checkBox27
             // 
-            this.checkBox27.Location = new System.Drawing.Point(670, 55);
+            this.checkBox27.Location = new System.Drawing.Point(6, 81);
             this.checkBox27.Size = new System.Drawing.Size(160, 20);
             this.checkBox27.Name = "checkBox27";
             this.checkBox27.Text = "checkBox27";
             // 
             // textBox34
             // 
-            this.textBox34.Location = new System.Drawing.Point(6, 32);
-            this.textBox34.Size = new System.Drawing.Size(160, 20);
+            this.textBox34.Location = new System.Drawing.Point(162, 122);
+            this.textBox34.Size = new System.Drawing.Size(150, 20);
             this.textBox34.Name = "textBox34";
             // 
             // checkBox26
             // 
-            this.checkBox26.Location = new System.Drawing.Point(836, 55);
+            this.checkBox26.Location = new System.Drawing.Point(172, 81);
             this.checkBox26.Size = new System.Drawing.Size(160, 20);
             this.checkBox26.Name = "checkBox26";
             this.checkBox26.Text = "checkBox26";
             // 
             // checkBox9
             // 
-            this.checkBox9.Location = new System.Drawing.Point(6, 81);
+            this.checkBox9.Location = new System.Drawing.Point(338, 81);
             this.checkBox9.Size = new System.Drawing.Size(160, 20);
             this.checkBox9.Name = "checkBox9";
             this.checkBox9.Text = "checkBox9";
             // 
             // checkedListBox1
             // 
-            this.checkedListBox1.Location = new System.Drawing.Point(172, 81);
+            this.checkedListBox1.Location = new System.Drawing.Point(504, 81);
             this.checkedListBox1.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox1.Name = "checkedListBox1";
             // 
             // checkBox30
             // 
-            this.checkBox30.Location = new System.Drawing.Point(378, 81);
+            this.checkBox30.Location = new System.Drawing.Point(710, 81);
             this.checkBox30.Size = new System.Drawing.Size(160, 20);
             this.checkBox30.Name = "checkBox30";
             this.checkBox30.Text = "checkBox30";
             // 
             // checkedListBox5
             // 
-            this.checkedListBox5.Location = new System.Drawing.Point(544, 81);
+            this.checkedListBox5.Location = new System.Drawing.Point(6, 187);
             this.checkedListBox5.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox5.Name = "checkedListBox5";
             // 
             // checkBox25
             // 
-            this.checkBox25.Location = new System.Drawing.Point(750, 81);
+            this.checkBox25.Location = new System.Drawing.Point(212, 187);
             this.checkBox25.Size = new System.Drawing.Size(160, 20);
             this.checkBox25.Name = "checkBox25";
             this.checkBox25.Text = "checkBox25";
             // 
             // checkedListBox4
             // 
-            this.checkedListBox4.Location = new System.Drawing.Point(6, 187);
+            this.checkedListBox4.Location = new System.Drawing.Point(378, 187);
             this.checkedListBox4.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox4.Name = "checkedListBox4";
             // 
             // checkBox24
             // 
-            this.checkBox24.Location = new System.Drawing.Point(212, 187);
+            this.checkBox24.Location = new System.Drawing.Point(584, 187);
             this.checkBox24.Size = new System.Drawing.Size(160, 20);
             this.checkBox24.Name = "checkBox24";
             this.checkBox24.Text = "checkBox24";
             // 
             // checkedListBox3
             // 
-            this.checkedListBox3.Location = new System.Drawing.Point(378, 187);
+            this.checkedListBox3.Location = new System.Drawing.Point(6, 293);
             this.checkedListBox3.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox3.Name = "checkedListBox3";
             // 
             // checkBox23
             // 
-            this.checkBox23.Location = new System.Drawing.Point(584, 187);
+            this.checkBox23.Location = new System.Drawing.Point(212, 293);
             this.checkBox23.Size = new System.Drawing.Size(160, 20);
             this.checkBox23.Name = "checkBox23";
             this.checkBox23.Text = "checkBox23";
             // 
             // checkedListBox2
             // 
-            this.checkedListBox2.Location = new System.Drawing.Point(750, 187);
+            this.checkedListBox2.Location = new System.Drawing.Point(378, 293);
             this.checkedListBox2.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox2.Name = "checkedListBox2";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(6, 293);
+            this.textBox33.Location = new System.Drawing.Point(584, 293);
             this.textBox33.Size = new System.Drawing.Size(160, 20);
             this.textBox33.Name = "textBox33";
             // 
             // checkBox22
             // 
-            this.checkBox22.Location = new System.Drawing.Point(172, 293);
+            this.checkBox22.Location = new System.Drawing.Point(6, 399);
             this.checkBox22.Size = new System.Drawing.Size(160, 20);
             this.checkBox22.Name = "checkBox22";
             this.checkBox22.Text = "checkBox22";
             // 
             // textBox32
             // 
-            this.textBox32.Location = new System.Drawing.Point(338, 293);
+            this.textBox32.Location = new System.Drawing.Point(172, 399);
             this.textBox32.Size = new System.Drawing.Size(160, 20);
             this.textBox32.Name = "textBox32";
             // 
             // checkBox21
             // 
-            this.checkBox21.Location = new System.Drawing.Point(504, 293);
+            this.checkBox21.Location = new System.Drawing.Point(338, 399);
             this.checkBox21.Size = new System.Drawing.Size(160, 20);
             this.checkBox21.Name = "checkBox21";
             this.checkBox21.Text = "checkBox21";
             // 
             // textBox31
             // 
-            this.textBox31.Location = new System.Drawing.Point(670, 293);
+            this.textBox31.Location = new System.Drawing.Point(504, 399);
             this.textBox31.Size = new System.Drawing.Size(160, 20);
             this.textBox31.Name = "textBox31";
             // 
             // checkBox20
             // 
-            this.checkBox20.Location = new System.Drawing.Point(836, 293);
+            this.checkBox20.Location = new System.Drawing.Point(670, 399);
             this.checkBox20.Size = new System.Drawing.Size(160, 20);
             this.checkBox20.Name = "checkBox20";
             this.checkBox20.Text = "checkBox20";
             // 
             // textBox30
             // 
-            this.textBox30.Location = new System.Drawing.Point(6, 319);
+            this.textBox30.Location = new System.Drawing.Point(6, 425);
             this.textBox30.Size = new System.Drawing.Size(160, 20);
             this.textBox30.Name = "textBox30";
             // 
             // checkBox19
             // 
-            this.checkBox19.Location = new System.Drawing.Point(172, 319);
+            this.checkBox19.Location = new System.Drawing.Point(172, 425);
             this.checkBox19.Size = new System.Drawing.Size(160, 20);
             this.checkBox19.Name = "checkBox19";
             this.checkBox19.Text = "checkBox19";
             // 
             // comboBox15
             // 
-            this.comboBox15.Location = new System.Drawing.Point(338, 319);
+            this.comboBox15.Location = new System.Drawing.Point(338, 425);
             this.comboBox15.Size = new System.Drawing.Size(160, 21);
             this.comboBox15.Name = "comboBox15";
             // 
             // checkBox18
             // 
-            this.checkBox18.Location = new System.Drawing.Point(504, 319);
+            this.checkBox18.Location = new System.Drawing.Point(504, 425);
             this.checkBox18.Size = new System.Drawing.Size(160, 20);
             this.checkBox18.Name = "checkBox18";
             this.checkBox18.Text = "checkBox18";
             // 
             // comboBox14
             // 
-            this.comboBox14.Location = new System.Drawing.Point(670, 319);
+            this.comboBox14.Location = new System.Drawing.Point(670, 425);
             this.comboBox14.Size = new System.Drawing.Size(160, 21);
             this.comboBox14.Name = "comboBox14";
             // 
             // checkBox17
             // 
-            this.checkBox17.Location = new System.Drawing.Point(836, 319);
+            this.checkBox17.Location = new System.Drawing.Point(6, 452);
             this.checkBox17.Size = new System.Drawing.Size(160, 20);
             this.checkBox17.Name = "checkBox17";
             this.checkBox17.Text = "checkBox17";
             // 
             // comboBox13
             // 
-            this.comboBox13.Location = new System.Drawing.Point(6, 346);
+            this.comboBox13.Location = new System.Drawing.Point(172, 452);
             this.comboBox13.Size = new System.Drawing.Size(160, 21);
             this.comboBox13.Name = "comboBox13";
             // 
             // checkBox16
             // 
-            this.checkBox16.Location = new System.Drawing.Point(172, 346);
+            this.checkBox16.Location = new System.Drawing.Point(338, 452);
             this.checkBox16.Size = new System.Drawing.Size(160, 20);
             this.checkBox16.Name = "checkBox16";
             this.checkBox16.Text = "checkBox16";
             // 
             // textBox28
             // 
-            this.textBox28.Location = new System.Drawing.Point(338, 346);
+            this.textBox28.Location = new System.Drawing.Point(504, 452);
             this.textBox28.Size = new System.Drawing.Size(160, 20);
             this.textBox28.Name = "textBox28";
             // 
             // checkBox15
             // 
-            this.checkBox15.Location = new System.Drawing.Point(504, 346);
+            this.checkBox15.Location = new System.Drawing.Point(670, 452);
             this.checkBox15.Size = new System.Drawing.Size(160, 20);
             this.checkBox15.Name = "checkBox15";
             this.checkBox15.Text = "checkBox15";
             // 
             // textBox27
             // 
-            this.textBox27.Location = new System.Drawing.Point(338, 32);
-            this.textBox27.Size = new System.Drawing.Size(160, 20);
+            this.textBox27.Location = new System.Drawing.Point(162, 148);
+            this.textBox27.Size = new System.Drawing.Size(150, 20);
             this.textBox27.Name = "textBox27";
             // 
             // checkBox14
             // 
-            this.checkBox14.Location = new System.Drawing.Point(670, 346);
+            this.checkBox14.Location = new System.Drawing.Point(6, 479);
             this.checkBox14.Size = new System.Drawing.Size(160, 20);
             this.checkBox14.Name = "checkBox14";
             this.checkBox14.Text = "checkBox14";
             // 
             // textBox26
             // 
-            this.textBox26.Location = new System.Drawing.Point(836, 346);
+            this.textBox26.Location = new System.Drawing.Point(172, 479);
             this.textBox26.Size = new System.Drawing.Size(160, 20);
             this.textBox26.Name = "textBox26";
             // 
             // checkBox13
             // 
-            this.checkBox13.Location = new System.Drawing.Point(6, 373);
+            this.checkBox13.Location = new System.Drawing.Point(338, 479);
             this.checkBox13.Size = new System.Drawing.Size(160, 20);
             this.checkBox13.Name = "checkBox13";
             this.checkBox13.Text = "checkBox13";
             // 
             // textBox25
             // 
-            this.textBox25.Location = new System.Drawing.Point(172, 32);
-            this.textBox25.Size = new System.Drawing.Size(160, 20);
+            this.textBox25.Location = new System.Drawing.Point(630, 122);
+            this.textBox25.Size = new System.Drawing.Size(150, 20);
             this.textBox25.Name = "textBox25";
             // 
             // checkBox12
             // 
-            this.checkBox12.Location = new System.Drawing.Point(172, 373);
+            this.checkBox12.Location = new System.Drawing.Point(504, 479);
             this.checkBox12.Size = new System.Drawing.Size(160, 20);
             this.checkBox12.Name = "checkBox12";
             this.checkBox12.Text = "checkBox12";
             // 
             // textBox24
             // 
-            this.textBox24.Location = new System.Drawing.Point(338, 373);
+            this.textBox24.Location = new System.Drawing.Point(670, 479);
             this.textBox24.Size = new System.Drawing.Size(160, 20);
             this.textBox24.Name = "textBox24";
             // 
             // checkBox11
             // 
-            this.checkBox11.Location = new System.Drawing.Point(504, 373);
+            this.checkBox11.Location = new System.Drawing.Point(6, 505);
             this.checkBox11.Size = new System.Drawing.Size(160, 20);
             this.checkBox11.Name = "checkBox11";
             this.checkBox11.Text = "checkBox11";
             // 
             // textBox23
             // 
-            this.textBox23.Location = new System.Drawing.Point(670, 373);
+            this.textBox23.Location = new System.Drawing.Point(172, 505);
             this.textBox23.Size = new System.Drawing.Size(160, 20);
             this.textBox23.Name = "textBox23";
             // 
             // checkBox10
             // 
-            this.checkBox10.Location = new System.Drawing.Point(836, 373);
+            this.checkBox10.Location = new System.Drawing.Point(338, 505);
             this.checkBox10.Size = new System.Drawing.Size(160, 20);
             this.checkBox10.Name = "checkBox10";
             this.checkBox10.Text = "checkBox10";
             // 
             // textBox22
             // 
-            this.textBox22.Location = new System.Drawing.Point(6, 399);
+            this.textBox22.Location = new System.Drawing.Point(504, 505);
             this.textBox22.Size = new System.Drawing.Size(160, 20);
             this.textBox22.Name = "textBox22";
             // 
             // checkBox8
             // 
-            this.checkBox8.Location = new System.Drawing.Point(172, 399);
+            this.checkBox8.Location = new System.Drawing.Point(670, 505);
             this.checkBox8.Size = new System.Drawing.Size(160, 20);
             this.checkBox8.Name = "checkBox8";
             this.checkBox8.Text = "checkBox8";
             // 
             // checkBox7
             // 
-            this.checkBox7.Location = new System.Drawing.Point(338, 399);
+            this.checkBox7.Location = new System.Drawing.Point(6, 531);
             this.checkBox7.Size = new System.Drawing.Size(160, 20);
             this.checkBox7.Name = "checkBox7";
             this.checkBox7.Text = "checkBox7";
             // 
             // textBox20
             // 
-            this.textBox20.Location = new System.Drawing.Point(172, 58);
-            this.textBox20.Size = new System.Drawing.Size(160, 20);
+            this.textBox20.Location = new System.Drawing.Point(318, 200);
+            this.textBox20.Size = new System.Drawing.Size(150, 20);
             this.textBox20.Name = "textBox20";
             // 
             // checkBox6
             // 
-            this.checkBox6.Location = new System.Drawing.Point(504, 399);
+            this.checkBox6.Location = new System.Drawing.Point(172, 531);
             this.checkBox6.Size = new System.Drawing.Size(160, 20);
             this.checkBox6.Name = "checkBox6";
             this.checkBox6.Text = "checkBox6";
             // 
             // textBox19
             // 
-            this.textBox19.Location = new System.Drawing.Point(670, 399);
+            this.textBox19.Location = new System.Drawing.Point(338, 531);
             this.textBox19.Size = new System.Drawing.Size(160, 20);
             this.textBox19.Name = "textBox19";
             // 
             // textBox15
             // 
-            this.textBox15.Location = new System.Drawing.Point(6, 58);
-            this.textBox15.Size = new System.Drawing.Size(160, 20);
+            this.textBox15.Location = new System.Drawing.Point(6, 200);
+            this.textBox15.Size = new System.Drawing.Size(150, 20);
             this.textBox15.Name = "textBox15";
             // 
             // checkBox5
             // 
-            this.checkBox5.Location = new System.Drawing.Point(836, 399);
+            this.checkBox5.Location = new System.Drawing.Point(504, 531);
             this.checkBox5.Size = new System.Drawing.Size(160, 20);
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.Text = "checkBox5";
             // 
             // checkBox4
             // 
-            this.checkBox4.Location = new System.Drawing.Point(6, 425);
+            this.checkBox4.Location = new System.Drawing.Point(670, 531);
             this.checkBox4.Size = new System.Drawing.Size(160, 20);
             this.checkBox4.Name = "checkBox4";
             this.checkBox4.Text = "checkBox4";
@@ -2990,6 +3060,8 @@ namespace Zalnotor.Formularios
             this.dataGHisto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGHisto.AllowUserToAddRows = false;
             this.dataGHisto.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGHisto.Location = new System.Drawing.Point(0, 0);
+            this.dataGHisto.Size = new System.Drawing.Size(1127, 642);
             this.dataGHisto.Name = "dataGHisto";
             // 
             // BinNavHist
@@ -2999,63 +3071,79 @@ namespace Zalnotor.Formularios
             this.BinNavHist.AddNewItem = null;
             this.BinNavHist.CountItem = null;
             this.BinNavHist.DeleteItem = null;
+            this.BinNavHist.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.BinNavHist.Location = new System.Drawing.Point(0, 44);
+            this.BinNavHist.Size = new System.Drawing.Size(1123, 25);
             this.BinNavHist.Name = "BinNavHist";
             // 
             // toolStripLabel4
             // 
+            this.toolStripLabel4.Size = new System.Drawing.Size(35, 22);
             this.toolStripLabel4.Name = "toolStripLabel4";
             this.toolStripLabel4.Text = "toolStripLabel4";
             // 
             // toolStripButton1
             // 
+            this.toolStripButton1.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Text = "toolStripButton1";
             // 
             // toolStripButton2
             // 
+            this.toolStripButton2.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.Text = "toolStripButton2";
             // 
             // toolStripSeparator16
             // 
+            this.toolStripSeparator16.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator16.Name = "toolStripSeparator16";
             // 
             // toolStriptxHisto
             // 
+            this.toolStriptxHisto.Size = new System.Drawing.Size(50, 23);
             this.toolStriptxHisto.Name = "toolStriptxHisto";
             // 
             // toolStripSeparator17
             // 
+            this.toolStripSeparator17.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator17.Name = "toolStripSeparator17";
             // 
             // toolStripButton3
             // 
+            this.toolStripButton3.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Text = "toolStripButton3";
             // 
             // toolStripButton4
             // 
+            this.toolStripButton4.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Text = "toolStripButton4";
             // 
             // toolStripSeparator18
             // 
+            this.toolStripSeparator18.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator18.Name = "toolStripSeparator18";
             // 
             // toolStripSeparator19
             // 
+            this.toolStripSeparator19.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator19.Name = "toolStripSeparator19";
             // 
             // toolStripSeparator20
             // 
+            this.toolStripSeparator20.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator20.Name = "toolStripSeparator20";
             // 
             // toolStripTextBox6
             // 
+            this.toolStripTextBox6.Size = new System.Drawing.Size(200, 25);
             this.toolStripTextBox6.Name = "toolStripTextBox6";
             // 
             // tsTXnum
             // 
+            this.tsTXnum.Size = new System.Drawing.Size(100, 25);
             this.tsTXnum.Name = "tsTXnum";
             this.tsTXnum.Text = "50";
             // 
@@ -3076,14 +3164,14 @@ namespace Zalnotor.Formularios
             // 
             // textBox10
             // 
-            this.textBox10.Location = new System.Drawing.Point(338, 58);
-            this.textBox10.Size = new System.Drawing.Size(160, 20);
+            this.textBox10.Location = new System.Drawing.Point(318, 226);
+            this.textBox10.Size = new System.Drawing.Size(150, 20);
             this.textBox10.Name = "textBox10";
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(6, 6);
-            this.label2.Size = new System.Drawing.Size(130, 20);
+            this.label2.Location = new System.Drawing.Point(6, 7);
+            this.label2.Size = new System.Drawing.Size(93, 11);
             this.label2.Name = "label2";
             this.label2.Text = "label2";
             // 
@@ -3095,6 +3183,7 @@ namespace Zalnotor.Formularios
             // 
             // tabInfoNom
             // 
+            this.tabInfoNom.Controls.Add(this.grupoDepartamentosAdmin);
             this.tabInfoNom.AutoScroll = true;
             this.tabInfoNom.Name = "tabInfoNom";
             this.tabInfoNom.Text = "tabInfoNom";
@@ -3103,7 +3192,10 @@ namespace Zalnotor.Formularios
             // 
             this.paVinculados.Controls.Add(this.label5);
             this.paVinculados.Controls.Add(this.button13);
+            this.paVinculados.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paVinculados.Dock = System.Windows.Forms.DockStyle.Top;
+            this.paVinculados.Location = new System.Drawing.Point(0, 0);
+            this.paVinculados.Size = new System.Drawing.Size(287, 54);
             this.paVinculados.AutoScroll = true;
             this.paVinculados.Name = "paVinculados";
             // 
@@ -3116,8 +3208,8 @@ namespace Zalnotor.Formularios
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(6, 6);
-            this.label5.Size = new System.Drawing.Size(130, 20);
+            this.label5.Location = new System.Drawing.Point(3, 5);
+            this.label5.Size = new System.Drawing.Size(52, 16);
             this.label5.Name = "label5";
             this.label5.Text = "label5";
             // 
@@ -3125,21 +3217,24 @@ namespace Zalnotor.Formularios
             // 
             this.panel1.Controls.Add(this.label6);
             this.panel1.Controls.Add(this.tabControl1);
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel1.Location = new System.Drawing.Point(0, 61);
+            this.panel1.Size = new System.Drawing.Size(1318, 761);
             this.panel1.AutoScroll = true;
             this.panel1.Name = "panel1";
             // 
             // button2
             // 
-            this.button2.Location = new System.Drawing.Point(6, 6);
-            this.button2.Size = new System.Drawing.Size(110, 25);
-            this.button2.Name = "button2";
+            this.button2.Location = new System.Drawing.Point(6, 18);
+            this.button2.Size = new System.Drawing.Size(100, 24);
             this.button2.Text = "button2";
+            this.button2.Name = "button2";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(6, 6);
-            this.label6.Size = new System.Drawing.Size(130, 20);
+            this.label6.Location = new System.Drawing.Point(3, 5);
+            this.label6.Size = new System.Drawing.Size(177, 16);
             this.label6.Name = "label6";
             this.label6.Text = "label6";
             // 
@@ -3160,9 +3255,10 @@ namespace Zalnotor.Formularios
             this.grupoDepartamentosAdmin.Controls.Add(this.BtBuscarCCompen);
             this.grupoDepartamentosAdmin.Controls.Add(this.BtBuscarArl);
             this.grupoDepartamentosAdmin.Location = new System.Drawing.Point(6, 6);
-            this.grupoDepartamentosAdmin.Size = new System.Drawing.Size(1080, 348);
+            this.grupoDepartamentosAdmin.Size = new System.Drawing.Size(920, 348);
             this.grupoDepartamentosAdmin.Name = "grupoDepartamentosAdmin";
             this.grupoDepartamentosAdmin.Text = "grupoDepartamentosAdmin";
+            this.grupoDepartamentosAdmin.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // BNDep
             // 
@@ -3180,6 +3276,7 @@ namespace Zalnotor.Formularios
             // 
             // toolStripLabel1
             // 
+            this.toolStripLabel1.Size = new System.Drawing.Size(35, 22);
             this.toolStripLabel1.Name = "toolStripLabel1";
             this.toolStripLabel1.Text = "toolStripLabel1";
             // 
@@ -3190,38 +3287,46 @@ namespace Zalnotor.Formularios
             // 
             // toolStripButton31
             // 
+            this.toolStripButton31.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton31.Name = "toolStripButton31";
             this.toolStripButton31.Text = "toolStripButton31";
             // 
             // toolStripButton32
             // 
+            this.toolStripButton32.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton32.Name = "toolStripButton32";
             this.toolStripButton32.Text = "toolStripButton32";
             // 
             // toolStripSeparator1
             // 
+            this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             // 
             // toolStripTextBox5
             // 
+            this.toolStripTextBox5.Size = new System.Drawing.Size(50, 23);
             this.toolStripTextBox5.Name = "toolStripTextBox5";
             // 
             // toolStripSeparator2
             // 
+            this.toolStripSeparator2.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             // 
             // toolStripButton33
             // 
+            this.toolStripButton33.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton33.Name = "toolStripButton33";
             this.toolStripButton33.Text = "toolStripButton33";
             // 
             // toolStripButton34
             // 
+            this.toolStripButton34.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton34.Name = "toolStripButton34";
             this.toolStripButton34.Text = "toolStripButton34";
             // 
             // toolStripSeparator3
             // 
+            this.toolStripSeparator3.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             // 
             // DGdep
@@ -3244,67 +3349,67 @@ namespace Zalnotor.Formularios
             // 
             // textBox13
             // 
-            this.textBox13.Location = new System.Drawing.Point(848, 6);
+            this.textBox13.Location = new System.Drawing.Point(6, 232);
             this.textBox13.Size = new System.Drawing.Size(160, 20);
             this.textBox13.Name = "textBox13";
             // 
             // txCajaCompensacion
             // 
-            this.txCajaCompensacion.Location = new System.Drawing.Point(6, 232);
+            this.txCajaCompensacion.Location = new System.Drawing.Point(172, 232);
             this.txCajaCompensacion.Size = new System.Drawing.Size(160, 20);
             this.txCajaCompensacion.Name = "txCajaCompensacion";
             // 
             // textBox6
             // 
-            this.textBox6.Location = new System.Drawing.Point(172, 232);
+            this.textBox6.Location = new System.Drawing.Point(338, 232);
             this.textBox6.Size = new System.Drawing.Size(160, 20);
             this.textBox6.Name = "textBox6";
             // 
             // txArl
             // 
-            this.txArl.Location = new System.Drawing.Point(338, 232);
+            this.txArl.Location = new System.Drawing.Point(504, 232);
             this.txArl.Size = new System.Drawing.Size(160, 20);
             this.txArl.Name = "txArl";
             // 
             // vtxestDoc
             // 
-            this.vtxestDoc.Location = new System.Drawing.Point(504, 232);
+            this.vtxestDoc.Location = new System.Drawing.Point(670, 232);
             this.vtxestDoc.Size = new System.Drawing.Size(160, 20);
             this.vtxestDoc.Name = "vtxestDoc";
             // 
             // TxActEcono
             // 
-            this.TxActEcono.Location = new System.Drawing.Point(670, 232);
+            this.TxActEcono.Location = new System.Drawing.Point(6, 258);
             this.TxActEcono.Size = new System.Drawing.Size(160, 20);
             this.TxActEcono.Name = "TxActEcono";
             // 
             // txRepresentanteLegal
             // 
-            this.txRepresentanteLegal.Location = new System.Drawing.Point(836, 232);
+            this.txRepresentanteLegal.Location = new System.Drawing.Point(172, 258);
             this.txRepresentanteLegal.Size = new System.Drawing.Size(160, 20);
             this.txRepresentanteLegal.Name = "txRepresentanteLegal";
             // 
             // textBox8
             // 
-            this.textBox8.Location = new System.Drawing.Point(504, 58);
-            this.textBox8.Size = new System.Drawing.Size(160, 20);
+            this.textBox8.Location = new System.Drawing.Point(630, 226);
+            this.textBox8.Size = new System.Drawing.Size(150, 20);
             this.textBox8.Name = "textBox8";
             // 
             // txNitRrelegal
             // 
-            this.txNitRrelegal.Location = new System.Drawing.Point(6, 258);
+            this.txNitRrelegal.Location = new System.Drawing.Point(338, 258);
             this.txNitRrelegal.Size = new System.Drawing.Size(160, 20);
             this.txNitRrelegal.Name = "txNitRrelegal";
             // 
             // textBox11
             // 
-            this.textBox11.Location = new System.Drawing.Point(172, 258);
+            this.textBox11.Location = new System.Drawing.Point(504, 258);
             this.textBox11.Size = new System.Drawing.Size(160, 20);
             this.textBox11.Name = "textBox11";
             // 
             // BtBuscarCCompen
             // 
-            this.BtBuscarCCompen.Location = new System.Drawing.Point(338, 258);
+            this.BtBuscarCCompen.Location = new System.Drawing.Point(670, 258);
             this.BtBuscarCCompen.Size = new System.Drawing.Size(110, 25);
             this.BtBuscarCCompen.Name = "BtBuscarCCompen";
             this.BtBuscarCCompen.Text = "BtBuscarCCompen";
@@ -3312,7 +3417,7 @@ namespace Zalnotor.Formularios
             // 
             // BtBuscarArl
             // 
-            this.BtBuscarArl.Location = new System.Drawing.Point(454, 258);
+            this.BtBuscarArl.Location = new System.Drawing.Point(786, 258);
             this.BtBuscarArl.Size = new System.Drawing.Size(110, 25);
             this.BtBuscarArl.Name = "BtBuscarArl";
             this.BtBuscarArl.Text = "BtBuscarArl";
@@ -3326,6 +3431,8 @@ namespace Zalnotor.Formularios
             this.splitContainer5.Panel1.Controls.Add(this.panel8);
             this.splitContainer5.Panel2Collapsed = true;
             this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer5.Location = new System.Drawing.Point(6, 6);
+            this.splitContainer5.Size = new System.Drawing.Size(790, 407);
             this.splitContainer5.Panel1.AutoScroll = true;
             this.splitContainer5.Name = "splitContainer5";
             // 
@@ -3340,31 +3447,33 @@ namespace Zalnotor.Formularios
             this.panel2.Controls.Add(this.button10);
             this.panel2.Controls.Add(this.button11);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel2.Location = new System.Drawing.Point(0, 379);
+            this.panel2.Size = new System.Drawing.Size(154, 40);
             this.panel2.AutoScroll = true;
             this.panel2.Name = "panel2";
             // 
             // textBox5
             // 
-            this.textBox5.Location = new System.Drawing.Point(6, 6);
-            this.textBox5.Size = new System.Drawing.Size(160, 20);
+            this.textBox5.Location = new System.Drawing.Point(162, 18);
+            this.textBox5.Size = new System.Drawing.Size(150, 20);
             this.textBox5.Name = "textBox5";
             // 
             // textBox7
             // 
-            this.textBox7.Location = new System.Drawing.Point(444, 6);
-            this.textBox7.Size = new System.Drawing.Size(160, 20);
+            this.textBox7.Location = new System.Drawing.Point(6, 96);
+            this.textBox7.Size = new System.Drawing.Size(150, 20);
             this.textBox7.Name = "textBox7";
             // 
             // textBox12
             // 
-            this.textBox12.Location = new System.Drawing.Point(670, 32);
-            this.textBox12.Size = new System.Drawing.Size(160, 20);
+            this.textBox12.Location = new System.Drawing.Point(474, 174);
+            this.textBox12.Size = new System.Drawing.Size(150, 20);
             this.textBox12.Name = "textBox12";
             // 
             // textBox14
             // 
-            this.textBox14.Location = new System.Drawing.Point(610, 6);
-            this.textBox14.Size = new System.Drawing.Size(160, 20);
+            this.textBox14.Location = new System.Drawing.Point(474, 96);
+            this.textBox14.Size = new System.Drawing.Size(150, 20);
             this.textBox14.Name = "textBox14";
             // 
             // textBox17
@@ -3412,9 +3521,9 @@ namespace Zalnotor.Formularios
             this.panel6.Controls.Add(this.dataGridView2);
             this.panel6.Controls.Add(this.label7);
             this.panel6.Controls.Add(this.label26);
-            this.panel6.AutoScroll = true;
             this.panel6.Location = new System.Drawing.Point(6, 6);
-            this.panel6.Size = new System.Drawing.Size(920, 268);
+            this.panel6.Size = new System.Drawing.Size(790, 575);
+            this.panel6.AutoScroll = true;
             this.panel6.Name = "panel6";
             // 
             // label26
@@ -3428,16 +3537,20 @@ namespace Zalnotor.Formularios
             // 
             this.splitContainer9.Panel1.Controls.Add(this.panel3);
             this.splitContainer9.Panel2.Controls.Add(this.dataGHisto);
-            this.splitContainer9.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer9.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.splitContainer9.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer9.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer9.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer9.Size = new System.Drawing.Size(1131, 727);
+            this.splitContainer9.SplitterDistance = 77;
             this.splitContainer9.Panel1.AutoScroll = true;
             this.splitContainer9.Name = "splitContainer9";
             // 
             // panel10
             // 
+            this.panel10.Location = new System.Drawing.Point(6, 31);
+            this.panel10.Size = new System.Drawing.Size(790, 282);
             this.panel10.AutoScroll = true;
-            this.panel10.Location = new System.Drawing.Point(6, 6);
-            this.panel10.Size = new System.Drawing.Size(120, 40);
             this.panel10.Name = "panel10";
             // 
             // panel11
@@ -3445,15 +3558,15 @@ namespace Zalnotor.Formularios
             this.panel11.Controls.Add(this.panel12);
             this.panel11.Controls.Add(this.panel13);
             this.panel11.Controls.Add(this.panel14);
+            this.panel11.Location = new System.Drawing.Point(6, 31);
+            this.panel11.Size = new System.Drawing.Size(790, 282);
             this.panel11.AutoScroll = true;
-            this.panel11.Location = new System.Drawing.Point(6, 6);
-            this.panel11.Size = new System.Drawing.Size(920, 640);
             this.panel11.Name = "panel11";
             // 
             // textBox29
             // 
-            this.textBox29.Location = new System.Drawing.Point(504, 32);
-            this.textBox29.Size = new System.Drawing.Size(160, 20);
+            this.textBox29.Location = new System.Drawing.Point(474, 148);
+            this.textBox29.Size = new System.Drawing.Size(150, 20);
             this.textBox29.Name = "textBox29";
             // 
             // panel12
@@ -3555,15 +3668,15 @@ namespace Zalnotor.Formularios
             // 
             // radioButton1
             // 
-            this.radioButton1.Location = new System.Drawing.Point(142, 6);
-            this.radioButton1.Size = new System.Drawing.Size(130, 20);
+            this.radioButton1.Location = new System.Drawing.Point(65, 1);
+            this.radioButton1.Size = new System.Drawing.Size(32, 17);
             this.radioButton1.Name = "radioButton1";
             this.radioButton1.Text = "radioButton1";
             // 
             // radioButton2
             // 
-            this.radioButton2.Location = new System.Drawing.Point(6, 6);
-            this.radioButton2.Size = new System.Drawing.Size(130, 20);
+            this.radioButton2.Location = new System.Drawing.Point(65, 21);
+            this.radioButton2.Size = new System.Drawing.Size(32, 17);
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.Text = "radioButton2";
             // 
@@ -3752,6 +3865,8 @@ namespace Zalnotor.Formularios
             // comboBox4
             // 
             this.comboBox4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.comboBox4.Location = new System.Drawing.Point(0, 37);
+            this.comboBox4.Size = new System.Drawing.Size(287, 21);
             this.comboBox4.Name = "comboBox4";
             // 
             // checkBox42
@@ -3915,8 +4030,8 @@ namespace Zalnotor.Formularios
             // 
             this.dataGridView2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView2.AllowUserToAddRows = false;
-            this.dataGridView2.Location = new System.Drawing.Point(6, 6);
-            this.dataGridView2.Size = new System.Drawing.Size(700, 220);
+            this.dataGridView2.Location = new System.Drawing.Point(6, 272);
+            this.dataGridView2.Size = new System.Drawing.Size(760, 260);
             this.dataGridView2.Name = "dataGridView2";
             // 
             // bindingNavigator2
@@ -3945,6 +4060,7 @@ namespace Zalnotor.Formularios
             // 
             // toolStripSeparator4
             // 
+            this.toolStripSeparator4.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             // 
             // toolStripTextBox9
@@ -3953,6 +4069,7 @@ namespace Zalnotor.Formularios
             // 
             // toolStripSeparator5
             // 
+            this.toolStripSeparator5.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             // 
             // toolStripButton49
@@ -3967,14 +4084,17 @@ namespace Zalnotor.Formularios
             // 
             // toolStripSeparator23
             // 
+            this.toolStripSeparator23.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator23.Name = "toolStripSeparator23";
             // 
             // toolStripSeparator24
             // 
+            this.toolStripSeparator24.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator24.Name = "toolStripSeparator24";
             // 
             // toolStripSeparator25
             // 
+            this.toolStripSeparator25.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator25.Name = "toolStripSeparator25";
             // 
             // toolStripTextBox10
@@ -4064,10 +4184,8 @@ namespace Zalnotor.Formularios
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1150, 720);
-            this.Controls.Add(this.grupoDepartamentosAdmin);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel7);
-            this.Controls.Add(this.splitContainer5);
             this.Name = "NominaEmpresas";
             this.Text = "Empresas de Nomina";
             this.Load += new System.EventHandler(this.NominaEmpresas_Load);

@@ -257,11 +257,9 @@ namespace Zalnotor.Formularios
             this.splitContainer3.Panel1.Controls.Add(this.panel1);
             this.splitContainer3.Panel2.Controls.Add(this.groupBox1);
             this.splitContainer3.Panel2.Controls.Add(this.tabControl1);
-            this.splitContainer3.Panel2.Controls.Add(this.tabControl2);
-            this.splitContainer3.Panel2.Controls.Add(this.groupBox5);
             this.splitContainer3.Panel1.AutoScroll = true;
             this.splitContainer3.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer3.Size = new System.Drawing.Size(1080, 1621);
+            this.splitContainer3.Size = new System.Drawing.Size(1080, 1165);
             this.splitContainer3.Name = "splitContainer3";
             this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
@@ -1450,6 +1448,7 @@ namespace Zalnotor.Formularios
             this.tabPage2.Controls.Add(this.txmensaje);
             this.tabPage2.Controls.Add(this.CLComProceso);
             this.tabPage2.Controls.Add(this.textBox26);
+            this.tabPage2.Controls.Add(this.tabControl2);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Text = "tabPage2";
@@ -1477,8 +1476,8 @@ namespace Zalnotor.Formularios
             // 
             this.tabControl2.Controls.Add(this.tabPage4);
             this.tabControl2.Controls.Add(this.tabPage5);
-            this.tabControl2.Location = new System.Drawing.Point(6, 813);
-            this.tabControl2.Size = new System.Drawing.Size(1060, 319);
+            this.tabControl2.Location = new System.Drawing.Point(6, 33);
+            this.tabControl2.Size = new System.Drawing.Size(1030, 447);
             this.tabControl2.Name = "tabControl2";
             // 
             // tabPage4
@@ -1518,6 +1517,7 @@ namespace Zalnotor.Formularios
             this.tabPage5.Controls.Add(this.LBmodulo);
             this.tabPage5.Controls.Add(this.cblpD);
             this.tabPage5.Controls.Add(this.txlp);
+            this.tabPage5.Controls.Add(this.groupBox5);
             this.tabPage5.AutoScroll = true;
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Text = "tabPage5";
@@ -1555,49 +1555,49 @@ namespace Zalnotor.Formularios
             // 
             // CHL_lp
             // 
-            this.CHL_lp.Location = new System.Drawing.Point(836, 6);
+            this.CHL_lp.Location = new System.Drawing.Point(6, 33);
             this.CHL_lp.Size = new System.Drawing.Size(200, 100);
             this.CHL_lp.Name = "CHL_lp";
             // 
             // CHL_NS
             // 
-            this.CHL_NS.Location = new System.Drawing.Point(6, 112);
+            this.CHL_NS.Location = new System.Drawing.Point(212, 33);
             this.CHL_NS.Size = new System.Drawing.Size(200, 100);
             this.CHL_NS.Name = "CHL_NS";
             // 
             // CHL_alm
             // 
-            this.CHL_alm.Location = new System.Drawing.Point(212, 112);
+            this.CHL_alm.Location = new System.Drawing.Point(418, 33);
             this.CHL_alm.Size = new System.Drawing.Size(200, 100);
             this.CHL_alm.Name = "CHL_alm";
             // 
             // CHL_cc
             // 
-            this.CHL_cc.Location = new System.Drawing.Point(418, 112);
+            this.CHL_cc.Location = new System.Drawing.Point(624, 33);
             this.CHL_cc.Size = new System.Drawing.Size(200, 100);
             this.CHL_cc.Name = "CHL_cc";
             // 
             // textBox30
             // 
-            this.textBox30.Location = new System.Drawing.Point(624, 112);
+            this.textBox30.Location = new System.Drawing.Point(830, 33);
             this.textBox30.Size = new System.Drawing.Size(160, 20);
             this.textBox30.Name = "textBox30";
             // 
             // CHL_cu
             // 
-            this.CHL_cu.Location = new System.Drawing.Point(790, 112);
+            this.CHL_cu.Location = new System.Drawing.Point(6, 139);
             this.CHL_cu.Size = new System.Drawing.Size(200, 100);
             this.CHL_cu.Name = "CHL_cu";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(6, 218);
+            this.textBox33.Location = new System.Drawing.Point(212, 139);
             this.textBox33.Size = new System.Drawing.Size(160, 20);
             this.textBox33.Name = "textBox33";
             // 
             // cb_cu
             // 
-            this.cb_cu.Location = new System.Drawing.Point(172, 218);
+            this.cb_cu.Location = new System.Drawing.Point(378, 139);
             this.cb_cu.Size = new System.Drawing.Size(110, 25);
             this.cb_cu.Name = "cb_cu";
             this.cb_cu.Text = "cb_cu";
@@ -1605,7 +1605,7 @@ namespace Zalnotor.Formularios
             // 
             // bt_listas
             // 
-            this.bt_listas.Location = new System.Drawing.Point(288, 218);
+            this.bt_listas.Location = new System.Drawing.Point(494, 139);
             this.bt_listas.Size = new System.Drawing.Size(110, 25);
             this.bt_listas.Name = "bt_listas";
             this.bt_listas.Text = "bt_listas";
@@ -1613,7 +1613,7 @@ namespace Zalnotor.Formularios
             // 
             // bt_consecutivos
             // 
-            this.bt_consecutivos.Location = new System.Drawing.Point(404, 218);
+            this.bt_consecutivos.Location = new System.Drawing.Point(610, 139);
             this.bt_consecutivos.Size = new System.Drawing.Size(110, 25);
             this.bt_consecutivos.Name = "bt_consecutivos";
             this.bt_consecutivos.Text = "bt_consecutivos";
@@ -1621,7 +1621,7 @@ namespace Zalnotor.Formularios
             // 
             // bt_alm
             // 
-            this.bt_alm.Location = new System.Drawing.Point(520, 218);
+            this.bt_alm.Location = new System.Drawing.Point(726, 139);
             this.bt_alm.Size = new System.Drawing.Size(110, 25);
             this.bt_alm.Name = "bt_alm";
             this.bt_alm.Text = "bt_alm";
@@ -1629,7 +1629,7 @@ namespace Zalnotor.Formularios
             // 
             // bt_cc
             // 
-            this.bt_cc.Location = new System.Drawing.Point(636, 218);
+            this.bt_cc.Location = new System.Drawing.Point(842, 139);
             this.bt_cc.Size = new System.Drawing.Size(110, 25);
             this.bt_cc.Name = "bt_cc";
             this.bt_cc.Text = "bt_cc";
@@ -1637,7 +1637,7 @@ namespace Zalnotor.Formularios
             // 
             // LBmodulo
             // 
-            this.LBmodulo.Location = new System.Drawing.Point(752, 218);
+            this.LBmodulo.Location = new System.Drawing.Point(6, 245);
             this.LBmodulo.Size = new System.Drawing.Size(130, 20);
             this.LBmodulo.Name = "LBmodulo";
             this.LBmodulo.Text = "LBmodulo";
@@ -1656,14 +1656,14 @@ namespace Zalnotor.Formularios
             // 
             // cblpD
             // 
-            this.cblpD.Location = new System.Drawing.Point(888, 218);
+            this.cblpD.Location = new System.Drawing.Point(142, 245);
             this.cblpD.Size = new System.Drawing.Size(160, 21);
             this.cblpD.Name = "cblpD";
             this.cblpD.Items.AddRange(new object[] { "SI", "NO", "No Definido" });
             // 
             // txlp
             // 
-            this.txlp.Location = new System.Drawing.Point(6, 249);
+            this.txlp.Location = new System.Drawing.Point(308, 245);
             this.txlp.Size = new System.Drawing.Size(160, 20);
             this.txlp.Name = "txlp";
             // 
@@ -1684,8 +1684,8 @@ namespace Zalnotor.Formularios
             this.groupBox5.Controls.Add(this.textBox70);
             this.groupBox5.Controls.Add(this.cbAbrirCajon);
             this.groupBox5.Controls.Add(this.textBox71);
-            this.groupBox5.Location = new System.Drawing.Point(6, 1138);
-            this.groupBox5.Size = new System.Drawing.Size(1060, 125);
+            this.groupBox5.Location = new System.Drawing.Point(6, 272);
+            this.groupBox5.Size = new System.Drawing.Size(1000, 125);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Text = "groupBox5";
             // 

@@ -573,12 +573,16 @@ namespace Zalnotor.Formularios
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(0, 0);
+            this.tabControl1.Size = new System.Drawing.Size(1316, 759);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
             this.tabPage1.Controls.Add(this.splitContainer1);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Size = new System.Drawing.Size(1308, 733);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Text = "tabPage1";
@@ -586,15 +590,20 @@ namespace Zalnotor.Formularios
             // splitContainer1
             // 
             this.splitContainer1.Panel1.Controls.Add(this.splitContainer8);
-            this.splitContainer1.Panel1.Controls.Add(this.paBtFinciA);
             this.splitContainer1.Panel2.Controls.Add(this.splitContainer2);
+            this.splitContainer1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer1.Location = new System.Drawing.Point(3, 3);
+            this.splitContainer1.Size = new System.Drawing.Size(1302, 727);
+            this.splitContainer1.SplitterDistance = 158;
             this.splitContainer1.Panel1.AutoScroll = true;
             this.splitContainer1.Name = "splitContainer1";
             // 
             // tabPage2
             // 
             this.tabPage2.Controls.Add(this.splitContainer4);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2.Size = new System.Drawing.Size(1308, 733);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Text = "tabPage2";
@@ -607,9 +616,12 @@ namespace Zalnotor.Formularios
             this.splitContainer8.Panel1.Controls.Add(this.BtModificar);
             this.splitContainer8.Panel1.Controls.Add(this.BtNuevo);
             this.splitContainer8.Panel1.Controls.Add(this.paBtFormul);
-            this.splitContainer8.Panel2Collapsed = true;
-            this.splitContainer8.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer8.Panel2.Controls.Add(this.paBtFinciA);
             this.splitContainer8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer8.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer8.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer8.Size = new System.Drawing.Size(154, 723);
+            this.splitContainer8.SplitterDistance = 419;
             this.splitContainer8.Panel1.AutoScroll = true;
             this.splitContainer8.Name = "splitContainer8";
             // 
@@ -619,7 +631,11 @@ namespace Zalnotor.Formularios
             this.splitContainer2.Panel1.Controls.Add(this.groupBox5);
             this.splitContainer2.Panel1.Controls.Add(this.groupBox6);
             this.splitContainer2.Panel2.Controls.Add(this.splitContainer3);
+            this.splitContainer2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer2.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer2.Size = new System.Drawing.Size(1140, 727);
+            this.splitContainer2.SplitterDistance = 843;
             this.splitContainer2.Panel1.AutoScroll = true;
             this.splitContainer2.Name = "splitContainer2";
             // 
@@ -647,8 +663,12 @@ namespace Zalnotor.Formularios
             this.splitContainer6.Panel1.Controls.Add(this.txMoneda);
             this.splitContainer6.Panel1.Controls.Add(this.vtxNombre);
             this.splitContainer6.Panel2.Controls.Add(this.splitContainer7);
-            this.splitContainer6.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer6.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.splitContainer6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer6.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer6.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer6.Size = new System.Drawing.Size(843, 727);
+            this.splitContainer6.SplitterDistance = 222;
             this.splitContainer6.Panel1.AutoScroll = true;
             this.splitContainer6.Name = "splitContainer6";
             // 
@@ -666,8 +686,8 @@ namespace Zalnotor.Formularios
             // 
             // txEstadoDocu
             // 
-            this.txEstadoDocu.Location = new System.Drawing.Point(6, 6);
-            this.txEstadoDocu.Size = new System.Drawing.Size(160, 20);
+            this.txEstadoDocu.Location = new System.Drawing.Point(124, 89);
+            this.txEstadoDocu.Size = new System.Drawing.Size(125, 18);
             this.txEstadoDocu.Name = "txEstadoDocu";
             // 
             // BtConSis
@@ -679,15 +699,14 @@ namespace Zalnotor.Formularios
             // 
             // laConsSis
             // 
-            this.laConsSis.Location = new System.Drawing.Point(6, 419);
-            this.laConsSis.Size = new System.Drawing.Size(130, 20);
+            this.laConsSis.Location = new System.Drawing.Point(620, 5);
             this.laConsSis.Name = "laConsSis";
             this.laConsSis.Text = "laConsSis";
             // 
             // CbConseSis
             // 
-            this.CbConseSis.Location = new System.Drawing.Point(142, 419);
-            this.CbConseSis.Size = new System.Drawing.Size(160, 21);
+            this.CbConseSis.Location = new System.Drawing.Point(620, 20);
+            this.CbConseSis.Size = new System.Drawing.Size(80, 21);
             this.CbConseSis.Name = "CbConseSis";
             // 
             // txTipoTercero
@@ -698,8 +717,8 @@ namespace Zalnotor.Formularios
             // 
             // txNumSis
             // 
-            this.txNumSis.Location = new System.Drawing.Point(308, 419);
-            this.txNumSis.Size = new System.Drawing.Size(160, 20);
+            this.txNumSis.Location = new System.Drawing.Point(702, 20);
+            this.txNumSis.Size = new System.Drawing.Size(78, 20);
             this.txNumSis.Name = "txNumSis";
             // 
             // txNombre
@@ -722,14 +741,14 @@ namespace Zalnotor.Formularios
             // 
             // vtxNumRef
             // 
-            this.vtxNumRef.Location = new System.Drawing.Point(444, 6);
-            this.vtxNumRef.Size = new System.Drawing.Size(160, 20);
+            this.vtxNumRef.Location = new System.Drawing.Point(6, 161);
+            this.vtxNumRef.Size = new System.Drawing.Size(141, 20);
             this.vtxNumRef.Name = "vtxNumRef";
             // 
             // txNumRef
             // 
-            this.txNumRef.Location = new System.Drawing.Point(610, 6);
-            this.txNumRef.Size = new System.Drawing.Size(160, 20);
+            this.txNumRef.Location = new System.Drawing.Point(149, 162);
+            this.txNumRef.Size = new System.Drawing.Size(217, 20);
             this.txNumRef.Name = "txNumRef";
             // 
             // vtxPercontac
@@ -753,8 +772,6 @@ namespace Zalnotor.Formularios
             // splitContainer7
             // 
             this.splitContainer7.Panel1.Controls.Add(this.tabPagos);
-            this.splitContainer7.Panel1.Controls.Add(this.splitContainer5);
-            this.splitContainer7.Panel1.Controls.Add(this.groupBox14);
             this.splitContainer7.Panel2Collapsed = true;
             this.splitContainer7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer7.Panel1.AutoScroll = true;
@@ -793,8 +810,12 @@ namespace Zalnotor.Formularios
             this.splitContainer3.Panel1.Controls.Add(this.paCampos);
             this.splitContainer3.Panel2.Controls.Add(this.pictureBox1);
             this.splitContainer3.Panel2.Controls.Add(this.paVinculados);
-            this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer3.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer3.Size = new System.Drawing.Size(289, 723);
+            this.splitContainer3.SplitterDistance = 450;
             this.splitContainer3.Panel1.AutoScroll = true;
             this.splitContainer3.Name = "splitContainer3";
             // 
@@ -806,21 +827,28 @@ namespace Zalnotor.Formularios
             this.splitContainer4.Panel1.Controls.Add(this.BtVerForm);
             this.splitContainer4.Panel1.Controls.Add(this.paBtHist);
             this.splitContainer4.Panel2Collapsed = true;
+            this.splitContainer4.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer4.Location = new System.Drawing.Point(3, 3);
+            this.splitContainer4.Size = new System.Drawing.Size(1302, 727);
+            this.splitContainer4.SplitterDistance = 167;
             this.splitContainer4.Panel1.AutoScroll = true;
             this.splitContainer4.Name = "splitContainer4";
             // 
             // panel7
             // 
             this.panel7.Controls.Add(this.label40);
+            this.panel7.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panel7.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel7.Location = new System.Drawing.Point(0, 24);
+            this.panel7.Size = new System.Drawing.Size(1318, 37);
             this.panel7.AutoScroll = true;
             this.panel7.Name = "panel7";
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(6, 6);
-            this.label40.Size = new System.Drawing.Size(130, 20);
+            this.label40.Location = new System.Drawing.Point(3, 5);
+            this.label40.Size = new System.Drawing.Size(273, 24);
             this.label40.Name = "label40";
             this.label40.Text = "label40";
             // 
@@ -828,57 +856,73 @@ namespace Zalnotor.Formularios
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.archivoToolStripMenuItem, this.acercaDeToolStripMenuItem, this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem, this.cerrarEsteFormularioToolStripMenuItem, this.versionFormulario1000ToolStripMenuItem });
             this.menuStrip1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Size = new System.Drawing.Size(1318, 24);
             this.menuStrip1.Name = "menuStrip1";
             // 
             // archivoToolStripMenuItem
             // 
+            this.archivoToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
+            this.archivoToolStripMenuItem.Text = "&Archivo";
             this.archivoToolStripMenuItem.Name = "archivoToolStripMenuItem";
-            this.archivoToolStripMenuItem.Text = "archivoToolStripMenuItem";
             // 
             // acercaDeToolStripMenuItem
             // 
+            this.acercaDeToolStripMenuItem.Size = new System.Drawing.Size(74, 20);
+            this.acercaDeToolStripMenuItem.Text = "Acerca de ";
             this.acercaDeToolStripMenuItem.Name = "acercaDeToolStripMenuItem";
-            this.acercaDeToolStripMenuItem.Text = "acercaDeToolStripMenuItem";
             // 
             // panel1
             // 
             this.panel1.Controls.Add(this.tabControl1);
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel1.Location = new System.Drawing.Point(0, 61);
+            this.panel1.Size = new System.Drawing.Size(1318, 761);
             this.panel1.AutoScroll = true;
             this.panel1.Name = "panel1";
             // 
             // BtGuardar
             // 
             this.BtGuardar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtGuardar.Location = new System.Drawing.Point(0, 107);
+            this.BtGuardar.Size = new System.Drawing.Size(154, 35);
+            this.BtGuardar.Text = "Guardar";
             this.BtGuardar.Name = "BtGuardar";
-            this.BtGuardar.Text = "BtGuardar";
             this.BtGuardar.Click += new System.EventHandler(this.BtGuardar_Click);
             // 
             // BtModificar
             // 
             this.BtModificar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtModificar.Location = new System.Drawing.Point(0, 72);
+            this.BtModificar.Size = new System.Drawing.Size(154, 35);
+            this.BtModificar.Text = "Modificar";
             this.BtModificar.Name = "BtModificar";
-            this.BtModificar.Text = "BtModificar";
             this.BtModificar.Click += new System.EventHandler(this.BtModificar_Click);
             // 
             // BtNuevo
             // 
             this.BtNuevo.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtNuevo.Location = new System.Drawing.Point(0, 37);
+            this.BtNuevo.Size = new System.Drawing.Size(154, 35);
+            this.BtNuevo.Text = "Nuevo";
             this.BtNuevo.Name = "BtNuevo";
-            this.BtNuevo.Text = "BtNuevo";
             this.BtNuevo.Click += new System.EventHandler(this.BtNuevo_Click);
             // 
             // paBtFormul
             // 
             this.paBtFormul.Controls.Add(this.laBtForm);
+            this.paBtFormul.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paBtFormul.Dock = System.Windows.Forms.DockStyle.Top;
+            this.paBtFormul.Location = new System.Drawing.Point(0, 0);
+            this.paBtFormul.Size = new System.Drawing.Size(154, 37);
             this.paBtFormul.AutoScroll = true;
             this.paBtFormul.Name = "paBtFormul";
             // 
             // laBtForm
             // 
-            this.laBtForm.Location = new System.Drawing.Point(6, 6);
-            this.laBtForm.Size = new System.Drawing.Size(130, 20);
+            this.laBtForm.Location = new System.Drawing.Point(3, 5);
+            this.laBtForm.Size = new System.Drawing.Size(146, 16);
             this.laBtForm.Name = "laBtForm";
             this.laBtForm.Text = "laBtForm";
             // 
@@ -893,6 +937,8 @@ namespace Zalnotor.Formularios
             this.paBtFinciA.Location = new System.Drawing.Point(6, 6);
             this.paBtFinciA.Size = new System.Drawing.Size(756, 43);
             this.paBtFinciA.Name = "paBtFinciA";
+            this.paBtFinciA.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paBtFinciA.AutoScroll = true;
             // 
             // laBtVFinc
             // 
@@ -903,8 +949,8 @@ namespace Zalnotor.Formularios
             // 
             // txComentarios
             // 
-            this.txComentarios.Location = new System.Drawing.Point(6, 6);
-            this.txComentarios.Size = new System.Drawing.Size(160, 20);
+            this.txComentarios.Location = new System.Drawing.Point(6, 18);
+            this.txComentarios.Size = new System.Drawing.Size(150, 20);
             this.txComentarios.Name = "txComentarios";
             // 
             // CbComercial
@@ -936,14 +982,17 @@ namespace Zalnotor.Formularios
             // paCampos
             // 
             this.paCampos.Controls.Add(this.label6);
+            this.paCampos.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paCampos.Dock = System.Windows.Forms.DockStyle.Top;
+            this.paCampos.Location = new System.Drawing.Point(0, 0);
+            this.paCampos.Size = new System.Drawing.Size(287, 37);
             this.paCampos.AutoScroll = true;
             this.paCampos.Name = "paCampos";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(6, 6);
-            this.label6.Size = new System.Drawing.Size(130, 20);
+            this.label6.Location = new System.Drawing.Point(3, 5);
+            this.label6.Size = new System.Drawing.Size(177, 16);
             this.label6.Name = "label6";
             this.label6.Text = "label6";
             // 
@@ -952,22 +1001,27 @@ namespace Zalnotor.Formularios
             this.paVinculados.Controls.Add(this.label5);
             this.paVinculados.Controls.Add(this.BtExphis);
             this.paVinculados.Controls.Add(this.BtVistaBusqueda);
+            this.paVinculados.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paVinculados.Dock = System.Windows.Forms.DockStyle.Top;
+            this.paVinculados.Location = new System.Drawing.Point(0, 0);
+            this.paVinculados.Size = new System.Drawing.Size(287, 54);
             this.paVinculados.AutoScroll = true;
             this.paVinculados.Name = "paVinculados";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(6, 6);
-            this.label5.Size = new System.Drawing.Size(130, 20);
+            this.label5.Location = new System.Drawing.Point(3, 5);
+            this.label5.Size = new System.Drawing.Size(52, 16);
             this.label5.Name = "label5";
             this.label5.Text = "label5";
             // 
             // BtImprimirHist
             // 
             this.BtImprimirHist.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtImprimirHist.Location = new System.Drawing.Point(0, 142);
+            this.BtImprimirHist.Size = new System.Drawing.Size(163, 35);
+            this.BtImprimirHist.Text = "Imprimir";
             this.BtImprimirHist.Name = "BtImprimirHist";
-            this.BtImprimirHist.Text = "BtImprimirHist";
             // 
             // BtExphis
             // 
@@ -979,8 +1033,10 @@ namespace Zalnotor.Formularios
             // Buscar
             // 
             this.Buscar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Buscar.Location = new System.Drawing.Point(0, 107);
+            this.Buscar.Size = new System.Drawing.Size(163, 35);
+            this.Buscar.Text = "BUSCAR";
             this.Buscar.Name = "Buscar";
-            this.Buscar.Text = "Buscar";
             this.Buscar.Click += new System.EventHandler(this.Buscar_Click);
             // 
             // BtVistaBusqueda
@@ -993,8 +1049,10 @@ namespace Zalnotor.Formularios
             // BtVerForm
             // 
             this.BtVerForm.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtVerForm.Location = new System.Drawing.Point(0, 37);
+            this.BtVerForm.Size = new System.Drawing.Size(163, 35);
+            this.BtVerForm.Text = "Ver En El Formulario";
             this.BtVerForm.Name = "BtVerForm";
-            this.BtVerForm.Text = "BtVerForm";
             // 
             // paBtHist
             // 
@@ -1004,14 +1062,17 @@ namespace Zalnotor.Formularios
             this.paBtHist.Controls.Add(this.Btcartera);
             this.paBtHist.Controls.Add(this.Btniff);
             this.paBtHist.Controls.Add(this.BtContable);
+            this.paBtHist.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paBtHist.Dock = System.Windows.Forms.DockStyle.Top;
+            this.paBtHist.Location = new System.Drawing.Point(0, 0);
+            this.paBtHist.Size = new System.Drawing.Size(163, 37);
             this.paBtHist.AutoScroll = true;
             this.paBtHist.Name = "paBtHist";
             // 
             // laBtHist
             // 
-            this.laBtHist.Location = new System.Drawing.Point(6, 6);
-            this.laBtHist.Size = new System.Drawing.Size(130, 20);
+            this.laBtHist.Location = new System.Drawing.Point(3, 5);
+            this.laBtHist.Size = new System.Drawing.Size(131, 16);
             this.laBtHist.Name = "laBtHist";
             this.laBtHist.Text = "laBtHist";
             // 
@@ -1033,6 +1094,8 @@ namespace Zalnotor.Formularios
             this.ToStripADsDocumento.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.ToStripADsDocumento.AllowUserToAddRows = false;
             this.ToStripADsDocumento.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ToStripADsDocumento.Location = new System.Drawing.Point(0, 83);
+            this.ToStripADsDocumento.Size = new System.Drawing.Size(287, 365);
             this.ToStripADsDocumento.Name = "ToStripADsDocumento";
             // 
             // CLNum
@@ -1067,60 +1130,75 @@ namespace Zalnotor.Formularios
             this.binNavCampos.AddNewItem = null;
             this.binNavCampos.CountItem = null;
             this.binNavCampos.DeleteItem = null;
+            this.binNavCampos.Location = new System.Drawing.Point(0, 58);
+            this.binNavCampos.Size = new System.Drawing.Size(287, 25);
             this.binNavCampos.Name = "binNavCampos";
             // 
             // toolStripLabel1
             // 
+            this.toolStripLabel1.Size = new System.Drawing.Size(35, 22);
             this.toolStripLabel1.Name = "toolStripLabel1";
             this.toolStripLabel1.Text = "toolStripLabel1";
             // 
             // ToStripInicioCampos
             // 
+            this.ToStripInicioCampos.Size = new System.Drawing.Size(23, 22);
             this.ToStripInicioCampos.Name = "ToStripInicioCampos";
             this.ToStripInicioCampos.Text = "ToStripInicioCampos";
             // 
             // ToStripAtCampos
             // 
+            this.ToStripAtCampos.Size = new System.Drawing.Size(23, 22);
             this.ToStripAtCampos.Name = "ToStripAtCampos";
             this.ToStripAtCampos.Text = "ToStripAtCampos";
             // 
             // toolStripSeparator1
             // 
+            this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             // 
             // toolStriptxcampos
             // 
+            this.toolStriptxcampos.Size = new System.Drawing.Size(50, 23);
             this.toolStriptxcampos.Name = "toolStriptxcampos";
             // 
             // toolStripSeparator2
             // 
+            this.toolStripSeparator2.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             // 
             // ToStripAdCampos
             // 
+            this.ToStripAdCampos.Size = new System.Drawing.Size(23, 22);
             this.ToStripAdCampos.Name = "ToStripAdCampos";
             this.ToStripAdCampos.Text = "ToStripAdCampos";
             // 
             // ToStripFinalCampos
             // 
+            this.ToStripFinalCampos.Size = new System.Drawing.Size(23, 22);
             this.ToStripFinalCampos.Name = "ToStripFinalCampos";
             this.ToStripFinalCampos.Text = "ToStripFinalCampos";
             // 
             // toolStripSeparator3
             // 
+            this.toolStripSeparator3.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             // 
             // toolStripSeparator4
             // 
+            this.toolStripSeparator4.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             // 
             // toolStripSeparator5
             // 
+            this.toolStripSeparator5.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             // 
             // comboBox4
             // 
             this.comboBox4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.comboBox4.Location = new System.Drawing.Point(0, 37);
+            this.comboBox4.Size = new System.Drawing.Size(287, 21);
             this.comboBox4.Name = "comboBox4";
             this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             // 
@@ -1133,18 +1211,21 @@ namespace Zalnotor.Formularios
             // 
             // guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem
             // 
+            this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem.Size = new System.Drawing.Size(314, 22);
+            this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem.Text = "Guardar este Doc para Enviarlo a Autorizacion";
             this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem.Name = "guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem";
-            this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem.Text = "guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem";
             // 
             // cerrarEsteFormularioToolStripMenuItem
             // 
+            this.cerrarEsteFormularioToolStripMenuItem.Size = new System.Drawing.Size(314, 22);
+            this.cerrarEsteFormularioToolStripMenuItem.Text = "&Cerrar este Formulario";
             this.cerrarEsteFormularioToolStripMenuItem.Name = "cerrarEsteFormularioToolStripMenuItem";
-            this.cerrarEsteFormularioToolStripMenuItem.Text = "cerrarEsteFormularioToolStripMenuItem";
             // 
             // versionFormulario1000ToolStripMenuItem
             // 
+            this.versionFormulario1000ToolStripMenuItem.Size = new System.Drawing.Size(209, 22);
+            this.versionFormulario1000ToolStripMenuItem.Text = "Version Formulario 1.0.0.0";
             this.versionFormulario1000ToolStripMenuItem.Name = "versionFormulario1000ToolStripMenuItem";
-            this.versionFormulario1000ToolStripMenuItem.Text = "versionFormulario1000ToolStripMenuItem";
             // 
             // Btniff
             // 
@@ -1167,46 +1248,52 @@ namespace Zalnotor.Formularios
             this.panel2.Controls.Add(this.Btadela);
             this.panel2.Controls.Add(this.Btatras);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel2.Location = new System.Drawing.Point(0, 379);
+            this.panel2.Size = new System.Drawing.Size(154, 40);
             this.panel2.AutoScroll = true;
             this.panel2.Name = "panel2";
             // 
             // radioButton2
             // 
-            this.radioButton2.Location = new System.Drawing.Point(6, 6);
-            this.radioButton2.Size = new System.Drawing.Size(130, 20);
+            this.radioButton2.Location = new System.Drawing.Point(65, 21);
+            this.radioButton2.Size = new System.Drawing.Size(32, 17);
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.Text = "radioButton2";
             // 
             // radioButton1
             // 
-            this.radioButton1.Location = new System.Drawing.Point(142, 6);
-            this.radioButton1.Size = new System.Drawing.Size(130, 20);
+            this.radioButton1.Location = new System.Drawing.Point(65, 1);
+            this.radioButton1.Size = new System.Drawing.Size(32, 17);
             this.radioButton1.Name = "radioButton1";
             this.radioButton1.Text = "radioButton1";
             // 
             // Btadela
             // 
             this.Btadela.Dock = System.Windows.Forms.DockStyle.Right;
+            this.Btadela.Location = new System.Drawing.Point(106, 0);
+            this.Btadela.Size = new System.Drawing.Size(48, 40);
             this.Btadela.Name = "Btadela";
             this.Btadela.Text = "Btadela";
             // 
             // Btatras
             // 
             this.Btatras.Dock = System.Windows.Forms.DockStyle.Left;
+            this.Btatras.Location = new System.Drawing.Point(0, 0);
+            this.Btatras.Size = new System.Drawing.Size(51, 40);
             this.Btatras.Name = "Btatras";
             this.Btatras.Text = "Btatras";
             // 
             // groupBox2
             // 
-            this.groupBox2.Location = new System.Drawing.Point(6, 580);
-            this.groupBox2.Size = new System.Drawing.Size(120, 46);
+            this.groupBox2.Location = new System.Drawing.Point(6, 355);
+            this.groupBox2.Size = new System.Drawing.Size(790, 80);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Text = "groupBox2";
             // 
             // groupBox1
             // 
-            this.groupBox1.Location = new System.Drawing.Point(132, 580);
-            this.groupBox1.Size = new System.Drawing.Size(120, 46);
+            this.groupBox1.Location = new System.Drawing.Point(6, 441);
+            this.groupBox1.Size = new System.Drawing.Size(790, 80);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Text = "groupBox1";
             // 
@@ -1229,8 +1316,8 @@ namespace Zalnotor.Formularios
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.txComentarios);
-            this.groupBox4.Location = new System.Drawing.Point(6, 205);
-            this.groupBox4.Size = new System.Drawing.Size(182, 66);
+            this.groupBox4.Location = new System.Drawing.Point(6, 209);
+            this.groupBox4.Size = new System.Drawing.Size(172, 54);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Text = "groupBox4";
             // 
@@ -1241,8 +1328,8 @@ namespace Zalnotor.Formularios
             this.groupBox3.Controls.Add(this.btAgregarTel);
             this.groupBox3.Controls.Add(this.txIngresoTel);
             this.groupBox3.Controls.Add(this.cbClaseTel);
-            this.groupBox3.Location = new System.Drawing.Point(6, 277);
-            this.groupBox3.Size = new System.Drawing.Size(920, 297);
+            this.groupBox3.Location = new System.Drawing.Point(6, 269);
+            this.groupBox3.Size = new System.Drawing.Size(790, 80);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Text = "groupBox3";
             // 
@@ -1254,8 +1341,8 @@ namespace Zalnotor.Formularios
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(142, 6);
-            this.label3.Size = new System.Drawing.Size(130, 20);
+            this.label3.Location = new System.Drawing.Point(132, 18);
+            this.label3.Size = new System.Drawing.Size(120, 18);
             this.label3.Name = "label3";
             this.label3.Text = "label3";
             // 
@@ -1338,23 +1425,23 @@ namespace Zalnotor.Formularios
             this.groupBox16.Controls.Add(this.txIngresoDir);
             this.groupBox16.Controls.Add(this.cbClaseDir);
             this.groupBox16.Controls.Add(this.btDeftel);
-            this.groupBox16.Location = new System.Drawing.Point(6, 59);
-            this.groupBox16.Size = new System.Drawing.Size(970, 354);
+            this.groupBox16.Location = new System.Drawing.Point(423, 72);
+            this.groupBox16.Size = new System.Drawing.Size(385, 110);
             this.groupBox16.Name = "groupBox16";
             this.groupBox16.Text = "groupBox16";
             // 
             // RDinactivo
             // 
-            this.RDinactivo.Location = new System.Drawing.Point(172, 6);
-            this.RDinactivo.Size = new System.Drawing.Size(130, 20);
+            this.RDinactivo.Location = new System.Drawing.Point(62, 90);
+            this.RDinactivo.Size = new System.Drawing.Size(57, 15);
             this.RDinactivo.Name = "RDinactivo";
             this.RDinactivo.Text = "Inactivo";
             this.RDinactivo.CheckedChanged += new System.EventHandler(this.RDinactivo_CheckedChanged);
             // 
             // RDactivo
             // 
-            this.RDactivo.Location = new System.Drawing.Point(308, 6);
-            this.RDactivo.Size = new System.Drawing.Size(130, 20);
+            this.RDactivo.Location = new System.Drawing.Point(8, 90);
+            this.RDactivo.Size = new System.Drawing.Size(50, 15);
             this.RDactivo.Name = "RDactivo";
             this.RDactivo.Text = "Activo";
             this.RDactivo.CheckedChanged += new System.EventHandler(this.RDactivo_CheckedChanged);
@@ -1412,8 +1499,8 @@ namespace Zalnotor.Formularios
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(6, 6);
-            this.label7.Size = new System.Drawing.Size(130, 20);
+            this.label7.Location = new System.Drawing.Point(6, 538);
+            this.label7.Size = new System.Drawing.Size(120, 18);
             this.label7.Name = "label7";
             this.label7.Text = "label7";
             // 
@@ -1477,8 +1564,8 @@ namespace Zalnotor.Formularios
             // 
             // textBox9
             // 
-            this.textBox9.Location = new System.Drawing.Point(278, 6);
-            this.textBox9.Size = new System.Drawing.Size(160, 20);
+            this.textBox9.Location = new System.Drawing.Point(258, 18);
+            this.textBox9.Size = new System.Drawing.Size(150, 20);
             this.textBox9.Name = "textBox9";
             // 
             // btUserOpera
@@ -1541,7 +1628,7 @@ namespace Zalnotor.Formularios
             this.groupBox5.Controls.Add(this.label11);
             this.groupBox5.Controls.Add(this.txCorreo1);
             this.groupBox5.Location = new System.Drawing.Point(6, 6);
-            this.groupBox5.Size = new System.Drawing.Size(990, 125);
+            this.groupBox5.Size = new System.Drawing.Size(790, 376);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Text = "groupBox5";
             // 
@@ -1592,8 +1679,8 @@ namespace Zalnotor.Formularios
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(6, 6);
-            this.label8.Size = new System.Drawing.Size(130, 20);
+            this.label8.Location = new System.Drawing.Point(6, 18);
+            this.label8.Size = new System.Drawing.Size(120, 18);
             this.label8.Name = "label8";
             this.label8.Text = "label8";
             // 
@@ -1638,15 +1725,15 @@ namespace Zalnotor.Formularios
             // 
             // lbTipoLista
             // 
-            this.lbTipoLista.Location = new System.Drawing.Point(776, 6);
-            this.lbTipoLista.Size = new System.Drawing.Size(130, 20);
+            this.lbTipoLista.Location = new System.Drawing.Point(41, 5);
+            this.lbTipoLista.Size = new System.Drawing.Size(73, 13);
             this.lbTipoLista.Name = "lbTipoLista";
             this.lbTipoLista.Text = "lbTipoLista";
             // 
             // cbTipoLista
             // 
-            this.cbTipoLista.Location = new System.Drawing.Point(6, 32);
-            this.cbTipoLista.Size = new System.Drawing.Size(160, 21);
+            this.cbTipoLista.Location = new System.Drawing.Point(6, 20);
+            this.cbTipoLista.Size = new System.Drawing.Size(140, 21);
             this.cbTipoLista.Name = "cbTipoLista";
             this.cbTipoLista.Items.AddRange(new object[] { "Tercero", "Empleado", "Contacto", "No Definido" });
             this.cbTipoLista.SelectedIndexChanged += new System.EventHandler(this.cbTipoLista_SelectedIndexChanged);
@@ -1662,7 +1749,7 @@ namespace Zalnotor.Formularios
             this.groupBox7.Controls.Add(this.label25);
             this.groupBox7.Controls.Add(this.label26);
             this.groupBox7.Location = new System.Drawing.Point(6, 6);
-            this.groupBox7.Size = new System.Drawing.Size(920, 93);
+            this.groupBox7.Size = new System.Drawing.Size(790, 84);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Text = "groupBox7";
             // 
@@ -1802,7 +1889,7 @@ namespace Zalnotor.Formularios
             this.groupBox8.Controls.Add(this.btAgreRte);
             this.groupBox8.Controls.Add(this.button13);
             this.groupBox8.Location = new System.Drawing.Point(6, 6);
-            this.groupBox8.Size = new System.Drawing.Size(920, 349);
+            this.groupBox8.Size = new System.Drawing.Size(790, 314);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Text = "groupBox8";
             // 
@@ -1840,6 +1927,8 @@ namespace Zalnotor.Formularios
             // pictureBox1
             // 
             this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pictureBox1.Location = new System.Drawing.Point(0, 54);
+            this.pictureBox1.Size = new System.Drawing.Size(287, 213);
             this.pictureBox1.Name = "pictureBox1";
             // 
             // splitConHIst
@@ -1856,6 +1945,8 @@ namespace Zalnotor.Formularios
             this.dataGHisto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGHisto.AllowUserToAddRows = false;
             this.dataGHisto.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGHisto.Location = new System.Drawing.Point(0, 0);
+            this.dataGHisto.Size = new System.Drawing.Size(1127, 642);
             this.dataGHisto.Name = "dataGHisto";
             this.dataGHisto.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGHisto_CellClick);
             this.dataGHisto.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGHisto_CellDoubleClick);
@@ -1867,55 +1958,69 @@ namespace Zalnotor.Formularios
             this.BinNavHist.AddNewItem = null;
             this.BinNavHist.CountItem = null;
             this.BinNavHist.DeleteItem = null;
+            this.BinNavHist.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.BinNavHist.Location = new System.Drawing.Point(0, 44);
+            this.BinNavHist.Size = new System.Drawing.Size(1123, 25);
             this.BinNavHist.Name = "BinNavHist";
             // 
             // toolStripLabel4
             // 
+            this.toolStripLabel4.Size = new System.Drawing.Size(35, 22);
             this.toolStripLabel4.Name = "toolStripLabel4";
             this.toolStripLabel4.Text = "toolStripLabel4";
             // 
             // toolStripButton1
             // 
+            this.toolStripButton1.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Text = "toolStripButton1";
             // 
             // toolStripButton2
             // 
+            this.toolStripButton2.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.Text = "toolStripButton2";
             // 
             // toolStripSeparator16
             // 
+            this.toolStripSeparator16.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator16.Name = "toolStripSeparator16";
             // 
             // toolStriptxHisto
             // 
+            this.toolStriptxHisto.Size = new System.Drawing.Size(50, 23);
             this.toolStriptxHisto.Name = "toolStriptxHisto";
             // 
             // toolStripSeparator17
             // 
+            this.toolStripSeparator17.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator17.Name = "toolStripSeparator17";
             // 
             // toolStripButton3
             // 
+            this.toolStripButton3.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Text = "toolStripButton3";
             // 
             // toolStripButton4
             // 
+            this.toolStripButton4.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Text = "toolStripButton4";
             // 
             // toolStripSeparator18
             // 
+            this.toolStripSeparator18.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator18.Name = "toolStripSeparator18";
             // 
             // toolStripSeparator19
             // 
+            this.toolStripSeparator19.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator19.Name = "toolStripSeparator19";
             // 
             // toolStripSeparator20
             // 
+            this.toolStripSeparator20.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator20.Name = "toolStripSeparator20";
             // 
             // panel4
@@ -1924,21 +2029,27 @@ namespace Zalnotor.Formularios
             this.panel4.Controls.Add(this.BtCancelar);
             this.panel4.Controls.Add(this.BtBuscar);
             this.panel4.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel4.Location = new System.Drawing.Point(0, 294);
+            this.panel4.Size = new System.Drawing.Size(154, 85);
             this.panel4.AutoScroll = true;
             this.panel4.Name = "panel4";
             // 
             // BtAceptar
             // 
             this.BtAceptar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtAceptar.Location = new System.Drawing.Point(0, 39);
+            this.BtAceptar.Size = new System.Drawing.Size(154, 35);
+            this.BtAceptar.Text = "Aceptar";
             this.BtAceptar.Name = "BtAceptar";
-            this.BtAceptar.Text = "BtAceptar";
             this.BtAceptar.Click += new System.EventHandler(this.BtAceptar_Click);
             // 
             // BtCancelar
             // 
             this.BtCancelar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtCancelar.Location = new System.Drawing.Point(0, 0);
+            this.BtCancelar.Size = new System.Drawing.Size(154, 39);
+            this.BtCancelar.Text = "Cancelar";
             this.BtCancelar.Name = "BtCancelar";
-            this.BtCancelar.Text = "BtCancelar";
             this.BtCancelar.Click += new System.EventHandler(this.BtCancelar_Click);
             // 
             // BtBuscar
@@ -1947,6 +2058,7 @@ namespace Zalnotor.Formularios
             this.BtBuscar.Size = new System.Drawing.Size(110, 25);
             this.BtBuscar.Name = "BtBuscar";
             this.BtBuscar.Text = "BtBuscar";
+            this.BtBuscar.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtBuscar.Click += new System.EventHandler(this.BtBuscar_Click);
             // 
             // panel5
@@ -1958,6 +2070,8 @@ namespace Zalnotor.Formularios
             this.panel5.Controls.Add(this.textBox4);
             this.panel5.Controls.Add(this.txRete);
             this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel5.Location = new System.Drawing.Point(0, 177);
+            this.panel5.Size = new System.Drawing.Size(163, 546);
             this.panel5.AutoScroll = true;
             this.panel5.Name = "panel5";
             // 
@@ -1971,8 +2085,8 @@ namespace Zalnotor.Formularios
             this.groupBox11.Controls.Add(this.label23);
             this.groupBox11.Controls.Add(this.Cbpais);
             this.groupBox11.Controls.Add(this.label28);
-            this.groupBox11.Location = new System.Drawing.Point(6, 105);
-            this.groupBox11.Size = new System.Drawing.Size(920, 94);
+            this.groupBox11.Location = new System.Drawing.Point(6, 96);
+            this.groupBox11.Size = new System.Drawing.Size(790, 107);
             this.groupBox11.Name = "groupBox11";
             this.groupBox11.Text = "groupBox11";
             // 
@@ -2230,8 +2344,8 @@ namespace Zalnotor.Formularios
             this.groupBox13.Controls.Add(this.cbTipoPersona);
             this.groupBox13.Controls.Add(this.BNDir);
             this.groupBox13.Controls.Add(this.BNTel);
-            this.groupBox13.Location = new System.Drawing.Point(6, 361);
-            this.groupBox13.Size = new System.Drawing.Size(920, 280);
+            this.groupBox13.Location = new System.Drawing.Point(6, 326);
+            this.groupBox13.Size = new System.Drawing.Size(790, 81);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Text = "groupBox13";
             // 
@@ -2335,14 +2449,14 @@ namespace Zalnotor.Formularios
             // 
             // txNumInterno
             // 
-            this.txNumInterno.Location = new System.Drawing.Point(142, 6);
-            this.txNumInterno.Size = new System.Drawing.Size(160, 20);
+            this.txNumInterno.Location = new System.Drawing.Point(518, 47);
+            this.txNumInterno.Size = new System.Drawing.Size(259, 18);
             this.txNumInterno.Name = "txNumInterno";
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(308, 6);
-            this.label30.Size = new System.Drawing.Size(130, 20);
+            this.label30.Location = new System.Drawing.Point(444, 51);
+            this.label30.Size = new System.Drawing.Size(54, 11);
             this.label30.Name = "label30";
             this.label30.Text = "label30";
             // 
@@ -2375,8 +2489,8 @@ namespace Zalnotor.Formularios
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(6, 6);
-            this.textBox2.Size = new System.Drawing.Size(160, 20);
+            this.textBox2.Location = new System.Drawing.Point(112, 18);
+            this.textBox2.Size = new System.Drawing.Size(150, 20);
             this.textBox2.Name = "textBox2";
             // 
             // BNDir
@@ -2504,6 +2618,8 @@ namespace Zalnotor.Formularios
             this.panel3.Controls.Add(this.paSimple);
             this.panel3.Controls.Add(this.paAvanza);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel3.Location = new System.Drawing.Point(0, 0);
+            this.panel3.Size = new System.Drawing.Size(1127, 73);
             this.panel3.AutoScroll = true;
             this.panel3.Name = "panel3";
             // 
@@ -2511,7 +2627,10 @@ namespace Zalnotor.Formularios
             // 
             this.paSimple.Controls.Add(this.txBusquedaSimple);
             this.paSimple.Controls.Add(this.BinNavHist);
+            this.paSimple.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paSimple.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.paSimple.Location = new System.Drawing.Point(0, 0);
+            this.paSimple.Size = new System.Drawing.Size(1127, 73);
             this.paSimple.AutoScroll = true;
             this.paSimple.Name = "paSimple";
             // 
@@ -2597,9 +2716,9 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.RBDmanual);
             this.panel8.Controls.Add(this.btUsuario);
             this.panel8.Controls.Add(this.BtEliminar);
-            this.panel8.AutoScroll = true;
             this.panel8.Location = new System.Drawing.Point(6, 6);
-            this.panel8.Size = new System.Drawing.Size(930, 993);
+            this.panel8.Size = new System.Drawing.Size(770, 385);
+            this.panel8.AutoScroll = true;
             this.panel8.Name = "panel8";
             // 
             // label19
@@ -2638,332 +2757,332 @@ namespace Zalnotor.Formularios
             // 
             // textBox36
             // 
-            this.textBox36.Location = new System.Drawing.Point(746, 368);
+            this.textBox36.Location = new System.Drawing.Point(6, 394);
             this.textBox36.Size = new System.Drawing.Size(160, 20);
             this.textBox36.Name = "textBox36";
             // 
             // checkBox28
             // 
-            this.checkBox28.Location = new System.Drawing.Point(6, 394);
+            this.checkBox28.Location = new System.Drawing.Point(172, 394);
             this.checkBox28.Size = new System.Drawing.Size(160, 20);
             this.checkBox28.Name = "checkBox28";
             this.checkBox28.Text = "checkBox28";
             // 
             // textBox35
             // 
-            this.textBox35.Location = new System.Drawing.Point(172, 394);
+            this.textBox35.Location = new System.Drawing.Point(338, 394);
             this.textBox35.Size = new System.Drawing.Size(160, 20);
             this.textBox35.Name = "textBox35";
             // 
             // checkBox27
             // 
-            this.checkBox27.Location = new System.Drawing.Point(338, 394);
+            this.checkBox27.Location = new System.Drawing.Point(504, 394);
             this.checkBox27.Size = new System.Drawing.Size(160, 20);
             this.checkBox27.Name = "checkBox27";
             this.checkBox27.Text = "checkBox27";
             // 
             // textBox34
             // 
-            this.textBox34.Location = new System.Drawing.Point(610, 6);
-            this.textBox34.Size = new System.Drawing.Size(160, 20);
+            this.textBox34.Location = new System.Drawing.Point(162, 122);
+            this.textBox34.Size = new System.Drawing.Size(150, 20);
             this.textBox34.Name = "textBox34";
             // 
             // checkBox26
             // 
-            this.checkBox26.Location = new System.Drawing.Point(504, 394);
+            this.checkBox26.Location = new System.Drawing.Point(670, 394);
             this.checkBox26.Size = new System.Drawing.Size(160, 20);
             this.checkBox26.Name = "checkBox26";
             this.checkBox26.Text = "checkBox26";
             // 
             // checkBox9
             // 
-            this.checkBox9.Location = new System.Drawing.Point(670, 394);
+            this.checkBox9.Location = new System.Drawing.Point(6, 420);
             this.checkBox9.Size = new System.Drawing.Size(160, 20);
             this.checkBox9.Name = "checkBox9";
             this.checkBox9.Text = "checkBox9";
             // 
             // checkedListBox1
             // 
-            this.checkedListBox1.Location = new System.Drawing.Point(6, 420);
+            this.checkedListBox1.Location = new System.Drawing.Point(172, 420);
             this.checkedListBox1.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox1.Name = "checkedListBox1";
             // 
             // checkBox30
             // 
-            this.checkBox30.Location = new System.Drawing.Point(212, 420);
+            this.checkBox30.Location = new System.Drawing.Point(378, 420);
             this.checkBox30.Size = new System.Drawing.Size(160, 20);
             this.checkBox30.Name = "checkBox30";
             this.checkBox30.Text = "checkBox30";
             // 
             // checkedListBox5
             // 
-            this.checkedListBox5.Location = new System.Drawing.Point(378, 420);
+            this.checkedListBox5.Location = new System.Drawing.Point(544, 420);
             this.checkedListBox5.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox5.Name = "checkedListBox5";
             // 
             // checkBox25
             // 
-            this.checkBox25.Location = new System.Drawing.Point(584, 420);
+            this.checkBox25.Location = new System.Drawing.Point(6, 526);
             this.checkBox25.Size = new System.Drawing.Size(160, 20);
             this.checkBox25.Name = "checkBox25";
             this.checkBox25.Text = "checkBox25";
             // 
             // checkedListBox4
             // 
-            this.checkedListBox4.Location = new System.Drawing.Point(6, 526);
+            this.checkedListBox4.Location = new System.Drawing.Point(172, 526);
             this.checkedListBox4.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox4.Name = "checkedListBox4";
             // 
             // checkBox24
             // 
-            this.checkBox24.Location = new System.Drawing.Point(212, 526);
+            this.checkBox24.Location = new System.Drawing.Point(378, 526);
             this.checkBox24.Size = new System.Drawing.Size(160, 20);
             this.checkBox24.Name = "checkBox24";
             this.checkBox24.Text = "checkBox24";
             // 
             // checkedListBox3
             // 
-            this.checkedListBox3.Location = new System.Drawing.Point(378, 526);
+            this.checkedListBox3.Location = new System.Drawing.Point(544, 526);
             this.checkedListBox3.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox3.Name = "checkedListBox3";
             // 
             // checkBox23
             // 
-            this.checkBox23.Location = new System.Drawing.Point(584, 526);
+            this.checkBox23.Location = new System.Drawing.Point(6, 632);
             this.checkBox23.Size = new System.Drawing.Size(160, 20);
             this.checkBox23.Name = "checkBox23";
             this.checkBox23.Text = "checkBox23";
             // 
             // checkedListBox2
             // 
-            this.checkedListBox2.Location = new System.Drawing.Point(6, 632);
+            this.checkedListBox2.Location = new System.Drawing.Point(172, 632);
             this.checkedListBox2.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox2.Name = "checkedListBox2";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(212, 632);
+            this.textBox33.Location = new System.Drawing.Point(378, 632);
             this.textBox33.Size = new System.Drawing.Size(160, 20);
             this.textBox33.Name = "textBox33";
             // 
             // checkBox22
             // 
-            this.checkBox22.Location = new System.Drawing.Point(378, 632);
+            this.checkBox22.Location = new System.Drawing.Point(544, 632);
             this.checkBox22.Size = new System.Drawing.Size(160, 20);
             this.checkBox22.Name = "checkBox22";
             this.checkBox22.Text = "checkBox22";
             // 
             // textBox32
             // 
-            this.textBox32.Location = new System.Drawing.Point(544, 632);
+            this.textBox32.Location = new System.Drawing.Point(710, 632);
             this.textBox32.Size = new System.Drawing.Size(160, 20);
             this.textBox32.Name = "textBox32";
             // 
             // checkBox21
             // 
-            this.checkBox21.Location = new System.Drawing.Point(710, 632);
+            this.checkBox21.Location = new System.Drawing.Point(6, 738);
             this.checkBox21.Size = new System.Drawing.Size(160, 20);
             this.checkBox21.Name = "checkBox21";
             this.checkBox21.Text = "checkBox21";
             // 
             // textBox31
             // 
-            this.textBox31.Location = new System.Drawing.Point(6, 738);
+            this.textBox31.Location = new System.Drawing.Point(172, 738);
             this.textBox31.Size = new System.Drawing.Size(160, 20);
             this.textBox31.Name = "textBox31";
             // 
             // checkBox20
             // 
-            this.checkBox20.Location = new System.Drawing.Point(172, 738);
+            this.checkBox20.Location = new System.Drawing.Point(338, 738);
             this.checkBox20.Size = new System.Drawing.Size(160, 20);
             this.checkBox20.Name = "checkBox20";
             this.checkBox20.Text = "checkBox20";
             // 
             // textBox30
             // 
-            this.textBox30.Location = new System.Drawing.Point(338, 738);
+            this.textBox30.Location = new System.Drawing.Point(504, 738);
             this.textBox30.Size = new System.Drawing.Size(160, 20);
             this.textBox30.Name = "textBox30";
             // 
             // checkBox19
             // 
-            this.checkBox19.Location = new System.Drawing.Point(504, 738);
+            this.checkBox19.Location = new System.Drawing.Point(670, 738);
             this.checkBox19.Size = new System.Drawing.Size(160, 20);
             this.checkBox19.Name = "checkBox19";
             this.checkBox19.Text = "checkBox19";
             // 
             // comboBox15
             // 
-            this.comboBox15.Location = new System.Drawing.Point(670, 738);
+            this.comboBox15.Location = new System.Drawing.Point(6, 764);
             this.comboBox15.Size = new System.Drawing.Size(160, 21);
             this.comboBox15.Name = "comboBox15";
             // 
             // checkBox18
             // 
-            this.checkBox18.Location = new System.Drawing.Point(6, 765);
+            this.checkBox18.Location = new System.Drawing.Point(172, 764);
             this.checkBox18.Size = new System.Drawing.Size(160, 20);
             this.checkBox18.Name = "checkBox18";
             this.checkBox18.Text = "checkBox18";
             // 
             // comboBox14
             // 
-            this.comboBox14.Location = new System.Drawing.Point(172, 765);
+            this.comboBox14.Location = new System.Drawing.Point(338, 764);
             this.comboBox14.Size = new System.Drawing.Size(160, 21);
             this.comboBox14.Name = "comboBox14";
             // 
             // checkBox17
             // 
-            this.checkBox17.Location = new System.Drawing.Point(338, 765);
+            this.checkBox17.Location = new System.Drawing.Point(504, 764);
             this.checkBox17.Size = new System.Drawing.Size(160, 20);
             this.checkBox17.Name = "checkBox17";
             this.checkBox17.Text = "checkBox17";
             // 
             // comboBox13
             // 
-            this.comboBox13.Location = new System.Drawing.Point(504, 765);
+            this.comboBox13.Location = new System.Drawing.Point(670, 764);
             this.comboBox13.Size = new System.Drawing.Size(160, 21);
             this.comboBox13.Name = "comboBox13";
             // 
             // checkBox16
             // 
-            this.checkBox16.Location = new System.Drawing.Point(670, 765);
+            this.checkBox16.Location = new System.Drawing.Point(6, 791);
             this.checkBox16.Size = new System.Drawing.Size(160, 20);
             this.checkBox16.Name = "checkBox16";
             this.checkBox16.Text = "checkBox16";
             // 
             // textBox28
             // 
-            this.textBox28.Location = new System.Drawing.Point(6, 792);
+            this.textBox28.Location = new System.Drawing.Point(172, 791);
             this.textBox28.Size = new System.Drawing.Size(160, 20);
             this.textBox28.Name = "textBox28";
             // 
             // checkBox15
             // 
-            this.checkBox15.Location = new System.Drawing.Point(172, 792);
+            this.checkBox15.Location = new System.Drawing.Point(338, 791);
             this.checkBox15.Size = new System.Drawing.Size(160, 20);
             this.checkBox15.Name = "checkBox15";
             this.checkBox15.Text = "checkBox15";
             // 
             // textBox27
             // 
-            this.textBox27.Location = new System.Drawing.Point(172, 32);
-            this.textBox27.Size = new System.Drawing.Size(160, 20);
+            this.textBox27.Location = new System.Drawing.Point(162, 148);
+            this.textBox27.Size = new System.Drawing.Size(150, 20);
             this.textBox27.Name = "textBox27";
             // 
             // checkBox14
             // 
-            this.checkBox14.Location = new System.Drawing.Point(338, 792);
+            this.checkBox14.Location = new System.Drawing.Point(504, 791);
             this.checkBox14.Size = new System.Drawing.Size(160, 20);
             this.checkBox14.Name = "checkBox14";
             this.checkBox14.Text = "checkBox14";
             // 
             // textBox26
             // 
-            this.textBox26.Location = new System.Drawing.Point(504, 792);
+            this.textBox26.Location = new System.Drawing.Point(670, 791);
             this.textBox26.Size = new System.Drawing.Size(160, 20);
             this.textBox26.Name = "textBox26";
             // 
             // checkBox13
             // 
-            this.checkBox13.Location = new System.Drawing.Point(670, 792);
+            this.checkBox13.Location = new System.Drawing.Point(6, 817);
             this.checkBox13.Size = new System.Drawing.Size(160, 20);
             this.checkBox13.Name = "checkBox13";
             this.checkBox13.Text = "checkBox13";
             // 
             // textBox25
             // 
-            this.textBox25.Location = new System.Drawing.Point(6, 32);
-            this.textBox25.Size = new System.Drawing.Size(160, 20);
+            this.textBox25.Location = new System.Drawing.Point(630, 122);
+            this.textBox25.Size = new System.Drawing.Size(150, 20);
             this.textBox25.Name = "textBox25";
             // 
             // checkBox12
             // 
-            this.checkBox12.Location = new System.Drawing.Point(6, 818);
+            this.checkBox12.Location = new System.Drawing.Point(172, 817);
             this.checkBox12.Size = new System.Drawing.Size(160, 20);
             this.checkBox12.Name = "checkBox12";
             this.checkBox12.Text = "checkBox12";
             // 
             // textBox24
             // 
-            this.textBox24.Location = new System.Drawing.Point(172, 818);
+            this.textBox24.Location = new System.Drawing.Point(338, 817);
             this.textBox24.Size = new System.Drawing.Size(160, 20);
             this.textBox24.Name = "textBox24";
             // 
             // checkBox11
             // 
-            this.checkBox11.Location = new System.Drawing.Point(338, 818);
+            this.checkBox11.Location = new System.Drawing.Point(504, 817);
             this.checkBox11.Size = new System.Drawing.Size(160, 20);
             this.checkBox11.Name = "checkBox11";
             this.checkBox11.Text = "checkBox11";
             // 
             // textBox23
             // 
-            this.textBox23.Location = new System.Drawing.Point(504, 818);
+            this.textBox23.Location = new System.Drawing.Point(670, 817);
             this.textBox23.Size = new System.Drawing.Size(160, 20);
             this.textBox23.Name = "textBox23";
             // 
             // checkBox10
             // 
-            this.checkBox10.Location = new System.Drawing.Point(670, 818);
+            this.checkBox10.Location = new System.Drawing.Point(6, 843);
             this.checkBox10.Size = new System.Drawing.Size(160, 20);
             this.checkBox10.Name = "checkBox10";
             this.checkBox10.Text = "checkBox10";
             // 
             // textBox22
             // 
-            this.textBox22.Location = new System.Drawing.Point(6, 844);
+            this.textBox22.Location = new System.Drawing.Point(172, 843);
             this.textBox22.Size = new System.Drawing.Size(160, 20);
             this.textBox22.Name = "textBox22";
             // 
             // checkBox8
             // 
-            this.checkBox8.Location = new System.Drawing.Point(172, 844);
+            this.checkBox8.Location = new System.Drawing.Point(338, 843);
             this.checkBox8.Size = new System.Drawing.Size(160, 20);
             this.checkBox8.Name = "checkBox8";
             this.checkBox8.Text = "checkBox8";
             // 
             // checkBox7
             // 
-            this.checkBox7.Location = new System.Drawing.Point(338, 844);
+            this.checkBox7.Location = new System.Drawing.Point(504, 843);
             this.checkBox7.Size = new System.Drawing.Size(160, 20);
             this.checkBox7.Name = "checkBox7";
             this.checkBox7.Text = "checkBox7";
             // 
             // textBox20
             // 
-            this.textBox20.Location = new System.Drawing.Point(504, 32);
-            this.textBox20.Size = new System.Drawing.Size(160, 20);
+            this.textBox20.Location = new System.Drawing.Point(318, 200);
+            this.textBox20.Size = new System.Drawing.Size(150, 20);
             this.textBox20.Name = "textBox20";
             // 
             // checkBox6
             // 
-            this.checkBox6.Location = new System.Drawing.Point(504, 844);
+            this.checkBox6.Location = new System.Drawing.Point(670, 843);
             this.checkBox6.Size = new System.Drawing.Size(160, 20);
             this.checkBox6.Name = "checkBox6";
             this.checkBox6.Text = "checkBox6";
             // 
             // textBox19
             // 
-            this.textBox19.Location = new System.Drawing.Point(670, 844);
+            this.textBox19.Location = new System.Drawing.Point(6, 869);
             this.textBox19.Size = new System.Drawing.Size(160, 20);
             this.textBox19.Name = "textBox19";
             // 
             // textBox15
             // 
-            this.textBox15.Location = new System.Drawing.Point(338, 32);
-            this.textBox15.Size = new System.Drawing.Size(160, 20);
+            this.textBox15.Location = new System.Drawing.Point(6, 200);
+            this.textBox15.Size = new System.Drawing.Size(150, 20);
             this.textBox15.Name = "textBox15";
             // 
             // checkBox5
             // 
-            this.checkBox5.Location = new System.Drawing.Point(6, 870);
+            this.checkBox5.Location = new System.Drawing.Point(172, 869);
             this.checkBox5.Size = new System.Drawing.Size(160, 20);
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.Text = "checkBox5";
             // 
             // checkBox4
             // 
-            this.checkBox4.Location = new System.Drawing.Point(172, 870);
+            this.checkBox4.Location = new System.Drawing.Point(338, 869);
             this.checkBox4.Size = new System.Drawing.Size(160, 20);
             this.checkBox4.Name = "checkBox4";
             this.checkBox4.Text = "checkBox4";
@@ -2979,58 +3098,69 @@ namespace Zalnotor.Formularios
             // 
             // toolStripButton29
             // 
+            this.toolStripButton29.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton29.Name = "toolStripButton29";
             this.toolStripButton29.Text = "toolStripButton29";
             // 
             // toolStripLabel7
             // 
+            this.toolStripLabel7.Size = new System.Drawing.Size(35, 22);
             this.toolStripLabel7.Name = "toolStripLabel7";
             this.toolStripLabel7.Text = "toolStripLabel7";
             // 
             // toolStripButton30
             // 
+            this.toolStripButton30.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton30.Name = "toolStripButton30";
             this.toolStripButton30.Text = "toolStripButton30";
             // 
             // toolStripButton31
             // 
+            this.toolStripButton31.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton31.Name = "toolStripButton31";
             this.toolStripButton31.Text = "toolStripButton31";
             // 
             // toolStripButton32
             // 
+            this.toolStripButton32.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton32.Name = "toolStripButton32";
             this.toolStripButton32.Text = "toolStripButton32";
             // 
             // toolStripSeparator23
             // 
+            this.toolStripSeparator23.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator23.Name = "toolStripSeparator23";
             // 
             // toolStripTextBox5
             // 
+            this.toolStripTextBox5.Size = new System.Drawing.Size(50, 23);
             this.toolStripTextBox5.Name = "toolStripTextBox5";
             // 
             // toolStripSeparator24
             // 
+            this.toolStripSeparator24.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator24.Name = "toolStripSeparator24";
             // 
             // toolStripButton33
             // 
+            this.toolStripButton33.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton33.Name = "toolStripButton33";
             this.toolStripButton33.Text = "toolStripButton33";
             // 
             // toolStripButton34
             // 
+            this.toolStripButton34.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton34.Name = "toolStripButton34";
             this.toolStripButton34.Text = "toolStripButton34";
             // 
             // toolStripSeparator25
             // 
+            this.toolStripSeparator25.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator25.Name = "toolStripSeparator25";
             // 
             // btmenoDir
             // 
-            this.btmenoDir.Location = new System.Drawing.Point(338, 870);
+            this.btmenoDir.Location = new System.Drawing.Point(504, 869);
             this.btmenoDir.Size = new System.Drawing.Size(110, 25);
             this.btmenoDir.Name = "btmenoDir";
             this.btmenoDir.Text = "btmenoDir";
@@ -3038,7 +3168,7 @@ namespace Zalnotor.Formularios
             // 
             // btmenoTEl
             // 
-            this.btmenoTEl.Location = new System.Drawing.Point(454, 870);
+            this.btmenoTEl.Location = new System.Drawing.Point(620, 869);
             this.btmenoTEl.Size = new System.Drawing.Size(110, 25);
             this.btmenoTEl.Name = "btmenoTEl";
             this.btmenoTEl.Text = "btmenoTEl";
@@ -3046,17 +3176,19 @@ namespace Zalnotor.Formularios
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(570, 870);
+            this.label33.Location = new System.Drawing.Point(736, 869);
             this.label33.Size = new System.Drawing.Size(130, 20);
             this.label33.Name = "label33";
             this.label33.Text = "label33";
             // 
             // toolStripTextBox6
             // 
+            this.toolStripTextBox6.Size = new System.Drawing.Size(200, 25);
             this.toolStripTextBox6.Name = "toolStripTextBox6";
             // 
             // tsTXnum
             // 
+            this.tsTXnum.Size = new System.Drawing.Size(100, 25);
             this.tsTXnum.Name = "tsTXnum";
             this.tsTXnum.Text = "50";
             // 
@@ -3065,81 +3197,81 @@ namespace Zalnotor.Formularios
             // 
             // txCiudad
             // 
-            this.txCiudad.Location = new System.Drawing.Point(706, 870);
+            this.txCiudad.Location = new System.Drawing.Point(6, 900);
             this.txCiudad.Size = new System.Drawing.Size(160, 20);
             this.txCiudad.Name = "txCiudad";
             // 
             // txDepto
             // 
-            this.txDepto.Location = new System.Drawing.Point(6, 901);
+            this.txDepto.Location = new System.Drawing.Point(172, 900);
             this.txDepto.Size = new System.Drawing.Size(160, 20);
             this.txDepto.Name = "txDepto";
             // 
             // txPais
             // 
-            this.txPais.Location = new System.Drawing.Point(172, 901);
+            this.txPais.Location = new System.Drawing.Point(338, 900);
             this.txPais.Size = new System.Drawing.Size(160, 20);
             this.txPais.Name = "txPais";
             // 
             // txnameid
             // 
-            this.txnameid.Location = new System.Drawing.Point(338, 6);
-            this.txnameid.Size = new System.Drawing.Size(160, 20);
+            this.txnameid.Location = new System.Drawing.Point(3, 6);
+            this.txnameid.Size = new System.Drawing.Size(157, 18);
             this.txnameid.Name = "txnameid";
             // 
             // txID
             // 
-            this.txID.Location = new System.Drawing.Point(504, 6);
-            this.txID.Size = new System.Drawing.Size(160, 20);
+            this.txID.Location = new System.Drawing.Point(3, 24);
+            this.txID.Size = new System.Drawing.Size(157, 18);
             this.txID.Name = "txID";
             // 
             // textBox4
             // 
-            this.textBox4.Location = new System.Drawing.Point(670, 6);
-            this.textBox4.Size = new System.Drawing.Size(160, 20);
+            this.textBox4.Location = new System.Drawing.Point(3, 42);
+            this.textBox4.Size = new System.Drawing.Size(157, 18);
             this.textBox4.Name = "textBox4";
             // 
             // txRete
             // 
-            this.txRete.Location = new System.Drawing.Point(836, 6);
-            this.txRete.Size = new System.Drawing.Size(160, 20);
+            this.txRete.Location = new System.Drawing.Point(3, 60);
+            this.txRete.Size = new System.Drawing.Size(157, 18);
             this.txRete.Name = "txRete";
             // 
             // txNombreUsuario
             // 
-            this.txNombreUsuario.Location = new System.Drawing.Point(338, 901);
+            this.txNombreUsuario.Location = new System.Drawing.Point(504, 900);
             this.txNombreUsuario.Size = new System.Drawing.Size(160, 20);
             this.txNombreUsuario.Name = "txNombreUsuario";
             // 
             // txDinEst
             // 
-            this.txDinEst.Location = new System.Drawing.Point(504, 901);
+            this.txDinEst.Location = new System.Drawing.Point(670, 900);
             this.txDinEst.Size = new System.Drawing.Size(160, 20);
             this.txDinEst.Name = "txDinEst";
             // 
             // textBox3
             // 
-            this.textBox3.Location = new System.Drawing.Point(6, 6);
-            this.textBox3.Size = new System.Drawing.Size(160, 20);
+            this.textBox3.Location = new System.Drawing.Point(3, 78);
+            this.textBox3.Size = new System.Drawing.Size(157, 18);
             this.textBox3.Name = "textBox3";
             // 
             // txNITCC
             // 
-            this.txNITCC.Location = new System.Drawing.Point(172, 6);
-            this.txNITCC.Size = new System.Drawing.Size(160, 20);
+            this.txNITCC.Location = new System.Drawing.Point(3, 96);
+            this.txNITCC.Size = new System.Drawing.Size(157, 18);
             this.txNITCC.Name = "txNITCC";
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(6, 6);
-            this.label1.Size = new System.Drawing.Size(130, 20);
+            this.label1.Location = new System.Drawing.Point(196, 5);
+            this.label1.Size = new System.Drawing.Size(113, 13);
             this.label1.Name = "label1";
             this.label1.Text = "label1";
             // 
             // textBox1
             // 
-            this.textBox1.Location = new System.Drawing.Point(258, 6);
-            this.textBox1.Size = new System.Drawing.Size(160, 20);
+            this.textBox1.Location = new System.Drawing.Point(8, 20);
+            this.textBox1.Size = new System.Drawing.Size(822, 30);
             this.textBox1.Name = "textBox1";
             // 
             // tooltel
@@ -3157,14 +3289,14 @@ namespace Zalnotor.Formularios
             // 
             // lbIDtel
             // 
-            this.lbIDtel.Location = new System.Drawing.Point(670, 901);
+            this.lbIDtel.Location = new System.Drawing.Point(6, 926);
             this.lbIDtel.Size = new System.Drawing.Size(130, 20);
             this.lbIDtel.Name = "lbIDtel";
             this.lbIDtel.Text = "lbIDtel";
             // 
             // lbIDdir
             // 
-            this.lbIDdir.Location = new System.Drawing.Point(6, 927);
+            this.lbIDdir.Location = new System.Drawing.Point(142, 926);
             this.lbIDdir.Size = new System.Drawing.Size(130, 20);
             this.lbIDdir.Name = "lbIDdir";
             this.lbIDdir.Text = "lbIDdir";
@@ -3174,7 +3306,7 @@ namespace Zalnotor.Formularios
             // 
             // RBDmanual
             // 
-            this.RBDmanual.Location = new System.Drawing.Point(142, 927);
+            this.RBDmanual.Location = new System.Drawing.Point(278, 926);
             this.RBDmanual.Size = new System.Drawing.Size(130, 20);
             this.RBDmanual.Name = "RBDmanual";
             this.RBDmanual.Text = "Manual";
@@ -3191,7 +3323,7 @@ namespace Zalnotor.Formularios
             // 
             // btUsuario
             // 
-            this.btUsuario.Location = new System.Drawing.Point(278, 927);
+            this.btUsuario.Location = new System.Drawing.Point(414, 926);
             this.btUsuario.Size = new System.Drawing.Size(110, 25);
             this.btUsuario.Name = "btUsuario";
             this.btUsuario.Text = "btUsuario";
@@ -3199,15 +3331,15 @@ namespace Zalnotor.Formularios
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(6, 6);
-            this.button1.Size = new System.Drawing.Size(110, 25);
+            this.button1.Location = new System.Drawing.Point(573, 303);
+            this.button1.Size = new System.Drawing.Size(56, 22);
+            this.button1.Text = "Asignar";
             this.button1.Name = "button1";
-            this.button1.Text = "button1";
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // BtEliminar
             // 
-            this.BtEliminar.Location = new System.Drawing.Point(394, 927);
+            this.BtEliminar.Location = new System.Drawing.Point(530, 926);
             this.BtEliminar.Size = new System.Drawing.Size(110, 25);
             this.BtEliminar.Name = "BtEliminar";
             this.BtEliminar.Text = "BtEliminar";
@@ -3216,6 +3348,8 @@ namespace Zalnotor.Formularios
             // txBusquedaSimple
             // 
             this.txBusquedaSimple.Dock = System.Windows.Forms.DockStyle.Top;
+            this.txBusquedaSimple.Location = new System.Drawing.Point(0, 0);
+            this.txBusquedaSimple.Size = new System.Drawing.Size(1123, 26);
             this.txBusquedaSimple.Name = "txBusquedaSimple";
             // 
             // panel9
@@ -3238,40 +3372,40 @@ namespace Zalnotor.Formularios
             this.panel9.Controls.Add(this.cbGrupoEmpresarial);
             this.panel9.Controls.Add(this.label16);
             this.panel9.Controls.Add(this.txNombreGrupoEmpresarial);
-            this.panel9.AutoScroll = true;
             this.panel9.Location = new System.Drawing.Point(6, 6);
-            this.panel9.Size = new System.Drawing.Size(910, 356);
+            this.panel9.Size = new System.Drawing.Size(750, 363);
+            this.panel9.AutoScroll = true;
             this.panel9.Name = "panel9";
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(712, 37);
+            this.label27.Location = new System.Drawing.Point(6, 263);
             this.label27.Size = new System.Drawing.Size(130, 20);
             this.label27.Name = "label27";
             this.label27.Text = "label27";
             // 
             // cbuserOperativo
             // 
-            this.cbuserOperativo.Location = new System.Drawing.Point(6, 263);
+            this.cbuserOperativo.Location = new System.Drawing.Point(142, 263);
             this.cbuserOperativo.Size = new System.Drawing.Size(160, 21);
             this.cbuserOperativo.Name = "cbuserOperativo";
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(122, 6);
-            this.label2.Size = new System.Drawing.Size(130, 20);
+            this.label2.Location = new System.Drawing.Point(6, 7);
+            this.label2.Size = new System.Drawing.Size(93, 11);
             this.label2.Name = "label2";
             this.label2.Text = "label2";
             // 
             // CBtipoNITCC
             // 
-            this.CBtipoNITCC.Location = new System.Drawing.Point(172, 263);
+            this.CBtipoNITCC.Location = new System.Drawing.Point(308, 263);
             this.CBtipoNITCC.Size = new System.Drawing.Size(160, 21);
             this.CBtipoNITCC.Name = "CBtipoNITCC";
             // 
             // btMoneda
             // 
-            this.btMoneda.Location = new System.Drawing.Point(338, 263);
+            this.btMoneda.Location = new System.Drawing.Point(474, 263);
             this.btMoneda.Size = new System.Drawing.Size(110, 25);
             this.btMoneda.Name = "btMoneda";
             this.btMoneda.Text = "btMoneda";
@@ -3279,7 +3413,7 @@ namespace Zalnotor.Formularios
             // 
             // btEmpresa
             // 
-            this.btEmpresa.Location = new System.Drawing.Point(454, 263);
+            this.btEmpresa.Location = new System.Drawing.Point(590, 263);
             this.btEmpresa.Size = new System.Drawing.Size(110, 25);
             this.btEmpresa.Name = "btEmpresa";
             this.btEmpresa.Text = "btEmpresa";
@@ -3287,46 +3421,47 @@ namespace Zalnotor.Formularios
             // 
             // txEmpresa
             // 
-            this.txEmpresa.Location = new System.Drawing.Point(570, 263);
+            this.txEmpresa.Location = new System.Drawing.Point(706, 263);
             this.txEmpresa.Size = new System.Drawing.Size(160, 20);
             this.txEmpresa.Name = "txEmpresa";
             // 
             // vtxEmpresa
             // 
-            this.vtxEmpresa.Location = new System.Drawing.Point(736, 263);
+            this.vtxEmpresa.Location = new System.Drawing.Point(6, 294);
             this.vtxEmpresa.Size = new System.Drawing.Size(130, 20);
             this.vtxEmpresa.Name = "vtxEmpresa";
             this.vtxEmpresa.Text = "vtxEmpresa";
             // 
             // cbGrupoEmpresarial
             // 
-            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(6, 294);
+            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(142, 294);
             this.cbGrupoEmpresarial.Size = new System.Drawing.Size(160, 21);
             this.cbGrupoEmpresarial.Name = "cbGrupoEmpresarial";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(172, 294);
+            this.label16.Location = new System.Drawing.Point(308, 294);
             this.label16.Size = new System.Drawing.Size(130, 20);
             this.label16.Name = "label16";
             this.label16.Text = "label16";
             // 
             // txNombreGrupoEmpresarial
             // 
-            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(308, 294);
+            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(444, 294);
             this.txNombreGrupoEmpresarial.Size = new System.Drawing.Size(160, 20);
             this.txNombreGrupoEmpresarial.Name = "txNombreGrupoEmpresarial";
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(172, 6);
-            this.label4.Size = new System.Drawing.Size(130, 20);
+            this.label4.Location = new System.Drawing.Point(474, 18);
+            this.label4.Size = new System.Drawing.Size(120, 18);
             this.label4.Name = "label4";
             this.label4.Text = "label4";
             // 
             // tabPage3
             // 
             this.tabPage3.Controls.Add(this.panel6);
+            this.tabPage3.Controls.Add(this.splitContainer5);
             this.tabPage3.Controls.Add(this.btAgregard);
             this.tabPage3.Controls.Add(this.btDirSn);
             this.tabPage3.Controls.Add(this.txDirectrorio);
@@ -3337,6 +3472,7 @@ namespace Zalnotor.Formularios
             this.tabPage3.Controls.Add(this.label34);
             this.tabPage3.Controls.Add(this.DGDirectorios);
             this.tabPage3.Controls.Add(this.bnDirectorio);
+            this.tabPage3.Controls.Add(this.groupBox14);
             this.tabPage3.AutoScroll = true;
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Text = "tabPage3";
@@ -3475,8 +3611,8 @@ namespace Zalnotor.Formularios
             this.groupBox14.Controls.Add(this.textBox6);
             this.groupBox14.Controls.Add(this.txNomina);
             this.groupBox14.Controls.Add(this.label32);
-            this.groupBox14.Location = new System.Drawing.Point(6, 6);
-            this.groupBox14.Size = new System.Drawing.Size(950, 92);
+            this.groupBox14.Location = new System.Drawing.Point(6, 306);
+            this.groupBox14.Size = new System.Drawing.Size(920, 92);
             this.groupBox14.Name = "groupBox14";
             this.groupBox14.Text = "groupBox14";
             // 
@@ -3514,8 +3650,8 @@ namespace Zalnotor.Formularios
             // 
             // textBox5
             // 
-            this.textBox5.Location = new System.Drawing.Point(6, 6);
-            this.textBox5.Size = new System.Drawing.Size(160, 20);
+            this.textBox5.Location = new System.Drawing.Point(162, 18);
+            this.textBox5.Size = new System.Drawing.Size(150, 20);
             this.textBox5.Name = "textBox5";
             // 
             // textBox6
@@ -3526,14 +3662,14 @@ namespace Zalnotor.Formularios
             // 
             // textBox7
             // 
-            this.textBox7.Location = new System.Drawing.Point(444, 6);
-            this.textBox7.Size = new System.Drawing.Size(160, 20);
+            this.textBox7.Location = new System.Drawing.Point(6, 96);
+            this.textBox7.Size = new System.Drawing.Size(150, 20);
             this.textBox7.Name = "textBox7";
             // 
             // textBox8
             // 
-            this.textBox8.Location = new System.Drawing.Point(670, 32);
-            this.textBox8.Size = new System.Drawing.Size(160, 20);
+            this.textBox8.Location = new System.Drawing.Point(630, 226);
+            this.textBox8.Size = new System.Drawing.Size(150, 20);
             this.textBox8.Name = "textBox8";
             // 
             // txNomina
@@ -3555,37 +3691,39 @@ namespace Zalnotor.Formularios
             this.splitContainer5.Panel1.Controls.Add(this.panel8);
             this.splitContainer5.Panel2Collapsed = true;
             this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer5.Location = new System.Drawing.Point(6, 6);
+            this.splitContainer5.Size = new System.Drawing.Size(790, 407);
             this.splitContainer5.Panel1.AutoScroll = true;
             this.splitContainer5.Name = "splitContainer5";
             // 
             // panel6
             // 
             this.panel6.Controls.Add(this.label7);
-            this.panel6.AutoScroll = true;
             this.panel6.Location = new System.Drawing.Point(6, 6);
-            this.panel6.Size = new System.Drawing.Size(152, 42);
+            this.panel6.Size = new System.Drawing.Size(790, 575);
+            this.panel6.AutoScroll = true;
             this.panel6.Name = "panel6";
             // 
             // panel10
             // 
             this.panel10.Controls.Add(this.RBDinamicaArt);
+            this.panel10.Location = new System.Drawing.Point(6, 31);
+            this.panel10.Size = new System.Drawing.Size(790, 282);
             this.panel10.AutoScroll = true;
-            this.panel10.Location = new System.Drawing.Point(6, 6);
-            this.panel10.Size = new System.Drawing.Size(152, 42);
             this.panel10.Name = "panel10";
             // 
             // BtAdjuntarAceptar
             // 
-            this.BtAdjuntarAceptar.Location = new System.Drawing.Point(6, 6);
-            this.BtAdjuntarAceptar.Size = new System.Drawing.Size(110, 25);
-            this.BtAdjuntarAceptar.Name = "BtAdjuntarAceptar";
+            this.BtAdjuntarAceptar.Location = new System.Drawing.Point(6, 31);
+            this.BtAdjuntarAceptar.Size = new System.Drawing.Size(100, 24);
             this.BtAdjuntarAceptar.Text = "BtAdjuntarAceptar";
+            this.BtAdjuntarAceptar.Name = "BtAdjuntarAceptar";
             this.BtAdjuntarAceptar.Click += new System.EventHandler(this.BtAdjuntarAceptar_Click);
             // 
             // lbTextNameFile
             // 
-            this.lbTextNameFile.Location = new System.Drawing.Point(122, 6);
-            this.lbTextNameFile.Size = new System.Drawing.Size(160, 20);
+            this.lbTextNameFile.Location = new System.Drawing.Point(112, 31);
+            this.lbTextNameFile.Size = new System.Drawing.Size(150, 20);
             this.lbTextNameFile.Name = "lbTextNameFile";
             // 
             // BNhistAnex
@@ -3595,6 +3733,7 @@ namespace Zalnotor.Formularios
             this.BNhistAnex.AddNewItem = null;
             this.BNhistAnex.CountItem = null;
             this.BNhistAnex.DeleteItem = null;
+            this.BNhistAnex.Dock = System.Windows.Forms.DockStyle.Top;
             this.BNhistAnex.Name = "BNhistAnex";
             // 
             // toolStripLabel8
@@ -3663,36 +3802,36 @@ namespace Zalnotor.Formularios
             // 
             // lbtextDireccionPC
             // 
-            this.lbtextDireccionPC.Location = new System.Drawing.Point(288, 6);
-            this.lbtextDireccionPC.Size = new System.Drawing.Size(160, 20);
+            this.lbtextDireccionPC.Location = new System.Drawing.Point(268, 31);
+            this.lbtextDireccionPC.Size = new System.Drawing.Size(150, 20);
             this.lbtextDireccionPC.Name = "lbtextDireccionPC";
             // 
             // txPath
             // 
-            this.txPath.Location = new System.Drawing.Point(454, 6);
-            this.txPath.Size = new System.Drawing.Size(160, 20);
+            this.txPath.Location = new System.Drawing.Point(424, 31);
+            this.txPath.Size = new System.Drawing.Size(150, 20);
             this.txPath.Name = "txPath";
             // 
             // BtAdjuntar
             // 
-            this.BtAdjuntar.Location = new System.Drawing.Point(620, 6);
-            this.BtAdjuntar.Size = new System.Drawing.Size(110, 25);
-            this.BtAdjuntar.Name = "BtAdjuntar";
+            this.BtAdjuntar.Location = new System.Drawing.Point(580, 31);
+            this.BtAdjuntar.Size = new System.Drawing.Size(100, 24);
             this.BtAdjuntar.Text = "BtAdjuntar";
+            this.BtAdjuntar.Name = "BtAdjuntar";
             this.BtAdjuntar.Click += new System.EventHandler(this.BtAdjuntar_Click);
             // 
             // txNombreArchivo
             // 
-            this.txNombreArchivo.Location = new System.Drawing.Point(736, 6);
-            this.txNombreArchivo.Size = new System.Drawing.Size(160, 20);
+            this.txNombreArchivo.Location = new System.Drawing.Point(6, 61);
+            this.txNombreArchivo.Size = new System.Drawing.Size(150, 20);
             this.txNombreArchivo.Name = "txNombreArchivo";
             // 
             // DGhistAnexos
             // 
             this.DGhistAnexos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGhistAnexos.AllowUserToAddRows = false;
-            this.DGhistAnexos.Location = new System.Drawing.Point(6, 37);
-            this.DGhistAnexos.Size = new System.Drawing.Size(700, 220);
+            this.DGhistAnexos.Location = new System.Drawing.Point(6, 87);
+            this.DGhistAnexos.Size = new System.Drawing.Size(760, 260);
             this.DGhistAnexos.Name = "DGhistAnexos";
             this.DGhistAnexos.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGhistAnexos_CellDoubleClick);
             this.DGhistAnexos.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DGhistAnexos_KeyUp);
