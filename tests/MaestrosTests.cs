@@ -308,5 +308,25 @@ namespace Zalnotor.Tests
                 db.Update("DROP TABLE PR_DOCPRUEBA, PR_DOCPRUEBA_RD");
             }
         }
+        /// <summary>The lookup dialog opens SociosNegocio to create a partner that is missing, and
+        /// then lists it for picking.</summary>
+        [Fact]
+        public void LaBusquedaCreaElSocioQueFalta()
+        {
+            string nit = Unico("2");
+            // Opened as the document forms open it, for partners.
+            var d = new SistemasBusquedasSimple { NuevaVentanaTerceros = true };
+            d.Show();
+            Assert.True(C<Button>(d, "BtCrear").Enabled);
+            EnDialogo<SociosNegocio>(() => Ayuda.Clic(d, "BtCrear"), s =>
+            {
+                CrearSocio(s, nit, "SOCIO DESDE LA BUSQUEDA");
+                Ayuda.Clic(s, "BtAceptar");
+            });
+            Ayuda.SinErrores();
+            var g = C<DataGridView>(d, "dataGHisto");
+            Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["NITCC"].Value) == nit);
+            d.Close();
+        }
     }
 }

@@ -106,7 +106,6 @@ namespace Zalnotor.Formularios
             txAVGPrice.Clear();
             txNumRef.Clear();
             txNumSis.Clear();
-            txEstadoDocu.Clear();
             txGrupo1.Clear();
             txGrupo2.Clear();
             txGrupo3.Clear();
@@ -153,7 +152,6 @@ namespace Zalnotor.Formularios
             txpocen11.Clear();
             txpocen12.Clear();
             txNumInterno.Text = "ID";
-            cbTipoLista.Text = "No Definido";
             cbTipoLista.Text = "No Definido";
             CbTipoClase.Text = "No Definido";
             cbSisteMetrico.Text = "No Definido";
@@ -229,7 +227,6 @@ namespace Zalnotor.Formularios
             txpocen11.ReadOnly = true;
             txpocen12.ReadOnly = true;
             cbTipoLista.Enabled = false;
-            cbTipoLista.Enabled = false;
             CbTipoClase.Enabled = false;
             cbSisteMetrico.Enabled = false;
             cbImpuestos.Enabled = false;
@@ -295,7 +292,6 @@ namespace Zalnotor.Formularios
             txpocen10.ReadOnly = false;
             txpocen11.ReadOnly = false;
             txpocen12.ReadOnly = false;
-            cbTipoLista.Enabled = true;
             cbTipoLista.Enabled = true;
             CbTipoClase.Enabled = true;
             cbSisteMetrico.Enabled = true;
