@@ -21,7 +21,6 @@ namespace Zalnotor.Tests
         static T C<T>(object f, string n) => Ayuda.Campo<T>(f, n);
         static string Unico(string p) => p + DateTime.Now.Ticks.ToString().Substring(8);
 
-
         /// <summary>Runs accion; when a modal T opens, runs dentro on it. Any other modal box is
         /// answered with OK.</summary>
         static void EnDialogo<T>(Action accion, Action<T> dentro) where T : Form
@@ -109,7 +108,7 @@ namespace Zalnotor.Tests
             C<TextBox>(f, "txNombre").Text = nombre;
             C<TextBox>(f, "txClaveAcceso").Text = clave;
             C<RadioButton>(f, "RDactivo").Checked = true;
-            var textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             return Valor($"SELECT NUMERO_DE_REF FROM Terceros WHERE NITCC = '{nit}'");
         }
@@ -124,7 +123,7 @@ namespace Zalnotor.Tests
 
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
             C<TextBox>(f, "txNombre").Text = "SOCIO MODIFICADO";
-            var textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             Assert.Equal("SOCIO MODIFICADO", Valor($"SELECT NOMBRES FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
@@ -157,7 +156,7 @@ namespace Zalnotor.Tests
             C<TextBox>(f, "txLista1").Text = "1500";
             C<RadioButton>(f, "RDactivo").Checked = true;
             C<CheckBox>(f, "CHBinventariar").Checked = true;
-            var textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             var fila = Consulta($"SELECT * FROM ARTICULOS WHERE CODIGO_ARTICULO = '{cod}'").Rows[0];
             Assert.Equal("TORNILLO DE PRUEBA", fila["DESCRIPCION1"]);
@@ -168,7 +167,7 @@ namespace Zalnotor.Tests
 
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
             C<TextBox>(f, "txDes1").Text = "TORNILLO MODIFICADO";
-            textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             Assert.Equal("TORNILLO MODIFICADO", Valor($"SELECT DESCRIPCION1 FROM ARTICULOS WHERE NUMERO_DE_REF = '{refe}'"));
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
@@ -297,7 +296,7 @@ namespace Zalnotor.Tests
                 string refe = CrearSocio(f, Unico("3"), "SOCIO A ELIMINAR");
                 if (enUso) db.Insert($"INSERT INTO PR_DOCPRUEBA (CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, NUMERO_DE_REF) VALUES ('1', 'PR-1', 'DOC PRUEBA', '{refe}')");
                 Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
-                var textos = Ayuda.Responder(() => Pulsar(f, "BtEliminar"));
+                Ayuda.Responder(() => Pulsar(f, "BtEliminar"));
                 Ayuda.SinErrores();
                 Assert.Equal(enUso ? 1 : 0, Consulta($"SELECT ID FROM Terceros WHERE NUMERO_DE_REF = '{refe}'").Rows.Count);
                 shell.Close();
