@@ -637,7 +637,7 @@ namespace Zalnotor.Formularios
             this.label40.Location = new System.Drawing.Point(3, 5);
             this.label40.Size = new System.Drawing.Size(273, 24);
             this.label40.Name = "label40";
-            this.label40.Text = "label40";
+            this.label40.Text = "Empresas de Nomina";
             // 
             // tabControl1
             // 

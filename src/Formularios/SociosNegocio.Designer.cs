@@ -850,11 +850,11 @@ namespace Zalnotor.Formularios
             this.label40.Location = new System.Drawing.Point(3, 5);
             this.label40.Size = new System.Drawing.Size(273, 24);
             this.label40.Name = "label40";
-            this.label40.Text = "label40";
+            this.label40.Text = "Socios de Negocio";
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.archivoToolStripMenuItem, this.acercaDeToolStripMenuItem, this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem, this.cerrarEsteFormularioToolStripMenuItem, this.versionFormulario1000ToolStripMenuItem });
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.archivoToolStripMenuItem, this.acercaDeToolStripMenuItem });
             this.menuStrip1.Dock = System.Windows.Forms.DockStyle.Top;
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Size = new System.Drawing.Size(1318, 24);
@@ -865,12 +865,14 @@ namespace Zalnotor.Formularios
             this.archivoToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
             this.archivoToolStripMenuItem.Text = "&Archivo";
             this.archivoToolStripMenuItem.Name = "archivoToolStripMenuItem";
+            this.archivoToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem, this.cerrarEsteFormularioToolStripMenuItem });
             // 
             // acercaDeToolStripMenuItem
             // 
             this.acercaDeToolStripMenuItem.Size = new System.Drawing.Size(74, 20);
             this.acercaDeToolStripMenuItem.Text = "Acerca de ";
             this.acercaDeToolStripMenuItem.Name = "acercaDeToolStripMenuItem";
+            this.acercaDeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.versionFormulario1000ToolStripMenuItem });
             // 
             // panel1
             // 
