@@ -772,28 +772,28 @@ namespace Zalnotor.Formularios
             // 
             // BtEliminar
             // 
-            this.BtEliminar.Location = new System.Drawing.Point(142, 6);
+            this.BtEliminar.Location = new System.Drawing.Point(142, 27);
             this.BtEliminar.Size = new System.Drawing.Size(110, 25);
             this.BtEliminar.Name = "BtEliminar";
             this.BtEliminar.Text = "BtEliminar";
             // 
             // Btniff
             // 
-            this.Btniff.Location = new System.Drawing.Point(258, 6);
+            this.Btniff.Location = new System.Drawing.Point(258, 27);
             this.Btniff.Size = new System.Drawing.Size(110, 25);
             this.Btniff.Name = "Btniff";
             this.Btniff.Text = "Btniff";
             // 
             // BtContable
             // 
-            this.BtContable.Location = new System.Drawing.Point(374, 6);
+            this.BtContable.Location = new System.Drawing.Point(374, 27);
             this.BtContable.Size = new System.Drawing.Size(110, 25);
             this.BtContable.Name = "BtContable";
             this.BtContable.Text = "BtContable";
             // 
             // Btcartera
             // 
-            this.Btcartera.Location = new System.Drawing.Point(490, 6);
+            this.Btcartera.Location = new System.Drawing.Point(490, 27);
             this.Btcartera.Size = new System.Drawing.Size(110, 25);
             this.Btcartera.Name = "Btcartera";
             this.Btcartera.Text = "Btcartera";
@@ -849,14 +849,14 @@ namespace Zalnotor.Formularios
             // 
             // btMoneda
             // 
-            this.btMoneda.Location = new System.Drawing.Point(6, 157);
+            this.btMoneda.Location = new System.Drawing.Point(6, 446);
             this.btMoneda.Size = new System.Drawing.Size(110, 25);
             this.btMoneda.Name = "btMoneda";
             this.btMoneda.Text = "btMoneda";
             // 
             // btNumInterneo
             // 
-            this.btNumInterneo.Location = new System.Drawing.Point(122, 157);
+            this.btNumInterneo.Location = new System.Drawing.Point(122, 446);
             this.btNumInterneo.Size = new System.Drawing.Size(110, 25);
             this.btNumInterneo.Name = "btNumInterneo";
             this.btNumInterneo.Text = "btNumInterneo";
@@ -919,49 +919,49 @@ namespace Zalnotor.Formularios
             // 
             // vtxestpro
             // 
-            this.vtxestpro.Location = new System.Drawing.Point(444, 6);
+            this.vtxestpro.Location = new System.Drawing.Point(444, 113);
             this.vtxestpro.Size = new System.Drawing.Size(160, 20);
             this.vtxestpro.Name = "vtxestpro";
             // 
             // txEstadoProceso
             // 
-            this.txEstadoProceso.Location = new System.Drawing.Point(610, 6);
+            this.txEstadoProceso.Location = new System.Drawing.Point(610, 113);
             this.txEstadoProceso.Size = new System.Drawing.Size(160, 20);
             this.txEstadoProceso.Name = "txEstadoProceso";
             // 
             // cbSC
             // 
-            this.cbSC.Location = new System.Drawing.Point(776, 6);
+            this.cbSC.Location = new System.Drawing.Point(776, 113);
             this.cbSC.Size = new System.Drawing.Size(160, 21);
             this.cbSC.Name = "cbSC";
             // 
             // vtxListas
             // 
-            this.vtxListas.Location = new System.Drawing.Point(6, 33);
+            this.vtxListas.Location = new System.Drawing.Point(6, 140);
             this.vtxListas.Size = new System.Drawing.Size(160, 20);
             this.vtxListas.Name = "vtxListas";
             // 
             // txTipoTercero
             // 
-            this.txTipoTercero.Location = new System.Drawing.Point(172, 33);
+            this.txTipoTercero.Location = new System.Drawing.Point(172, 140);
             this.txTipoTercero.Size = new System.Drawing.Size(160, 20);
             this.txTipoTercero.Name = "txTipoTercero";
             // 
             // txNombre
             // 
-            this.txNombre.Location = new System.Drawing.Point(338, 33);
+            this.txNombre.Location = new System.Drawing.Point(338, 140);
             this.txNombre.Size = new System.Drawing.Size(160, 20);
             this.txNombre.Name = "txNombre";
             // 
             // vtxMoneda
             // 
-            this.vtxMoneda.Location = new System.Drawing.Point(504, 33);
+            this.vtxMoneda.Location = new System.Drawing.Point(504, 140);
             this.vtxMoneda.Size = new System.Drawing.Size(160, 20);
             this.vtxMoneda.Name = "vtxMoneda";
             // 
             // txPerContac
             // 
-            this.txPerContac.Location = new System.Drawing.Point(670, 33);
+            this.txPerContac.Location = new System.Drawing.Point(670, 140);
             this.txPerContac.Size = new System.Drawing.Size(160, 20);
             this.txPerContac.Name = "txPerContac";
             // 
@@ -979,19 +979,19 @@ namespace Zalnotor.Formularios
             // 
             // vtxPercontac
             // 
-            this.vtxPercontac.Location = new System.Drawing.Point(6, 59);
+            this.vtxPercontac.Location = new System.Drawing.Point(6, 166);
             this.vtxPercontac.Size = new System.Drawing.Size(160, 20);
             this.vtxPercontac.Name = "vtxPercontac";
             // 
             // txMoneda
             // 
-            this.txMoneda.Location = new System.Drawing.Point(172, 59);
+            this.txMoneda.Location = new System.Drawing.Point(172, 166);
             this.txMoneda.Size = new System.Drawing.Size(160, 20);
             this.txMoneda.Name = "txMoneda";
             // 
             // vtxNombre
             // 
-            this.vtxNombre.Location = new System.Drawing.Point(338, 59);
+            this.vtxNombre.Location = new System.Drawing.Point(338, 166);
             this.vtxNombre.Size = new System.Drawing.Size(160, 20);
             this.vtxNombre.Name = "vtxNombre";
             // 
@@ -1048,60 +1048,60 @@ namespace Zalnotor.Formularios
             // 
             // txCiudad
             // 
-            this.txCiudad.Location = new System.Drawing.Point(308, 6);
+            this.txCiudad.Location = new System.Drawing.Point(308, 44);
             this.txCiudad.Size = new System.Drawing.Size(160, 20);
             this.txCiudad.Name = "txCiudad";
             // 
             // txDepto
             // 
-            this.txDepto.Location = new System.Drawing.Point(474, 6);
+            this.txDepto.Location = new System.Drawing.Point(474, 44);
             this.txDepto.Size = new System.Drawing.Size(160, 20);
             this.txDepto.Name = "txDepto";
             // 
             // txPais
             // 
-            this.txPais.Location = new System.Drawing.Point(640, 6);
+            this.txPais.Location = new System.Drawing.Point(640, 44);
             this.txPais.Size = new System.Drawing.Size(160, 20);
             this.txPais.Name = "txPais";
             // 
             // cbCiudad
             // 
-            this.cbCiudad.Location = new System.Drawing.Point(6, 32);
+            this.cbCiudad.Location = new System.Drawing.Point(6, 70);
             this.cbCiudad.Size = new System.Drawing.Size(160, 21);
             this.cbCiudad.Name = "cbCiudad";
             this.cbCiudad.SelectedIndexChanged += new System.EventHandler(this.cbCiudad_SelectedIndexChanged);
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(172, 32);
+            this.label18.Location = new System.Drawing.Point(172, 70);
             this.label18.Size = new System.Drawing.Size(130, 20);
             this.label18.Name = "label18";
             this.label18.Text = "label18";
             // 
             // cbDepto
             // 
-            this.cbDepto.Location = new System.Drawing.Point(308, 32);
+            this.cbDepto.Location = new System.Drawing.Point(308, 70);
             this.cbDepto.Size = new System.Drawing.Size(160, 21);
             this.cbDepto.Name = "cbDepto";
             this.cbDepto.SelectedIndexChanged += new System.EventHandler(this.cbDepto_SelectedIndexChanged);
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(474, 32);
+            this.label23.Location = new System.Drawing.Point(474, 70);
             this.label23.Size = new System.Drawing.Size(130, 20);
             this.label23.Name = "label23";
             this.label23.Text = "label23";
             // 
             // Cbpais
             // 
-            this.Cbpais.Location = new System.Drawing.Point(610, 32);
+            this.Cbpais.Location = new System.Drawing.Point(610, 70);
             this.Cbpais.Size = new System.Drawing.Size(160, 21);
             this.Cbpais.Name = "Cbpais";
             this.Cbpais.SelectedIndexChanged += new System.EventHandler(this.Cbpais_SelectedIndexChanged);
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(776, 32);
+            this.label28.Location = new System.Drawing.Point(776, 70);
             this.label28.Size = new System.Drawing.Size(130, 20);
             this.label28.Name = "label28";
             this.label28.Text = "label28";
@@ -1406,7 +1406,7 @@ namespace Zalnotor.Formularios
             this.groupBox14.Controls.Add(this.cbGrupoEmpresarial);
             this.groupBox14.Controls.Add(this.label16);
             this.groupBox14.Controls.Add(this.txNombreGrupoEmpresarial);
-            this.groupBox14.Location = new System.Drawing.Point(6, 511);
+            this.groupBox14.Location = new System.Drawing.Point(6, 1157);
             this.groupBox14.Size = new System.Drawing.Size(920, 93);
             this.groupBox14.Name = "groupBox14";
             this.groupBox14.Text = "groupBox14";
@@ -1469,7 +1469,7 @@ namespace Zalnotor.Formularios
             this.groupBox6.Controls.Add(this.label20);
             this.groupBox6.Controls.Add(this.label21);
             this.groupBox6.Controls.Add(this.txTecnico);
-            this.groupBox6.Location = new System.Drawing.Point(6, 610);
+            this.groupBox6.Location = new System.Drawing.Point(6, 1256);
             this.groupBox6.Size = new System.Drawing.Size(920, 97);
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Text = "groupBox6";
@@ -1569,46 +1569,46 @@ namespace Zalnotor.Formularios
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(142, 6);
+            this.label14.Location = new System.Drawing.Point(142, 24);
             this.label14.Size = new System.Drawing.Size(130, 20);
             this.label14.Name = "label14";
             this.label14.Text = "label14";
             // 
             // txWeb2
             // 
-            this.txWeb2.Location = new System.Drawing.Point(278, 6);
+            this.txWeb2.Location = new System.Drawing.Point(278, 24);
             this.txWeb2.Size = new System.Drawing.Size(160, 20);
             this.txWeb2.Name = "txWeb2";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(444, 6);
+            this.label13.Location = new System.Drawing.Point(444, 24);
             this.label13.Size = new System.Drawing.Size(130, 20);
             this.label13.Name = "label13";
             this.label13.Text = "label13";
             // 
             // txWeb1
             // 
-            this.txWeb1.Location = new System.Drawing.Point(580, 6);
+            this.txWeb1.Location = new System.Drawing.Point(580, 24);
             this.txWeb1.Size = new System.Drawing.Size(160, 20);
             this.txWeb1.Name = "txWeb1";
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(746, 6);
+            this.label12.Location = new System.Drawing.Point(746, 24);
             this.label12.Size = new System.Drawing.Size(130, 20);
             this.label12.Name = "label12";
             this.label12.Text = "label12";
             // 
             // txCorreo2
             // 
-            this.txCorreo2.Location = new System.Drawing.Point(6, 32);
+            this.txCorreo2.Location = new System.Drawing.Point(6, 50);
             this.txCorreo2.Size = new System.Drawing.Size(160, 20);
             this.txCorreo2.Name = "txCorreo2";
             // 
             // CBRamo
             // 
-            this.CBRamo.Location = new System.Drawing.Point(172, 32);
+            this.CBRamo.Location = new System.Drawing.Point(172, 50);
             this.CBRamo.Size = new System.Drawing.Size(160, 21);
             this.CBRamo.Name = "CBRamo";
             // 
@@ -1621,40 +1621,40 @@ namespace Zalnotor.Formularios
             // 
             // CBproyecto
             // 
-            this.CBproyecto.Location = new System.Drawing.Point(338, 32);
+            this.CBproyecto.Location = new System.Drawing.Point(338, 50);
             this.CBproyecto.Size = new System.Drawing.Size(160, 21);
             this.CBproyecto.Name = "CBproyecto";
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(504, 32);
+            this.label9.Location = new System.Drawing.Point(504, 50);
             this.label9.Size = new System.Drawing.Size(130, 20);
             this.label9.Name = "label9";
             this.label9.Text = "label9";
             // 
             // CBmedioPublicitario
             // 
-            this.CBmedioPublicitario.Location = new System.Drawing.Point(640, 32);
+            this.CBmedioPublicitario.Location = new System.Drawing.Point(640, 50);
             this.CBmedioPublicitario.Size = new System.Drawing.Size(160, 21);
             this.CBmedioPublicitario.Name = "CBmedioPublicitario";
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(6, 59);
+            this.label10.Location = new System.Drawing.Point(6, 77);
             this.label10.Size = new System.Drawing.Size(130, 20);
             this.label10.Name = "label10";
             this.label10.Text = "label10";
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(142, 59);
+            this.label11.Location = new System.Drawing.Point(142, 77);
             this.label11.Size = new System.Drawing.Size(130, 20);
             this.label11.Name = "label11";
             this.label11.Text = "label11";
             // 
             // txCorreo1
             // 
-            this.txCorreo1.Location = new System.Drawing.Point(278, 59);
+            this.txCorreo1.Location = new System.Drawing.Point(278, 77);
             this.txCorreo1.Size = new System.Drawing.Size(160, 20);
             this.txCorreo1.Name = "txCorreo1";
             // 
@@ -1689,86 +1689,86 @@ namespace Zalnotor.Formularios
             // 
             // RBDmanual
             // 
-            this.RBDmanual.Location = new System.Drawing.Point(288, 6);
+            this.RBDmanual.Location = new System.Drawing.Point(288, 48);
             this.RBDmanual.Size = new System.Drawing.Size(130, 20);
             this.RBDmanual.Name = "RBDmanual";
             this.RBDmanual.Text = "RBDmanual";
             // 
             // txDinEst
             // 
-            this.txDinEst.Location = new System.Drawing.Point(424, 6);
+            this.txDinEst.Location = new System.Drawing.Point(424, 48);
             this.txDinEst.Size = new System.Drawing.Size(160, 20);
             this.txDinEst.Name = "txDinEst";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(590, 6);
+            this.label31.Location = new System.Drawing.Point(590, 48);
             this.label31.Size = new System.Drawing.Size(130, 20);
             this.label31.Name = "label31";
             this.label31.Text = "label31";
             // 
             // txDias
             // 
-            this.txDias.Location = new System.Drawing.Point(726, 6);
+            this.txDias.Location = new System.Drawing.Point(726, 48);
             this.txDias.Size = new System.Drawing.Size(160, 20);
             this.txDias.Name = "txDias";
             // 
             // RBDinamica
             // 
-            this.RBDinamica.Location = new System.Drawing.Point(6, 37);
+            this.RBDinamica.Location = new System.Drawing.Point(6, 79);
             this.RBDinamica.Size = new System.Drawing.Size(130, 20);
             this.RBDinamica.Name = "RBDinamica";
             this.RBDinamica.Text = "RBDinamica";
             // 
             // RBestaticas
             // 
-            this.RBestaticas.Location = new System.Drawing.Point(142, 37);
+            this.RBestaticas.Location = new System.Drawing.Point(142, 79);
             this.RBestaticas.Size = new System.Drawing.Size(130, 20);
             this.RBestaticas.Name = "RBestaticas";
             this.RBestaticas.Text = "RBestaticas";
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(278, 37);
+            this.label29.Location = new System.Drawing.Point(278, 79);
             this.label29.Size = new System.Drawing.Size(130, 20);
             this.label29.Name = "label29";
             this.label29.Text = "label29";
             // 
             // txLimiteCredito
             // 
-            this.txLimiteCredito.Location = new System.Drawing.Point(414, 37);
+            this.txLimiteCredito.Location = new System.Drawing.Point(414, 79);
             this.txLimiteCredito.Size = new System.Drawing.Size(160, 20);
             this.txLimiteCredito.Name = "txLimiteCredito";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(580, 37);
+            this.label22.Location = new System.Drawing.Point(580, 79);
             this.label22.Size = new System.Drawing.Size(130, 20);
             this.label22.Name = "label22";
             this.label22.Text = "label22";
             // 
             // txDescuento
             // 
-            this.txDescuento.Location = new System.Drawing.Point(716, 37);
+            this.txDescuento.Location = new System.Drawing.Point(716, 79);
             this.txDescuento.Size = new System.Drawing.Size(160, 20);
             this.txDescuento.Name = "txDescuento";
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(6, 63);
+            this.label24.Location = new System.Drawing.Point(6, 105);
             this.label24.Size = new System.Drawing.Size(130, 20);
             this.label24.Name = "label24";
             this.label24.Text = "label24";
             // 
             // CBlistasPrecio
             // 
-            this.CBlistasPrecio.Location = new System.Drawing.Point(142, 63);
+            this.CBlistasPrecio.Location = new System.Drawing.Point(142, 105);
             this.CBlistasPrecio.Size = new System.Drawing.Size(160, 21);
             this.CBlistasPrecio.Name = "CBlistasPrecio";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(308, 63);
+            this.label25.Location = new System.Drawing.Point(308, 105);
             this.label25.Size = new System.Drawing.Size(130, 20);
             this.label25.Name = "label25";
             this.label25.Text = "label25";
@@ -1795,7 +1795,7 @@ namespace Zalnotor.Formularios
             // 
             // cbTipoPersona
             // 
-            this.cbTipoPersona.Location = new System.Drawing.Point(132, 6);
+            this.cbTipoPersona.Location = new System.Drawing.Point(132, 319);
             this.cbTipoPersona.Size = new System.Drawing.Size(160, 21);
             this.cbTipoPersona.Name = "cbTipoPersona";
             // 
@@ -1807,61 +1807,61 @@ namespace Zalnotor.Formularios
             // 
             // cbNacionalidad
             // 
-            this.cbNacionalidad.Location = new System.Drawing.Point(298, 6);
+            this.cbNacionalidad.Location = new System.Drawing.Point(298, 319);
             this.cbNacionalidad.Size = new System.Drawing.Size(160, 21);
             this.cbNacionalidad.Name = "cbNacionalidad";
             // 
             // cbRegimenTributario
             // 
-            this.cbRegimenTributario.Location = new System.Drawing.Point(464, 6);
+            this.cbRegimenTributario.Location = new System.Drawing.Point(464, 319);
             this.cbRegimenTributario.Size = new System.Drawing.Size(160, 21);
             this.cbRegimenTributario.Name = "cbRegimenTributario";
             // 
             // textBox41
             // 
-            this.textBox41.Location = new System.Drawing.Point(630, 6);
+            this.textBox41.Location = new System.Drawing.Point(630, 319);
             this.textBox41.Size = new System.Drawing.Size(160, 20);
             this.textBox41.Name = "textBox41";
             // 
             // txNombreExo
             // 
-            this.txNombreExo.Location = new System.Drawing.Point(6, 52);
+            this.txNombreExo.Location = new System.Drawing.Point(6, 365);
             this.txNombreExo.Size = new System.Drawing.Size(160, 20);
             this.txNombreExo.Name = "txNombreExo";
             // 
             // textBox44
             // 
-            this.textBox44.Location = new System.Drawing.Point(172, 52);
+            this.textBox44.Location = new System.Drawing.Point(172, 365);
             this.textBox44.Size = new System.Drawing.Size(160, 20);
             this.textBox44.Name = "textBox44";
             // 
             // tx1apellidoExo
             // 
-            this.tx1apellidoExo.Location = new System.Drawing.Point(338, 52);
+            this.tx1apellidoExo.Location = new System.Drawing.Point(338, 365);
             this.tx1apellidoExo.Size = new System.Drawing.Size(160, 20);
             this.tx1apellidoExo.Name = "tx1apellidoExo";
             // 
             // textBox46
             // 
-            this.textBox46.Location = new System.Drawing.Point(504, 52);
+            this.textBox46.Location = new System.Drawing.Point(504, 365);
             this.textBox46.Size = new System.Drawing.Size(160, 20);
             this.textBox46.Name = "textBox46";
             // 
             // tx2ApellidoExo
             // 
-            this.tx2ApellidoExo.Location = new System.Drawing.Point(670, 52);
+            this.tx2ApellidoExo.Location = new System.Drawing.Point(670, 365);
             this.tx2ApellidoExo.Size = new System.Drawing.Size(160, 20);
             this.tx2ApellidoExo.Name = "tx2ApellidoExo";
             // 
             // textBox48
             // 
-            this.textBox48.Location = new System.Drawing.Point(6, 78);
+            this.textBox48.Location = new System.Drawing.Point(6, 391);
             this.textBox48.Size = new System.Drawing.Size(160, 20);
             this.textBox48.Name = "textBox48";
             // 
             // textBox50
             // 
-            this.textBox50.Location = new System.Drawing.Point(172, 78);
+            this.textBox50.Location = new System.Drawing.Point(172, 391);
             this.textBox50.Size = new System.Drawing.Size(160, 20);
             this.textBox50.Name = "textBox50";
             // 
@@ -1871,7 +1871,7 @@ namespace Zalnotor.Formularios
             this.groupBox10.Controls.Add(this.btMenoAdi);
             this.groupBox10.Controls.Add(this.DGGastosAdicionales);
             this.groupBox10.Controls.Add(this.btAgreGadi);
-            this.groupBox10.Location = new System.Drawing.Point(6, 104);
+            this.groupBox10.Location = new System.Drawing.Point(6, 417);
             this.groupBox10.Size = new System.Drawing.Size(920, 322);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Text = "groupBox10";
@@ -1964,7 +1964,7 @@ namespace Zalnotor.Formularios
             this.groupBox9.Controls.Add(this.btMenoImp);
             this.groupBox9.Controls.Add(this.DGImpuestos);
             this.groupBox9.Controls.Add(this.btAgreImp);
-            this.groupBox9.Location = new System.Drawing.Point(6, 432);
+            this.groupBox9.Location = new System.Drawing.Point(6, 745);
             this.groupBox9.Size = new System.Drawing.Size(920, 322);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Text = "groupBox9";
@@ -2138,7 +2138,7 @@ namespace Zalnotor.Formularios
             // 
             // btMenoRte
             // 
-            this.btMenoRte.Location = new System.Drawing.Point(670, 58);
+            this.btMenoRte.Location = new System.Drawing.Point(670, 304);
             this.btMenoRte.Size = new System.Drawing.Size(110, 25);
             this.btMenoRte.Name = "btMenoRte";
             this.btMenoRte.Text = "btMenoRte";
@@ -2147,13 +2147,13 @@ namespace Zalnotor.Formularios
             // 
             this.DGRetenciones.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGRetenciones.AllowUserToAddRows = false;
-            this.DGRetenciones.Location = new System.Drawing.Point(6, 89);
+            this.DGRetenciones.Location = new System.Drawing.Point(6, 335);
             this.DGRetenciones.Size = new System.Drawing.Size(700, 220);
             this.DGRetenciones.Name = "DGRetenciones";
             // 
             // btAgreRte
             // 
-            this.btAgreRte.Location = new System.Drawing.Point(712, 89);
+            this.btAgreRte.Location = new System.Drawing.Point(712, 335);
             this.btAgreRte.Size = new System.Drawing.Size(110, 25);
             this.btAgreRte.Name = "btAgreRte";
             this.btAgreRte.Text = "btAgreRte";
@@ -2375,33 +2375,33 @@ namespace Zalnotor.Formularios
             // 
             this.DGDirectorios.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGDirectorios.AllowUserToAddRows = false;
-            this.DGDirectorios.Location = new System.Drawing.Point(6, 280);
+            this.DGDirectorios.Location = new System.Drawing.Point(6, 1417);
             this.DGDirectorios.Size = new System.Drawing.Size(700, 220);
             this.DGDirectorios.Name = "DGDirectorios";
             // 
             // btAgregard
             // 
-            this.btAgregard.Location = new System.Drawing.Point(712, 280);
+            this.btAgregard.Location = new System.Drawing.Point(712, 1417);
             this.btAgregard.Size = new System.Drawing.Size(110, 25);
             this.btAgregard.Name = "btAgregard";
             this.btAgregard.Text = "btAgregard";
             // 
             // btDirSn
             // 
-            this.btDirSn.Location = new System.Drawing.Point(828, 280);
+            this.btDirSn.Location = new System.Drawing.Point(828, 1417);
             this.btDirSn.Size = new System.Drawing.Size(110, 25);
             this.btDirSn.Name = "btDirSn";
             this.btDirSn.Text = "btDirSn";
             // 
             // txDirectrorio
             // 
-            this.txDirectrorio.Location = new System.Drawing.Point(6, 506);
+            this.txDirectrorio.Location = new System.Drawing.Point(6, 1643);
             this.txDirectrorio.Size = new System.Drawing.Size(160, 20);
             this.txDirectrorio.Name = "txDirectrorio";
             // 
             // cbpropiedadesDir
             // 
-            this.cbpropiedadesDir.Location = new System.Drawing.Point(172, 506);
+            this.cbpropiedadesDir.Location = new System.Drawing.Point(172, 1643);
             this.cbpropiedadesDir.Size = new System.Drawing.Size(160, 21);
             this.cbpropiedadesDir.Name = "cbpropiedadesDir";
             // 
@@ -2414,7 +2414,7 @@ namespace Zalnotor.Formularios
             // 
             // txMenajeDelForm
             // 
-            this.txMenajeDelForm.Location = new System.Drawing.Point(338, 506);
+            this.txMenajeDelForm.Location = new System.Drawing.Point(338, 1643);
             this.txMenajeDelForm.Size = new System.Drawing.Size(160, 20);
             this.txMenajeDelForm.Name = "txMenajeDelForm";
             // 
@@ -2526,7 +2526,7 @@ namespace Zalnotor.Formularios
             // 
             // BtExphis
             // 
-            this.BtExphis.Location = new System.Drawing.Point(6, 32);
+            this.BtExphis.Location = new System.Drawing.Point(6, 146);
             this.BtExphis.Size = new System.Drawing.Size(110, 25);
             this.BtExphis.Name = "BtExphis";
             this.BtExphis.Text = "BtExphis";
@@ -2619,7 +2619,7 @@ namespace Zalnotor.Formularios
             // 
             this.paAvanza.Controls.Add(this.comboBox16);
             this.paAvanza.AutoScroll = true;
-            this.paAvanza.Location = new System.Drawing.Point(164, 6);
+            this.paAvanza.Location = new System.Drawing.Point(164, 375);
             this.paAvanza.Size = new System.Drawing.Size(182, 43);
             this.paAvanza.Name = "paAvanza";
             // 
@@ -2691,60 +2691,60 @@ namespace Zalnotor.Formularios
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(352, 6);
+            this.label19.Location = new System.Drawing.Point(352, 375);
             this.label19.Size = new System.Drawing.Size(130, 20);
             this.label19.Name = "label19";
             this.label19.Text = "label19";
             // 
             // radioButton5
             // 
-            this.radioButton5.Location = new System.Drawing.Point(488, 6);
+            this.radioButton5.Location = new System.Drawing.Point(488, 375);
             this.radioButton5.Size = new System.Drawing.Size(130, 20);
             this.radioButton5.Name = "radioButton5";
             this.radioButton5.Text = "radioButton5";
             // 
             // radioButton6
             // 
-            this.radioButton6.Location = new System.Drawing.Point(624, 6);
+            this.radioButton6.Location = new System.Drawing.Point(624, 375);
             this.radioButton6.Size = new System.Drawing.Size(130, 20);
             this.radioButton6.Name = "radioButton6";
             this.radioButton6.Text = "radioButton6";
             // 
             // textBox37
             // 
-            this.textBox37.Location = new System.Drawing.Point(6, 55);
+            this.textBox37.Location = new System.Drawing.Point(6, 424);
             this.textBox37.Size = new System.Drawing.Size(160, 20);
             this.textBox37.Name = "textBox37";
             // 
             // checkBox29
             // 
-            this.checkBox29.Location = new System.Drawing.Point(172, 55);
+            this.checkBox29.Location = new System.Drawing.Point(172, 424);
             this.checkBox29.Size = new System.Drawing.Size(160, 20);
             this.checkBox29.Name = "checkBox29";
             this.checkBox29.Text = "checkBox29";
             // 
             // textBox36
             // 
-            this.textBox36.Location = new System.Drawing.Point(338, 55);
+            this.textBox36.Location = new System.Drawing.Point(338, 424);
             this.textBox36.Size = new System.Drawing.Size(160, 20);
             this.textBox36.Name = "textBox36";
             // 
             // checkBox28
             // 
-            this.checkBox28.Location = new System.Drawing.Point(504, 55);
+            this.checkBox28.Location = new System.Drawing.Point(504, 424);
             this.checkBox28.Size = new System.Drawing.Size(160, 20);
             this.checkBox28.Name = "checkBox28";
             this.checkBox28.Text = "checkBox28";
             // 
             // textBox35
             // 
-            this.textBox35.Location = new System.Drawing.Point(670, 55);
+            this.textBox35.Location = new System.Drawing.Point(670, 424);
             this.textBox35.Size = new System.Drawing.Size(160, 20);
             this.textBox35.Name = "textBox35";
             // 
             // checkBox27
             // 
-            this.checkBox27.Location = new System.Drawing.Point(6, 81);
+            this.checkBox27.Location = new System.Drawing.Point(6, 450);
             this.checkBox27.Size = new System.Drawing.Size(160, 20);
             this.checkBox27.Name = "checkBox27";
             this.checkBox27.Text = "checkBox27";
@@ -2757,176 +2757,176 @@ namespace Zalnotor.Formularios
             // 
             // checkBox26
             // 
-            this.checkBox26.Location = new System.Drawing.Point(172, 81);
+            this.checkBox26.Location = new System.Drawing.Point(172, 450);
             this.checkBox26.Size = new System.Drawing.Size(160, 20);
             this.checkBox26.Name = "checkBox26";
             this.checkBox26.Text = "checkBox26";
             // 
             // checkBox9
             // 
-            this.checkBox9.Location = new System.Drawing.Point(338, 81);
+            this.checkBox9.Location = new System.Drawing.Point(338, 450);
             this.checkBox9.Size = new System.Drawing.Size(160, 20);
             this.checkBox9.Name = "checkBox9";
             this.checkBox9.Text = "checkBox9";
             // 
             // checkedListBox1
             // 
-            this.checkedListBox1.Location = new System.Drawing.Point(504, 81);
+            this.checkedListBox1.Location = new System.Drawing.Point(504, 450);
             this.checkedListBox1.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox1.Name = "checkedListBox1";
             // 
             // checkBox30
             // 
-            this.checkBox30.Location = new System.Drawing.Point(710, 81);
+            this.checkBox30.Location = new System.Drawing.Point(710, 450);
             this.checkBox30.Size = new System.Drawing.Size(160, 20);
             this.checkBox30.Name = "checkBox30";
             this.checkBox30.Text = "checkBox30";
             // 
             // checkedListBox5
             // 
-            this.checkedListBox5.Location = new System.Drawing.Point(6, 187);
+            this.checkedListBox5.Location = new System.Drawing.Point(6, 556);
             this.checkedListBox5.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox5.Name = "checkedListBox5";
             // 
             // checkBox25
             // 
-            this.checkBox25.Location = new System.Drawing.Point(212, 187);
+            this.checkBox25.Location = new System.Drawing.Point(212, 556);
             this.checkBox25.Size = new System.Drawing.Size(160, 20);
             this.checkBox25.Name = "checkBox25";
             this.checkBox25.Text = "checkBox25";
             // 
             // checkedListBox4
             // 
-            this.checkedListBox4.Location = new System.Drawing.Point(378, 187);
+            this.checkedListBox4.Location = new System.Drawing.Point(378, 556);
             this.checkedListBox4.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox4.Name = "checkedListBox4";
             // 
             // checkBox24
             // 
-            this.checkBox24.Location = new System.Drawing.Point(584, 187);
+            this.checkBox24.Location = new System.Drawing.Point(584, 556);
             this.checkBox24.Size = new System.Drawing.Size(160, 20);
             this.checkBox24.Name = "checkBox24";
             this.checkBox24.Text = "checkBox24";
             // 
             // checkedListBox3
             // 
-            this.checkedListBox3.Location = new System.Drawing.Point(6, 293);
+            this.checkedListBox3.Location = new System.Drawing.Point(6, 662);
             this.checkedListBox3.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox3.Name = "checkedListBox3";
             // 
             // checkBox23
             // 
-            this.checkBox23.Location = new System.Drawing.Point(212, 293);
+            this.checkBox23.Location = new System.Drawing.Point(212, 662);
             this.checkBox23.Size = new System.Drawing.Size(160, 20);
             this.checkBox23.Name = "checkBox23";
             this.checkBox23.Text = "checkBox23";
             // 
             // checkedListBox2
             // 
-            this.checkedListBox2.Location = new System.Drawing.Point(378, 293);
+            this.checkedListBox2.Location = new System.Drawing.Point(378, 662);
             this.checkedListBox2.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox2.Name = "checkedListBox2";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(584, 293);
+            this.textBox33.Location = new System.Drawing.Point(584, 662);
             this.textBox33.Size = new System.Drawing.Size(160, 20);
             this.textBox33.Name = "textBox33";
             // 
             // checkBox22
             // 
-            this.checkBox22.Location = new System.Drawing.Point(6, 399);
+            this.checkBox22.Location = new System.Drawing.Point(6, 768);
             this.checkBox22.Size = new System.Drawing.Size(160, 20);
             this.checkBox22.Name = "checkBox22";
             this.checkBox22.Text = "checkBox22";
             // 
             // textBox32
             // 
-            this.textBox32.Location = new System.Drawing.Point(172, 399);
+            this.textBox32.Location = new System.Drawing.Point(172, 768);
             this.textBox32.Size = new System.Drawing.Size(160, 20);
             this.textBox32.Name = "textBox32";
             // 
             // checkBox21
             // 
-            this.checkBox21.Location = new System.Drawing.Point(338, 399);
+            this.checkBox21.Location = new System.Drawing.Point(338, 768);
             this.checkBox21.Size = new System.Drawing.Size(160, 20);
             this.checkBox21.Name = "checkBox21";
             this.checkBox21.Text = "checkBox21";
             // 
             // textBox31
             // 
-            this.textBox31.Location = new System.Drawing.Point(504, 399);
+            this.textBox31.Location = new System.Drawing.Point(504, 768);
             this.textBox31.Size = new System.Drawing.Size(160, 20);
             this.textBox31.Name = "textBox31";
             // 
             // checkBox20
             // 
-            this.checkBox20.Location = new System.Drawing.Point(670, 399);
+            this.checkBox20.Location = new System.Drawing.Point(670, 768);
             this.checkBox20.Size = new System.Drawing.Size(160, 20);
             this.checkBox20.Name = "checkBox20";
             this.checkBox20.Text = "checkBox20";
             // 
             // textBox30
             // 
-            this.textBox30.Location = new System.Drawing.Point(6, 425);
+            this.textBox30.Location = new System.Drawing.Point(6, 794);
             this.textBox30.Size = new System.Drawing.Size(160, 20);
             this.textBox30.Name = "textBox30";
             // 
             // checkBox19
             // 
-            this.checkBox19.Location = new System.Drawing.Point(172, 425);
+            this.checkBox19.Location = new System.Drawing.Point(172, 794);
             this.checkBox19.Size = new System.Drawing.Size(160, 20);
             this.checkBox19.Name = "checkBox19";
             this.checkBox19.Text = "checkBox19";
             // 
             // comboBox15
             // 
-            this.comboBox15.Location = new System.Drawing.Point(338, 425);
+            this.comboBox15.Location = new System.Drawing.Point(338, 794);
             this.comboBox15.Size = new System.Drawing.Size(160, 21);
             this.comboBox15.Name = "comboBox15";
             // 
             // checkBox18
             // 
-            this.checkBox18.Location = new System.Drawing.Point(504, 425);
+            this.checkBox18.Location = new System.Drawing.Point(504, 794);
             this.checkBox18.Size = new System.Drawing.Size(160, 20);
             this.checkBox18.Name = "checkBox18";
             this.checkBox18.Text = "checkBox18";
             // 
             // comboBox14
             // 
-            this.comboBox14.Location = new System.Drawing.Point(670, 425);
+            this.comboBox14.Location = new System.Drawing.Point(670, 794);
             this.comboBox14.Size = new System.Drawing.Size(160, 21);
             this.comboBox14.Name = "comboBox14";
             // 
             // checkBox17
             // 
-            this.checkBox17.Location = new System.Drawing.Point(6, 452);
+            this.checkBox17.Location = new System.Drawing.Point(6, 821);
             this.checkBox17.Size = new System.Drawing.Size(160, 20);
             this.checkBox17.Name = "checkBox17";
             this.checkBox17.Text = "checkBox17";
             // 
             // comboBox13
             // 
-            this.comboBox13.Location = new System.Drawing.Point(172, 452);
+            this.comboBox13.Location = new System.Drawing.Point(172, 821);
             this.comboBox13.Size = new System.Drawing.Size(160, 21);
             this.comboBox13.Name = "comboBox13";
             // 
             // checkBox16
             // 
-            this.checkBox16.Location = new System.Drawing.Point(338, 452);
+            this.checkBox16.Location = new System.Drawing.Point(338, 821);
             this.checkBox16.Size = new System.Drawing.Size(160, 20);
             this.checkBox16.Name = "checkBox16";
             this.checkBox16.Text = "checkBox16";
             // 
             // textBox28
             // 
-            this.textBox28.Location = new System.Drawing.Point(504, 452);
+            this.textBox28.Location = new System.Drawing.Point(504, 821);
             this.textBox28.Size = new System.Drawing.Size(160, 20);
             this.textBox28.Name = "textBox28";
             // 
             // checkBox15
             // 
-            this.checkBox15.Location = new System.Drawing.Point(670, 452);
+            this.checkBox15.Location = new System.Drawing.Point(670, 821);
             this.checkBox15.Size = new System.Drawing.Size(160, 20);
             this.checkBox15.Name = "checkBox15";
             this.checkBox15.Text = "checkBox15";
@@ -2939,20 +2939,20 @@ namespace Zalnotor.Formularios
             // 
             // checkBox14
             // 
-            this.checkBox14.Location = new System.Drawing.Point(6, 479);
+            this.checkBox14.Location = new System.Drawing.Point(6, 848);
             this.checkBox14.Size = new System.Drawing.Size(160, 20);
             this.checkBox14.Name = "checkBox14";
             this.checkBox14.Text = "checkBox14";
             // 
             // textBox26
             // 
-            this.textBox26.Location = new System.Drawing.Point(172, 479);
+            this.textBox26.Location = new System.Drawing.Point(172, 848);
             this.textBox26.Size = new System.Drawing.Size(160, 20);
             this.textBox26.Name = "textBox26";
             // 
             // checkBox13
             // 
-            this.checkBox13.Location = new System.Drawing.Point(338, 479);
+            this.checkBox13.Location = new System.Drawing.Point(338, 848);
             this.checkBox13.Size = new System.Drawing.Size(160, 20);
             this.checkBox13.Name = "checkBox13";
             this.checkBox13.Text = "checkBox13";
@@ -2965,53 +2965,53 @@ namespace Zalnotor.Formularios
             // 
             // checkBox12
             // 
-            this.checkBox12.Location = new System.Drawing.Point(504, 479);
+            this.checkBox12.Location = new System.Drawing.Point(504, 848);
             this.checkBox12.Size = new System.Drawing.Size(160, 20);
             this.checkBox12.Name = "checkBox12";
             this.checkBox12.Text = "checkBox12";
             // 
             // textBox24
             // 
-            this.textBox24.Location = new System.Drawing.Point(670, 479);
+            this.textBox24.Location = new System.Drawing.Point(670, 848);
             this.textBox24.Size = new System.Drawing.Size(160, 20);
             this.textBox24.Name = "textBox24";
             // 
             // checkBox11
             // 
-            this.checkBox11.Location = new System.Drawing.Point(6, 505);
+            this.checkBox11.Location = new System.Drawing.Point(6, 874);
             this.checkBox11.Size = new System.Drawing.Size(160, 20);
             this.checkBox11.Name = "checkBox11";
             this.checkBox11.Text = "checkBox11";
             // 
             // textBox23
             // 
-            this.textBox23.Location = new System.Drawing.Point(172, 505);
+            this.textBox23.Location = new System.Drawing.Point(172, 874);
             this.textBox23.Size = new System.Drawing.Size(160, 20);
             this.textBox23.Name = "textBox23";
             // 
             // checkBox10
             // 
-            this.checkBox10.Location = new System.Drawing.Point(338, 505);
+            this.checkBox10.Location = new System.Drawing.Point(338, 874);
             this.checkBox10.Size = new System.Drawing.Size(160, 20);
             this.checkBox10.Name = "checkBox10";
             this.checkBox10.Text = "checkBox10";
             // 
             // textBox22
             // 
-            this.textBox22.Location = new System.Drawing.Point(504, 505);
+            this.textBox22.Location = new System.Drawing.Point(504, 874);
             this.textBox22.Size = new System.Drawing.Size(160, 20);
             this.textBox22.Name = "textBox22";
             // 
             // checkBox8
             // 
-            this.checkBox8.Location = new System.Drawing.Point(670, 505);
+            this.checkBox8.Location = new System.Drawing.Point(670, 874);
             this.checkBox8.Size = new System.Drawing.Size(160, 20);
             this.checkBox8.Name = "checkBox8";
             this.checkBox8.Text = "checkBox8";
             // 
             // checkBox7
             // 
-            this.checkBox7.Location = new System.Drawing.Point(6, 531);
+            this.checkBox7.Location = new System.Drawing.Point(6, 900);
             this.checkBox7.Size = new System.Drawing.Size(160, 20);
             this.checkBox7.Name = "checkBox7";
             this.checkBox7.Text = "checkBox7";
@@ -3024,14 +3024,14 @@ namespace Zalnotor.Formularios
             // 
             // checkBox6
             // 
-            this.checkBox6.Location = new System.Drawing.Point(172, 531);
+            this.checkBox6.Location = new System.Drawing.Point(172, 900);
             this.checkBox6.Size = new System.Drawing.Size(160, 20);
             this.checkBox6.Name = "checkBox6";
             this.checkBox6.Text = "checkBox6";
             // 
             // textBox19
             // 
-            this.textBox19.Location = new System.Drawing.Point(338, 531);
+            this.textBox19.Location = new System.Drawing.Point(338, 900);
             this.textBox19.Size = new System.Drawing.Size(160, 20);
             this.textBox19.Name = "textBox19";
             // 
@@ -3043,14 +3043,14 @@ namespace Zalnotor.Formularios
             // 
             // checkBox5
             // 
-            this.checkBox5.Location = new System.Drawing.Point(504, 531);
+            this.checkBox5.Location = new System.Drawing.Point(504, 900);
             this.checkBox5.Size = new System.Drawing.Size(160, 20);
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.Text = "checkBox5";
             // 
             // checkBox4
             // 
-            this.checkBox4.Location = new System.Drawing.Point(670, 531);
+            this.checkBox4.Location = new System.Drawing.Point(670, 900);
             this.checkBox4.Size = new System.Drawing.Size(160, 20);
             this.checkBox4.Name = "checkBox4";
             this.checkBox4.Text = "checkBox4";
@@ -3201,7 +3201,7 @@ namespace Zalnotor.Formularios
             // 
             // button13
             // 
-            this.button13.Location = new System.Drawing.Point(142, 6);
+            this.button13.Location = new System.Drawing.Point(142, 27);
             this.button13.Size = new System.Drawing.Size(110, 25);
             this.button13.Name = "button13";
             this.button13.Text = "button13";
@@ -3478,40 +3478,40 @@ namespace Zalnotor.Formularios
             // 
             // textBox17
             // 
-            this.textBox17.Location = new System.Drawing.Point(278, 6);
+            this.textBox17.Location = new System.Drawing.Point(278, 44);
             this.textBox17.Size = new System.Drawing.Size(160, 20);
             this.textBox17.Name = "textBox17";
             // 
             // textBox18
             // 
-            this.textBox18.Location = new System.Drawing.Point(444, 6);
+            this.textBox18.Location = new System.Drawing.Point(444, 44);
             this.textBox18.Size = new System.Drawing.Size(160, 20);
             this.textBox18.Name = "textBox18";
             // 
             // button8
             // 
-            this.button8.Location = new System.Drawing.Point(610, 6);
+            this.button8.Location = new System.Drawing.Point(610, 44);
             this.button8.Size = new System.Drawing.Size(110, 25);
             this.button8.Name = "button8";
             this.button8.Text = "button8";
             // 
             // button9
             // 
-            this.button9.Location = new System.Drawing.Point(726, 6);
+            this.button9.Location = new System.Drawing.Point(726, 44);
             this.button9.Size = new System.Drawing.Size(110, 25);
             this.button9.Name = "button9";
             this.button9.Text = "button9";
             // 
             // button10
             // 
-            this.button10.Location = new System.Drawing.Point(842, 6);
+            this.button10.Location = new System.Drawing.Point(842, 44);
             this.button10.Size = new System.Drawing.Size(110, 25);
             this.button10.Name = "button10";
             this.button10.Text = "button10";
             // 
             // button11
             // 
-            this.button11.Location = new System.Drawing.Point(6, 37);
+            this.button11.Location = new System.Drawing.Point(6, 75);
             this.button11.Size = new System.Drawing.Size(110, 25);
             this.button11.Name = "button11";
             this.button11.Text = "button11";
@@ -3528,7 +3528,7 @@ namespace Zalnotor.Formularios
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(6, 232);
+            this.label26.Location = new System.Drawing.Point(6, 788);
             this.label26.Size = new System.Drawing.Size(130, 20);
             this.label26.Name = "label26";
             this.label26.Text = "label26";

@@ -674,13 +674,13 @@ namespace Zalnotor.Formularios
             // 
             // cbSC
             // 
-            this.cbSC.Location = new System.Drawing.Point(474, 419);
+            this.cbSC.Location = new System.Drawing.Point(474, 708);
             this.cbSC.Size = new System.Drawing.Size(160, 21);
             this.cbSC.Name = "cbSC";
             // 
             // vtxListas
             // 
-            this.vtxListas.Location = new System.Drawing.Point(640, 419);
+            this.vtxListas.Location = new System.Drawing.Point(640, 708);
             this.vtxListas.Size = new System.Drawing.Size(160, 20);
             this.vtxListas.Name = "vtxListas";
             // 
@@ -692,7 +692,7 @@ namespace Zalnotor.Formularios
             // 
             // BtConSis
             // 
-            this.BtConSis.Location = new System.Drawing.Point(806, 419);
+            this.BtConSis.Location = new System.Drawing.Point(806, 708);
             this.BtConSis.Size = new System.Drawing.Size(110, 25);
             this.BtConSis.Name = "BtConSis";
             this.BtConSis.Text = "BtConSis";
@@ -711,7 +711,7 @@ namespace Zalnotor.Formularios
             // 
             // txTipoTercero
             // 
-            this.txTipoTercero.Location = new System.Drawing.Point(6, 450);
+            this.txTipoTercero.Location = new System.Drawing.Point(6, 739);
             this.txTipoTercero.Size = new System.Drawing.Size(160, 20);
             this.txTipoTercero.Name = "txTipoTercero";
             // 
@@ -723,19 +723,19 @@ namespace Zalnotor.Formularios
             // 
             // txNombre
             // 
-            this.txNombre.Location = new System.Drawing.Point(172, 450);
+            this.txNombre.Location = new System.Drawing.Point(172, 739);
             this.txNombre.Size = new System.Drawing.Size(160, 20);
             this.txNombre.Name = "txNombre";
             // 
             // vtxMoneda
             // 
-            this.vtxMoneda.Location = new System.Drawing.Point(338, 450);
+            this.vtxMoneda.Location = new System.Drawing.Point(338, 739);
             this.vtxMoneda.Size = new System.Drawing.Size(160, 20);
             this.vtxMoneda.Name = "vtxMoneda";
             // 
             // txPerContac
             // 
-            this.txPerContac.Location = new System.Drawing.Point(504, 450);
+            this.txPerContac.Location = new System.Drawing.Point(504, 739);
             this.txPerContac.Size = new System.Drawing.Size(160, 20);
             this.txPerContac.Name = "txPerContac";
             // 
@@ -753,19 +753,19 @@ namespace Zalnotor.Formularios
             // 
             // vtxPercontac
             // 
-            this.vtxPercontac.Location = new System.Drawing.Point(670, 450);
+            this.vtxPercontac.Location = new System.Drawing.Point(670, 739);
             this.vtxPercontac.Size = new System.Drawing.Size(160, 20);
             this.vtxPercontac.Name = "vtxPercontac";
             // 
             // txMoneda
             // 
-            this.txMoneda.Location = new System.Drawing.Point(6, 476);
+            this.txMoneda.Location = new System.Drawing.Point(6, 765);
             this.txMoneda.Size = new System.Drawing.Size(160, 20);
             this.txMoneda.Name = "txMoneda";
             // 
             // vtxNombre
             // 
-            this.vtxNombre.Location = new System.Drawing.Point(172, 476);
+            this.vtxNombre.Location = new System.Drawing.Point(172, 765);
             this.vtxNombre.Size = new System.Drawing.Size(160, 20);
             this.vtxNombre.Name = "vtxNombre";
             // 
@@ -1027,7 +1027,7 @@ namespace Zalnotor.Formularios
             // 
             // BtExphis
             // 
-            this.BtExphis.Location = new System.Drawing.Point(142, 6);
+            this.BtExphis.Location = new System.Drawing.Point(142, 27);
             this.BtExphis.Size = new System.Drawing.Size(110, 25);
             this.BtExphis.Name = "BtExphis";
             this.BtExphis.Text = "BtExphis";
@@ -1043,7 +1043,7 @@ namespace Zalnotor.Formularios
             // 
             // BtVistaBusqueda
             // 
-            this.BtVistaBusqueda.Location = new System.Drawing.Point(258, 6);
+            this.BtVistaBusqueda.Location = new System.Drawing.Point(258, 27);
             this.BtVistaBusqueda.Size = new System.Drawing.Size(110, 25);
             this.BtVistaBusqueda.Name = "BtVistaBusqueda";
             this.BtVistaBusqueda.Text = "BtVistaBusqueda";
@@ -1080,13 +1080,13 @@ namespace Zalnotor.Formularios
             // 
             // vtxestpro
             // 
-            this.vtxestpro.Location = new System.Drawing.Point(142, 6);
+            this.vtxestpro.Location = new System.Drawing.Point(142, 27);
             this.vtxestpro.Size = new System.Drawing.Size(160, 20);
             this.vtxestpro.Name = "vtxestpro";
             // 
             // txEstadoProceso
             // 
-            this.txEstadoProceso.Location = new System.Drawing.Point(308, 6);
+            this.txEstadoProceso.Location = new System.Drawing.Point(308, 27);
             this.txEstadoProceso.Size = new System.Drawing.Size(160, 20);
             this.txEstadoProceso.Name = "txEstadoProceso";
             // 
@@ -1206,7 +1206,7 @@ namespace Zalnotor.Formularios
             // 
             // Btcartera
             // 
-            this.Btcartera.Location = new System.Drawing.Point(474, 6);
+            this.Btcartera.Location = new System.Drawing.Point(474, 27);
             this.Btcartera.Size = new System.Drawing.Size(110, 25);
             this.Btcartera.Name = "Btcartera";
             this.Btcartera.Text = "Btcartera";
@@ -1231,14 +1231,14 @@ namespace Zalnotor.Formularios
             // 
             // Btniff
             // 
-            this.Btniff.Location = new System.Drawing.Point(590, 6);
+            this.Btniff.Location = new System.Drawing.Point(590, 27);
             this.Btniff.Size = new System.Drawing.Size(110, 25);
             this.Btniff.Name = "Btniff";
             this.Btniff.Text = "Btniff";
             // 
             // BtContable
             // 
-            this.BtContable.Location = new System.Drawing.Point(706, 6);
+            this.BtContable.Location = new System.Drawing.Point(706, 27);
             this.BtContable.Size = new System.Drawing.Size(110, 25);
             this.BtContable.Name = "BtContable";
             this.BtContable.Text = "BtContable";
@@ -1391,20 +1391,20 @@ namespace Zalnotor.Formularios
             // 
             // txSalVentas
             // 
-            this.txSalVentas.Location = new System.Drawing.Point(164, 6);
+            this.txSalVentas.Location = new System.Drawing.Point(164, 319);
             this.txSalVentas.Size = new System.Drawing.Size(160, 20);
             this.txSalVentas.Name = "txSalVentas";
             // 
             // btSalVentas
             // 
-            this.btSalVentas.Location = new System.Drawing.Point(330, 6);
+            this.btSalVentas.Location = new System.Drawing.Point(330, 319);
             this.btSalVentas.Size = new System.Drawing.Size(110, 25);
             this.btSalVentas.Name = "btSalVentas";
             this.btSalVentas.Text = "btSalVentas";
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(446, 6);
+            this.label15.Location = new System.Drawing.Point(446, 319);
             this.label15.Size = new System.Drawing.Size(130, 20);
             this.label15.Name = "label15";
             this.label15.Text = "label15";
@@ -1450,7 +1450,7 @@ namespace Zalnotor.Formularios
             // 
             // CHBcrm
             // 
-            this.CHBcrm.Location = new System.Drawing.Point(444, 6);
+            this.CHBcrm.Location = new System.Drawing.Point(444, 113);
             this.CHBcrm.Size = new System.Drawing.Size(160, 20);
             this.CHBcrm.Name = "CHBcrm";
             this.CHBcrm.Text = "CHBcrm";
@@ -1458,7 +1458,7 @@ namespace Zalnotor.Formularios
             // 
             // CHBcliente
             // 
-            this.CHBcliente.Location = new System.Drawing.Point(610, 6);
+            this.CHBcliente.Location = new System.Drawing.Point(610, 113);
             this.CHBcliente.Size = new System.Drawing.Size(160, 20);
             this.CHBcliente.Name = "CHBcliente";
             this.CHBcliente.Text = "CHBcliente";
@@ -1466,7 +1466,7 @@ namespace Zalnotor.Formularios
             // 
             // CHBproveedor
             // 
-            this.CHBproveedor.Location = new System.Drawing.Point(776, 6);
+            this.CHBproveedor.Location = new System.Drawing.Point(776, 113);
             this.CHBproveedor.Size = new System.Drawing.Size(160, 20);
             this.CHBproveedor.Name = "CHBproveedor";
             this.CHBproveedor.Text = "CHBproveedor";
@@ -1474,28 +1474,28 @@ namespace Zalnotor.Formularios
             // 
             // txSalCompras
             // 
-            this.txSalCompras.Location = new System.Drawing.Point(6, 32);
+            this.txSalCompras.Location = new System.Drawing.Point(6, 139);
             this.txSalCompras.Size = new System.Drawing.Size(160, 20);
             this.txSalCompras.Name = "txSalCompras";
             this.txSalCompras.TextChanged += new System.EventHandler(this.txSalCompras_TextChanged);
             // 
             // BtSalCompras
             // 
-            this.BtSalCompras.Location = new System.Drawing.Point(172, 32);
+            this.BtSalCompras.Location = new System.Drawing.Point(172, 139);
             this.BtSalCompras.Size = new System.Drawing.Size(110, 25);
             this.BtSalCompras.Name = "BtSalCompras";
             this.BtSalCompras.Text = "BtSalCompras";
             // 
             // laConseInt
             // 
-            this.laConseInt.Location = new System.Drawing.Point(288, 32);
+            this.laConseInt.Location = new System.Drawing.Point(288, 139);
             this.laConseInt.Size = new System.Drawing.Size(130, 20);
             this.laConseInt.Name = "laConseInt";
             this.laConseInt.Text = "laConseInt";
             // 
             // cbResponsable
             // 
-            this.cbResponsable.Location = new System.Drawing.Point(424, 32);
+            this.cbResponsable.Location = new System.Drawing.Point(424, 139);
             this.cbResponsable.Size = new System.Drawing.Size(160, 21);
             this.cbResponsable.Name = "cbResponsable";
             // 
@@ -1508,7 +1508,7 @@ namespace Zalnotor.Formularios
             // 
             // btDefDir
             // 
-            this.btDefDir.Location = new System.Drawing.Point(590, 32);
+            this.btDefDir.Location = new System.Drawing.Point(590, 139);
             this.btDefDir.Size = new System.Drawing.Size(110, 25);
             this.btDefDir.Name = "btDefDir";
             this.btDefDir.Text = "btDefDir";
@@ -1518,14 +1518,14 @@ namespace Zalnotor.Formularios
             // 
             this.DGDir.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGDir.AllowUserToAddRows = false;
-            this.DGDir.Location = new System.Drawing.Point(6, 63);
+            this.DGDir.Location = new System.Drawing.Point(6, 170);
             this.DGDir.Size = new System.Drawing.Size(700, 220);
             this.DGDir.Name = "DGDir";
             this.DGDir.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGDir_CellClick);
             // 
             // btAgregarDir
             // 
-            this.btAgregarDir.Location = new System.Drawing.Point(712, 63);
+            this.btAgregarDir.Location = new System.Drawing.Point(712, 170);
             this.btAgregarDir.Size = new System.Drawing.Size(110, 25);
             this.btAgregarDir.Name = "btAgregarDir";
             this.btAgregarDir.Text = "btAgregarDir";
@@ -1533,19 +1533,19 @@ namespace Zalnotor.Formularios
             // 
             // txIngresoDir
             // 
-            this.txIngresoDir.Location = new System.Drawing.Point(6, 289);
+            this.txIngresoDir.Location = new System.Drawing.Point(6, 396);
             this.txIngresoDir.Size = new System.Drawing.Size(160, 20);
             this.txIngresoDir.Name = "txIngresoDir";
             // 
             // cbClaseDir
             // 
-            this.cbClaseDir.Location = new System.Drawing.Point(172, 289);
+            this.cbClaseDir.Location = new System.Drawing.Point(172, 396);
             this.cbClaseDir.Size = new System.Drawing.Size(160, 21);
             this.cbClaseDir.Name = "cbClaseDir";
             // 
             // btDeftel
             // 
-            this.btDeftel.Location = new System.Drawing.Point(338, 289);
+            this.btDeftel.Location = new System.Drawing.Point(338, 396);
             this.btDeftel.Size = new System.Drawing.Size(110, 25);
             this.btDeftel.Name = "btDeftel";
             this.btDeftel.Text = "btDeftel";
@@ -1559,7 +1559,7 @@ namespace Zalnotor.Formularios
             this.groupBox6.Controls.Add(this.label20);
             this.groupBox6.Controls.Add(this.label21);
             this.groupBox6.Controls.Add(this.txTecnico);
-            this.groupBox6.Location = new System.Drawing.Point(6, 137);
+            this.groupBox6.Location = new System.Drawing.Point(6, 844);
             this.groupBox6.Size = new System.Drawing.Size(990, 71);
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Text = "groupBox6";
@@ -1636,46 +1636,46 @@ namespace Zalnotor.Formularios
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(424, 6);
+            this.label14.Location = new System.Drawing.Point(424, 331);
             this.label14.Size = new System.Drawing.Size(130, 20);
             this.label14.Name = "label14";
             this.label14.Text = "label14";
             // 
             // txWeb2
             // 
-            this.txWeb2.Location = new System.Drawing.Point(560, 6);
+            this.txWeb2.Location = new System.Drawing.Point(560, 331);
             this.txWeb2.Size = new System.Drawing.Size(160, 20);
             this.txWeb2.Name = "txWeb2";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(726, 6);
+            this.label13.Location = new System.Drawing.Point(726, 331);
             this.label13.Size = new System.Drawing.Size(130, 20);
             this.label13.Name = "label13";
             this.label13.Text = "label13";
             // 
             // txWeb1
             // 
-            this.txWeb1.Location = new System.Drawing.Point(6, 37);
+            this.txWeb1.Location = new System.Drawing.Point(6, 362);
             this.txWeb1.Size = new System.Drawing.Size(160, 20);
             this.txWeb1.Name = "txWeb1";
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(172, 37);
+            this.label12.Location = new System.Drawing.Point(172, 362);
             this.label12.Size = new System.Drawing.Size(130, 20);
             this.label12.Name = "label12";
             this.label12.Text = "label12";
             // 
             // txCorreo2
             // 
-            this.txCorreo2.Location = new System.Drawing.Point(308, 37);
+            this.txCorreo2.Location = new System.Drawing.Point(308, 362);
             this.txCorreo2.Size = new System.Drawing.Size(160, 20);
             this.txCorreo2.Name = "txCorreo2";
             // 
             // CBRamo
             // 
-            this.CBRamo.Location = new System.Drawing.Point(474, 37);
+            this.CBRamo.Location = new System.Drawing.Point(474, 362);
             this.CBRamo.Size = new System.Drawing.Size(160, 21);
             this.CBRamo.Name = "CBRamo";
             // 
@@ -1688,40 +1688,40 @@ namespace Zalnotor.Formularios
             // 
             // CBproyecto
             // 
-            this.CBproyecto.Location = new System.Drawing.Point(640, 37);
+            this.CBproyecto.Location = new System.Drawing.Point(640, 362);
             this.CBproyecto.Size = new System.Drawing.Size(160, 21);
             this.CBproyecto.Name = "CBproyecto";
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(806, 37);
+            this.label9.Location = new System.Drawing.Point(806, 362);
             this.label9.Size = new System.Drawing.Size(130, 20);
             this.label9.Name = "label9";
             this.label9.Text = "label9";
             // 
             // CBmedioPublicitario
             // 
-            this.CBmedioPublicitario.Location = new System.Drawing.Point(6, 64);
+            this.CBmedioPublicitario.Location = new System.Drawing.Point(6, 389);
             this.CBmedioPublicitario.Size = new System.Drawing.Size(160, 21);
             this.CBmedioPublicitario.Name = "CBmedioPublicitario";
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(172, 64);
+            this.label10.Location = new System.Drawing.Point(172, 389);
             this.label10.Size = new System.Drawing.Size(130, 20);
             this.label10.Name = "label10";
             this.label10.Text = "label10";
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(308, 64);
+            this.label11.Location = new System.Drawing.Point(308, 389);
             this.label11.Size = new System.Drawing.Size(130, 20);
             this.label11.Name = "label11";
             this.label11.Text = "label11";
             // 
             // txCorreo1
             // 
-            this.txCorreo1.Location = new System.Drawing.Point(444, 64);
+            this.txCorreo1.Location = new System.Drawing.Point(444, 389);
             this.txCorreo1.Size = new System.Drawing.Size(160, 20);
             this.txCorreo1.Name = "txCorreo1";
             // 
@@ -1757,7 +1757,7 @@ namespace Zalnotor.Formularios
             // 
             // txLimiteCredito
             // 
-            this.txLimiteCredito.Location = new System.Drawing.Point(172, 6);
+            this.txLimiteCredito.Location = new System.Drawing.Point(172, 44);
             this.txLimiteCredito.Size = new System.Drawing.Size(160, 20);
             this.txLimiteCredito.Name = "txLimiteCredito";
             this.txLimiteCredito.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txLimiteCredito_KeyPress);
@@ -1765,14 +1765,14 @@ namespace Zalnotor.Formularios
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(338, 6);
+            this.label22.Location = new System.Drawing.Point(338, 44);
             this.label22.Size = new System.Drawing.Size(130, 20);
             this.label22.Name = "label22";
             this.label22.Text = "label22";
             // 
             // txDescuento
             // 
-            this.txDescuento.Location = new System.Drawing.Point(474, 6);
+            this.txDescuento.Location = new System.Drawing.Point(474, 44);
             this.txDescuento.Size = new System.Drawing.Size(160, 20);
             this.txDescuento.Name = "txDescuento";
             this.txDescuento.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txDescuento_KeyPress);
@@ -1780,28 +1780,28 @@ namespace Zalnotor.Formularios
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(640, 6);
+            this.label24.Location = new System.Drawing.Point(640, 44);
             this.label24.Size = new System.Drawing.Size(130, 20);
             this.label24.Name = "label24";
             this.label24.Text = "label24";
             // 
             // CBlistasPrecio
             // 
-            this.CBlistasPrecio.Location = new System.Drawing.Point(6, 32);
+            this.CBlistasPrecio.Location = new System.Drawing.Point(6, 70);
             this.CBlistasPrecio.Size = new System.Drawing.Size(160, 21);
             this.CBlistasPrecio.Name = "CBlistasPrecio";
             this.CBlistasPrecio.SelectedIndexChanged += new System.EventHandler(this.CBlistasPrecio_SelectedIndexChanged);
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(172, 32);
+            this.label25.Location = new System.Drawing.Point(172, 70);
             this.label25.Size = new System.Drawing.Size(130, 20);
             this.label25.Name = "label25";
             this.label25.Text = "label25";
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(308, 32);
+            this.label26.Location = new System.Drawing.Point(308, 70);
             this.label26.Size = new System.Drawing.Size(130, 20);
             this.label26.Name = "label26";
             this.label26.Text = "label26";
@@ -1811,7 +1811,7 @@ namespace Zalnotor.Formularios
             this.groupBox10.Controls.Add(this.btMenoAdi);
             this.groupBox10.Controls.Add(this.DGGastosAdicionales);
             this.groupBox10.Controls.Add(this.btAgreGadi);
-            this.groupBox10.Location = new System.Drawing.Point(6, 632);
+            this.groupBox10.Location = new System.Drawing.Point(6, 1267);
             this.groupBox10.Size = new System.Drawing.Size(920, 297);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Text = "groupBox10";
@@ -1845,7 +1845,7 @@ namespace Zalnotor.Formularios
             this.groupBox9.Controls.Add(this.btMenoImp);
             this.groupBox9.Controls.Add(this.DGImpuestos);
             this.groupBox9.Controls.Add(this.btAgreImp);
-            this.groupBox9.Location = new System.Drawing.Point(6, 935);
+            this.groupBox9.Location = new System.Drawing.Point(6, 1570);
             this.groupBox9.Size = new System.Drawing.Size(920, 297);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Text = "groupBox9";
@@ -1897,7 +1897,7 @@ namespace Zalnotor.Formularios
             // 
             // btMenoRte
             // 
-            this.btMenoRte.Location = new System.Drawing.Point(6, 58);
+            this.btMenoRte.Location = new System.Drawing.Point(6, 304);
             this.btMenoRte.Size = new System.Drawing.Size(110, 25);
             this.btMenoRte.Name = "btMenoRte";
             this.btMenoRte.Text = "btMenoRte";
@@ -1907,13 +1907,13 @@ namespace Zalnotor.Formularios
             // 
             this.DGRetenciones.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGRetenciones.AllowUserToAddRows = false;
-            this.DGRetenciones.Location = new System.Drawing.Point(122, 58);
+            this.DGRetenciones.Location = new System.Drawing.Point(122, 304);
             this.DGRetenciones.Size = new System.Drawing.Size(700, 220);
             this.DGRetenciones.Name = "DGRetenciones";
             // 
             // btAgreRte
             // 
-            this.btAgreRte.Location = new System.Drawing.Point(6, 284);
+            this.btAgreRte.Location = new System.Drawing.Point(6, 530);
             this.btAgreRte.Size = new System.Drawing.Size(110, 25);
             this.btAgreRte.Name = "btAgreRte";
             this.btAgreRte.Text = "btAgreRte";
@@ -1921,7 +1921,7 @@ namespace Zalnotor.Formularios
             // 
             // button13
             // 
-            this.button13.Location = new System.Drawing.Point(122, 284);
+            this.button13.Location = new System.Drawing.Point(122, 530);
             this.button13.Size = new System.Drawing.Size(110, 25);
             this.button13.Name = "button13";
             this.button13.Text = "button13";
@@ -1938,7 +1938,7 @@ namespace Zalnotor.Formularios
             this.splitConHIst.Panel1.Controls.Add(this.dataGHisto);
             this.splitConHIst.Panel2Collapsed = true;
             this.splitConHIst.Panel1.AutoScroll = true;
-            this.splitConHIst.Location = new System.Drawing.Point(6, 647);
+            this.splitConHIst.Location = new System.Drawing.Point(6, 1300);
             this.splitConHIst.Size = new System.Drawing.Size(120, 40);
             this.splitConHIst.Name = "splitConHIst";
             // 
@@ -2094,42 +2094,42 @@ namespace Zalnotor.Formularios
             // 
             // cbCiudad
             // 
-            this.cbCiudad.Location = new System.Drawing.Point(308, 6);
+            this.cbCiudad.Location = new System.Drawing.Point(308, 44);
             this.cbCiudad.Size = new System.Drawing.Size(160, 21);
             this.cbCiudad.Name = "cbCiudad";
             this.cbCiudad.SelectedIndexChanged += new System.EventHandler(this.cbCiudad_SelectedIndexChanged);
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(474, 6);
+            this.label18.Location = new System.Drawing.Point(474, 44);
             this.label18.Size = new System.Drawing.Size(130, 20);
             this.label18.Name = "label18";
             this.label18.Text = "label18";
             // 
             // cbDepto
             // 
-            this.cbDepto.Location = new System.Drawing.Point(610, 6);
+            this.cbDepto.Location = new System.Drawing.Point(610, 44);
             this.cbDepto.Size = new System.Drawing.Size(160, 21);
             this.cbDepto.Name = "cbDepto";
             this.cbDepto.SelectedIndexChanged += new System.EventHandler(this.cbDepto_SelectedIndexChanged);
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(776, 6);
+            this.label23.Location = new System.Drawing.Point(776, 44);
             this.label23.Size = new System.Drawing.Size(130, 20);
             this.label23.Name = "label23";
             this.label23.Text = "label23";
             // 
             // Cbpais
             // 
-            this.Cbpais.Location = new System.Drawing.Point(6, 33);
+            this.Cbpais.Location = new System.Drawing.Point(6, 71);
             this.Cbpais.Size = new System.Drawing.Size(160, 21);
             this.Cbpais.Name = "Cbpais";
             this.Cbpais.SelectedIndexChanged += new System.EventHandler(this.Cbpais_SelectedIndexChanged);
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(172, 33);
+            this.label28.Location = new System.Drawing.Point(172, 71);
             this.label28.Size = new System.Drawing.Size(130, 20);
             this.label28.Name = "label28";
             this.label28.Text = "label28";
@@ -2725,60 +2725,60 @@ namespace Zalnotor.Formularios
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(6, 368);
+            this.label19.Location = new System.Drawing.Point(6, 1084);
             this.label19.Size = new System.Drawing.Size(130, 20);
             this.label19.Name = "label19";
             this.label19.Text = "label19";
             // 
             // radioButton5
             // 
-            this.radioButton5.Location = new System.Drawing.Point(142, 368);
+            this.radioButton5.Location = new System.Drawing.Point(142, 1084);
             this.radioButton5.Size = new System.Drawing.Size(130, 20);
             this.radioButton5.Name = "radioButton5";
             this.radioButton5.Text = "radioButton5";
             // 
             // radioButton6
             // 
-            this.radioButton6.Location = new System.Drawing.Point(278, 368);
+            this.radioButton6.Location = new System.Drawing.Point(278, 1084);
             this.radioButton6.Size = new System.Drawing.Size(130, 20);
             this.radioButton6.Name = "radioButton6";
             this.radioButton6.Text = "radioButton6";
             // 
             // textBox37
             // 
-            this.textBox37.Location = new System.Drawing.Point(414, 368);
+            this.textBox37.Location = new System.Drawing.Point(414, 1084);
             this.textBox37.Size = new System.Drawing.Size(160, 20);
             this.textBox37.Name = "textBox37";
             // 
             // checkBox29
             // 
-            this.checkBox29.Location = new System.Drawing.Point(580, 368);
+            this.checkBox29.Location = new System.Drawing.Point(580, 1084);
             this.checkBox29.Size = new System.Drawing.Size(160, 20);
             this.checkBox29.Name = "checkBox29";
             this.checkBox29.Text = "checkBox29";
             // 
             // textBox36
             // 
-            this.textBox36.Location = new System.Drawing.Point(6, 394);
+            this.textBox36.Location = new System.Drawing.Point(6, 1110);
             this.textBox36.Size = new System.Drawing.Size(160, 20);
             this.textBox36.Name = "textBox36";
             // 
             // checkBox28
             // 
-            this.checkBox28.Location = new System.Drawing.Point(172, 394);
+            this.checkBox28.Location = new System.Drawing.Point(172, 1110);
             this.checkBox28.Size = new System.Drawing.Size(160, 20);
             this.checkBox28.Name = "checkBox28";
             this.checkBox28.Text = "checkBox28";
             // 
             // textBox35
             // 
-            this.textBox35.Location = new System.Drawing.Point(338, 394);
+            this.textBox35.Location = new System.Drawing.Point(338, 1110);
             this.textBox35.Size = new System.Drawing.Size(160, 20);
             this.textBox35.Name = "textBox35";
             // 
             // checkBox27
             // 
-            this.checkBox27.Location = new System.Drawing.Point(504, 394);
+            this.checkBox27.Location = new System.Drawing.Point(504, 1110);
             this.checkBox27.Size = new System.Drawing.Size(160, 20);
             this.checkBox27.Name = "checkBox27";
             this.checkBox27.Text = "checkBox27";
@@ -2791,176 +2791,176 @@ namespace Zalnotor.Formularios
             // 
             // checkBox26
             // 
-            this.checkBox26.Location = new System.Drawing.Point(670, 394);
+            this.checkBox26.Location = new System.Drawing.Point(670, 1110);
             this.checkBox26.Size = new System.Drawing.Size(160, 20);
             this.checkBox26.Name = "checkBox26";
             this.checkBox26.Text = "checkBox26";
             // 
             // checkBox9
             // 
-            this.checkBox9.Location = new System.Drawing.Point(6, 420);
+            this.checkBox9.Location = new System.Drawing.Point(6, 1136);
             this.checkBox9.Size = new System.Drawing.Size(160, 20);
             this.checkBox9.Name = "checkBox9";
             this.checkBox9.Text = "checkBox9";
             // 
             // checkedListBox1
             // 
-            this.checkedListBox1.Location = new System.Drawing.Point(172, 420);
+            this.checkedListBox1.Location = new System.Drawing.Point(172, 1136);
             this.checkedListBox1.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox1.Name = "checkedListBox1";
             // 
             // checkBox30
             // 
-            this.checkBox30.Location = new System.Drawing.Point(378, 420);
+            this.checkBox30.Location = new System.Drawing.Point(378, 1136);
             this.checkBox30.Size = new System.Drawing.Size(160, 20);
             this.checkBox30.Name = "checkBox30";
             this.checkBox30.Text = "checkBox30";
             // 
             // checkedListBox5
             // 
-            this.checkedListBox5.Location = new System.Drawing.Point(544, 420);
+            this.checkedListBox5.Location = new System.Drawing.Point(544, 1136);
             this.checkedListBox5.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox5.Name = "checkedListBox5";
             // 
             // checkBox25
             // 
-            this.checkBox25.Location = new System.Drawing.Point(6, 526);
+            this.checkBox25.Location = new System.Drawing.Point(6, 1242);
             this.checkBox25.Size = new System.Drawing.Size(160, 20);
             this.checkBox25.Name = "checkBox25";
             this.checkBox25.Text = "checkBox25";
             // 
             // checkedListBox4
             // 
-            this.checkedListBox4.Location = new System.Drawing.Point(172, 526);
+            this.checkedListBox4.Location = new System.Drawing.Point(172, 1242);
             this.checkedListBox4.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox4.Name = "checkedListBox4";
             // 
             // checkBox24
             // 
-            this.checkBox24.Location = new System.Drawing.Point(378, 526);
+            this.checkBox24.Location = new System.Drawing.Point(378, 1242);
             this.checkBox24.Size = new System.Drawing.Size(160, 20);
             this.checkBox24.Name = "checkBox24";
             this.checkBox24.Text = "checkBox24";
             // 
             // checkedListBox3
             // 
-            this.checkedListBox3.Location = new System.Drawing.Point(544, 526);
+            this.checkedListBox3.Location = new System.Drawing.Point(544, 1242);
             this.checkedListBox3.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox3.Name = "checkedListBox3";
             // 
             // checkBox23
             // 
-            this.checkBox23.Location = new System.Drawing.Point(6, 632);
+            this.checkBox23.Location = new System.Drawing.Point(6, 1348);
             this.checkBox23.Size = new System.Drawing.Size(160, 20);
             this.checkBox23.Name = "checkBox23";
             this.checkBox23.Text = "checkBox23";
             // 
             // checkedListBox2
             // 
-            this.checkedListBox2.Location = new System.Drawing.Point(172, 632);
+            this.checkedListBox2.Location = new System.Drawing.Point(172, 1348);
             this.checkedListBox2.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox2.Name = "checkedListBox2";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(378, 632);
+            this.textBox33.Location = new System.Drawing.Point(378, 1348);
             this.textBox33.Size = new System.Drawing.Size(160, 20);
             this.textBox33.Name = "textBox33";
             // 
             // checkBox22
             // 
-            this.checkBox22.Location = new System.Drawing.Point(544, 632);
+            this.checkBox22.Location = new System.Drawing.Point(544, 1348);
             this.checkBox22.Size = new System.Drawing.Size(160, 20);
             this.checkBox22.Name = "checkBox22";
             this.checkBox22.Text = "checkBox22";
             // 
             // textBox32
             // 
-            this.textBox32.Location = new System.Drawing.Point(710, 632);
+            this.textBox32.Location = new System.Drawing.Point(710, 1348);
             this.textBox32.Size = new System.Drawing.Size(160, 20);
             this.textBox32.Name = "textBox32";
             // 
             // checkBox21
             // 
-            this.checkBox21.Location = new System.Drawing.Point(6, 738);
+            this.checkBox21.Location = new System.Drawing.Point(6, 1454);
             this.checkBox21.Size = new System.Drawing.Size(160, 20);
             this.checkBox21.Name = "checkBox21";
             this.checkBox21.Text = "checkBox21";
             // 
             // textBox31
             // 
-            this.textBox31.Location = new System.Drawing.Point(172, 738);
+            this.textBox31.Location = new System.Drawing.Point(172, 1454);
             this.textBox31.Size = new System.Drawing.Size(160, 20);
             this.textBox31.Name = "textBox31";
             // 
             // checkBox20
             // 
-            this.checkBox20.Location = new System.Drawing.Point(338, 738);
+            this.checkBox20.Location = new System.Drawing.Point(338, 1454);
             this.checkBox20.Size = new System.Drawing.Size(160, 20);
             this.checkBox20.Name = "checkBox20";
             this.checkBox20.Text = "checkBox20";
             // 
             // textBox30
             // 
-            this.textBox30.Location = new System.Drawing.Point(504, 738);
+            this.textBox30.Location = new System.Drawing.Point(504, 1454);
             this.textBox30.Size = new System.Drawing.Size(160, 20);
             this.textBox30.Name = "textBox30";
             // 
             // checkBox19
             // 
-            this.checkBox19.Location = new System.Drawing.Point(670, 738);
+            this.checkBox19.Location = new System.Drawing.Point(670, 1454);
             this.checkBox19.Size = new System.Drawing.Size(160, 20);
             this.checkBox19.Name = "checkBox19";
             this.checkBox19.Text = "checkBox19";
             // 
             // comboBox15
             // 
-            this.comboBox15.Location = new System.Drawing.Point(6, 764);
+            this.comboBox15.Location = new System.Drawing.Point(6, 1480);
             this.comboBox15.Size = new System.Drawing.Size(160, 21);
             this.comboBox15.Name = "comboBox15";
             // 
             // checkBox18
             // 
-            this.checkBox18.Location = new System.Drawing.Point(172, 764);
+            this.checkBox18.Location = new System.Drawing.Point(172, 1480);
             this.checkBox18.Size = new System.Drawing.Size(160, 20);
             this.checkBox18.Name = "checkBox18";
             this.checkBox18.Text = "checkBox18";
             // 
             // comboBox14
             // 
-            this.comboBox14.Location = new System.Drawing.Point(338, 764);
+            this.comboBox14.Location = new System.Drawing.Point(338, 1480);
             this.comboBox14.Size = new System.Drawing.Size(160, 21);
             this.comboBox14.Name = "comboBox14";
             // 
             // checkBox17
             // 
-            this.checkBox17.Location = new System.Drawing.Point(504, 764);
+            this.checkBox17.Location = new System.Drawing.Point(504, 1480);
             this.checkBox17.Size = new System.Drawing.Size(160, 20);
             this.checkBox17.Name = "checkBox17";
             this.checkBox17.Text = "checkBox17";
             // 
             // comboBox13
             // 
-            this.comboBox13.Location = new System.Drawing.Point(670, 764);
+            this.comboBox13.Location = new System.Drawing.Point(670, 1480);
             this.comboBox13.Size = new System.Drawing.Size(160, 21);
             this.comboBox13.Name = "comboBox13";
             // 
             // checkBox16
             // 
-            this.checkBox16.Location = new System.Drawing.Point(6, 791);
+            this.checkBox16.Location = new System.Drawing.Point(6, 1507);
             this.checkBox16.Size = new System.Drawing.Size(160, 20);
             this.checkBox16.Name = "checkBox16";
             this.checkBox16.Text = "checkBox16";
             // 
             // textBox28
             // 
-            this.textBox28.Location = new System.Drawing.Point(172, 791);
+            this.textBox28.Location = new System.Drawing.Point(172, 1507);
             this.textBox28.Size = new System.Drawing.Size(160, 20);
             this.textBox28.Name = "textBox28";
             // 
             // checkBox15
             // 
-            this.checkBox15.Location = new System.Drawing.Point(338, 791);
+            this.checkBox15.Location = new System.Drawing.Point(338, 1507);
             this.checkBox15.Size = new System.Drawing.Size(160, 20);
             this.checkBox15.Name = "checkBox15";
             this.checkBox15.Text = "checkBox15";
@@ -2973,20 +2973,20 @@ namespace Zalnotor.Formularios
             // 
             // checkBox14
             // 
-            this.checkBox14.Location = new System.Drawing.Point(504, 791);
+            this.checkBox14.Location = new System.Drawing.Point(504, 1507);
             this.checkBox14.Size = new System.Drawing.Size(160, 20);
             this.checkBox14.Name = "checkBox14";
             this.checkBox14.Text = "checkBox14";
             // 
             // textBox26
             // 
-            this.textBox26.Location = new System.Drawing.Point(670, 791);
+            this.textBox26.Location = new System.Drawing.Point(670, 1507);
             this.textBox26.Size = new System.Drawing.Size(160, 20);
             this.textBox26.Name = "textBox26";
             // 
             // checkBox13
             // 
-            this.checkBox13.Location = new System.Drawing.Point(6, 817);
+            this.checkBox13.Location = new System.Drawing.Point(6, 1533);
             this.checkBox13.Size = new System.Drawing.Size(160, 20);
             this.checkBox13.Name = "checkBox13";
             this.checkBox13.Text = "checkBox13";
@@ -2999,53 +2999,53 @@ namespace Zalnotor.Formularios
             // 
             // checkBox12
             // 
-            this.checkBox12.Location = new System.Drawing.Point(172, 817);
+            this.checkBox12.Location = new System.Drawing.Point(172, 1533);
             this.checkBox12.Size = new System.Drawing.Size(160, 20);
             this.checkBox12.Name = "checkBox12";
             this.checkBox12.Text = "checkBox12";
             // 
             // textBox24
             // 
-            this.textBox24.Location = new System.Drawing.Point(338, 817);
+            this.textBox24.Location = new System.Drawing.Point(338, 1533);
             this.textBox24.Size = new System.Drawing.Size(160, 20);
             this.textBox24.Name = "textBox24";
             // 
             // checkBox11
             // 
-            this.checkBox11.Location = new System.Drawing.Point(504, 817);
+            this.checkBox11.Location = new System.Drawing.Point(504, 1533);
             this.checkBox11.Size = new System.Drawing.Size(160, 20);
             this.checkBox11.Name = "checkBox11";
             this.checkBox11.Text = "checkBox11";
             // 
             // textBox23
             // 
-            this.textBox23.Location = new System.Drawing.Point(670, 817);
+            this.textBox23.Location = new System.Drawing.Point(670, 1533);
             this.textBox23.Size = new System.Drawing.Size(160, 20);
             this.textBox23.Name = "textBox23";
             // 
             // checkBox10
             // 
-            this.checkBox10.Location = new System.Drawing.Point(6, 843);
+            this.checkBox10.Location = new System.Drawing.Point(6, 1559);
             this.checkBox10.Size = new System.Drawing.Size(160, 20);
             this.checkBox10.Name = "checkBox10";
             this.checkBox10.Text = "checkBox10";
             // 
             // textBox22
             // 
-            this.textBox22.Location = new System.Drawing.Point(172, 843);
+            this.textBox22.Location = new System.Drawing.Point(172, 1559);
             this.textBox22.Size = new System.Drawing.Size(160, 20);
             this.textBox22.Name = "textBox22";
             // 
             // checkBox8
             // 
-            this.checkBox8.Location = new System.Drawing.Point(338, 843);
+            this.checkBox8.Location = new System.Drawing.Point(338, 1559);
             this.checkBox8.Size = new System.Drawing.Size(160, 20);
             this.checkBox8.Name = "checkBox8";
             this.checkBox8.Text = "checkBox8";
             // 
             // checkBox7
             // 
-            this.checkBox7.Location = new System.Drawing.Point(504, 843);
+            this.checkBox7.Location = new System.Drawing.Point(504, 1559);
             this.checkBox7.Size = new System.Drawing.Size(160, 20);
             this.checkBox7.Name = "checkBox7";
             this.checkBox7.Text = "checkBox7";
@@ -3058,14 +3058,14 @@ namespace Zalnotor.Formularios
             // 
             // checkBox6
             // 
-            this.checkBox6.Location = new System.Drawing.Point(670, 843);
+            this.checkBox6.Location = new System.Drawing.Point(670, 1559);
             this.checkBox6.Size = new System.Drawing.Size(160, 20);
             this.checkBox6.Name = "checkBox6";
             this.checkBox6.Text = "checkBox6";
             // 
             // textBox19
             // 
-            this.textBox19.Location = new System.Drawing.Point(6, 869);
+            this.textBox19.Location = new System.Drawing.Point(6, 1585);
             this.textBox19.Size = new System.Drawing.Size(160, 20);
             this.textBox19.Name = "textBox19";
             // 
@@ -3077,14 +3077,14 @@ namespace Zalnotor.Formularios
             // 
             // checkBox5
             // 
-            this.checkBox5.Location = new System.Drawing.Point(172, 869);
+            this.checkBox5.Location = new System.Drawing.Point(172, 1585);
             this.checkBox5.Size = new System.Drawing.Size(160, 20);
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.Text = "checkBox5";
             // 
             // checkBox4
             // 
-            this.checkBox4.Location = new System.Drawing.Point(338, 869);
+            this.checkBox4.Location = new System.Drawing.Point(338, 1585);
             this.checkBox4.Size = new System.Drawing.Size(160, 20);
             this.checkBox4.Name = "checkBox4";
             this.checkBox4.Text = "checkBox4";
@@ -3162,7 +3162,7 @@ namespace Zalnotor.Formularios
             // 
             // btmenoDir
             // 
-            this.btmenoDir.Location = new System.Drawing.Point(504, 869);
+            this.btmenoDir.Location = new System.Drawing.Point(504, 1585);
             this.btmenoDir.Size = new System.Drawing.Size(110, 25);
             this.btmenoDir.Name = "btmenoDir";
             this.btmenoDir.Text = "btmenoDir";
@@ -3170,7 +3170,7 @@ namespace Zalnotor.Formularios
             // 
             // btmenoTEl
             // 
-            this.btmenoTEl.Location = new System.Drawing.Point(620, 869);
+            this.btmenoTEl.Location = new System.Drawing.Point(620, 1585);
             this.btmenoTEl.Size = new System.Drawing.Size(110, 25);
             this.btmenoTEl.Name = "btmenoTEl";
             this.btmenoTEl.Text = "btmenoTEl";
@@ -3178,7 +3178,7 @@ namespace Zalnotor.Formularios
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(736, 869);
+            this.label33.Location = new System.Drawing.Point(736, 1585);
             this.label33.Size = new System.Drawing.Size(130, 20);
             this.label33.Name = "label33";
             this.label33.Text = "label33";
@@ -3199,19 +3199,19 @@ namespace Zalnotor.Formularios
             // 
             // txCiudad
             // 
-            this.txCiudad.Location = new System.Drawing.Point(6, 900);
+            this.txCiudad.Location = new System.Drawing.Point(6, 1616);
             this.txCiudad.Size = new System.Drawing.Size(160, 20);
             this.txCiudad.Name = "txCiudad";
             // 
             // txDepto
             // 
-            this.txDepto.Location = new System.Drawing.Point(172, 900);
+            this.txDepto.Location = new System.Drawing.Point(172, 1616);
             this.txDepto.Size = new System.Drawing.Size(160, 20);
             this.txDepto.Name = "txDepto";
             // 
             // txPais
             // 
-            this.txPais.Location = new System.Drawing.Point(338, 900);
+            this.txPais.Location = new System.Drawing.Point(338, 1616);
             this.txPais.Size = new System.Drawing.Size(160, 20);
             this.txPais.Name = "txPais";
             // 
@@ -3241,13 +3241,13 @@ namespace Zalnotor.Formularios
             // 
             // txNombreUsuario
             // 
-            this.txNombreUsuario.Location = new System.Drawing.Point(504, 900);
+            this.txNombreUsuario.Location = new System.Drawing.Point(504, 1616);
             this.txNombreUsuario.Size = new System.Drawing.Size(160, 20);
             this.txNombreUsuario.Name = "txNombreUsuario";
             // 
             // txDinEst
             // 
-            this.txDinEst.Location = new System.Drawing.Point(670, 900);
+            this.txDinEst.Location = new System.Drawing.Point(670, 1616);
             this.txDinEst.Size = new System.Drawing.Size(160, 20);
             this.txDinEst.Name = "txDinEst";
             // 
@@ -3291,14 +3291,14 @@ namespace Zalnotor.Formularios
             // 
             // lbIDtel
             // 
-            this.lbIDtel.Location = new System.Drawing.Point(6, 926);
+            this.lbIDtel.Location = new System.Drawing.Point(6, 1642);
             this.lbIDtel.Size = new System.Drawing.Size(130, 20);
             this.lbIDtel.Name = "lbIDtel";
             this.lbIDtel.Text = "lbIDtel";
             // 
             // lbIDdir
             // 
-            this.lbIDdir.Location = new System.Drawing.Point(142, 926);
+            this.lbIDdir.Location = new System.Drawing.Point(142, 1642);
             this.lbIDdir.Size = new System.Drawing.Size(130, 20);
             this.lbIDdir.Name = "lbIDdir";
             this.lbIDdir.Text = "lbIDdir";
@@ -3308,7 +3308,7 @@ namespace Zalnotor.Formularios
             // 
             // RBDmanual
             // 
-            this.RBDmanual.Location = new System.Drawing.Point(278, 926);
+            this.RBDmanual.Location = new System.Drawing.Point(278, 1642);
             this.RBDmanual.Size = new System.Drawing.Size(130, 20);
             this.RBDmanual.Name = "RBDmanual";
             this.RBDmanual.Text = "Manual";
@@ -3325,7 +3325,7 @@ namespace Zalnotor.Formularios
             // 
             // btUsuario
             // 
-            this.btUsuario.Location = new System.Drawing.Point(414, 926);
+            this.btUsuario.Location = new System.Drawing.Point(414, 1642);
             this.btUsuario.Size = new System.Drawing.Size(110, 25);
             this.btUsuario.Name = "btUsuario";
             this.btUsuario.Text = "btUsuario";
@@ -3341,7 +3341,7 @@ namespace Zalnotor.Formularios
             // 
             // BtEliminar
             // 
-            this.BtEliminar.Location = new System.Drawing.Point(530, 926);
+            this.BtEliminar.Location = new System.Drawing.Point(530, 1642);
             this.BtEliminar.Size = new System.Drawing.Size(110, 25);
             this.BtEliminar.Name = "BtEliminar";
             this.BtEliminar.Text = "BtEliminar";
@@ -3381,14 +3381,14 @@ namespace Zalnotor.Formularios
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(6, 263);
+            this.label27.Location = new System.Drawing.Point(6, 610);
             this.label27.Size = new System.Drawing.Size(130, 20);
             this.label27.Name = "label27";
             this.label27.Text = "label27";
             // 
             // cbuserOperativo
             // 
-            this.cbuserOperativo.Location = new System.Drawing.Point(142, 263);
+            this.cbuserOperativo.Location = new System.Drawing.Point(142, 610);
             this.cbuserOperativo.Size = new System.Drawing.Size(160, 21);
             this.cbuserOperativo.Name = "cbuserOperativo";
             // 
@@ -3401,13 +3401,13 @@ namespace Zalnotor.Formularios
             // 
             // CBtipoNITCC
             // 
-            this.CBtipoNITCC.Location = new System.Drawing.Point(308, 263);
+            this.CBtipoNITCC.Location = new System.Drawing.Point(308, 610);
             this.CBtipoNITCC.Size = new System.Drawing.Size(160, 21);
             this.CBtipoNITCC.Name = "CBtipoNITCC";
             // 
             // btMoneda
             // 
-            this.btMoneda.Location = new System.Drawing.Point(474, 263);
+            this.btMoneda.Location = new System.Drawing.Point(474, 610);
             this.btMoneda.Size = new System.Drawing.Size(110, 25);
             this.btMoneda.Name = "btMoneda";
             this.btMoneda.Text = "btMoneda";
@@ -3415,7 +3415,7 @@ namespace Zalnotor.Formularios
             // 
             // btEmpresa
             // 
-            this.btEmpresa.Location = new System.Drawing.Point(590, 263);
+            this.btEmpresa.Location = new System.Drawing.Point(590, 610);
             this.btEmpresa.Size = new System.Drawing.Size(110, 25);
             this.btEmpresa.Name = "btEmpresa";
             this.btEmpresa.Text = "btEmpresa";
@@ -3423,33 +3423,33 @@ namespace Zalnotor.Formularios
             // 
             // txEmpresa
             // 
-            this.txEmpresa.Location = new System.Drawing.Point(706, 263);
+            this.txEmpresa.Location = new System.Drawing.Point(706, 610);
             this.txEmpresa.Size = new System.Drawing.Size(160, 20);
             this.txEmpresa.Name = "txEmpresa";
             // 
             // vtxEmpresa
             // 
-            this.vtxEmpresa.Location = new System.Drawing.Point(6, 294);
+            this.vtxEmpresa.Location = new System.Drawing.Point(6, 641);
             this.vtxEmpresa.Size = new System.Drawing.Size(130, 20);
             this.vtxEmpresa.Name = "vtxEmpresa";
             this.vtxEmpresa.Text = "vtxEmpresa";
             // 
             // cbGrupoEmpresarial
             // 
-            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(142, 294);
+            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(142, 641);
             this.cbGrupoEmpresarial.Size = new System.Drawing.Size(160, 21);
             this.cbGrupoEmpresarial.Name = "cbGrupoEmpresarial";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(308, 294);
+            this.label16.Location = new System.Drawing.Point(308, 641);
             this.label16.Size = new System.Drawing.Size(130, 20);
             this.label16.Name = "label16";
             this.label16.Text = "label16";
             // 
             // txNombreGrupoEmpresarial
             // 
-            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(444, 294);
+            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(444, 641);
             this.txNombreGrupoEmpresarial.Size = new System.Drawing.Size(160, 20);
             this.txNombreGrupoEmpresarial.Name = "txNombreGrupoEmpresarial";
             // 
@@ -3481,52 +3481,52 @@ namespace Zalnotor.Formularios
             // 
             // btAgregard
             // 
-            this.btAgregard.Location = new System.Drawing.Point(164, 6);
+            this.btAgregard.Location = new System.Drawing.Point(6, 1191);
             this.btAgregard.Size = new System.Drawing.Size(110, 25);
             this.btAgregard.Name = "btAgregard";
             this.btAgregard.Text = "btAgregard";
             // 
             // btDirSn
             // 
-            this.btDirSn.Location = new System.Drawing.Point(280, 6);
+            this.btDirSn.Location = new System.Drawing.Point(122, 1191);
             this.btDirSn.Size = new System.Drawing.Size(110, 25);
             this.btDirSn.Name = "btDirSn";
             this.btDirSn.Text = "btDirSn";
             // 
             // txDirectrorio
             // 
-            this.txDirectrorio.Location = new System.Drawing.Point(396, 6);
+            this.txDirectrorio.Location = new System.Drawing.Point(238, 1191);
             this.txDirectrorio.Size = new System.Drawing.Size(160, 20);
             this.txDirectrorio.Name = "txDirectrorio";
             // 
             // cbpropiedadesDir
             // 
-            this.cbpropiedadesDir.Location = new System.Drawing.Point(562, 6);
+            this.cbpropiedadesDir.Location = new System.Drawing.Point(404, 1191);
             this.cbpropiedadesDir.Size = new System.Drawing.Size(160, 21);
             this.cbpropiedadesDir.Name = "cbpropiedadesDir";
             // 
             // cbActiOF
             // 
-            this.cbActiOF.Location = new System.Drawing.Point(728, 6);
+            this.cbActiOF.Location = new System.Drawing.Point(570, 1191);
             this.cbActiOF.Size = new System.Drawing.Size(160, 21);
             this.cbActiOF.Name = "cbActiOF";
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(6, 54);
+            this.label35.Location = new System.Drawing.Point(736, 1191);
             this.label35.Size = new System.Drawing.Size(130, 20);
             this.label35.Name = "label35";
             this.label35.Text = "label35";
             // 
             // txActividadEconomica
             // 
-            this.txActividadEconomica.Location = new System.Drawing.Point(142, 54);
+            this.txActividadEconomica.Location = new System.Drawing.Point(6, 1222);
             this.txActividadEconomica.Size = new System.Drawing.Size(160, 20);
             this.txActividadEconomica.Name = "txActividadEconomica";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(308, 54);
+            this.label34.Location = new System.Drawing.Point(172, 1222);
             this.label34.Size = new System.Drawing.Size(130, 20);
             this.label34.Name = "label34";
             this.label34.Text = "label34";
@@ -3535,7 +3535,7 @@ namespace Zalnotor.Formularios
             // 
             this.DGDirectorios.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGDirectorios.AllowUserToAddRows = false;
-            this.DGDirectorios.Location = new System.Drawing.Point(6, 80);
+            this.DGDirectorios.Location = new System.Drawing.Point(6, 1248);
             this.DGDirectorios.Size = new System.Drawing.Size(700, 220);
             this.DGDirectorios.Name = "DGDirectorios";
             // 
@@ -3613,7 +3613,7 @@ namespace Zalnotor.Formularios
             this.groupBox14.Controls.Add(this.textBox6);
             this.groupBox14.Controls.Add(this.txNomina);
             this.groupBox14.Controls.Add(this.label32);
-            this.groupBox14.Location = new System.Drawing.Point(6, 306);
+            this.groupBox14.Location = new System.Drawing.Point(6, 1474);
             this.groupBox14.Size = new System.Drawing.Size(920, 92);
             this.groupBox14.Name = "groupBox14";
             this.groupBox14.Text = "groupBox14";
