@@ -27,6 +27,10 @@ namespace Zalnotor.Com_eldarel
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
             Nueva("Financials", "REGISTRO DIARIO CONTABILIDAD", () => new RegistroDiario1 { textForm = "REGISTRO DIARIO CONTABILIDAD" }),
             Nueva("Financials", "Impuestos y Retenciones", () => new RIG()),
+            Nueva("Inventory", "Articulos", () => new Articulos()),
+            Nueva("Business Partners", "Socios de Negocio", () => new SociosNegocio()),
+            Nueva("Administration", "Permisos de Modulos", () => new PermisosModulos()),
+            Nueva("Human Resources", "Empresas de Nomina", () => new NominaEmpresas()),
             Nueva("Administration", "Probador de Temas", () => new probador()),
         };
 
