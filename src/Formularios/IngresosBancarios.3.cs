@@ -5,17 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using Zalnotor.Qualenix;
 using DataTable = System.Data.DataTable;
-using Microsoft.Reporting.WinForms;
 
 namespace Zalnotor.Formularios
 {
     public partial class IngresosBancarios : Form
     {
-        private static string EscaparSql(string valor)
-        {
-            return valor == null ? null : MySql.Data.MySqlClient.MySqlHelper.EscapeString(valor);
-        }
-
         private string LimiteHistorial()
         {
             int limite;
@@ -386,6 +380,20 @@ namespace Zalnotor.Formularios
 
         private void ModificarTablas()
         {
+            string rta = "";
+            string sql = "Update " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + " set" +
+                                  "    COMENTARIOS\t = ' " + EscaparSql(txComentarios.Text) + "' , " +
+                                  "  FCONTABLE = ' " + EscaparSql(DtFeCont.Text) + "'   " +
+                                  "   where DOC_FORMULARIO\t= '" + InfotablaDoc[0, 0] + "' AND CONSECUTIVO_INTERNO = '" + EscaparSql(txNumInterno.Text) + "' AND NUMERO_SISTEMAS  = '" + EscaparSql(CbConseSis.Text + "-" + txNumSis.Text) + "'  ";
+            rta = dbConnect.Update(sql);
+            if (rta == "1")
+            {
+                cargarHistorial(); desabilitar_n_usuario();
+            }
+            else
+            {
+                MessageBox.Show(rta);
+            }
         }
 
         private void BtActHist_Click(object sender, EventArgs e)

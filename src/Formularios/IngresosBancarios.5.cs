@@ -2,9 +2,6 @@ namespace Zalnotor.Formularios
 {
     public partial class IngresosBancarios : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.DataGridView dataGHisto;
-        private System.ComponentModel.IContainer components;
-
         private void BtVerForm_Click(object sender, System.EventArgs e)
         {
             // With no rows there is no current row to read from, so the button does nothing.

@@ -258,6 +258,7 @@ namespace Zalnotor.Formularios
         }
 
         
+        public delegate void pasar(string dato, bool mensaj, string TABL, string Formulari, string Numero_Intern);
         public event pasar pasado;
         private void Pagosrecibidos_Load(object sender, EventArgs e)
         {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
 using System.Linq;
-using RJCodeAdvance.RJControls;
 using System.Runtime.InteropServices;
 namespace Zalnotor.Formularios
 {

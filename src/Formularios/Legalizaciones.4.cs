@@ -1,4 +1,3 @@
-using FontAwesome.Sharp;
 using System;
 using System.Data;
 using System.Drawing;

@@ -10,12 +10,6 @@ namespace Zalnotor.Formularios
 {
     public partial class Legalizaciones : Form
     {
-        static string EscaparSql(string valor)
-        {
-            // Null becomes an empty string so that callers always produce a quoted SQL literal.
-            return valor == null ? "" : MySqlHelper.EscapeString(valor);
-        }
-
         void cargarTablalVincular()
         {
             if (txNuRef.Text != "")

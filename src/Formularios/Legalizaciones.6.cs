@@ -6,7 +6,6 @@ using System.Net.Mail;
 using MySql.Data.MySqlClient;
 using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
-using FontAwesome.Sharp;
 using System.Management;
 using System.Drawing.Imaging;
 using DataTable = System.Data.DataTable;

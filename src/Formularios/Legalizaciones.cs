@@ -16,11 +16,6 @@ namespace Zalnotor.Formularios
 
 
 
-        /// <summary>
-        /// Signature for handing article, task, document and option grids back to a listener,
-        /// together with the method name, the table, the consecutive and a caller object.
-        /// </summary>
-        public delegate void pasar(string[,] datosArticuloUPD, string[,] datosTareas, string[,] datosdocumentos, string Metodo, string tablaEi, string Consei,string[,] datosOp, object clase);
         public event pasar pasado;
         /// <summary>
         /// Fixed-size holders. Row 0 keeps the values and row 1 keeps the column names. The second

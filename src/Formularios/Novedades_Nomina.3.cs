@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Security.AccessControl;
 using System.Net.Mail;
-using FontAwesome.Sharp;
 using System.Security.Principal;
 
 namespace Zalnotor.Formularios

@@ -7,12 +7,6 @@ namespace Zalnotor.Formularios
 {
     public partial class Novedades_Nomina : System.Windows.Forms.Form
     {
-        private static string EscaparSql(string valor)
-        {
-            // Doubles backslashes before quotes so the value stays inside a MySQL single-quoted
-            // literal; null becomes an empty string.
-            return (valor ?? "").Replace("\\", "\\\\").Replace("'", "''");
-        }
         private void anularDet()
         {
             string sqlAnular, Insert1;
