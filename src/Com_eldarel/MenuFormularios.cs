@@ -25,12 +25,18 @@ namespace Zalnotor.Com_eldarel
             Nueva("Reports", "Balance de Prueba", () => new informeContabilidadAux()),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
+            Nueva("Banking", "Depósitos y Traslados", () => new DepositosTraslados { textForm = "DEPOSITOS Y TRASLADOS CAJA" }),
+            Nueva("Banking", "Ingresos Bancarios", () => new IngresosBancarios { textForm = "INGRESOS BANCARIOS" }),
+            Nueva("Financials", "Legalizaciones", () => new Legalizaciones { textForm = "LEGALIZACIONES" }),
+            Nueva("Human Resources", "Novedades de Nómina", () => new Novedades_Nomina { textForm = "NOVEDADES NOMINA" }),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>
         public static readonly Dictionary<string, Func<string, string, string, Form>> Solicitudes =
             new Dictionary<string, Func<string, string, string, Form>>
         {
+            { "FormTF", (tabla, formulario, numero) => new DepositosTraslados { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
+            { "FormLeg", (tabla, formulario, numero) => new Legalizaciones { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
         };
 
         private static Entrada Nueva(string modulo, string texto, Func<Form> crear)

@@ -316,7 +316,7 @@ namespace Zalnotor.Formularios
                     "'" + escaparSql(aNUMERO_SISTEMAS) + "'," +
                     "'" + InfotablaDoc[0, 0] + "'" +
                     ",'" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLe_s"].Value.ToString()) + "','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLCC"].Value.ToString()) + "','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLRefCliente"].Value.ToString()) + "'" +
-                    ",'','','','','','','','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLValorAbono"].Value.ToString()) + "','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLMetodoPago"].Value.ToString()) + "','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLtipoPago"].Value.ToString()) + "','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLBancos"].Value.ToString()) + "','','','','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLNitcc"].Value.ToString()) + "','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLNombres"].Value.ToString()) + "'" +
+                    ",'','','','','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLValorAbono"].Value.ToString()) + "','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLMetodoPago"].Value.ToString()) + "','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLtipoPago"].Value.ToString()) + "','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLBancos"].Value.ToString()) + "','','','','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLNitcc"].Value.ToString()) + "','" + escaparSql(DGDocumento.Rows[r.Index].Cells["CLNombres"].Value.ToString()) + "'" +
                     ",'" + escaparSql(IDresultado) + "','','','','','','','',USER(),'" + escaparSql(datosgenerales.Info_namePC) + "' );" + Environment.NewLine;
             }
 
@@ -398,7 +398,7 @@ namespace Zalnotor.Formularios
                 {
                     string rta1 = "";
                     string sql1 = "";
-                    sql1 = "Delete from '" + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "'_RD where ID in ("+ IDSRegistroLarg +") ";
+                    sql1 = "Delete from " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD where ID in ("+ IDSRegistroLarg +") ";
                     rta1 = dbConnect.Update(sql1);
                     if (rta1 == "1")
                     {

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Zalnotor.Formularios;
+using Zalnotor.Qualenix;
+
+namespace Zalnotor.Tests
+{
+    /// <summary>
+    /// Issue 8: deposits and transfers, bank receipts, legalisations and payroll novelties, each
+    /// opened from the shell's sidebar, filled as a person would and saved into the database.
+    /// </summary>
+    public class TrasladosLegalizacionesTests
+    {
+        public TrasladosLegalizacionesTests() { Ayuda.Iniciar(); }
+
+        static readonly DBconMysql Db = new DBconMysql();
+
+        static DataTable Sql(string consulta) { return Db.Select(consulta); }
+
+        /// <summary>Types a value into a cell of the document grid and ends the edit.</summary>
+        static void Celda(Form form, int fila, string columna, string valor)
+        {
+            var grid = Ayuda.Campo<DataGridView>(form, "DGDocumento");
+            grid.CurrentCell = grid.Rows[fila].Cells[columna];
+            grid.CurrentCell.Value = valor;
+            Ayuda.Llamar(form, "DGDocumento_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, fila));
+            Application.DoEvents();
+        }
+
+        /// <summary>Nuevo, partner by NIT + Enter, the document type's series.</summary>
+        static void Encabezado(Form form, string serie)
+        {
+            Ayuda.Clic(form, "BtNuevo");
+            var nit = Ayuda.Campo<TextBox>(form, "txNITCC");
+            nit.Text = "900100200";
+            Ayuda.Llamar(form, "txNITCC_KeyDown", nit, new KeyEventArgs(Keys.Enter));
+            var serieCombo = Ayuda.Campo<ComboBox>(form, "CbConseSis");
+            serieCombo.SelectedItem = serie;
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The "+" of the lines navigator adds a row through BSdocumento. On .NET the grid's
+        /// current cell then moves to that row; Mono's DataGridView leaves it where it was, so the
+        /// test moves it as .NET does before the form's own handler fills the row.
+        /// </summary>
+        static int NuevaLinea(Form form)
+        {
+            var grid = Ayuda.Campo<DataGridView>(form, "DGDocumento");
+            var lineas = Ayuda.Campo<BindingSource>(form, "BSdocumento");
+            ListChangedEventHandler seguir = (s, e) =>
+            {
+                if (e.ListChangedType == ListChangedType.ItemAdded) grid.CurrentCell = grid.Rows[e.NewIndex].Cells[0];
+            };
+            lineas.ListChanged += seguir;
+            try { Ayuda.Clic(form, "ToStripMasDocumento"); }
+            finally { lineas.ListChanged -= seguir; }
+            return Ayuda.Campo<DataGridView>(form, "DGDocumento").CurrentCell.RowIndex;
+        }
+
+        static void LineaTraslado(Form form, string es, string valor, string metodo, string tipo, string banco)
+        {
+            int f = NuevaLinea(form);
+            Celda(form, f, "CLe_s", es);
+            Celda(form, f, "CLCC", "ADMINISTRACION");
+            Celda(form, f, "CLValorAbono", valor);
+            Celda(form, f, "CLMetodoPago", metodo);
+            Celda(form, f, "CLtipoPago", tipo);
+            Celda(form, f, "CLBancos", banco);
+        }
+
+        static List<string> Guardar(Form form)
+        {
+            return Mensajes(() => Ayuda.Clic(form, "BtGuardar"));
+        }
+
+        /// <summary>
+        /// Ayuda.Responder, also reading the message of Mono's MessageBox, which paints its text
+        /// itself (field msgbox_text) instead of holding it in a child control.
+        /// </summary>
+        static List<string> Mensajes(Action accion, DialogResult respuesta = DialogResult.OK)
+        {
+            var textos = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    var campo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    if (campo != null) textos.Add((string)campo.GetValue(f));
+                }
+            };
+            timer.Start();
+            try { textos.AddRange(Ayuda.Responder(accion, respuesta)); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return textos;
+        }
+
+        static string UltimoDocumento(string tabla)
+        {
+            return (string)Sql("SELECT CONSECUTIVO_INTERNO FROM " + tabla + " ORDER BY ID DESC LIMIT 1").Rows[0][0];
+        }
+
+        static void JournalBalanceado(string tabla, string consecutivoInterno, int lineas)
+        {
+            var rd = Sql("SELECT SUM(IF(CRE_DEB='D',VALOR,0)) AS D, SUM(IF(CRE_DEB='C',VALOR,0)) AS C, COUNT(*) AS N FROM " + tabla + "_RD WHERE NUMERO_INTERNO_DOC = '" + consecutivoInterno + "'");
+            Assert.Equal(lineas, Convert.ToInt32(rd.Rows[0]["N"]));
+            Assert.Equal(Convert.ToDecimal(rd.Rows[0]["D"]), Convert.ToDecimal(rd.Rows[0]["C"]));
+        }
+
+        [Fact]
+        public void DepositoYTrasladoGuardaDosLineasYSuRegistroDiario()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<DepositosTraslados>("Depósitos y Traslados");
+            Encabezado(form, "DTC");
+            LineaTraslado(form, "e", "1500", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
+            LineaTraslado(form, "s", "1500", "TRANSFERENCIA", "BANCOS", "BANCO CUENTA CORRIENTE");
+            var textos = Guardar(form);
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("ingresado DEPOSITOS Y TRASLADOS CAJA"));
+            string ci = UltimoDocumento("TF_DTC");
+            var det = Sql("SELECT OP_E_S, OP_VALORABONO, OP_BANCOS FROM TF_DTC_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
+            Assert.Equal(new[] { "Entran", "Salen" }, det.Rows.Cast<DataRow>().Select(r => (string)r["OP_E_S"]));
+            JournalBalanceado("TF_DTC", ci, 4);
+            shell.Close();
+        }
+    }
+}
