@@ -18,7 +18,7 @@ namespace Zalnotor.Tests
     {
         public TrasladosLegalizacionesTests() { Ayuda.Iniciar(); }
 
-        static readonly DBconMysql Db = new DBconMysql();
+        static DBconMysql Db { get { Ayuda.Iniciar(); return new DBconMysql(); } }
 
         static DataTable Sql(string consulta) { return Db.Select(consulta); }
 
@@ -40,6 +40,8 @@ namespace Zalnotor.Tests
             nit.Text = "900100200";
             Ayuda.Llamar(form, "txNITCC_KeyDown", nit, new KeyEventArgs(Keys.Enter));
             var serieCombo = Ayuda.Campo<ComboBox>(form, "CbConseSis");
+            // Legalizaciones preselects a lone series without drawing its number: pick it again.
+            if (serieCombo.Text == serie) serieCombo.SelectedItem = "No Definido";
             serieCombo.SelectedItem = serie;
             Application.DoEvents();
         }
@@ -127,6 +129,60 @@ namespace Zalnotor.Tests
             var det = Sql("SELECT OP_E_S, OP_VALORABONO, OP_BANCOS FROM TF_DTC_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
             Assert.Equal(new[] { "Entran", "Salen" }, det.Rows.Cast<DataRow>().Select(r => (string)r["OP_E_S"]));
             JournalBalanceado("TF_DTC", ci, 4);
+            shell.Close();
+        }
+
+        [Fact]
+        public void IngresoBancarioGuardaDosLineasYSuRegistroDiario()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<IngresosBancarios>("Ingresos Bancarios");
+            Encabezado(form, "IB");
+            LineaTraslado(form, "e", "800", "TRANSFERENCIA", "BANCOS", "BANCO CUENTA CORRIENTE");
+            LineaTraslado(form, "e", "200", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
+            var textos = Guardar(form);
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("ingresado INGRESOS BANCARIOS"));
+            string ci = UltimoDocumento("TF_IB");
+            var det = Sql("SELECT OP_VALORABONO FROM TF_IB_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
+            Assert.Equal(new[] { "800.00", "200.00" }, det.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            JournalBalanceado("TF_IB", ci, 4);
+            shell.Close();
+        }
+
+        static void LineaGasto(Form form, string subtotal, string iva, string retencion)
+        {
+            int f = NuevaLinea(form);
+            Celda(form, f, "CLref", "VIAJE");
+            Celda(form, f, "CLDescripcion", "Tiquetes y hotel");
+            Celda(form, f, "CLCC", "ADMINISTRACION");
+            Celda(form, f, "ClNITCC", "900100200");
+            Celda(form, f, "CLClase", "GASTOS DE VIAJE");
+            Celda(form, f, "CLSubtotal", subtotal);
+            Celda(form, f, "CLiva", iva);
+            Celda(form, f, "CLRet", retencion);
+            Celda(form, f, "CLRetica", "0");
+            Celda(form, f, "CLRetIva", "0");
+        }
+
+        [Theory]
+        [InlineData(typeof(Legalizaciones), "Legalizaciones", "LG", "LEG_LG", "LEGALIZACIONES")]
+        [InlineData(typeof(Novedades_Nomina), "Novedades de Nómina", "NN", "NOV_NN", "NOVEDADES NOMINA")]
+        public void LegalizacionGuardaDosLineasYSuRegistroDiario(Type tipo, string nodo, string serie, string tabla, string documento)
+        {
+            var abrir = typeof(Ayuda).GetMethod("AbrirDesdeMenu").MakeGenericMethod(tipo);
+            dynamic par = abrir.Invoke(null, new object[] { nodo });
+            Form shell = par.Item1, form = par.Item2;
+            Encabezado(form, serie);
+            LineaGasto(form, "1000", "190", "25");
+            LineaGasto(form, "500", "0", "0");
+            Assert.Equal("1,665.00", Ayuda.Campo<TextBox>(form, "txTotal").Text);
+            var textos = Guardar(form);
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("ingresado " + documento));
+            string ci = UltimoDocumento(tabla);
+            var det = Sql("SELECT OP_SUBTOTAL, OP_TOTAL, OP_CLASECON FROM " + tabla + "_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
+            Assert.Equal(new[] { "1,165.00", "500.00" }, det.Rows.Cast<DataRow>().Select(r => (string)r["OP_TOTAL"]));
+            JournalBalanceado(tabla, ci, 6);
             shell.Close();
         }
     }

@@ -373,6 +373,7 @@ namespace Zalnotor.Formularios
             this.versionFormulario1000ToolStripMenuItem.Name = "versionFormulario1000ToolStripMenuItem";
             this.versionFormulario1000ToolStripMenuItem.Text = "Versión formulario 1.0.0.0";
             this.TSCtipoDocumento.Size = new System.Drawing.Size(260, 23);
+            this.TSCtipoDocumento.Items.AddRange(new object[] { "DEPOSITOS Y TRASLADOS CAJA" });
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
             this.tabControl1.Controls.Add(this.tabPage1);
