@@ -53,6 +53,12 @@ namespace Zalnotor.Tests
         /// </summary>
         static int NuevaLinea(Form form)
         {
+            SiguiendoLineas(form, () => Ayuda.Clic(form, "ToStripMasDocumento"));
+            return Ayuda.Campo<DataGridView>(form, "DGDocumento").CurrentCell.RowIndex;
+        }
+
+        static void SiguiendoLineas(Form form, Action accion)
+        {
             var grid = Ayuda.Campo<DataGridView>(form, "DGDocumento");
             var lineas = Ayuda.Campo<BindingSource>(form, "BSdocumento");
             ListChangedEventHandler seguir = (s, e) =>
@@ -60,9 +66,8 @@ namespace Zalnotor.Tests
                 if (e.ListChangedType == ListChangedType.ItemAdded) grid.CurrentCell = grid.Rows[e.NewIndex].Cells[0];
             };
             lineas.ListChanged += seguir;
-            try { Ayuda.Clic(form, "ToStripMasDocumento"); }
+            try { accion(); }
             finally { lineas.ListChanged -= seguir; }
-            return Ayuda.Campo<DataGridView>(form, "DGDocumento").CurrentCell.RowIndex;
         }
 
         static void LineaTraslado(Form form, string es, string valor, string metodo, string tipo, string banco)
@@ -183,6 +188,109 @@ namespace Zalnotor.Tests
             var det = Sql("SELECT OP_SUBTOTAL, OP_TOTAL, OP_CLASECON FROM " + tabla + "_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
             Assert.Equal(new[] { "1,165.00", "500.00" }, det.Rows.Cast<DataRow>().Select(r => (string)r["OP_TOTAL"]));
             JournalBalanceado(tabla, ci, 6);
+            shell.Close();
+        }
+
+        static int Filas(string consulta) { return Convert.ToInt32(Sql(consulta).Rows[0][0]); }
+
+        [Fact]
+        public void UnTrasladoDesbalanceadoNoSeGuarda()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<DepositosTraslados>("Depósitos y Traslados");
+            int antes = Filas("SELECT COUNT(*) FROM TF_DTC");
+            Encabezado(form, "DTC");
+            LineaTraslado(form, "e", "1500", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
+            LineaTraslado(form, "s", "1000", "TRANSFERENCIA", "BANCOS", "BANCO CUENTA CORRIENTE");
+            var textos = Guardar(form);
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("las entradas y salidas deben ser Iguales"));
+            Assert.Equal(antes, Filas("SELECT COUNT(*) FROM TF_DTC"));
+            shell.Close();
+        }
+
+        [Fact]
+        public void UnaLegalizacionEnCeroNoSeGuarda()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Legalizaciones>("Legalizaciones");
+            int antes = Filas("SELECT COUNT(*) FROM LEG_LG");
+            Encabezado(form, "LG");
+            LineaGasto(form, "0", "0", "0");
+            var textos = Guardar(form);
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("No se puede Guaradar con Valor Cero"));
+            Assert.Equal(antes, Filas("SELECT COUNT(*) FROM LEG_LG"));
+            shell.Close();
+        }
+
+        /// <summary>A period row for this month blocks saving when BLOQUEADO says SI or when its
+        /// FORMULARIO list names the document type between "-" and ".".</summary>
+        [Theory]
+        [InlineData("SI", "")]
+        [InlineData("NO", "-VENTAS.-DEPOSITOS Y TRASLADOS CAJA.")]
+        public void UnPeriodoBloqueadoImpideGuardar(string bloqueado, string formularios)
+        {
+            Db.Insert("INSERT INTO TB_Periodos (MES_NUMBER, ANO, FORMULARIO, BLOQUEADO) VALUES (MONTH(NOW()), YEAR(NOW()), '" + formularios + "', '" + bloqueado + "')");
+            try
+            {
+                var (shell, form) = Ayuda.AbrirDesdeMenu<DepositosTraslados>("Depósitos y Traslados");
+                int antes = Filas("SELECT COUNT(*) FROM TF_DTC");
+                Encabezado(form, "DTC");
+                LineaTraslado(form, "e", "100", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
+                LineaTraslado(form, "s", "100", "TRANSFERENCIA", "BANCOS", "BANCO CUENTA CORRIENTE");
+                var textos = Guardar(form);
+                Ayuda.SinErrores();
+                Assert.Contains(textos, t => t.Contains("Periodos BLoqueados"));
+                Assert.Equal(antes, Filas("SELECT COUNT(*) FROM TF_DTC"));
+                shell.Close();
+            }
+            finally { Db.Update("DELETE FROM TB_Periodos"); }
+        }
+
+        [Fact]
+        public void IngresoBancarioModificadoGuardaComentariosYFecha()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<IngresosBancarios>("Ingresos Bancarios");
+            Encabezado(form, "IB");
+            LineaTraslado(form, "e", "300", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
+            Guardar(form);
+            string ci = UltimoDocumento("TF_IB");
+            Ayuda.Clic(form, "BtModificar");
+            Ayuda.Campo<TextBox>(form, "txComentarios").Text = "Consignado el lunes";
+            Ayuda.Campo<DateTimePicker>(form, "DtFeCont").Value = new DateTime(2026, 11, 30, 9, 0, 0);
+            Guardar(form);
+            Ayuda.SinErrores();
+            var doc = Sql("SELECT COMENTARIOS, FCONTABLE FROM TF_IB WHERE CONSECUTIVO_INTERNO = '" + ci + "'");
+            Assert.Equal("Consignado el lunes", ((string)doc.Rows[0]["COMENTARIOS"]).Trim());
+            Assert.Equal(new DateTime(2026, 11, 30, 9, 0, 0), (DateTime)doc.Rows[0]["FCONTABLE"]);
+            shell.Close();
+        }
+
+        [Fact]
+        public void ElHistorialAbreElTrasladoGuardadoEnSuFormulario()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<DepositosTraslados>("Depósitos y Traslados");
+            Encabezado(form, "DTC");
+            LineaTraslado(form, "e", "700", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
+            LineaTraslado(form, "s", "700", "TRANSFERENCIA", "BANCOS", "BANCO CUENTA CORRIENTE");
+            Guardar(form);
+            string ci = UltimoDocumento("TF_DTC");
+            Ayuda.Campo<TabControl>(form, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(form, "tabPage2");
+            Ayuda.Clic(form, "BtActHist");
+            var historial = Ayuda.Campo<DataGridView>(form, "dataGHisto");
+            var fila = historial.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["CONSECUTIVO_INTERNO"].Value == ci);
+            historial.CurrentCell = fila.Cells["CONSECUTIVO_INTERNO"];
+            Ayuda.Clic(form, "BtVerForm");
+            var abierto = Assert.IsType<DepositosTraslados>(shell.FormularioActivo);
+            Assert.NotSame(form, abierto);
+            // The document loads from a one-second timer once the form is shown.
+            SiguiendoLineas(abierto, () =>
+            {
+                var fin = DateTime.Now.AddSeconds(3);
+                while (DateTime.Now < fin && Ayuda.Campo<DataGridView>(abierto, "DGDocumento").RowCount < 2) Application.DoEvents();
+            });
+            Ayuda.SinErrores();
+            Assert.Equal(ci, Ayuda.Campo<TextBox>(abierto, "txNumInterno").Text);
+            Assert.Equal(2, Ayuda.Campo<DataGridView>(abierto, "DGDocumento").RowCount);
             shell.Close();
         }
     }
