@@ -29,6 +29,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Banking", "Ingresos Bancarios", () => new IngresosBancarios { textForm = "INGRESOS BANCARIOS" }),
             Nueva("Financials", "Legalizaciones", () => new Legalizaciones { textForm = "LEGALIZACIONES" }),
             Nueva("Human Resources", "Novedades de Nómina", () => new Novedades_Nomina { textForm = "NOVEDADES NOMINA" }),
+            Nueva("Administration", "Probador de Temas", () => new probador()),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>
