@@ -37,7 +37,7 @@ namespace Zalnotor.Tests
         {
             Ayuda.Clic(form, "BtNuevo");
             var nit = Ayuda.Campo<TextBox>(form, "txNITCC");
-            nit.Text = "900100200";
+            nit.Text = "222222222222";
             Ayuda.Llamar(form, "txNITCC_KeyDown", nit, new KeyEventArgs(Keys.Enter));
             var serieCombo = Ayuda.Campo<ComboBox>(form, "CbConseSis");
             // Legalizaciones preselects a lone series without drawing its number: pick it again.
@@ -74,7 +74,7 @@ namespace Zalnotor.Tests
         {
             int f = NuevaLinea(form);
             Celda(form, f, "CLe_s", es);
-            Celda(form, f, "CLCC", "ADMINISTRACION");
+            Celda(form, f, "CLCC", "GENERAL");
             Celda(form, f, "CLValorAbono", valor);
             Celda(form, f, "CLMetodoPago", metodo);
             Celda(form, f, "CLtipoPago", tipo);
@@ -157,10 +157,10 @@ namespace Zalnotor.Tests
         static void LineaGasto(Form form, string subtotal, string iva, string retencion)
         {
             int f = NuevaLinea(form);
-            Celda(form, f, "CLref", "VIAJE");
+            Celda(form, f, "CLref", "VIAJE-" + subtotal);
             Celda(form, f, "CLDescripcion", "Tiquetes y hotel");
-            Celda(form, f, "CLCC", "ADMINISTRACION");
-            Celda(form, f, "ClNITCC", "900100200");
+            Celda(form, f, "CLCC", "GENERAL");
+            Celda(form, f, "ClNITCC", "222222222222");
             Celda(form, f, "CLClase", "GASTOS DE VIAJE");
             Celda(form, f, "CLSubtotal", subtotal);
             Celda(form, f, "CLiva", iva);
@@ -291,6 +291,43 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.Equal(ci, Ayuda.Campo<TextBox>(abierto, "txNumInterno").Text);
             Assert.Equal(2, Ayuda.Campo<DataGridView>(abierto, "DGDocumento").RowCount);
+            shell.Close();
+        }
+
+        [Fact]
+        public void UnTrasladoGuardadoSeAnulaConSusLineas()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<DepositosTraslados>("Depósitos y Traslados");
+            Encabezado(form, "DTC");
+            LineaTraslado(form, "e", "400", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
+            LineaTraslado(form, "s", "400", "TRANSFERENCIA", "BANCOS", "BANCO CUENTA CORRIENTE");
+            Guardar(form);
+            string ci = UltimoDocumento("TF_DTC");
+            Ayuda.Clic(form, "BtModificar");
+            var textos = Mensajes(() => Ayuda.Clic(form, "BtAnularDoc"), DialogResult.Yes);
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.StartsWith("Anulado DEPOSITOS Y TRASLADOS CAJA"));
+            Assert.Equal("ANULADA", (string)Sql("SELECT ESTADO FROM TF_DTC WHERE CONSECUTIVO_INTERNO = '" + ci + "'").Rows[0][0]);
+            Assert.Equal(2, Filas("SELECT COUNT(*) FROM TF_DTC_DET WHERE ESTADO = 'ANULADA' AND CONSECUTIVO_INTERNO = '" + ci + "'"));
+            shell.Close();
+        }
+
+        [Fact]
+        public void LegalizacionModificadaCambiaLaClaseDeLaLineaPintada()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Legalizaciones>("Legalizaciones");
+            Encabezado(form, "LG");
+            LineaGasto(form, "300", "0", "0");
+            LineaGasto(form, "200", "0", "0");
+            Guardar(form);
+            string ci = UltimoDocumento("LEG_LG");
+            Ayuda.Clic(form, "BtModificar");
+            Celda(form, 1, "CLClase", "SUELDOS");
+            var textos = Guardar(form);
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.StartsWith("Modificado LEGALIZACIONES"));
+            var det = Sql("SELECT OP_CLASECON FROM LEG_LG_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
+            Assert.Equal(new[] { "GASTOS DE VIAJE", "SUELDOS" }, det.Rows.Cast<DataRow>().Select(r => (string)r[0]));
             shell.Close();
         }
     }

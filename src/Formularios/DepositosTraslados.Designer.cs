@@ -210,6 +210,14 @@ namespace Zalnotor.Formularios
             this.CLNombres = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CLRefCliente = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.button1 = new System.Windows.Forms.Button();
+            this.CLseleccion = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.CLNumeroInterno = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CLNumeroSistema = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CLTipoDocumento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CLnombreTabla = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CLImporte = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CLPagosAnteriores = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CLReconciliaciones = new System.Windows.Forms.DataGridViewTextBoxColumn();
             // BNdocumento
             this.BNdocumento.AddNewItem = this.ToStripMasDocumento;
             this.BNdocumento.DeleteItem = this.ToStripMenosDocumento;
@@ -486,7 +494,7 @@ namespace Zalnotor.Formularios
             this.splitContainer7.Panel1.Controls.Add(this.ENC_Tercero);
             this.splitContainer7.Panel2.Controls.Add(this.CUP_Tercero);
             this.DGRelacion.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.CRNumeroInterno, this.CRNumeroSistema, this.CRTipoDocumento, this.CRnombreTabla, this.CRImporte, this.CRPagosAnteriores, this.CRReconciliaciones, this.CRAbonoTotal, this.DRSaldoFactura, this.CRValorEstadoCartera, this.CRcheked });
-            this.DGDocumento.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.CLe_s, this.CLCC, this.CLValorAbono, this.CLMetodoPago, this.CLtipoPago, this.CLBancos, this.CLNitcc, this.CLNombres, this.CLRefCliente });
+            this.DGDocumento.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.CLe_s, this.CLCC, this.CLValorAbono, this.CLMetodoPago, this.CLtipoPago, this.CLBancos, this.CLNitcc, this.CLNombres, this.CLRefCliente, this.CLseleccion, this.CLNumeroInterno, this.CLNumeroSistema, this.CLTipoDocumento, this.CLnombreTabla, this.CLImporte, this.CLPagosAnteriores, this.CLReconciliaciones });
             // tabControl1
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1070,6 +1078,30 @@ namespace Zalnotor.Formularios
             this.button1.Location = new System.Drawing.Point(225, 20);
             this.button1.Size = new System.Drawing.Size(105, 30);
             this.button1.Text = "Saldos";
+            // CLseleccion
+            this.CLseleccion.Name = "CLseleccion";
+            this.CLseleccion.HeaderText = "seleccion";
+            // CLNumeroInterno
+            this.CLNumeroInterno.Name = "CLNumeroInterno";
+            this.CLNumeroInterno.HeaderText = "Numero Interno";
+            // CLNumeroSistema
+            this.CLNumeroSistema.Name = "CLNumeroSistema";
+            this.CLNumeroSistema.HeaderText = "Numero Sistema";
+            // CLTipoDocumento
+            this.CLTipoDocumento.Name = "CLTipoDocumento";
+            this.CLTipoDocumento.HeaderText = "Tipo Documento";
+            // CLnombreTabla
+            this.CLnombreTabla.Name = "CLnombreTabla";
+            this.CLnombreTabla.HeaderText = "nombre Tabla";
+            // CLImporte
+            this.CLImporte.Name = "CLImporte";
+            this.CLImporte.HeaderText = "Importe";
+            // CLPagosAnteriores
+            this.CLPagosAnteriores.Name = "CLPagosAnteriores";
+            this.CLPagosAnteriores.HeaderText = "Pagos Anteriores";
+            // CLReconciliaciones
+            this.CLReconciliaciones.Name = "CLReconciliaciones";
+            this.CLReconciliaciones.HeaderText = "Reconciliaciones";
             // eventos
             this.CbConseSis.SelectedIndexChanged += new System.EventHandler(this.CbConseSis_SelectedIndexChanged);
             this.BtCancelar.Click += new System.EventHandler(this.BtCancelar_Click);
@@ -1107,5 +1139,13 @@ namespace Zalnotor.Formularios
         #endregion
 
         private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn CLseleccion;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CLNumeroInterno;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CLNumeroSistema;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CLTipoDocumento;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CLnombreTabla;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CLImporte;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CLPagosAnteriores;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CLReconciliaciones;
     }
 }

@@ -234,7 +234,6 @@ namespace Zalnotor.Formularios
             this.CbComercial = new System.Windows.Forms.ComboBox();
             this.laAsesor = new System.Windows.Forms.Label();
             this.CBpagoTerceros = new System.Windows.Forms.CheckBox();
-            this.button1 = new System.Windows.Forms.Button();
             // BNdocumento
             this.BNdocumento.AddNewItem = this.ToStripMasDocumento;
             this.BNdocumento.DeleteItem = this.ToStripMenosDocumento;
@@ -480,7 +479,6 @@ namespace Zalnotor.Formularios
             this.paBtFinciA.Controls.Add(this.laBtVFinc);
             this.paBtFinciA.Controls.Add(this.BtContable);
             this.paBtFinciA.Controls.Add(this.Btcartera);
-            this.paBtFinciA.Controls.Add(this.button1);
             this.paBtFinciA.Controls.Add(this.BTletras);
             this.paBtFinciA.Controls.Add(this.BtCalcularImpuestos);
             this.paBtFinciA.Controls.Add(this.panel2);
@@ -866,7 +864,7 @@ namespace Zalnotor.Formularios
             this.laBtVFinc.Text = "Vista Financiera";
             // BTletras
             this.BTletras.Name = "BTletras";
-            this.BTletras.Location = new System.Drawing.Point(335, 20);
+            this.BTletras.Location = new System.Drawing.Point(225, 20);
             this.BTletras.Size = new System.Drawing.Size(105, 30);
             this.BTletras.Text = "Letras";
             // BtContable
@@ -881,7 +879,7 @@ namespace Zalnotor.Formularios
             this.Btcartera.Text = "Cartera";
             // BtCalcularImpuestos
             this.BtCalcularImpuestos.Name = "BtCalcularImpuestos";
-            this.BtCalcularImpuestos.Location = new System.Drawing.Point(445, 20);
+            this.BtCalcularImpuestos.Location = new System.Drawing.Point(335, 20);
             this.BtCalcularImpuestos.Size = new System.Drawing.Size(105, 30);
             this.BtCalcularImpuestos.Text = "Calcular";
             // BSdocumento
@@ -1219,11 +1217,6 @@ namespace Zalnotor.Formularios
             this.CBpagoTerceros.Location = new System.Drawing.Point(120, 155);
             this.CBpagoTerceros.AutoSize = true;
             this.CBpagoTerceros.Text = "Pago a Terceros";
-            // button1
-            this.button1.Name = "button1";
-            this.button1.Location = new System.Drawing.Point(225, 20);
-            this.button1.Size = new System.Drawing.Size(105, 30);
-            this.button1.Text = "Saldos";
             // eventos
             this.BtLlamarSN.Click += new System.EventHandler(this.BtLlamarSN_Click);
             this.CbConseSis.SelectedIndexChanged += new System.EventHandler(this.CbConseSis_SelectedIndexChanged);
@@ -1258,7 +1251,5 @@ namespace Zalnotor.Formularios
         }
 
         #endregion
-
-        private System.Windows.Forms.Button button1;
     }
 }

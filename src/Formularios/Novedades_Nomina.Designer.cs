@@ -233,7 +233,6 @@ namespace Zalnotor.Formularios
             this.txRetIca = new System.Windows.Forms.TextBox();
             this.CbComercial = new System.Windows.Forms.ComboBox();
             this.laAsesor = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
             // BNdocumento
             this.BNdocumento.AddNewItem = this.ToStripMasDocumento;
             this.BNdocumento.DeleteItem = this.ToStripMenosDocumento;
@@ -478,7 +477,6 @@ namespace Zalnotor.Formularios
             this.paBtFinciA.Controls.Add(this.laBtVFinc);
             this.paBtFinciA.Controls.Add(this.BtContable);
             this.paBtFinciA.Controls.Add(this.Btcartera);
-            this.paBtFinciA.Controls.Add(this.button1);
             this.paBtFinciA.Controls.Add(this.BTletras);
             this.paBtFinciA.Controls.Add(this.BtCalcularImpuestos);
             this.paBtFinciA.Controls.Add(this.panel2);
@@ -864,7 +862,7 @@ namespace Zalnotor.Formularios
             this.laBtVFinc.Text = "Vista Financiera";
             // BTletras
             this.BTletras.Name = "BTletras";
-            this.BTletras.Location = new System.Drawing.Point(335, 20);
+            this.BTletras.Location = new System.Drawing.Point(225, 20);
             this.BTletras.Size = new System.Drawing.Size(105, 30);
             this.BTletras.Text = "Letras";
             // BtContable
@@ -879,7 +877,7 @@ namespace Zalnotor.Formularios
             this.Btcartera.Text = "Cartera";
             // BtCalcularImpuestos
             this.BtCalcularImpuestos.Name = "BtCalcularImpuestos";
-            this.BtCalcularImpuestos.Location = new System.Drawing.Point(445, 20);
+            this.BtCalcularImpuestos.Location = new System.Drawing.Point(335, 20);
             this.BtCalcularImpuestos.Size = new System.Drawing.Size(105, 30);
             this.BtCalcularImpuestos.Text = "Calcular";
             // BSdocumento
@@ -1212,11 +1210,6 @@ namespace Zalnotor.Formularios
             this.laAsesor.Location = new System.Drawing.Point(5, 132);
             this.laAsesor.Size = new System.Drawing.Size(110, 20);
             this.laAsesor.Text = "Asesor";
-            // button1
-            this.button1.Name = "button1";
-            this.button1.Location = new System.Drawing.Point(225, 20);
-            this.button1.Size = new System.Drawing.Size(105, 30);
-            this.button1.Text = "Saldos";
             // eventos
             this.BtLlamarSN.Click += new System.EventHandler(this.BtLlamarSN_Click);
             this.CbConseSis.SelectedIndexChanged += new System.EventHandler(this.CbConseSis_SelectedIndexChanged);
@@ -1251,7 +1244,5 @@ namespace Zalnotor.Formularios
         }
 
         #endregion
-
-        private System.Windows.Forms.Button button1;
     }
 }
