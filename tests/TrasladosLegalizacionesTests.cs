@@ -174,9 +174,7 @@ namespace Zalnotor.Tests
         [InlineData(typeof(Novedades_Nomina), "Novedades de Nómina", "NN", "NOV_NN", "NOVEDADES NOMINA")]
         public void LegalizacionGuardaDosLineasYSuRegistroDiario(Type tipo, string nodo, string serie, string tabla, string documento)
         {
-            var abrir = typeof(Ayuda).GetMethod("AbrirDesdeMenu").MakeGenericMethod(tipo);
-            dynamic par = abrir.Invoke(null, new object[] { nodo });
-            Form shell = par.Item1, form = par.Item2;
+            var (shell, form) = Abrir(tipo, nodo);
             Encabezado(form, serie);
             LineaGasto(form, "1000", "190", "25");
             LineaGasto(form, "500", "0", "0");
@@ -265,22 +263,43 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
-        [Fact]
-        public void ElHistorialAbreElTrasladoGuardadoEnSuFormulario()
+        static (Form shell, Form form) Abrir(Type tipo, string nodo)
         {
-            var (shell, form) = Ayuda.AbrirDesdeMenu<DepositosTraslados>("Depósitos y Traslados");
-            Encabezado(form, "DTC");
-            LineaTraslado(form, "e", "700", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
-            LineaTraslado(form, "s", "700", "TRANSFERENCIA", "BANCOS", "BANCO CUENTA CORRIENTE");
+            var abrir = typeof(Ayuda).GetMethod("AbrirDesdeMenu").MakeGenericMethod(tipo);
+            dynamic par = abrir.Invoke(null, new object[] { nodo });
+            return (par.Item1, par.Item2);
+        }
+
+        /// <summary>The history's "Ver Formulario" asks the shell (FormTF / FormLeg) for the form on
+        /// the selected document.</summary>
+        [Theory]
+        [InlineData(typeof(DepositosTraslados), "Depósitos y Traslados", "DTC", "TF_DTC")]
+        [InlineData(typeof(Legalizaciones), "Legalizaciones", "LG", "LEG_LG")]
+        public void ElHistorialAbreElDocumentoGuardadoEnSuFormulario(Type tipo, string nodo, string serie, string tabla)
+        {
+            var (ventana, form) = Abrir(tipo, nodo);
+            var shell = (Zalnotor.Com_eldarel.SapLikeLayoutForm)ventana;
+            Encabezado(form, serie);
+            if (tipo == typeof(DepositosTraslados))
+            {
+                LineaTraslado(form, "e", "700", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
+                LineaTraslado(form, "s", "700", "TRANSFERENCIA", "BANCOS", "BANCO CUENTA CORRIENTE");
+            }
+            else
+            {
+                LineaGasto(form, "700", "0", "0");
+                LineaGasto(form, "100", "0", "0");
+            }
             Guardar(form);
-            string ci = UltimoDocumento("TF_DTC");
+            string ci = UltimoDocumento(tabla);
             Ayuda.Campo<TabControl>(form, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(form, "tabPage2");
             Ayuda.Clic(form, "BtActHist");
             var historial = Ayuda.Campo<DataGridView>(form, "dataGHisto");
             var fila = historial.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["CONSECUTIVO_INTERNO"].Value == ci);
             historial.CurrentCell = fila.Cells["CONSECUTIVO_INTERNO"];
             Ayuda.Clic(form, "BtVerForm");
-            var abierto = Assert.IsType<DepositosTraslados>(shell.FormularioActivo);
+            var abierto = shell.FormularioActivo;
+            Assert.IsType(tipo, abierto);
             Assert.NotSame(form, abierto);
             // The document loads from a one-second timer once the form is shown.
             SiguiendoLineas(abierto, () =>
