@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -46,28 +45,10 @@ namespace Zalnotor.Tests
             Application.DoEvents();
         }
 
-        /// <summary>
-        /// The "+" of the lines navigator adds a row through BSdocumento. On .NET the grid's
-        /// current cell then moves to that row; Mono's DataGridView leaves it where it was, so the
-        /// test moves it as .NET does before the form's own handler fills the row.
-        /// </summary>
         static int NuevaLinea(Form form)
         {
-            SiguiendoLineas(form, () => Ayuda.Clic(form, "ToStripMasDocumento"));
+            Ayuda.Clic(form, "ToStripMasDocumento");
             return Ayuda.Campo<DataGridView>(form, "DGDocumento").CurrentCell.RowIndex;
-        }
-
-        static void SiguiendoLineas(Form form, Action accion)
-        {
-            var grid = Ayuda.Campo<DataGridView>(form, "DGDocumento");
-            var lineas = Ayuda.Campo<BindingSource>(form, "BSdocumento");
-            ListChangedEventHandler seguir = (s, e) =>
-            {
-                if (e.ListChangedType == ListChangedType.ItemAdded) grid.CurrentCell = grid.Rows[e.NewIndex].Cells[0];
-            };
-            lineas.ListChanged += seguir;
-            try { accion(); }
-            finally { lineas.ListChanged -= seguir; }
         }
 
         static void LineaTraslado(Form form, string es, string valor, string metodo, string tipo, string banco)
@@ -273,9 +254,9 @@ namespace Zalnotor.Tests
         /// <summary>The history's "Ver Formulario" asks the shell (FormTF / FormLeg) for the form on
         /// the selected document.</summary>
         [Theory]
-        [InlineData(typeof(DepositosTraslados), "Depósitos y Traslados", "DTC", "TF_DTC")]
-        [InlineData(typeof(Legalizaciones), "Legalizaciones", "LG", "LEG_LG")]
-        public void ElHistorialAbreElDocumentoGuardadoEnSuFormulario(Type tipo, string nodo, string serie, string tabla)
+        [InlineData(typeof(DepositosTraslados), "Depósitos y Traslados", "DTC", "TF_DTC", "CLNitcc")]
+        [InlineData(typeof(Legalizaciones), "Legalizaciones", "LG", "LEG_LG", "ClNITCC")]
+        public void ElHistorialAbreElDocumentoGuardadoEnSuFormulario(Type tipo, string nodo, string serie, string tabla, string columnaNit)
         {
             var (ventana, form) = Abrir(tipo, nodo);
             var shell = (Zalnotor.Com_eldarel.SapLikeLayoutForm)ventana;
@@ -302,14 +283,13 @@ namespace Zalnotor.Tests
             Assert.IsType(tipo, abierto);
             Assert.NotSame(form, abierto);
             // The document loads from a one-second timer once the form is shown.
-            SiguiendoLineas(abierto, () =>
-            {
-                var fin = DateTime.Now.AddSeconds(3);
-                while (DateTime.Now < fin && Ayuda.Campo<DataGridView>(abierto, "DGDocumento").RowCount < 2) Application.DoEvents();
-            });
+            var fin = DateTime.Now.AddSeconds(3);
+            while (DateTime.Now < fin && Ayuda.Campo<DataGridView>(abierto, "DGDocumento").RowCount < 2) Application.DoEvents();
             Ayuda.SinErrores();
             Assert.Equal(ci, Ayuda.Campo<TextBox>(abierto, "txNumInterno").Text);
-            Assert.Equal(2, Ayuda.Campo<DataGridView>(abierto, "DGDocumento").RowCount);
+            var lineas = Ayuda.Campo<DataGridView>(abierto, "DGDocumento");
+            Assert.Equal(2, lineas.RowCount);
+            Assert.Equal("222222222222", lineas.Rows[0].Cells[columnaNit].Value);
             shell.Close();
         }
 

@@ -387,9 +387,9 @@ select 'RECONCILIACIONES NOTAS CREDITO' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP
                     DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLtipoPago"].Value = dataRow["OP_TIPOPAGO"].ToString();
                     DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBancos"].Value = dataRow["OP_BANCOS"].ToString();
 
-                    DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLNitcc"].Value = dataRow["OP_1"].ToString();
-                    DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLNombres"].Value = dataRow["OP_SOCIONEGOCIO"].ToString();
-                    DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLRefCliente"].Value = dataRow["OP_NOMBRETER"].ToString();
+                    DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLNitcc"].Value = dataRow["OP_SOCIONEGOCIO"].ToString();
+                    DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLNombres"].Value = dataRow["OP_NOMBRETER"].ToString();
+                    DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLRefCliente"].Value = dataRow["OP_1"].ToString();
 
                     DGDocumento.DataSource = BSdocumento;
                     BNdocumento.BindingSource = BSdocumento;

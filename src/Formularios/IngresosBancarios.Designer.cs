@@ -1114,6 +1114,8 @@ namespace Zalnotor.Formularios
             this.txNITCC.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txNITCC_KeyDown);
             this.BtLlamarSN.Click += new System.EventHandler(this.BtLlamarSN_Click);
             this.CbConseSis.SelectedIndexChanged += new System.EventHandler(this.CbConseSis_SelectedIndexChanged);
+            // The new line becomes the current one on Mono too (see LineaNuevaMono).
+            LineaNuevaMono.Seguir(this.DGDocumento, this.BSdocumento);
             // Form
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -1234,6 +1234,8 @@ namespace Zalnotor.Formularios
             this.BtNuevo.Click += new System.EventHandler(this.BtNuevo_Click);
             this.txNITCC.TextChanged += new System.EventHandler(this.txNITCC_TextChanged);
             this.txNITCC.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txNITCC_KeyDown);
+            // The new line becomes the current one on Mono too (see LineaNuevaMono).
+            LineaNuevaMono.Seguir(this.DGDocumento, this.BSdocumento);
             // Form
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
