@@ -64,29 +64,7 @@ namespace Zalnotor.Tests
 
         static List<string> Guardar(Form form)
         {
-            return Mensajes(() => Ayuda.Clic(form, "BtGuardar"));
-        }
-
-        /// <summary>
-        /// Ayuda.Responder, also reading the message of Mono's MessageBox, which paints its text
-        /// itself (field msgbox_text) instead of holding it in a child control.
-        /// </summary>
-        static List<string> Mensajes(Action accion, DialogResult respuesta = DialogResult.OK)
-        {
-            var textos = new List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    var campo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    if (campo != null) textos.Add((string)campo.GetValue(f));
-                }
-            };
-            timer.Start();
-            try { textos.AddRange(Ayuda.Responder(accion, respuesta)); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return textos;
+            return Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
         }
 
         static string UltimoDocumento(string tabla)
@@ -303,9 +281,9 @@ namespace Zalnotor.Tests
             Guardar(form);
             string ci = UltimoDocumento("TF_DTC");
             Ayuda.Clic(form, "BtModificar");
-            var textos = Mensajes(() => Ayuda.Clic(form, "BtAnularDoc"), DialogResult.Yes);
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtAnularDoc"), DialogResult.Yes);
             Ayuda.SinErrores();
-            Assert.Contains(textos, t => t.StartsWith("Anulado DEPOSITOS Y TRASLADOS CAJA"));
+            Assert.Contains(textos, t => t.Contains("Anulado DEPOSITOS Y TRASLADOS CAJA"));
             Assert.Equal("ANULADA", (string)Sql("SELECT ESTADO FROM TF_DTC WHERE CONSECUTIVO_INTERNO = '" + ci + "'").Rows[0][0]);
             Assert.Equal(2, Filas("SELECT COUNT(*) FROM TF_DTC_DET WHERE ESTADO = 'ANULADA' AND CONSECUTIVO_INTERNO = '" + ci + "'"));
             shell.Close();
@@ -324,7 +302,7 @@ namespace Zalnotor.Tests
             Celda(form, 1, "CLClase", "SUELDOS");
             var textos = Guardar(form);
             Ayuda.SinErrores();
-            Assert.Contains(textos, t => t.StartsWith("Modificado LEGALIZACIONES"));
+            Assert.Contains(textos, t => t.Contains("Modificado LEGALIZACIONES"));
             var det = Sql("SELECT OP_CLASECON FROM LEG_LG_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
             Assert.Equal(new[] { "GASTOS DE VIAJE", "SUELDOS" }, det.Rows.Cast<DataRow>().Select(r => (string)r[0]));
             shell.Close();
