@@ -31,6 +31,10 @@ namespace Zalnotor.Com_eldarel
             Nueva("Business Partners", "Socios de Negocio", () => new SociosNegocio()),
             Nueva("Administration", "Permisos de Modulos", () => new PermisosModulos()),
             Nueva("Human Resources", "Empresas de Nomina", () => new NominaEmpresas()),
+            Nueva("Banking", "Depósitos y Traslados", () => new DepositosTraslados { textForm = "DEPOSITOS Y TRASLADOS CAJA" }),
+            Nueva("Banking", "Ingresos Bancarios", () => new IngresosBancarios { textForm = "INGRESOS BANCARIOS" }),
+            Nueva("Financials", "Legalizaciones", () => new Legalizaciones { textForm = "LEGALIZACIONES" }),
+            Nueva("Human Resources", "Novedades de Nómina", () => new Novedades_Nomina { textForm = "NOVEDADES NOMINA" }),
             Nueva("Administration", "Probador de Temas", () => new probador()),
         };
 
@@ -39,6 +43,8 @@ namespace Zalnotor.Com_eldarel
             new Dictionary<string, Func<string, string, string, Form>>
         {
             { "Registro Diario", (tabla, formulario, numero) => new RegistroDiario1 { textForm = "REGISTRO DIARIO CONTABILIDAD", _nombre_tabla = tabla, _Formulario = formulario, _consecutivo_interno = numero } },
+            { "FormTF", (tabla, formulario, numero) => new DepositosTraslados { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
+            { "FormLeg", (tabla, formulario, numero) => new Legalizaciones { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
         };
 
         private static Entrada Nueva(string modulo, string texto, Func<Form> crear)
