@@ -262,6 +262,7 @@ namespace Zalnotor.Formularios
             myTimer.Tick += new EventHandler(myTimer_Tick);
         }
         public string textForm = "";
+        public delegate void pasar(string dato, bool mensaj, string TABL, string Formulari, string Numero_Intern);
         public event pasar pasado;
 
         private bool bn1 = false;

@@ -14,12 +14,6 @@ namespace Zalnotor.Formularios
 {
     public partial class Reconciliaciones : Form
     {
-        private static string EscaparSql(string valor)
-        {
-            // Null is turned into an empty string before escaping so that string concatenation
-            // into the query never receives null.
-            return valor == null ? "" : MySqlHelper.EscapeString(valor);
-        }
 
         /// <summary>
         /// Rebuilds the totals, balance and status of each relation row from the selected payment

@@ -528,11 +528,6 @@ namespace Zalnotor.Formularios
             cargarHistorial();
         }
 
-        private static string EscaparSql(string valor)
-        {
-            return MySqlHelper.EscapeString(valor ?? "");
-        }
-
         private int LimiteHistorial()
         {
             int limite;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Web.Services.Description;
-using Microsoft.ReportingServices.Interfaces;
 using System.Net.NetworkInformation;
 
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
