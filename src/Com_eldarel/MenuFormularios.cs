@@ -25,12 +25,21 @@ namespace Zalnotor.Com_eldarel
             Nueva("Reports", "Balance de Prueba", () => new informeContabilidadAux()),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
+            Nueva("Banking", "Pagos Recibidos", () => new Pagosrecibidos { textForm = "PAGOS RECIBIDOS" }),
+            Nueva("Banking", "Pagos Efectuados", () => new Pagosrecibidos { textForm = "PAGOS EFECTUADOS" }),
+            Nueva("Banking", "Anticipos Clientes", () => new Pagosrecibidos { textForm = "ANTICIPOS CLIENTES" }),
+            Nueva("Banking", "Anticipos Proveedores", () => new Pagosrecibidos { textForm = "ANTICIPOS PROVEEDORES" }),
+            Nueva("Banking", "Reconciliacion Anticipos Clientes", () => new Reconciliaciones { textForm = "RECONCIALICION ANTICIPOS CLIENTES" }),
+            Nueva("Banking", "Reconciliacion Anticipos Proveedores", () => new Reconciliaciones { textForm = "RECONCIALICION ANTICIPOS PROVEDORES" }),
+            Nueva("Banking", "Reconciliacion Notas Credito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS CREDITO" }),
+            Nueva("Banking", "Reconciliacion Notas Debito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS DEBITO" }),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>
         public static readonly Dictionary<string, Func<string, string, string, Form>> Solicitudes =
             new Dictionary<string, Func<string, string, string, Form>>
         {
+            { "FormRecon", (tabla, formulario, numero) => new Reconciliaciones { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
         };
 
         private static Entrada Nueva(string modulo, string texto, Func<Form> crear)
