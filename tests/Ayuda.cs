@@ -122,6 +122,9 @@ namespace Zalnotor.Tests
         static string TextoDe(Control c)
         {
             string s = "";
+            // Mono's MessageBox paints its text: read it from the box's msgbox_text field.
+            var texto = c.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (texto != null) s += " " + texto.GetValue(c);
             foreach (Control h in c.Controls) s += " " + h.Text + TextoDe(h);
             return s;
         }

@@ -1,24 +1,101 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Xunit;
 using Zalnotor.Formularios;
 using Zalnotor.Qualenix;
 
 namespace Zalnotor.Tests
 {
+    /// <summary>
+    /// Treasury (issue 7): payments received, reconciliations, restoring balances, pay-now dialog.
+    /// Each test starts from a sales invoice MK_FV of CLIENTE GENERAL for 1000 with nothing paid.
+    /// </summary>
     public class TesoreriaTests
     {
-        public TesoreriaTests() { Ayuda.Iniciar(); }
+        const string Nit = "222222222222";
 
-        [Fact]
-        public void Humo()
+        public TesoreriaTests()
+        {
+            Ayuda.Iniciar();
+            foreach (string t in new[] { "MK_FV", "PR_PR", "PR_PR_DET", "PR_PR_RD", "PR_ANT_C", "PR_ANT_C_DET", "PR_ANT_C_RD", "PR_RA", "PR_RA_DET", "PR_RA_RD" })
+                Sql("DELETE FROM " + t);
+            Sql("UPDATE TB_Periodos SET BLOQUEADO = 'NO', FORMULARIO = 'TODOS'");
+            Sql("INSERT INTO MK_FV (FC, FCONTABLE, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, " +
+                "USUARIO_SISTEMA, TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, DOC_METODO_CARTERA, ESTADO_CARTERA) VALUES (NOW(), NOW(), @nit, 'CLIENTE GENERAL', " +
+                "'000000001', 'COLOMBIA PESOS COP', '', '000000001', 1, 'FV', 'FV-1', 'sistemas', '1000', 'FACTURA DE VENTA', 'FV', 'MK', 'Pagos Recibidos', 'Sin Pagar')",
+                ("@nit", Nit));
+        }
+
+        static DataTable Sql(string sql, params (string, object)[] valores)
+        {
+            new DBconMysql();
+            using (var cn = new MySqlConnection(VariableSystem.Instance().valores))
+            using (var cmd = new MySqlCommand(sql, cn))
+            {
+                foreach (var (n, v) in valores) cmd.Parameters.AddWithValue(n, v);
+                cn.Open();
+                var t = new DataTable();
+                using (var r = cmd.ExecuteReader()) t.Load(r);
+                return t;
+            }
+        }
+
+        static string Saldo() => (string)Sql("SELECT CAR_SALDO FROM MK_FV").Rows[0][0];
+
+        /// <summary>Types a value into a grid cell and leaves it, as a person does.</summary>
+        static void Editar(Form form, string grid, int fila, string columna, object valor)
+        {
+            var dg = Ayuda.Campo<DataGridView>(form, grid);
+            dg.CurrentCell = dg.Rows[fila].Cells[columna];
+            dg.Rows[fila].Cells[columna].Value = valor;
+            Ayuda.Llamar(form, grid + "_CellEndEdit", dg, new DataGridViewCellEventArgs(dg.Columns[columna].Index, fila));
+        }
+
+        /// <summary>Picks an item of a combo (the series is preselected; picking it again fills its number).</summary>
+        static void Elegir(Form form, string combo, string item)
+        {
+            var cb = Ayuda.Campo<ComboBox>(form, combo);
+            cb.SelectedIndex = -1;
+            cb.SelectedItem = item;
+        }
+
+        /// <summary>Pagos Recibidos: new document for the customer, his open invoices loaded, abono on the first.</summary>
+        static (Com_eldarel.SapLikeLayoutForm, Pagosrecibidos) PagoPreparado(string abono)
         {
             var (shell, form) = Ayuda.AbrirDesdeMenu<Pagosrecibidos>("Pagos Recibidos");
+            Ayuda.Clic(form, "BtNuevo");
+            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Ayuda.Campo<RadioButton>(form, "RDBdocTer").Checked = true;
+            Ayuda.Clic(form, "btActualizar");
+            Editar(form, "DGDocumento", 0, "CLMetodoPago", "EFECTIVO");
+            Editar(form, "DGDocumento", 0, "CLtipoPago", "CAJA GENERAL");
+            Editar(form, "DGDocumento", 0, "CLBancos", "110505");
+            Editar(form, "DGDocumento", 0, "CLValorAbono", abono);
+            Editar(form, "DGDocumento", 0, "CLseleccion", true);
+            Ayuda.Campo<ComboBox>(form, "CBcc").Text = "GENERAL";
+            Elegir(form, "CbConseSis", "RC");
+            return (shell, form);
+        }
+
+        [Fact]
+        public void UnPagoRecibidoAbonaLaFacturaYBajaSuSaldo()
+        {
+            var (shell, form) = PagoPreparado("400");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
             Ayuda.SinErrores();
-            var infotabla = Ayuda.Campo<string[,]>(form, "InfotablaDoc");
-            Assert.Equal("PAGOS RECIBIDOS", infotabla[0, 0]);
+            Assert.True(textos.Any(t => t.Contains("ingresado PAGOS RECIBIDOS")), string.Join(" // ", textos) + " status " + string.Join(",", new[]{"txNITCC","txNombre","txNuRef","CBcc","CbConseSis","txNumSis","txNumInterno"}.Select(n => n + "=" + Ayuda.Campo<Control>(form, n).Text)));
+            Assert.Equal("600.00", Saldo());
+            var pago = Sql("SELECT TOTAL, PREFIJO, NUMERO_SISTEMAS FROM PR_PR").Rows[0];
+            Assert.Equal("400.00", pago["TOTAL"]);
+            Assert.Equal("RC-1", pago["NUMERO_SISTEMAS"]);
+            var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PR_PR_RD ORDER BY CRE_DEB DESC");
+            Assert.Equal(new[] { "110505 D 400.0000", "130505 C 400.0000" },
+                rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
             shell.Close();
         }
     }

@@ -14,7 +14,7 @@ namespace Zalnotor.Formularios
             this.splitContainer7 = new System.Windows.Forms.SplitContainer();
             this.tabControl2 = new System.Windows.Forms.TabControl();
             this.tabDocumento = new System.Windows.Forms.TabPage();
-            this.DGDocumento = new System.Windows.Forms.DataGridView();
+            this.DGDocumento = new Zalnotor.Formularios.DataGridViewFilaNueva();
             this.BNdocumento = new System.Windows.Forms.BindingNavigator(this.components);
             this.ToStripMasDocumento = new System.Windows.Forms.ToolStripButton();
             this.toolStripLabel3 = new System.Windows.Forms.ToolStripLabel();
@@ -179,7 +179,7 @@ namespace Zalnotor.Formularios
             this.BStercero = new System.Windows.Forms.BindingSource(this.components);
             this.DGtercero = new System.Windows.Forms.DataGridView();
             this.button1 = new System.Windows.Forms.Button();
-            this.DGRelacion = new System.Windows.Forms.DataGridView();
+            this.DGRelacion = new Zalnotor.Formularios.DataGridViewFilaNueva();
             this.CRNumeroInterno = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CRNumeroSistema = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CRTipoDocumento = new System.Windows.Forms.DataGridViewTextBoxColumn();
