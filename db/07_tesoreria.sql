@@ -86,16 +86,24 @@ INSERT INTO TablaConsecutivosSistemas (NombreTabla, SUFIJO, NUMERO, NUMERO_LIMIT
   ('RECONCILIACION NOTAS CREDITO', 'RNC', 0, 999999999, 'SI'),
   ('RECONCILIACION NOTAS DEBITO', 'RND', 0, 999999999, 'SI');
 
+-- Account of each cash box / bank account (REF of the payment types of TablaContenidosDetalles).
+CREATE TABLE TB_CUENTAS_TESORERIA (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  REF VARCHAR(150) DEFAULT '',
+  CUENTA VARCHAR(150) DEFAULT ''
+);
+INSERT INTO TB_CUENTAS_TESORERIA (REF, CUENTA) VALUES ('CAJA PRINCIPAL', '110505'), ('BANCO CUENTA CORRIENTE', '111005');
+
 -- Accounts the treasury journal uses besides cash/banks (110505/111005) and customers (130505).
-INSERT INTO PUC (CUENTA, NOMBRE, NOMBRE_NIFF, NATURALEZA, NIVEL) VALUES
-  ('1330', 'ANTICIPOS Y AVANCES', 'ANTICIPOS Y AVANCES', 'DEBITO', '4'),
-  ('133005', 'A PROVEEDORES', 'ANTICIPOS A PROVEEDORES', 'DEBITO', '6'),
-  ('22', 'PROVEEDORES', 'PROVEEDORES', 'CREDITO', '2'),
-  ('2205', 'NACIONALES', 'PROVEEDORES NACIONALES', 'CREDITO', '4'),
-  ('220505', 'PROVEEDORES NACIONALES', 'PROVEEDORES NACIONALES', 'CREDITO', '6'),
-  ('28', 'OTROS PASIVOS', 'OTROS PASIVOS', 'CREDITO', '2'),
-  ('2805', 'ANTICIPOS Y AVANCES RECIBIDOS', 'ANTICIPOS RECIBIDOS', 'CREDITO', '4'),
-  ('280505', 'DE CLIENTES', 'ANTICIPOS DE CLIENTES', 'CREDITO', '6');
+INSERT INTO PUC (CUENTA, NOMBRE, NOMBRE_NIFF, NATURALEZA) VALUES
+  ('1330', 'ANTICIPOS Y AVANCES', 'ANTICIPOS Y AVANCES', 'DEBITO'),
+  ('133005', 'A PROVEEDORES', 'ANTICIPOS A PROVEEDORES', 'DEBITO'),
+  ('22', 'PROVEEDORES', 'PROVEEDORES', 'CREDITO'),
+  ('2205', 'NACIONALES', 'PROVEEDORES NACIONALES', 'CREDITO'),
+  ('220505', 'PROVEEDORES NACIONALES', 'PROVEEDORES NACIONALES', 'CREDITO'),
+  ('28', 'OTROS PASIVOS', 'OTROS PASIVOS', 'CREDITO'),
+  ('2805', 'ANTICIPOS Y AVANCES RECIBIDOS', 'ANTICIPOS RECIBIDOS', 'CREDITO'),
+  ('280505', 'DE CLIENTES', 'ANTICIPOS DE CLIENTES', 'CREDITO');
 
 -- The sales invoice a payment received settles: FormVentas (issue 5) owns MK_FV and its document
 -- type; these statements only add what is missing when db/05_ventas.sql has not created them.
@@ -127,15 +135,15 @@ BEGIN
   RETURN CAST(IFNULL(NULLIF(REPLACE(p_texto, ',', ''), ''), '0') AS DECIMAL(20,2));
 END //
 
--- Cash or bank account of a payment line: the form puts the account (REF of the list item
--- OP_TIPOPAGO of the list OP_METODOPAGO) in OP_BANCOS; cash (110505) when no account is found.
-CREATE FUNCTION TESORERIA_CUENTA_BANCO(p_metodo VARCHAR(150), p_tipo VARCHAR(150), p_banco VARCHAR(150)) RETURNS VARCHAR(150) READS SQL DATA
+-- Cash or bank account of a payment line. OP_BANCOS holds the REF of the payment type chosen
+-- (TablaContenidosDetalles of the method: 'CAJA PRINCIPAL', 'BANCO CUENTA CORRIENTE'); its account
+-- is in TB_CUENTAS_TESORERIA; an account number typed there is taken as is; cash (110505) otherwise.
+CREATE FUNCTION TESORERIA_CUENTA_BANCO(p_banco VARCHAR(150)) RETURNS VARCHAR(150) READS SQL DATA
 BEGIN
   DECLARE v_cuenta VARCHAR(150) DEFAULT NULL;
   SELECT CUENTA INTO v_cuenta FROM PUC WHERE CUENTA = p_banco LIMIT 1;
   IF v_cuenta IS NULL THEN
-    SELECT REF INTO v_cuenta FROM TablaContenidosDetalles
-     WHERE NombreTabla = p_metodo AND NOMBRES = p_tipo AND REF <> '' LIMIT 1;
+    SELECT CUENTA INTO v_cuenta FROM TB_CUENTAS_TESORERIA WHERE REF = p_banco LIMIT 1;
   END IF;
   RETURN IFNULL(v_cuenta, '110505');
 END //
@@ -157,16 +165,16 @@ CREATE PROCEDURE TESORERIA_LINEA_RD(p_tabla VARCHAR(150), p_cuenta VARCHAR(150),
   p_ref VARCHAR(150), p_nitcc VARCHAR(150), p_nombre VARCHAR(150), p_cc VARCHAR(150), p_metodo VARCHAR(150), p_tipo VARCHAR(150),
   p_banco VARCHAR(150), p_obs TEXT)
 BEGIN
-  SET @tes_sql = CONCAT('INSERT INTO ', p_tabla, '_RD (NOMBRE, REFERENCIA, FORMULARIO, CUENTA_CONTABLE, NOMBRE_CUENTA, CRE_DEB, ',
+  SET @tes_sql = CONCAT('INSERT INTO ', p_tabla, '_RD (NOMBRE, REFERENCIA, FORMULARIO, CUENTA_CONTABLE, CRE_DEB, ',
     'TIPO_CONTABILIZACION, VALOR, CC, CONTABILIDAD, IDCON, NUMERO_INTERNO_DOC, NOMBRE_TABLA, CONSECUTIVO_SISTEMA, NUMERO_DE_REF, ',
     'NITCC, NOMBRE_TER, CUENTA_BANCARIA, METODO_PAGO, TIPO_PAGO, FC, FCONTABLE, NUMERO_INTERNO, OBS, ESTADO) ',
-    'VALUES (?, ?, ?, ?, (SELECT IFNULL(MAX(NOMBRE), '''') FROM PUC WHERE CUENTA = ?), ?, ''Tesoreria'', ?, ?, ''FISCAL'', ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, NOW(), ?, ?, ?, '''')');
+    'VALUES (?, ?, ?, ?, ?, ''Tesoreria'', ?, ?, ''FISCAL'', ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, NOW(), ?, ?, ?, '''')');
   SET @p1 = SUBSTRING_INDEX(p_tabla, '_', -1), @p2 = SUBSTRING_INDEX(p_tabla, '_', 1), @p3 = p_formulario, @p4 = p_cuenta,
-      @p5 = p_cuenta, @p6 = p_cd, @p7 = p_valor, @p8 = p_cc, @p9 = p_idcon, @p10 = p_interno, @p11 = p_tabla, @p12 = p_sistemas,
+      @p6 = p_cd, @p7 = CAST(p_valor AS CHAR), @p8 = p_cc, @p9 = p_idcon, @p10 = p_interno, @p11 = p_tabla, @p12 = p_sistemas,
       @p13 = p_ref, @p14 = p_nitcc, @p15 = p_nombre, @p16 = p_banco, @p17 = p_metodo, @p18 = p_tipo,
       @p19 = IF(p_fcontable = '', NULL, p_fcontable), @p20 = p_interno, @p21 = p_obs;
   PREPARE tes_stmt FROM @tes_sql;
-  EXECUTE tes_stmt USING @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21;
+  EXECUTE tes_stmt USING @p1, @p2, @p3, @p4, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21;
   DEALLOCATE PREPARE tes_stmt;
 END //
 
@@ -228,7 +236,7 @@ BEGIN
           p_formulario, p_ref, p_nitcc, p_nombre, p_cc, '', '', '', v_obs);
       ELSE
         -- payment, advance or refund: bank against the document's account
-        CALL TESORERIA_LINEA_RD(p_tabla, TESORERIA_CUENTA_BANCO(v_metodo, v_tipo, v_banco), IF(v_lado = 'PR', 'D', 'C'), v_valor,
+        CALL TESORERIA_LINEA_RD(p_tabla, TESORERIA_CUENTA_BANCO(v_banco), IF(v_lado = 'PR', 'D', 'C'), v_valor,
           p_fcontable, p_idcon, p_interno, p_sistemas, p_formulario, p_ref, p_nitcc, p_nombre, p_cc, v_metodo, v_tipo, v_banco, v_obs);
         CALL TESORERIA_LINEA_RD(p_tabla, TESORERIA_CUENTA_DOC(IF(p_tabla IN ('PR_ANT_C', 'PE_ANT_P'), p_tabla, v_optabla), v_lado),
           IF(v_lado = 'PR', 'C', 'D'), v_valor, p_fcontable, p_idcon, p_interno, p_sistemas, p_formulario, p_ref, p_nitcc,

@@ -23,7 +23,7 @@ namespace Zalnotor.Tests
             Ayuda.Iniciar();
             foreach (string t in new[] { "MK_FV", "PR_PR", "PR_PR_DET", "PR_PR_RD", "PR_ANT_C", "PR_ANT_C_DET", "PR_ANT_C_RD", "PR_RA", "PR_RA_DET", "PR_RA_RD" })
                 Sql("DELETE FROM " + t);
-            Sql("UPDATE TB_Periodos SET BLOQUEADO = 'NO', FORMULARIO = 'TODOS'");
+            Sql("UPDATE TB_Periodos SET BLOQUEADO = 'NO', FORMULARIO = ''");
             Sql("INSERT INTO MK_FV (FC, FCONTABLE, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, " +
                 "USUARIO_SISTEMA, TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, DOC_METODO_CARTERA, ESTADO_CARTERA) VALUES (NOW(), NOW(), @nit, 'CLIENTE GENERAL', " +
                 "'000000001', 'COLOMBIA PESOS COP', '', '000000001', 1, 'FV', 'FV-1', 'sistemas', '1000', 'FACTURA DE VENTA', 'FV', 'MK', 'Pagos Recibidos', 'Sin Pagar')",
@@ -74,7 +74,7 @@ namespace Zalnotor.Tests
             Ayuda.Clic(form, "btActualizar");
             Editar(form, "DGDocumento", 0, "CLMetodoPago", "EFECTIVO");
             Editar(form, "DGDocumento", 0, "CLtipoPago", "CAJA GENERAL");
-            Editar(form, "DGDocumento", 0, "CLBancos", "110505");
+            Editar(form, "DGDocumento", 0, "CLBancos", "CAJA PRINCIPAL");
             Editar(form, "DGDocumento", 0, "CLValorAbono", abono);
             Editar(form, "DGDocumento", 0, "CLseleccion", true);
             Ayuda.Campo<ComboBox>(form, "CBcc").Text = "GENERAL";
@@ -94,7 +94,7 @@ namespace Zalnotor.Tests
             Assert.Equal("400.00", pago["TOTAL"]);
             Assert.Equal("RC-1", pago["NUMERO_SISTEMAS"]);
             var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PR_PR_RD ORDER BY CRE_DEB DESC");
-            Assert.Equal(new[] { "110505 D 400.0000", "130505 C 400.0000" },
+            Assert.Equal(new[] { "110505 D 400.00", "130505 C 400.00" },
                 rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
             shell.Close();
         }
