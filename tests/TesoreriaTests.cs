@@ -98,5 +98,31 @@ namespace Zalnotor.Tests
                 rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
             shell.Close();
         }
+    
+
+        /// <summary>A payment received of 400 on the invoice, stored as Pagos Recibidos stores it.</summary>
+        static void PagoGuardado(string valor)
+        {
+            Sql("INSERT INTO PR_PR (FC, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, NUMERO_DE_REF, TOTAL, ESTADO, DOC_FORMULARIO) " +
+                "VALUES (NOW(), '000000009', 9, 'RC', 'RC-9', '000000001', @v, '', 'PAGOS RECIBIDOS')", ("@v", valor));
+            Sql("INSERT INTO PR_PR_DET (FC, CONSECUTIVO_INTERNO, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, OP_VALORABONO, ESTADO) " +
+                "VALUES (NOW(), '000000009', '000000001', 'FV-1', 'FACTURA DE VENTA', 'MK_FV', @v, '')", ("@v", valor));
+        }
+
+        [Fact]
+        public void RestablecerCarteraRecalculaElSaldoDesdeLosPagos()
+        {
+            PagoGuardado("400.00");
+            var (shell, form) = Ayuda.AbrirDesdeMenu<RestablecerCartera>("Restablecer Cartera");
+            Ayuda.Campo<ComboBox>(form, "cbDoc").Text = "Ventas";
+            var docs = Ayuda.Campo<CheckedListBox>(form, "CHLdoc");
+            docs.SetItemChecked(docs.Items.IndexOf("FACTURA DE VENTA"), true);
+            Ayuda.Clic(form, "BtEjecutar");
+            Ayuda.Clic(form, "button1");
+            Ayuda.SinErrores();
+            var fv = Sql("SELECT CAR_SALDO, CAR_VALOR_PR, ESTADO_CARTERA FROM MK_FV").Rows[0];
+            Assert.Equal(new object[] { "600.00", "400.00", "Abona" }, fv.ItemArray);
+            shell.Close();
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace Zalnotor.Formularios
             this.splitContainer7 = new System.Windows.Forms.SplitContainer();
             this.tabControl2 = new System.Windows.Forms.TabControl();
             this.tabDocumento = new System.Windows.Forms.TabPage();
-            this.DGDocumento = new Zalnotor.Formularios.DataGridViewFilaNueva();
+            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
             this.BNdocumento = new System.Windows.Forms.BindingNavigator(this.components);
             this.ToStripMasDocumento = new System.Windows.Forms.ToolStripButton();
             this.toolStripLabel3 = new System.Windows.Forms.ToolStripLabel();
@@ -179,7 +179,7 @@ namespace Zalnotor.Formularios
             this.BStercero = new System.Windows.Forms.BindingSource(this.components);
             this.DGtercero = new System.Windows.Forms.DataGridView();
             this.button1 = new System.Windows.Forms.Button();
-            this.DGRelacion = new Zalnotor.Formularios.DataGridViewFilaNueva();
+            this.DGRelacion = new Zalnotor.Formularios.DataGridViewEnlazado();
             this.CRNumeroInterno = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CRNumeroSistema = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CRTipoDocumento = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -13,7 +13,7 @@ namespace Zalnotor.Formularios
             this.splitContainer7 = new System.Windows.Forms.SplitContainer();
             this.tabControl2 = new System.Windows.Forms.TabControl();
             this.tabDocumento = new System.Windows.Forms.TabPage();
-            this.DGDocumento = new Zalnotor.Formularios.DataGridViewFilaNueva();
+            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
             this.BNdocumento = new System.Windows.Forms.BindingNavigator(this.components);
             this.toolStripLabel3 = new System.Windows.Forms.ToolStripLabel();
             this.ToStripInicioDocumento = new System.Windows.Forms.ToolStripButton();
@@ -151,7 +151,7 @@ namespace Zalnotor.Formularios
             this.toolStripSeparator19 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator20 = new System.Windows.Forms.ToolStripSeparator();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
-            this.DGRelacion = new Zalnotor.Formularios.DataGridViewFilaNueva();
+            this.DGRelacion = new Zalnotor.Formularios.DataGridViewEnlazado();
             this.BNRelacion = new System.Windows.Forms.BindingNavigator(this.components);
             this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
             this.toolStripButton7 = new System.Windows.Forms.ToolStripButton();

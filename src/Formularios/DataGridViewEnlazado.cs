@@ -4,13 +4,14 @@ using System.Windows.Forms;
 namespace Zalnotor.Formularios
 {
     /// <summary>
-    /// Grid for the forms that append rows through their BindingSource (BSx.AddNew()) and then
-    /// fill the row at DG.CurrentCell.RowIndex. Under .NET AddNew moves the current row to the new
-    /// item; Mono's BindingSource/DataGridView leave the current cell where it was (null on the
-    /// first row). This grid makes the row of an item added to its data source the current one,
-    /// as .NET does.
+    /// DataGridView bound to a BindingSource that follows it as .NET's grid does; Mono's grid does
+    /// not in two cases the forms rely on:
+    /// - BSx.AddNew() and then DG.Rows[DG.CurrentCell.RowIndex]: .NET makes the new row the current
+    ///   one; Mono leaves the current cell where it was (null on the first row).
+    /// - BSx.DataSource = table with DG.DataSource already BSx: .NET generates the columns of the
+    ///   new table; Mono keeps the old ones (none at first).
     /// </summary>
-    public class DataGridViewFilaNueva : DataGridView
+    public class DataGridViewEnlazado : DataGridView
     {
         private IBindingList lista;
 
@@ -24,6 +25,13 @@ namespace Zalnotor.Formularios
 
         private void Lista_ListChanged(object sender, ListChangedEventArgs e)
         {
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged && AutoGenerateColumns)
+            {
+                object origen = DataSource;
+                DataSource = null;
+                DataSource = origen;
+                return;
+            }
             if (e.ListChangedType != ListChangedType.ItemAdded || e.NewIndex < 0 || e.NewIndex >= Rows.Count) return;
             if (CurrentCell != null && CurrentCell.RowIndex == e.NewIndex) return;
             int columna = CurrentCell != null ? CurrentCell.ColumnIndex : -1;
