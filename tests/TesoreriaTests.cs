@@ -124,5 +124,32 @@ namespace Zalnotor.Tests
             Assert.Equal(new object[] { "600.00", "400.00", "Abona" }, fv.ItemArray);
             shell.Close();
         }
+    
+
+        [Theory]
+        [InlineData("400", true)]
+        [InlineData("300", false)]
+        public void UnaReconciliacionSoloSeGuardaSiSusDosLadosSumanIgual(string aplicadoFactura, bool guarda)
+        {
+            Sql("INSERT INTO PR_ANT_C (FC, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, TOTAL, " +
+                "DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, ESTADO_CARTERA) VALUES (NOW(), @nit, 'CLIENTE GENERAL', '000000001', 'COLOMBIA PESOS COP', '', '000000001', 1, " +
+                "'ACL', 'ACL-1', '500', 'ANTICIPOS CLIENTES', 'ANT_C', 'PR', 'Sin Pagar')", ("@nit", Nit));
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
+            Ayuda.Clic(form, "BtNuevo");
+            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Ayuda.Clic(form, "btActualizar");
+            Editar(form, "DGDocumento", 0, "CLValorAbono", "400");
+            Editar(form, "DGDocumento", 0, "CLseleccion", true);
+            Editar(form, "DGRelacion", 0, "CRValorAbono", aplicadoFactura);
+            Editar(form, "DGRelacion", 0, "CRseleccion", true);
+            Elegir(form, "CbConseSis", "RAC");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.True(guarda == textos.Any(t => t.Contains("ingresado RECONCIALICION ANTICIPOS CLIENTES")), string.Join(" // ", textos) + " | " + string.Join(",", new[]{"txNITCC","txNombre","txNuRef","CbConseSis","txNumSis","txNumInterno","TXreconTotal","txTotal","txTotal1"}.Select(n => n + "=" + Ayuda.Campo<Control>(form, n).Text)));
+            Assert.Equal(!guarda, textos.Any(t => t.Contains("No se Puede Guardar porque el Documento no esta Bien reconciliado")));
+            Assert.Equal(guarda ? "600.00" : "", Saldo());
+            shell.Close();
+        }
     }
 }
