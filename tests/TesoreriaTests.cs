@@ -88,7 +88,7 @@ namespace Zalnotor.Tests
             var (shell, form) = PagoPreparado("400");
             var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
             Ayuda.SinErrores();
-            Assert.True(textos.Any(t => t.Contains("ingresado PAGOS RECIBIDOS")), string.Join(" // ", textos) + " status " + string.Join(",", new[]{"txNITCC","txNombre","txNuRef","CBcc","CbConseSis","txNumSis","txNumInterno"}.Select(n => n + "=" + Ayuda.Campo<Control>(form, n).Text)));
+            Assert.Contains(textos, t => t.Contains("ingresado PAGOS RECIBIDOS"));
             Assert.Equal("600.00", Saldo());
             var pago = Sql("SELECT TOTAL, PREFIJO, NUMERO_SISTEMAS FROM PR_PR").Rows[0];
             Assert.Equal("400.00", pago["TOTAL"]);
@@ -146,10 +146,33 @@ namespace Zalnotor.Tests
             Elegir(form, "CbConseSis", "RAC");
             var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
             Ayuda.SinErrores();
-            Assert.True(guarda == textos.Any(t => t.Contains("ingresado RECONCIALICION ANTICIPOS CLIENTES")), string.Join(" // ", textos) + " | " + string.Join(",", new[]{"txNITCC","txNombre","txNuRef","CbConseSis","txNumSis","txNumInterno","TXreconTotal","txTotal","txTotal1"}.Select(n => n + "=" + Ayuda.Campo<Control>(form, n).Text)));
+            Assert.Equal(guarda, textos.Any(t => t.Contains("ingresado RECONCIALICION ANTICIPOS CLIENTES")));
             Assert.Equal(!guarda, textos.Any(t => t.Contains("No se Puede Guardar porque el Documento no esta Bien reconciliado")));
             Assert.Equal(guarda ? "600.00" : "", Saldo());
             shell.Close();
+        }
+    
+
+        [Fact]
+        public void PagoInmediatoMuestraElSaldoYPagaLaFactura()
+        {
+            PagoGuardado("400.00");
+            // as FormVentas opens it for the invoice just saved
+            var form = new PagoInmediato
+            {
+                NumRefCliente = "000000001", RecivoEfec = "Pagos Recibidos", DocumentoPago = "FACTURA DE VENTA",
+                consecutivoInterno = "000000001", numerosistema = "FV-1", tablaFormulario = "MK_FV", totaldoc = "1000"
+            };
+            form.Show();
+            Assert.Equal("600.00", Ayuda.Campo<TextBox>(form, "txSaldo").Text);
+            Editar(form, "DGDocumento", 0, "CLValor", "250");
+            Ayuda.Campo<ComboBox>(form, "CBcc").Text = "GENERAL";
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtAceptar"));
+            Ayuda.SinErrores();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal("350.00", Saldo());
+            Assert.Equal("250.00", Sql("SELECT OP_VALORABONO FROM PR_PR_DET WHERE CONSECUTIVO_INTERNO <> '000000009'").Rows[0][0]);
+            form.Close();
         }
     }
 }
