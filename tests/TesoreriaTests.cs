@@ -174,5 +174,34 @@ namespace Zalnotor.Tests
             Assert.Equal("250.00", Sql("SELECT OP_VALORABONO FROM PR_PR_DET WHERE CONSECUTIVO_INTERNO <> '000000009'").Rows[0][0]);
             form.Close();
         }
+    
+
+        [Fact]
+        public void UnPagoSeRechazaSiOtroPagoLlegoDespuesDeCargarLosDocumentos()
+        {
+            var (shell, form) = PagoPreparado("400");
+            PagoGuardado("100.00");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("debe haber alguien pagando algun documento"));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM PR_PR").Rows[0][0]));
+            Assert.Equal("900.00", Saldo());
+            shell.Close();
+        }
+
+        [Theory]
+        [InlineData("-PAGOS RECIBIDOS.", "NO", true)]
+        [InlineData("", "SI", true)]
+        [InlineData("-PAGOS RECIBIDOS EFECTIVO.", "NO", false)]
+        public void ElPeriodoCerradoImpideGuardarElPago(string cerrados, string bloqueado, bool impide)
+        {
+            Sql("UPDATE TB_Periodos SET FORMULARIO = @f, BLOQUEADO = @b WHERE ANO = YEAR(NOW()) AND MES_NUMBER = MONTH(NOW())", ("@f", cerrados), ("@b", bloqueado));
+            var (shell, form) = PagoPreparado("400");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(impide, textos.Any(t => t.Contains("Periodos BLoqueados para Fecha Actual o Contable")));
+            Assert.Equal(impide ? 0 : 1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM PR_PR").Rows[0][0]));
+            shell.Close();
+        }
     }
 }
