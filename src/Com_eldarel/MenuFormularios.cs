@@ -33,6 +33,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Banking", "Reconciliacion Anticipos Proveedores", () => new Reconciliaciones { textForm = "RECONCIALICION ANTICIPOS PROVEDORES" }),
             Nueva("Banking", "Reconciliacion Notas Credito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS CREDITO" }),
             Nueva("Banking", "Reconciliacion Notas Debito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS DEBITO" }),
+            Nueva("Administration", "Probador de Temas", () => new probador()),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>
