@@ -101,7 +101,7 @@ namespace Zalnotor.Tests
                 foreach (Form f in CopiaFormularios())
                 {
                     if (abiertos.Contains(f) || !f.Modal) continue;
-                    textos.Add(f.Text + "|" + TextoDe(f));
+                    textos.Add(f.Text + "|" + MensajeDe(f) + TextoDe(f));
                     f.DialogResult = respuesta;
                     f.Close();
                 }
@@ -119,12 +119,16 @@ namespace Zalnotor.Tests
             return l.ToArray();
         }
 
+        /// <summary>Mono's MessageBox draws its text itself and keeps it in a private field.</summary>
+        static string MensajeDe(Form f)
+        {
+            var campo = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return campo == null ? "" : campo.GetValue(f) as string;
+        }
+
         static string TextoDe(Control c)
         {
             string s = "";
-            // Mono's MessageBox paints its text: read it from the box's msgbox_text field.
-            var texto = c.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (texto != null) s += " " + texto.GetValue(c);
             foreach (Control h in c.Controls) s += " " + h.Text + TextoDe(h);
             return s;
         }
