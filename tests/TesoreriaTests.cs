@@ -110,6 +110,27 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void AnularUnPagoDevuelveElSaldoALaFactura()
+        {
+            var (shell, form) = PagoPreparado("400");
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            var pestanas = Ayuda.Campo<TabControl>(form, "tabControl1");
+            pestanas.SelectedIndex = 1;
+            Ayuda.Clic(form, "BtActHist");
+            var historial = Ayuda.Campo<DataGridView>(form, "dataGHisto");
+            historial.CurrentCell = historial.Rows[0].Cells["CONSECUTIVO_INTERNO"];
+            Ayuda.Clic(form, "BtArrastarHist");
+            pestanas.SelectedIndex = 0;
+            Ayuda.Clic(form, "BtModificar");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtAnularDoc"), DialogResult.Yes);
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("Anulado PAGOS RECIBIDOS Numero RC-1"));
+            Assert.Equal("ANULADA", Sql("SELECT ESTADO FROM PR_PR").Rows[0][0]);
+            Assert.Equal("1,000.00", Saldo());
+            shell.Close();
+        }
+
+        [Fact]
         public void RestablecerCarteraRecalculaElSaldoDesdeLosPagos()
         {
             PagoGuardado("400.00");

@@ -487,6 +487,7 @@ namespace Zalnotor.Formularios
             this.toolStripButton4.Text = "toolStripButton4";
             this.tsTXnum.Name = "tsTXnum";
             this.tsTXnum.Size = new System.Drawing.Size(60, 23);
+            this.tsTXnum.Text = "100";
             this.toolStripLabel2.Name = "toolStripLabel2";
             this.toolStripLabel2.Text = "toolStripLabel2";
             this.toolStripButton5.Name = "toolStripButton5";

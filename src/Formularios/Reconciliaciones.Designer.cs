@@ -438,6 +438,7 @@ namespace Zalnotor.Formularios
             this.toolStripButton4.Text = "toolStripButton4";
             this.tsTXnum.Name = "tsTXnum";
             this.tsTXnum.Size = new System.Drawing.Size(60, 23);
+            this.tsTXnum.Text = "100";
             this.toolStripLabel1.Name = "toolStripLabel1";
             this.toolStripLabel1.Text = "toolStripLabel1";
             this.toolStripButton7.Name = "toolStripButton7";
