@@ -224,5 +224,37 @@ namespace Zalnotor.Tests
             Assert.Equal(impide ? 0 : 1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM PR_PR").Rows[0][0]));
             shell.Close();
         }
+    
+
+        [Fact]
+        public void VerFormularioDelHistorialAbreLaReconciliacionGuardada()
+        {
+            Sql("INSERT INTO PR_RA (FC, FCONTABLE, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CC, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, " +
+                "NUMERO_SISTEMAS, TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA) VALUES (NOW(), NOW(), @nit, 'CLIENTE GENERAL', '000000001', " +
+                "'COLOMBIA PESOS COP', '', 'GENERAL', '000000007', 7, 'RAC', 'RAC-7', '400.00', 'RECONCIALICION ANTICIPOS CLIENTES', 'RA', 'PR')", ("@nit", Nit));
+            Sql("INSERT INTO PR_RA_DET (FC, FCONTABLE, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, " +
+                "OP_VALORDOC, OP_VALORABONO, COPIA_TOTAL) VALUES (NOW(), NOW(), '000000007', 'RAC-7', '000000001', 'FV-1', 'FACTURA DE VENTA', 'MK_FV', '1000', '400.00', 'Relacion')");
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
+            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Ayuda.Campo<TabControl>(form, "tabControl1").SelectedIndex = 1;
+            Ayuda.Clic(form, "BtActHist");
+            Ayuda.Clic(form, "BtVerForm");
+            var abierta = (Reconciliaciones)shell.FormularioActivo;
+            Assert.NotSame(form, abierta);
+            var textos = Ayuda.Responder(() =>
+            {
+                for (int i = 0; i < 40 && Ayuda.Campo<TextBox>(abierta, "txNumInterno").Text != "000000007"; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+            });
+            Ayuda.SinErrores();
+            Assert.Empty(textos);
+            Assert.Equal("000000007", Ayuda.Campo<TextBox>(abierta, "txNumInterno").Text);
+            Assert.Equal("CLIENTE GENERAL", Ayuda.Campo<TextBox>(abierta, "txNombre").Text);
+            shell.Close();
+        }
     }
 }
