@@ -416,24 +416,24 @@ namespace Zalnotor.Formularios
             this.ToStripMasDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.ToStripMasDocumento.Text = "+";
             this.toolStripLabel3.Name = "toolStripLabel3";
-            this.toolStripLabel3.Text = "toolStripLabel3";
+            this.toolStripLabel3.Text = "de {0}";
             this.ToStripMenosDocumento.Name = "ToStripMenosDocumento";
             this.ToStripMenosDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.ToStripMenosDocumento.Text = "-";
             this.ToStripInicioDocumento.Name = "ToStripInicioDocumento";
             this.ToStripInicioDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripInicioDocumento.Text = "ToStripInicioDocumento";
+            this.ToStripInicioDocumento.Text = "|<";
             this.ToStripAtDocumento.Name = "ToStripAtDocumento";
             this.ToStripAtDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripAtDocumento.Text = "ToStripAtDocumento";
+            this.ToStripAtDocumento.Text = "<";
             this.toolStriptxdocu.Name = "toolStriptxdocu";
             this.toolStriptxdocu.Size = new System.Drawing.Size(160, 23);
             this.ToStripADDocumento.Name = "ToStripADDocumento";
             this.ToStripADDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripADDocumento.Text = "ToStripADDocumento";
+            this.ToStripADDocumento.Text = ">";
             this.ToStripFinalDocumento.Name = "ToStripFinalDocumento";
             this.ToStripFinalDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripFinalDocumento.Text = "ToStripFinalDocumento";
+            this.ToStripFinalDocumento.Text = ">|";
             this.archivoToolStripMenuItem.Name = "archivoToolStripMenuItem";
             this.archivoToolStripMenuItem.Text = "Archivo";
             this.guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem.Name = "guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem";
@@ -454,72 +454,72 @@ namespace Zalnotor.Formularios
             this.TStxNumerofactura.Name = "TStxNumerofactura";
             this.TStxNumerofactura.Size = new System.Drawing.Size(160, 23);
             this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Text = "toolStripLabel1";
+            this.toolStripLabel1.Text = "de {0}";
             this.ToStripInicioCampos.Name = "ToStripInicioCampos";
             this.ToStripInicioCampos.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripInicioCampos.Text = "ToStripInicioCampos";
+            this.ToStripInicioCampos.Text = "|<";
             this.ToStripAtCampos.Name = "ToStripAtCampos";
             this.ToStripAtCampos.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripAtCampos.Text = "ToStripAtCampos";
+            this.ToStripAtCampos.Text = "<";
             this.toolStriptxcampos.Name = "toolStriptxcampos";
             this.toolStriptxcampos.Size = new System.Drawing.Size(160, 23);
             this.ToStripAdCampos.Name = "ToStripAdCampos";
             this.ToStripAdCampos.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripAdCampos.Text = "ToStripAdCampos";
+            this.ToStripAdCampos.Text = ">";
             this.ToStripFinalCampos.Name = "ToStripFinalCampos";
             this.ToStripFinalCampos.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripFinalCampos.Text = "ToStripFinalCampos";
+            this.ToStripFinalCampos.Text = ">|";
             this.toolStripLabel4.Name = "toolStripLabel4";
-            this.toolStripLabel4.Text = "toolStripLabel4";
+            this.toolStripLabel4.Text = "de {0}";
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton1.Text = "toolStripButton1";
+            this.toolStripButton1.Text = "|<";
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton2.Text = "toolStripButton2";
+            this.toolStripButton2.Text = "<";
             this.toolStriptxHisto.Name = "toolStriptxHisto";
             this.toolStriptxHisto.Size = new System.Drawing.Size(160, 23);
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton3.Text = "toolStripButton3";
+            this.toolStripButton3.Text = ">";
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton4.Text = "toolStripButton4";
+            this.toolStripButton4.Text = ">|";
             this.tsTXnum.Name = "tsTXnum";
             this.tsTXnum.Size = new System.Drawing.Size(60, 23);
             this.tsTXnum.Text = "100";
             this.toolStripLabel2.Name = "toolStripLabel2";
-            this.toolStripLabel2.Text = "toolStripLabel2";
+            this.toolStripLabel2.Text = "de {0}";
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton5.Text = "toolStripButton5";
+            this.toolStripButton5.Text = "|<";
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton6.Text = "toolStripButton6";
+            this.toolStripButton6.Text = "<";
             this.toolStripTextBox3.Name = "toolStripTextBox3";
             this.toolStripTextBox3.Size = new System.Drawing.Size(160, 23);
             this.toolStripButton11.Name = "toolStripButton11";
             this.toolStripButton11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton11.Text = "toolStripButton11";
+            this.toolStripButton11.Text = ">";
             this.toolStripButton12.Name = "toolStripButton12";
             this.toolStripButton12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton12.Text = "toolStripButton12";
+            this.toolStripButton12.Text = ">|";
             this.toolStripLabel5.Name = "toolStripLabel5";
-            this.toolStripLabel5.Text = "toolStripLabel5";
+            this.toolStripLabel5.Text = "de {0}";
             this.ToStripInicioVincula.Name = "ToStripInicioVincula";
             this.ToStripInicioVincula.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripInicioVincula.Text = "ToStripInicioVincula";
+            this.ToStripInicioVincula.Text = "|<";
             this.ToStripAtVincula.Name = "ToStripAtVincula";
             this.ToStripAtVincula.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripAtVincula.Text = "ToStripAtVincula";
+            this.ToStripAtVincula.Text = "<";
             this.toolStriptxVin.Name = "toolStriptxVin";
             this.toolStriptxVin.Size = new System.Drawing.Size(160, 23);
             this.ToStripAdVincula.Name = "ToStripAdVincula";
             this.ToStripAdVincula.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripAdVincula.Text = "ToStripAdVincula";
+            this.ToStripAdVincula.Text = ">";
             this.ToStripFinalVincula.Name = "ToStripFinalVincula";
             this.ToStripFinalVincula.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ToStripFinalVincula.Text = "ToStripFinalVincula";
+            this.ToStripFinalVincula.Text = ">|";
             this.DGDocumento.AllowUserToAddRows = false;
             this.DGDocumento.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGDocumento.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -710,147 +710,147 @@ namespace Zalnotor.Formularios
             this.txNombre.Size = new System.Drawing.Size(250, 23);
             this.panel1.Controls.Add(this.txNombre);
             // vtxPercontac
-            this.vtxPercontac.Location = new System.Drawing.Point(820, 5);
+            this.vtxPercontac.Location = new System.Drawing.Point(5, 34);
             this.vtxPercontac.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.vtxPercontac);
             // txPerContac
-            this.txPerContac.Location = new System.Drawing.Point(974, 5);
+            this.txPerContac.Location = new System.Drawing.Point(159, 34);
             this.txPerContac.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.txPerContac);
             // vtxNumRef
-            this.vtxNumRef.Location = new System.Drawing.Point(5, 34);
+            this.vtxNumRef.Location = new System.Drawing.Point(313, 34);
             this.vtxNumRef.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.vtxNumRef);
             // txNuRef
-            this.txNuRef.Location = new System.Drawing.Point(159, 34);
+            this.txNuRef.Location = new System.Drawing.Point(467, 34);
             this.txNuRef.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.txNuRef);
             // vtxMoneda
-            this.vtxMoneda.Location = new System.Drawing.Point(313, 34);
+            this.vtxMoneda.Location = new System.Drawing.Point(621, 34);
             this.vtxMoneda.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.vtxMoneda);
             // txMoneda
-            this.txMoneda.Location = new System.Drawing.Point(467, 34);
+            this.txMoneda.Location = new System.Drawing.Point(775, 34);
             this.txMoneda.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.txMoneda);
             // btMoneda
-            this.btMoneda.Location = new System.Drawing.Point(621, 34);
+            this.btMoneda.Location = new System.Drawing.Point(929, 34);
             this.btMoneda.Size = new System.Drawing.Size(95, 23);
             this.panel1.Controls.Add(this.btMoneda);
             // laConseInt
-            this.laConseInt.Location = new System.Drawing.Point(720, 34);
+            this.laConseInt.Location = new System.Drawing.Point(5, 63);
             this.laConseInt.Size = new System.Drawing.Size(110, 23);
             this.panel1.Controls.Add(this.laConseInt);
             // txNumInterno
-            this.txNumInterno.Location = new System.Drawing.Point(834, 34);
+            this.txNumInterno.Location = new System.Drawing.Point(119, 63);
             this.txNumInterno.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.txNumInterno);
             // BtactConInt
-            this.BtactConInt.Location = new System.Drawing.Point(988, 34);
+            this.BtactConInt.Location = new System.Drawing.Point(273, 63);
             this.BtactConInt.Size = new System.Drawing.Size(95, 23);
             this.panel1.Controls.Add(this.BtactConInt);
             // laConsSis
-            this.laConsSis.Location = new System.Drawing.Point(5, 63);
+            this.laConsSis.Location = new System.Drawing.Point(372, 63);
             this.laConsSis.Size = new System.Drawing.Size(110, 23);
             this.panel1.Controls.Add(this.laConsSis);
             // CbConseSis
-            this.CbConseSis.Location = new System.Drawing.Point(119, 63);
+            this.CbConseSis.Location = new System.Drawing.Point(486, 63);
             this.CbConseSis.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.CbConseSis);
             // txNumSis
-            this.txNumSis.Location = new System.Drawing.Point(273, 63);
+            this.txNumSis.Location = new System.Drawing.Point(640, 63);
             this.txNumSis.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.txNumSis);
             // BtactConSis
-            this.BtactConSis.Location = new System.Drawing.Point(427, 63);
+            this.BtactConSis.Location = new System.Drawing.Point(794, 63);
             this.BtactConSis.Size = new System.Drawing.Size(95, 23);
             this.panel1.Controls.Add(this.BtactConSis);
             // laFecCont
-            this.laFecCont.Location = new System.Drawing.Point(526, 63);
+            this.laFecCont.Location = new System.Drawing.Point(5, 92);
             this.laFecCont.Size = new System.Drawing.Size(110, 23);
             this.panel1.Controls.Add(this.laFecCont);
             // DtFeCont
-            this.DtFeCont.Location = new System.Drawing.Point(640, 63);
+            this.DtFeCont.Location = new System.Drawing.Point(119, 92);
             this.DtFeCont.Size = new System.Drawing.Size(170, 23);
             this.panel1.Controls.Add(this.DtFeCont);
             // vtxestDoc
-            this.vtxestDoc.Location = new System.Drawing.Point(814, 63);
+            this.vtxestDoc.Location = new System.Drawing.Point(293, 92);
             this.vtxestDoc.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.vtxestDoc);
             // txEstadoDocu
-            this.txEstadoDocu.Location = new System.Drawing.Point(968, 63);
+            this.txEstadoDocu.Location = new System.Drawing.Point(447, 92);
             this.txEstadoDocu.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.txEstadoDocu);
             // vtxestpro
-            this.vtxestpro.Location = new System.Drawing.Point(5, 92);
+            this.vtxestpro.Location = new System.Drawing.Point(601, 92);
             this.vtxestpro.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.vtxestpro);
             // txEstadoProceso
-            this.txEstadoProceso.Location = new System.Drawing.Point(159, 92);
+            this.txEstadoProceso.Location = new System.Drawing.Point(755, 92);
             this.txEstadoProceso.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.txEstadoProceso);
             // BtEstpro
-            this.BtEstpro.Location = new System.Drawing.Point(313, 92);
+            this.BtEstpro.Location = new System.Drawing.Point(909, 92);
             this.BtEstpro.Size = new System.Drawing.Size(95, 23);
             this.panel1.Controls.Add(this.BtEstpro);
             // vtxAut
-            this.vtxAut.Location = new System.Drawing.Point(412, 92);
+            this.vtxAut.Location = new System.Drawing.Point(5, 121);
             this.vtxAut.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.vtxAut);
             // txAut
-            this.txAut.Location = new System.Drawing.Point(566, 92);
+            this.txAut.Location = new System.Drawing.Point(159, 121);
             this.txAut.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.txAut);
             // vtxComenAut
-            this.vtxComenAut.Location = new System.Drawing.Point(720, 92);
+            this.vtxComenAut.Location = new System.Drawing.Point(313, 121);
             this.vtxComenAut.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.vtxComenAut);
             // txComenAut
-            this.txComenAut.Location = new System.Drawing.Point(874, 92);
+            this.txComenAut.Location = new System.Drawing.Point(467, 121);
             this.txComenAut.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.txComenAut);
             // textBox1
-            this.textBox1.Location = new System.Drawing.Point(1028, 92);
+            this.textBox1.Location = new System.Drawing.Point(621, 121);
             this.textBox1.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.textBox1);
             // CBcc
-            this.CBcc.Location = new System.Drawing.Point(5, 121);
+            this.CBcc.Location = new System.Drawing.Point(775, 121);
             this.CBcc.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.CBcc);
             // textBox2
-            this.textBox2.Location = new System.Drawing.Point(159, 121);
+            this.textBox2.Location = new System.Drawing.Point(5, 150);
             this.textBox2.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.textBox2);
             // txusuarioInfo
-            this.txusuarioInfo.Location = new System.Drawing.Point(313, 121);
+            this.txusuarioInfo.Location = new System.Drawing.Point(159, 150);
             this.txusuarioInfo.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.txusuarioInfo);
             // textBox4
-            this.textBox4.Location = new System.Drawing.Point(467, 121);
+            this.textBox4.Location = new System.Drawing.Point(313, 150);
             this.textBox4.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.textBox4);
             // txAsesorA
-            this.txAsesorA.Location = new System.Drawing.Point(621, 121);
+            this.txAsesorA.Location = new System.Drawing.Point(467, 150);
             this.txAsesorA.Size = new System.Drawing.Size(150, 23);
             this.panel1.Controls.Add(this.txAsesorA);
             // RDBdocTer
-            this.RDBdocTer.Location = new System.Drawing.Point(775, 121);
+            this.RDBdocTer.Location = new System.Drawing.Point(621, 150);
             this.RDBdocTer.Size = new System.Drawing.Size(120, 23);
             this.panel1.Controls.Add(this.RDBdocTer);
             // RDBdocAnt
-            this.RDBdocAnt.Location = new System.Drawing.Point(899, 121);
+            this.RDBdocAnt.Location = new System.Drawing.Point(745, 150);
             this.RDBdocAnt.Size = new System.Drawing.Size(120, 23);
             this.panel1.Controls.Add(this.RDBdocAnt);
             // RDBdocAsignado
-            this.RDBdocAsignado.Location = new System.Drawing.Point(1023, 121);
+            this.RDBdocAsignado.Location = new System.Drawing.Point(869, 150);
             this.RDBdocAsignado.Size = new System.Drawing.Size(120, 23);
             this.panel1.Controls.Add(this.RDBdocAsignado);
             // RDBdocUser
-            this.RDBdocUser.Location = new System.Drawing.Point(5, 150);
+            this.RDBdocUser.Location = new System.Drawing.Point(5, 179);
             this.RDBdocUser.Size = new System.Drawing.Size(120, 23);
             this.panel1.Controls.Add(this.RDBdocUser);
             // btActualizar
-            this.btActualizar.Location = new System.Drawing.Point(129, 150);
+            this.btActualizar.Location = new System.Drawing.Point(129, 179);
             this.btActualizar.Size = new System.Drawing.Size(95, 23);
             this.panel1.Controls.Add(this.btActualizar);
             // splitContainer2
@@ -889,66 +889,66 @@ namespace Zalnotor.Formularios
             this.splitContainer4.Panel1.Controls.Add(this.paBtFormul);
             // laBtForm
             this.laBtForm.Location = new System.Drawing.Point(5, 5);
-            this.laBtForm.Size = new System.Drawing.Size(110, 23);
+            this.laBtForm.Size = new System.Drawing.Size(70, 23);
             this.paBtFormul.Controls.Add(this.laBtForm);
             // BtNuevo
-            this.BtNuevo.Location = new System.Drawing.Point(119, 5);
+            this.BtNuevo.Location = new System.Drawing.Point(79, 5);
             this.BtNuevo.Size = new System.Drawing.Size(95, 23);
             this.paBtFormul.Controls.Add(this.BtNuevo);
             // BtModificar
-            this.BtModificar.Location = new System.Drawing.Point(218, 5);
+            this.BtModificar.Location = new System.Drawing.Point(178, 5);
             this.BtModificar.Size = new System.Drawing.Size(95, 23);
             this.paBtFormul.Controls.Add(this.BtModificar);
             // BtGuardar
-            this.BtGuardar.Location = new System.Drawing.Point(317, 5);
+            this.BtGuardar.Location = new System.Drawing.Point(277, 5);
             this.BtGuardar.Size = new System.Drawing.Size(95, 23);
             this.paBtFormul.Controls.Add(this.BtGuardar);
             // BtImprimir
-            this.BtImprimir.Location = new System.Drawing.Point(416, 5);
+            this.BtImprimir.Location = new System.Drawing.Point(376, 5);
             this.BtImprimir.Size = new System.Drawing.Size(95, 23);
             this.paBtFormul.Controls.Add(this.BtImprimir);
             // BtAnularDoc
-            this.BtAnularDoc.Location = new System.Drawing.Point(515, 5);
+            this.BtAnularDoc.Location = new System.Drawing.Point(5, 34);
             this.BtAnularDoc.Size = new System.Drawing.Size(95, 23);
             this.paBtFormul.Controls.Add(this.BtAnularDoc);
             // BtCancelar
-            this.BtCancelar.Location = new System.Drawing.Point(614, 5);
+            this.BtCancelar.Location = new System.Drawing.Point(104, 34);
             this.BtCancelar.Size = new System.Drawing.Size(95, 23);
             this.paBtFormul.Controls.Add(this.BtCancelar);
             // laBtVFinc
             this.laBtVFinc.Location = new System.Drawing.Point(5, 5);
-            this.laBtVFinc.Size = new System.Drawing.Size(110, 23);
+            this.laBtVFinc.Size = new System.Drawing.Size(70, 23);
             this.paBtFinciA.Controls.Add(this.laBtVFinc);
             // BTletras
-            this.BTletras.Location = new System.Drawing.Point(119, 5);
+            this.BTletras.Location = new System.Drawing.Point(79, 5);
             this.BTletras.Size = new System.Drawing.Size(95, 23);
             this.paBtFinciA.Controls.Add(this.BTletras);
             // BtContable
-            this.BtContable.Location = new System.Drawing.Point(218, 5);
+            this.BtContable.Location = new System.Drawing.Point(178, 5);
             this.BtContable.Size = new System.Drawing.Size(95, 23);
             this.paBtFinciA.Controls.Add(this.BtContable);
             // Btcartera
-            this.Btcartera.Location = new System.Drawing.Point(317, 5);
+            this.Btcartera.Location = new System.Drawing.Point(277, 5);
             this.Btcartera.Size = new System.Drawing.Size(95, 23);
             this.paBtFinciA.Controls.Add(this.Btcartera);
             // BtCalcularImpuestos
-            this.BtCalcularImpuestos.Location = new System.Drawing.Point(416, 5);
+            this.BtCalcularImpuestos.Location = new System.Drawing.Point(376, 5);
             this.BtCalcularImpuestos.Size = new System.Drawing.Size(95, 23);
             this.paBtFinciA.Controls.Add(this.BtCalcularImpuestos);
             // Btatras
-            this.Btatras.Location = new System.Drawing.Point(515, 5);
+            this.Btatras.Location = new System.Drawing.Point(5, 34);
             this.Btatras.Size = new System.Drawing.Size(95, 23);
             this.paBtFinciA.Controls.Add(this.Btatras);
             // Btadela
-            this.Btadela.Location = new System.Drawing.Point(614, 5);
+            this.Btadela.Location = new System.Drawing.Point(104, 34);
             this.Btadela.Size = new System.Drawing.Size(95, 23);
             this.paBtFinciA.Controls.Add(this.Btadela);
             // radioButton1
-            this.radioButton1.Location = new System.Drawing.Point(713, 5);
+            this.radioButton1.Location = new System.Drawing.Point(203, 34);
             this.radioButton1.Size = new System.Drawing.Size(120, 23);
             this.paBtFinciA.Controls.Add(this.radioButton1);
             // radioButton2
-            this.radioButton2.Location = new System.Drawing.Point(837, 5);
+            this.radioButton2.Location = new System.Drawing.Point(327, 34);
             this.radioButton2.Size = new System.Drawing.Size(120, 23);
             this.paBtFinciA.Controls.Add(this.radioButton2);
             // panel2
@@ -971,79 +971,79 @@ namespace Zalnotor.Formularios
             this.txPagosAnteriores.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txPagosAnteriores);
             // vtxReconciliaciones
-            this.vtxReconciliaciones.Location = new System.Drawing.Point(621, 5);
+            this.vtxReconciliaciones.Location = new System.Drawing.Point(5, 34);
             this.vtxReconciliaciones.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.vtxReconciliaciones);
             // txRecon
-            this.txRecon.Location = new System.Drawing.Point(775, 5);
+            this.txRecon.Location = new System.Drawing.Point(159, 34);
             this.txRecon.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txRecon);
             // vtxAntici
-            this.vtxAntici.Location = new System.Drawing.Point(929, 5);
+            this.vtxAntici.Location = new System.Drawing.Point(313, 34);
             this.vtxAntici.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.vtxAntici);
             // txSaldo
-            this.txSaldo.Location = new System.Drawing.Point(5, 34);
+            this.txSaldo.Location = new System.Drawing.Point(467, 34);
             this.txSaldo.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txSaldo);
             // vtxDes
-            this.vtxDes.Location = new System.Drawing.Point(159, 34);
+            this.vtxDes.Location = new System.Drawing.Point(5, 63);
             this.vtxDes.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.vtxDes);
             // txDesc
-            this.txDesc.Location = new System.Drawing.Point(313, 34);
+            this.txDesc.Location = new System.Drawing.Point(159, 63);
             this.txDesc.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txDesc);
             // TxPorDes
-            this.TxPorDes.Location = new System.Drawing.Point(467, 34);
+            this.TxPorDes.Location = new System.Drawing.Point(313, 63);
             this.TxPorDes.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.TxPorDes);
             // label16
-            this.label16.Location = new System.Drawing.Point(621, 34);
+            this.label16.Location = new System.Drawing.Point(5, 92);
             this.label16.Size = new System.Drawing.Size(110, 23);
             this.panel2.Controls.Add(this.label16);
             // txTotal
-            this.txTotal.Location = new System.Drawing.Point(735, 34);
+            this.txTotal.Location = new System.Drawing.Point(119, 92);
             this.txTotal.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txTotal);
             // lausuario
-            this.lausuario.Location = new System.Drawing.Point(889, 34);
+            this.lausuario.Location = new System.Drawing.Point(273, 92);
             this.lausuario.Size = new System.Drawing.Size(110, 23);
             this.panel2.Controls.Add(this.lausuario);
             // txUsuario
-            this.txUsuario.Location = new System.Drawing.Point(1003, 34);
+            this.txUsuario.Location = new System.Drawing.Point(387, 92);
             this.txUsuario.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txUsuario);
             // lacoment
-            this.lacoment.Location = new System.Drawing.Point(5, 63);
+            this.lacoment.Location = new System.Drawing.Point(5, 121);
             this.lacoment.Size = new System.Drawing.Size(110, 23);
             this.panel2.Controls.Add(this.lacoment);
             // txComentarios
-            this.txComentarios.Location = new System.Drawing.Point(119, 63);
+            this.txComentarios.Location = new System.Drawing.Point(119, 121);
             this.txComentarios.Size = new System.Drawing.Size(300, 23);
             this.panel2.Controls.Add(this.txComentarios);
             // txpSubtotal
-            this.txpSubtotal.Location = new System.Drawing.Point(423, 63);
+            this.txpSubtotal.Location = new System.Drawing.Point(423, 121);
             this.txpSubtotal.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txpSubtotal);
             // txpimpu
-            this.txpimpu.Location = new System.Drawing.Point(577, 63);
+            this.txpimpu.Location = new System.Drawing.Point(5, 150);
             this.txpimpu.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txpimpu);
             // txpgasAdic
-            this.txpgasAdic.Location = new System.Drawing.Point(731, 63);
+            this.txpgasAdic.Location = new System.Drawing.Point(159, 150);
             this.txpgasAdic.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txpgasAdic);
             // txpAnti
-            this.txpAnti.Location = new System.Drawing.Point(885, 63);
+            this.txpAnti.Location = new System.Drawing.Point(313, 150);
             this.txpAnti.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txpAnti);
             // txpDes
-            this.txpDes.Location = new System.Drawing.Point(5, 92);
+            this.txpDes.Location = new System.Drawing.Point(467, 150);
             this.txpDes.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txpDes);
             // txpTotal
-            this.txpTotal.Location = new System.Drawing.Point(159, 92);
+            this.txpTotal.Location = new System.Drawing.Point(5, 179);
             this.txpTotal.Size = new System.Drawing.Size(150, 23);
             this.panel2.Controls.Add(this.txpTotal);
             // splitContainer6
@@ -1198,7 +1198,7 @@ namespace Zalnotor.Formularios
             this.LBtext.Name = "LBtext";
             this.LBtext.Text = "";
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(1180, 183);
+            this.panel1.Size = new System.Drawing.Size(1060, 212);
             this.label4.Name = "label4";
             this.label4.Text = "";
             this.btActualizar.Name = "btActualizar";
@@ -1295,7 +1295,7 @@ namespace Zalnotor.Formularios
             this.BtNuevo.Name = "BtNuevo";
             this.BtNuevo.Text = "Nuevo";
             this.paBtFormul.Name = "paBtFormul";
-            this.paBtFormul.Size = new System.Drawing.Size(1180, 38);
+            this.paBtFormul.Size = new System.Drawing.Size(560, 67);
             this.laBtForm.Name = "laBtForm";
             this.laBtForm.Text = "Acciones";
             this.radioButton2.Name = "radioButton2";
@@ -1303,13 +1303,13 @@ namespace Zalnotor.Formularios
             this.radioButton1.Name = "radioButton1";
             this.radioButton1.Text = "Vista 1";
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(1180, 125);
+            this.panel2.Size = new System.Drawing.Size(620, 212);
             this.Btadela.Name = "Btadela";
             this.Btadela.Text = ">";
             this.Btatras.Name = "Btatras";
             this.Btatras.Text = "<";
             this.paBtFinciA.Name = "paBtFinciA";
-            this.paBtFinciA.Size = new System.Drawing.Size(1180, 38);
+            this.paBtFinciA.Size = new System.Drawing.Size(560, 67);
             this.laBtVFinc.Name = "laBtVFinc";
             this.laBtVFinc.Text = "Finanzas";
             this.BTletras.Name = "BTletras";
@@ -1446,16 +1446,37 @@ namespace Zalnotor.Formularios
             this.splitContainer6.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer7.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer8.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.splitContainer1.SplitterDistance = 150;
+            this.tabControl1.Size = new System.Drawing.Size(1200, 716);
+            this.tabControl2.Size = new System.Drawing.Size(1190, 330);
+            this.tabDocumento.Size = new System.Drawing.Size(1182, 304);
+            this.tabPage1.Size = new System.Drawing.Size(1192, 690);
+            this.tabPage2.Size = new System.Drawing.Size(1192, 690);
+            this.tabPage3.Size = new System.Drawing.Size(1192, 690);
+            this.tabPage4.Size = new System.Drawing.Size(1192, 690);
+            this.tabPage5.Size = new System.Drawing.Size(1192, 690);
+            this.splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainer2.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.splitContainer6.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainer7.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainer8.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainer1.Size = new System.Drawing.Size(1190, 690);
+            this.splitContainer1.SplitterDistance = 215;
+            this.splitContainer2.Size = new System.Drawing.Size(1190, 530);
             this.splitContainer2.SplitterDistance = 330;
+            this.splitContainer3.Size = new System.Drawing.Size(1180, 300);
             this.splitContainer3.SplitterDistance = 780;
+            this.splitContainer4.Size = new System.Drawing.Size(1190, 190);
             this.splitContainer4.SplitterDistance = 560;
+            this.splitContainer6.Size = new System.Drawing.Size(1190, 690);
             this.splitContainer6.SplitterDistance = 45;
+            this.splitContainer7.Size = new System.Drawing.Size(1190, 690);
             this.splitContainer7.SplitterDistance = 120;
+            this.splitContainer8.Size = new System.Drawing.Size(1190, 690);
             this.splitContainer8.SplitterDistance = 40;
             this.LBtext.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
             this.panel7.Size = new System.Drawing.Size(1180, 30);
-            this.paBtFormul.Size = new System.Drawing.Size(560, 40);
+            this.panel1.AutoScroll = true;
+            this.panel2.AutoScroll = true;
             this.panel4.Size = new System.Drawing.Size(1180, 120);
             this.Load += new System.EventHandler(this.Pagosrecibidos_Load);
             this.txNITCC.TextChanged += new System.EventHandler(this.txNITCC_TextChanged);
