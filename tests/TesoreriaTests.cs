@@ -12,22 +12,31 @@ namespace Zalnotor.Tests
 {
     /// <summary>
     /// Treasury (issue 7): payments received, reconciliations, restoring balances, pay-now dialog.
-    /// Each test starts from a sales invoice MK_FV of CLIENTE GENERAL for 1000 with nothing paid.
+    /// Each test starts from a sales invoice MK_FV (FVT-1) of its own customer for 1000 with
+    /// nothing paid, and with the treasury tables empty.
     /// </summary>
-    public class TesoreriaTests
+    public class TesoreriaTests : IDisposable
     {
-        const string Nit = "222222222222";
+        const string Nit = "900700700", Ref = "TES0001";
 
         public TesoreriaTests()
         {
             Ayuda.Iniciar();
-            foreach (string t in new[] { "MK_FV", "PR_PR", "PR_PR_DET", "PR_PR_RD", "PR_ANT_C", "PR_ANT_C_DET", "PR_ANT_C_RD", "PR_RA", "PR_RA_DET", "PR_RA_RD" })
+            Sql("INSERT INTO Terceros (FC, TS, NITCC, NOMBRES, NUMERO_DE_REF, MONEDA, ESTADO, CLIENTES, USUARIO_SISTEMA) SELECT NOW(), 'Cliente', @nit, " +
+                "'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', 'Activo', 'SI', 'sistemas' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM Terceros WHERE NITCC = @nit)",
+                ("@nit", Nit), ("@ref", Ref));
+            foreach (string t in new[] { "PR_PR", "PR_PR_DET", "PR_PR_RD", "PR_ANT_C", "PR_ANT_C_DET", "PR_ANT_C_RD", "PR_RA", "PR_RA_DET", "PR_RA_RD" })
                 Sql("DELETE FROM " + t);
-            Sql("UPDATE TB_Periodos SET BLOQUEADO = 'NO', FORMULARIO = ''");
+            Sql("DELETE FROM MK_FV WHERE NUMERO_DE_REF = @ref", ("@ref", Ref));
             Sql("INSERT INTO MK_FV (FC, FCONTABLE, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, " +
-                "USUARIO_SISTEMA, TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, DOC_METODO_CARTERA, ESTADO_CARTERA) VALUES (NOW(), NOW(), @nit, 'CLIENTE GENERAL', " +
-                "'000000001', 'COLOMBIA PESOS COP', '', '000000001', 1, 'FV', 'FV-1', 'sistemas', '1000', 'FACTURA DE VENTA', 'FV', 'MK', 'Pagos Recibidos', 'Sin Pagar')",
-                ("@nit", Nit));
+                "USUARIO_SISTEMA, TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, DOC_METODO_CARTERA, ESTADO_CARTERA) VALUES (NOW(), NOW(), @nit, 'CLIENTE TESORERIA', " +
+                "@ref, 'COLOMBIA PESOS COP', '', 'TES000001', 1, 'FVT', 'FVT-1', 'sistemas', '1000', 'FACTURA DE VENTA', 'FV', 'MK', 'Pagos Recibidos', 'Sin Pagar')",
+                ("@nit", Nit), ("@ref", Ref));
+        }
+
+        public void Dispose()
+        {
+            Sql("UPDATE TB_Periodos SET BLOQUEADO = 'NO', FORMULARIO = ''");
         }
 
         static DataTable Sql(string sql, params (string, object)[] valores)
@@ -44,7 +53,7 @@ namespace Zalnotor.Tests
             }
         }
 
-        static string Saldo() => (string)Sql("SELECT CAR_SALDO FROM MK_FV").Rows[0][0];
+        static string Saldo() => (string)Sql("SELECT CAR_SALDO FROM MK_FV WHERE NUMERO_DE_REF = @ref", ("@ref", Ref)).Rows[0][0];
 
         /// <summary>Types a value into a grid cell and leaves it, as a person does.</summary>
         static void Editar(Form form, string grid, int fila, string columna, object valor)
@@ -104,9 +113,9 @@ namespace Zalnotor.Tests
         static void PagoGuardado(string valor)
         {
             Sql("INSERT INTO PR_PR (FC, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, NUMERO_DE_REF, TOTAL, ESTADO, DOC_FORMULARIO) " +
-                "VALUES (NOW(), '000000009', 9, 'RC', 'RC-9', '000000001', @v, '', 'PAGOS RECIBIDOS')", ("@v", valor));
+                "VALUES (NOW(), '000000009', 9, 'RC', 'RC-9', @ref, @v, '', 'PAGOS RECIBIDOS')", ("@v", valor), ("@ref", Ref));
             Sql("INSERT INTO PR_PR_DET (FC, CONSECUTIVO_INTERNO, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, OP_VALORABONO, ESTADO) " +
-                "VALUES (NOW(), '000000009', '000000001', 'FV-1', 'FACTURA DE VENTA', 'MK_FV', @v, '')", ("@v", valor));
+                "VALUES (NOW(), '000000009', 'TES000001', 'FVT-1', 'FACTURA DE VENTA', 'MK_FV', @v, '')", ("@v", valor));
         }
 
         [Fact]
@@ -135,13 +144,14 @@ namespace Zalnotor.Tests
         {
             PagoGuardado("400.00");
             var (shell, form) = Ayuda.AbrirDesdeMenu<RestablecerCartera>("Restablecer Cartera");
+            Ayuda.Campo<TextBox>(form, "txClienteRef").Text = Nit;
             Ayuda.Campo<ComboBox>(form, "cbDoc").Text = "Ventas";
             var docs = Ayuda.Campo<CheckedListBox>(form, "CHLdoc");
             docs.SetItemChecked(docs.Items.IndexOf("FACTURA DE VENTA"), true);
             Ayuda.Clic(form, "BtEjecutar");
             Ayuda.Clic(form, "button1");
             Ayuda.SinErrores();
-            var fv = Sql("SELECT CAR_SALDO, CAR_VALOR_PR, ESTADO_CARTERA FROM MK_FV").Rows[0];
+            var fv = Sql("SELECT CAR_SALDO, CAR_VALOR_PR, ESTADO_CARTERA FROM MK_FV WHERE NUMERO_DE_REF = @ref", ("@ref", Ref)).Rows[0];
             Assert.Equal(new object[] { "600.00", "400.00", "Abona" }, fv.ItemArray);
             shell.Close();
         }
@@ -153,8 +163,8 @@ namespace Zalnotor.Tests
         public void UnaReconciliacionSoloSeGuardaSiSusDosLadosSumanIgual(string aplicadoFactura, bool guarda)
         {
             Sql("INSERT INTO PR_ANT_C (FC, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, TOTAL, " +
-                "DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, ESTADO_CARTERA) VALUES (NOW(), @nit, 'CLIENTE GENERAL', '000000001', 'COLOMBIA PESOS COP', '', '000000001', 1, " +
-                "'ACL', 'ACL-1', '500', 'ANTICIPOS CLIENTES', 'ANT_C', 'PR', 'Sin Pagar')", ("@nit", Nit));
+                "DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, ESTADO_CARTERA) VALUES (NOW(), @nit, 'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', '', '000000001', 1, " +
+                "'ACL', 'ACL-1', '500', 'ANTICIPOS CLIENTES', 'ANT_C', 'PR', 'Sin Pagar')", ("@nit", Nit), ("@ref", Ref));
             var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
             Ayuda.Clic(form, "BtNuevo");
             Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
@@ -181,8 +191,8 @@ namespace Zalnotor.Tests
             // as FormVentas opens it for the invoice just saved
             var form = new PagoInmediato
             {
-                NumRefCliente = "000000001", RecivoEfec = "Pagos Recibidos", DocumentoPago = "FACTURA DE VENTA",
-                consecutivoInterno = "000000001", numerosistema = "FV-1", tablaFormulario = "MK_FV", totaldoc = "1000"
+                NumRefCliente = Ref, RecivoEfec = "Pagos Recibidos", DocumentoPago = "FACTURA DE VENTA",
+                consecutivoInterno = "TES000001", numerosistema = "FVT-1", tablaFormulario = "MK_FV", totaldoc = "1000"
             };
             form.Show();
             Assert.Equal("600.00", Ayuda.Campo<TextBox>(form, "txSaldo").Text);
@@ -230,10 +240,10 @@ namespace Zalnotor.Tests
         public void VerFormularioDelHistorialAbreLaReconciliacionGuardada()
         {
             Sql("INSERT INTO PR_RA (FC, FCONTABLE, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CC, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, " +
-                "NUMERO_SISTEMAS, TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA) VALUES (NOW(), NOW(), @nit, 'CLIENTE GENERAL', '000000001', " +
-                "'COLOMBIA PESOS COP', '', 'GENERAL', '000000007', 7, 'RAC', 'RAC-7', '400.00', 'RECONCIALICION ANTICIPOS CLIENTES', 'RA', 'PR')", ("@nit", Nit));
+                "NUMERO_SISTEMAS, TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA) VALUES (NOW(), NOW(), @nit, 'CLIENTE TESORERIA', @ref, " +
+                "'COLOMBIA PESOS COP', '', 'GENERAL', '000000007', 7, 'RAC', 'RAC-7', '400.00', 'RECONCIALICION ANTICIPOS CLIENTES', 'RA', 'PR')", ("@nit", Nit), ("@ref", Ref));
             Sql("INSERT INTO PR_RA_DET (FC, FCONTABLE, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, " +
-                "OP_VALORDOC, OP_VALORABONO, COPIA_TOTAL) VALUES (NOW(), NOW(), '000000007', 'RAC-7', '000000001', 'FV-1', 'FACTURA DE VENTA', 'MK_FV', '1000', '400.00', 'Relacion')");
+                "OP_VALORDOC, OP_VALORABONO, COPIA_TOTAL) VALUES (NOW(), NOW(), '000000007', 'RAC-7', 'TES000001', 'FVT-1', 'FACTURA DE VENTA', 'MK_FV', '1000', '400.00', 'Relacion')");
             var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
             Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
             Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
@@ -253,7 +263,7 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.Empty(textos);
             Assert.Equal("000000007", Ayuda.Campo<TextBox>(abierta, "txNumInterno").Text);
-            Assert.Equal("CLIENTE GENERAL", Ayuda.Campo<TextBox>(abierta, "txNombre").Text);
+            Assert.Equal("CLIENTE TESORERIA", Ayuda.Campo<TextBox>(abierta, "txNombre").Text);
             shell.Close();
         }
     }
