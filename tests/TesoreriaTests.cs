@@ -113,13 +113,13 @@ namespace Zalnotor.Tests
         static void PagoGuardado(string valor)
         {
             Sql("INSERT INTO PR_PR (FC, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, NUMERO_DE_REF, TOTAL, ESTADO, DOC_FORMULARIO) " +
-                "VALUES (NOW(), '000000009', 9, 'RC', 'RC-9', @ref, @v, '', 'PAGOS RECIBIDOS')", ("@v", valor), ("@ref", Ref));
+                "VALUES (NOW(), 'TESPR0009', 9, 'RC', 'RC-9', @ref, @v, '', 'PAGOS RECIBIDOS')", ("@v", valor), ("@ref", Ref));
             Sql("INSERT INTO PR_PR_DET (FC, CONSECUTIVO_INTERNO, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, OP_VALORABONO, ESTADO) " +
-                "VALUES (NOW(), '000000009', 'TES000001', 'FVT-1', 'FACTURA DE VENTA', 'MK_FV', @v, '')", ("@v", valor));
+                "VALUES (NOW(), 'TESPR0009', 'TES000001', 'FVT-1', 'FACTURA DE VENTA', 'MK_FV', @v, '')", ("@v", valor));
         }
 
-        [Fact]
-        public void AnularUnPagoDevuelveElSaldoALaFactura()
+        /// <summary>A payment of 400 saved, then brought back from the history tab ("Traer") and put in Modificar.</summary>
+        static (Com_eldarel.SapLikeLayoutForm, Pagosrecibidos) PagoGuardadoYAbierto()
         {
             var (shell, form) = PagoPreparado("400");
             Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
@@ -131,11 +131,34 @@ namespace Zalnotor.Tests
             Ayuda.Clic(form, "BtArrastarHist");
             pestanas.SelectedIndex = 0;
             Ayuda.Clic(form, "BtModificar");
+            return (shell, form);
+        }
+
+        [Fact]
+        public void AnularUnPagoDevuelveElSaldoALaFactura()
+        {
+            var (shell, form) = PagoGuardadoYAbierto();
             var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtAnularDoc"), DialogResult.Yes);
             Ayuda.SinErrores();
             Assert.Contains(textos, t => t.Contains("Anulado PAGOS RECIBIDOS Numero RC-1"));
             Assert.Equal("ANULADA", Sql("SELECT ESTADO FROM PR_PR").Rows[0][0]);
             Assert.Equal("1,000.00", Saldo());
+            shell.Close();
+        }
+
+        [Fact]
+        public void ModificarUnPagoCambiaSuMedioDePago()
+        {
+            var (shell, form) = PagoGuardadoYAbierto();
+            Editar(form, "DGDocumento", 0, "CLMetodoPago", "TRANSFERENCIA");
+            Editar(form, "DGDocumento", 0, "CLtipoPago", "BANCOS");
+            Editar(form, "DGDocumento", 0, "CLBancos", "BANCO CUENTA CORRIENTE");
+            Ayuda.Campo<TextBox>(form, "txComentarios").Text = "pagado por banco";
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("Modificado PAGOS RECIBIDOS"));
+            Assert.Equal("pagado por banco", Sql("SELECT COMENTARIOS FROM PR_PR").Rows[0][0]);
+            Assert.Equal("TRANSFERENCIA BANCO CUENTA CORRIENTE", Sql("SELECT CONCAT(OP_METODOPAGO, ' ', OP_BANCOS) FROM PR_PR_DET").Rows[0][0]);
             shell.Close();
         }
 
@@ -202,7 +225,7 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal("350.00", Saldo());
-            Assert.Equal("250.00", Sql("SELECT OP_VALORABONO FROM PR_PR_DET WHERE CONSECUTIVO_INTERNO <> '000000009'").Rows[0][0]);
+            Assert.Equal("250.00", Sql("SELECT OP_VALORABONO FROM PR_PR_DET WHERE CONSECUTIVO_INTERNO <> 'TESPR0009'").Rows[0][0]);
             form.Close();
         }
     
