@@ -163,6 +163,47 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void UnAnticipoDeClienteSeGuardaConElImporteDigitado()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Pagosrecibidos>("Anticipos Clientes");
+            Ayuda.Clic(form, "BtNuevo");
+            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            // the amount dialog opens on Actualizar: the person types 250 and accepts
+            var escribir = new Timer { Interval = 50 };
+            escribir.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is F_ImporteAnticipo importe && importe.Visible)
+                    {
+                        escribir.Stop();
+                        Ayuda.Campo<TextBox>(importe, "txValor").Text = "250";
+                        Ayuda.Clic(importe, "BtAceptar");
+                        return;
+                    }
+            };
+            escribir.Start();
+            Ayuda.Clic(form, "btActualizar");
+            escribir.Dispose();
+            Editar(form, "DGDocumento", 0, "CLMetodoPago", "EFECTIVO");
+            Editar(form, "DGDocumento", 0, "CLtipoPago", "CAJA GENERAL");
+            Editar(form, "DGDocumento", 0, "CLBancos", "CAJA PRINCIPAL");
+            // the form caps the abono at what the document still owes (typing exactly that leaves 0.0)
+            Editar(form, "DGDocumento", 0, "CLValorAbono", "300");
+            Editar(form, "DGDocumento", 0, "CLseleccion", true);
+            Ayuda.Campo<ComboBox>(form, "CBcc").Text = "GENERAL";
+            Elegir(form, "CbConseSis", "ACL");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("ingresado ANTICIPOS CLIENTES"));
+            Assert.Equal(new object[] { "250", "250.00" }, Sql("SELECT OP_VALORDOC, OP_VALORABONO FROM PR_ANT_C_DET").Rows[0].ItemArray);
+            var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PR_ANT_C_RD ORDER BY CRE_DEB DESC");
+            Assert.Equal(new[] { "110505 D 250.00", "280505 C 250.00" },
+                rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
+            shell.Close();
+        }
+
+        [Fact]
         public void RestablecerCarteraRecalculaElSaldoDesdeLosPagos()
         {
             PagoGuardado("400.00");
