@@ -35,6 +35,14 @@ namespace Zalnotor.Com_eldarel
             Nueva("Banking", "Ingresos Bancarios", () => new IngresosBancarios { textForm = "INGRESOS BANCARIOS" }),
             Nueva("Financials", "Legalizaciones", () => new Legalizaciones { textForm = "LEGALIZACIONES" }),
             Nueva("Human Resources", "Novedades de Nómina", () => new Novedades_Nomina { textForm = "NOVEDADES NOMINA" }),
+            Nueva("Banking", "Pagos Recibidos", () => new Pagosrecibidos { textForm = "PAGOS RECIBIDOS" }),
+            Nueva("Banking", "Pagos Efectuados", () => new Pagosrecibidos { textForm = "PAGOS EFECTUADOS" }),
+            Nueva("Banking", "Anticipos Clientes", () => new Pagosrecibidos { textForm = "ANTICIPOS CLIENTES" }),
+            Nueva("Banking", "Anticipos Proveedores", () => new Pagosrecibidos { textForm = "ANTICIPOS PROVEEDORES" }),
+            Nueva("Banking", "Reconciliacion Anticipos Clientes", () => new Reconciliaciones { textForm = "RECONCIALICION ANTICIPOS CLIENTES" }),
+            Nueva("Banking", "Reconciliacion Anticipos Proveedores", () => new Reconciliaciones { textForm = "RECONCIALICION ANTICIPOS PROVEDORES" }),
+            Nueva("Banking", "Reconciliacion Notas Credito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS CREDITO" }),
+            Nueva("Banking", "Reconciliacion Notas Debito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS DEBITO" }),
             Nueva("Administration", "Probador de Temas", () => new probador()),
         };
 
@@ -45,6 +53,7 @@ namespace Zalnotor.Com_eldarel
             { "Registro Diario", (tabla, formulario, numero) => new RegistroDiario1 { textForm = "REGISTRO DIARIO CONTABILIDAD", _nombre_tabla = tabla, _Formulario = formulario, _consecutivo_interno = numero } },
             { "FormTF", (tabla, formulario, numero) => new DepositosTraslados { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
             { "FormLeg", (tabla, formulario, numero) => new Legalizaciones { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
+            { "FormRecon", (tabla, formulario, numero) => new Reconciliaciones { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
         };
 
         private static Entrada Nueva(string modulo, string texto, Func<Form> crear)
