@@ -3,10 +3,238 @@ namespace Zalnotor.Properties.DataSources {
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
     public partial class DataMKyP : global::System.Data.DataSet {
+        
+        private TablaMKDataTable tableTablaMK;
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public DataMKyP() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public TablaMKDataTable TablaMK {
+            get {
+                return this.tableTablaMK;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected override global::System.Xml.Schema.XmlSchema GetSchemaSerializable() {
+            global::System.IO.MemoryStream stream = new global::System.IO.MemoryStream();
+            this.WriteXmlSchema(new global::System.Xml.XmlTextWriter(stream, null));
+            stream.Position = 0;
+            return global::System.Xml.Schema.XmlSchema.Read(new global::System.Xml.XmlTextReader(stream), null);
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void InitClass() {
+            this.DataSetName = "DataMKyP";
+            this.Prefix = "";
+            this.Namespace = "http://tempuri.org/DataMKyP.xsd";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tableTablaMK = new TablaMKDataTable();
+            base.Tables.Add(this.tableTablaMK);
+        }
+        
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public delegate void TablaMKRowChangeEventHandler(object sender, TablaMKRowChangeEvent e);
+        
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
         public partial class TablaMKDataTable : global::System.Data.TypedTableBase<TablaMKRow> {
+            private global::System.Data.DataColumn columnID1;
+            
+            private global::System.Data.DataColumn columnFC1;
+            
+            private global::System.Data.DataColumn columnFCONTABLE1;
+            
+            private global::System.Data.DataColumn columnFENTREGA1;
+            
+            private global::System.Data.DataColumn columnFVENCIMIENTO;
+            
+            private global::System.Data.DataColumn columnNITCC;
+            
+            private global::System.Data.DataColumn columnNOMBRE;
+            
+            private global::System.Data.DataColumn columnPERSONA_DE_CONTACTO;
+            
+            private global::System.Data.DataColumn columnNUMERO_DE_REF;
+            
+            private global::System.Data.DataColumn columnMONEDA;
+            
+            private global::System.Data.DataColumn columnESTADO;
+            
+            private global::System.Data.DataColumn columnESTADO_DEL_DOCUMENTO;
+            
+            private global::System.Data.DataColumn columnLISTA;
+            
+            private global::System.Data.DataColumn columnCONSECUTIVO_INTERNO;
+            
+            private global::System.Data.DataColumn columnCONSECUTIVO_SISTEMAS;
+            
+            private global::System.Data.DataColumn columnPREFIJO;
+            
+            private global::System.Data.DataColumn columnNUMERO_SISTEMASdoc;
+            
+            private global::System.Data.DataColumn columnAUTORIZACION;
+            
+            private global::System.Data.DataColumn columnAUT_COMENTARIOS;
+            
+            private global::System.Data.DataColumn columnUSUARIO_SISTEMA;
+            
+            private global::System.Data.DataColumn columnASESOR_ASIGNADO;
+            
+            private global::System.Data.DataColumn columnCOMENTARIOS;
+            
+            private global::System.Data.DataColumn columnSUBTOTAL;
+            
+            private global::System.Data.DataColumn columnDESCUENTO;
+            
+            private global::System.Data.DataColumn columnDESCUENTO_PERMITIDO;
+            
+            private global::System.Data.DataColumn columnDESCUENTO_VALOR;
+            
+            private global::System.Data.DataColumn columnANTICIPOS;
+            
+            private global::System.Data.DataColumn columnAUTORETENCIONES;
+            
+            private global::System.Data.DataColumn columnIMPUESTOS;
+            
+            private global::System.Data.DataColumn columnRETENCIONES;
+            
+            private global::System.Data.DataColumn columnTOTAL;
+            
+            private global::System.Data.DataColumn columnTOTAL_PUNTOS;
+            
+            private global::System.Data.DataColumn columnTOTAL_AVG;
+            
+            private global::System.Data.DataColumn columnTOTAL_UPC;
+            
+            private global::System.Data.DataColumn columnTOTAL_PESO;
+            
+            private global::System.Data.DataColumn columnRENTABILIDAD;
+            
+            private global::System.Data.DataColumn columnRENT_PORCEN;
+            
+            private global::System.Data.DataColumn columnVALOR_EN_LETRAS;
+            
+            private global::System.Data.DataColumn columnENC_TERCERO;
+            
+            private global::System.Data.DataColumn columnCUP_TERCERO;
+            
+            private global::System.Data.DataColumn columnDOC_FORMULARIO;
+            
+            private global::System.Data.DataColumn columnDOC_NOMBRE;
+            
+            private global::System.Data.DataColumn columnDOC_REFERENCIA;
+            
+            private global::System.Data.DataColumn columnDOC_INVENTARIOS;
+            
+            private global::System.Data.DataColumn columnDOC_MI;
+            
+            private global::System.Data.DataColumn columnDOC_CARTERA;
+            
+            private global::System.Data.DataColumn columnDOC_METODO_CARTERA;
+            
+            private global::System.Data.DataColumn columnDOC_CONTABILIDAD;
+            
+            private global::System.Data.DataColumn columnDOC_METODO_CONTABILIDAD;
+            
+            private global::System.Data.DataColumn columnDOC_COMPORTAMIENTO;
+            
+            private global::System.Data.DataColumn columnDOC_MC;
+            
+            private global::System.Data.DataColumn columnDOC_ID;
+            
+            private global::System.Data.DataColumn columnRET_ART;
+            
+            private global::System.Data.DataColumn columnRET_TER;
+            
+            private global::System.Data.DataColumn columnESTADO_CARTERA;
+            
+            private global::System.Data.DataColumn columnCAR_VALOR_RECON;
+            
+            private global::System.Data.DataColumn columnCAR_VALOR_PR;
+            
+            private global::System.Data.DataColumn columnCAR_VALOR_PE;
+            
+            private global::System.Data.DataColumn columnCAR_VALOR_TOTAL;
+            
+            private global::System.Data.DataColumn columnLINE_DETALLE;
+            
+            private global::System.Data.DataColumn columnTABLA_VINCULADO;
+            
+            private global::System.Data.DataColumn columnIMPRESIONES;
+            
+            private global::System.Data.DataColumn columnFAC_PROVEE;
+            
+            private global::System.Data.DataColumn columnCC;
+            
+            private global::System.Data.DataColumn columnID_con;
+            
+            private global::System.Data.DataColumn columnCOPIA_TOTAL;
+            
+            private global::System.Data.DataColumn columnCOPIA_NUM_INT;
+            
+            private global::System.Data.DataColumn columnCOPIA_TABLA;
+            
+            private global::System.Data.DataColumn columnCOPIA_FORMULARIO;
+            
+            private global::System.Data.DataColumn columnaCOPIA_TOTAL;
+            
+            private global::System.Data.DataColumn columnaCOPIA_NUM_INT;
+            
+            private global::System.Data.DataColumn columnaCOPIA_TABLA;
+            
+            private global::System.Data.DataColumn columnaCOPIA_FORMULARIO;
+            
+            private global::System.Data.DataColumn columnCAR_SALDO;
+            
+            private global::System.Data.DataColumn columne_s_p;
+            
+            private global::System.Data.DataColumn columne_s_p_obs;
+            
+            private global::System.Data.DataColumn columnmanifiesto;
+            
+            private global::System.Data.DataColumn columnobs_mani;
+            
+            private global::System.Data.DataColumn columntelefonos;
+            
+            private global::System.Data.DataColumn columndir_entrega;
+            
+            private global::System.Data.DataColumn columnTPDOC;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public TablaMKDataTable() {
+                this.TableName = "TablaMK";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event TablaMKRowChangeEventHandler TablaMKRowChanging;
+            
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event TablaMKRowChangeEventHandler TablaMKRowChanged;
+            
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event TablaMKRowChangeEventHandler TablaMKRowDeleting;
+            
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event TablaMKRowChangeEventHandler TablaMKRowDeleted;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
@@ -381,6 +609,56 @@ namespace Zalnotor.Properties.DataSources {
                 }
                 xs.Add(dsSchema);
                 return type;
+            }
+        }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class TablaMKRow : global::System.Data.DataRow {
+            
+            private TablaMKDataTable tableTablaMK;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal TablaMKRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableTablaMK = ((TablaMKDataTable)(this.Table));
+            }
+        }
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class TablaMKRowChangeEvent : global::System.EventArgs {
+            
+            private TablaMKRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public TablaMKRowChangeEvent(TablaMKRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public TablaMKRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
             }
         }
     }
