@@ -32,6 +32,9 @@ namespace Zalnotor.Com_eldarel
         public static readonly Dictionary<string, Func<string, string, string, Form>> Solicitudes =
             new Dictionary<string, Func<string, string, string, Form>>
         {
+            { "Impresion_MK", (tabla, formulario, numero) => new VistaImpresion("Impresion_MK", tabla, formulario, numero) },
+            { "Impresion_PEPR", (tabla, formulario, numero) => new VistaImpresion("Impresion_PEPR", tabla, formulario, numero) },
+            { "Impresion_RD", (tabla, formulario, numero) => new VistaImpresion("Impresion_RD", tabla, formulario, numero) },
         };
 
         private static Entrada Nueva(string modulo, string texto, Func<Form> crear)

@@ -9,7 +9,7 @@ namespace Zalnotor.Qualenix
     /// and states arrive already formatted. Any parsing or arithmetic is left to whoever reads the
     /// values.
     /// </summary>
-    class Clase_Imprimir_PEPR : Clase_Imprimir_RD_exe
+    class Clase_Imprimir_PEPR : Clase_Imprimir_PEPR_exe
     {
         /// <summary>
         /// Header block. Every property added here also needs an empty-string line in the
