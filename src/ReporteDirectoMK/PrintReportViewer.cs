@@ -1,6 +1,10 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
@@ -8,8 +12,8 @@ using Microsoft.Reporting.WinForms;
 namespace Zalnotor.ReporteDirectoMK
 {
     /// <summary>
-    /// Prints what a report viewer shows: straight to a named printer, or through the print
-    /// dialog. ReportPersonali calls it once the report is loaded.
+    /// Prints the data a report viewer was given: straight to a named printer, or through the
+    /// print dialog. ReportPersonali calls it once the report is loaded.
     /// </summary>
     public static class PrintReportViewer
     {
@@ -52,22 +56,48 @@ namespace Zalnotor.ReporteDirectoMK
         }
 
         /// <summary>
-        /// One page holding the viewer as it is drawn on screen, scaled into the page margins.
+        /// The report's data sources as printed lines: each source's name, then one line per row
+        /// with the row's non-empty values, over as many pages as they take.
         /// </summary>
         private static PrintDocument Documento(ReportViewer viewer, string nombre)
         {
+            List<string> lineas = new List<string>();
+            foreach (ReportDataSource fuente in viewer.LocalReport.DataSources)
+            {
+                lineas.Add(fuente.Name);
+                foreach (object fila in Filas(fuente.Value))
+                    lineas.Add(Texto(fila));
+                lineas.Add("");
+            }
+            int siguiente = 0;
             PrintDocument printDoc = new PrintDocument { DocumentName = nombre ?? "" };
+            printDoc.BeginPrint += (sender, ev) => siguiente = 0;
             printDoc.PrintPage += (sender, ev) =>
             {
-                using (Bitmap imagen = new Bitmap(Math.Max(1, viewer.Width), Math.Max(1, viewer.Height)))
+                using (Font letra = new Font(FontFamily.GenericMonospace, 8f))
                 {
-                    viewer.DrawToBitmap(imagen, new Rectangle(0, 0, imagen.Width, imagen.Height));
-                    float escala = Math.Min(1f, Math.Min((float)ev.MarginBounds.Width / imagen.Width, (float)ev.MarginBounds.Height / imagen.Height));
-                    ev.Graphics.DrawImage(imagen, ev.MarginBounds.Left, ev.MarginBounds.Top, imagen.Width * escala, imagen.Height * escala);
+                    float alto = letra.GetHeight(ev.Graphics);
+                    for (float y = ev.MarginBounds.Top; siguiente < lineas.Count && y + alto <= ev.MarginBounds.Bottom; y += alto)
+                        ev.Graphics.DrawString(lineas[siguiente++], letra, Brushes.Black, new RectangleF(ev.MarginBounds.Left, y, ev.MarginBounds.Width, alto));
                 }
-                ev.HasMorePages = false;
+                ev.HasMorePages = siguiente < lineas.Count;
             };
             return printDoc;
+        }
+
+        private static IEnumerable Filas(object valor)
+        {
+            if (valor is BindingSource origen) return origen.List;
+            if (valor is DataTable tabla) return tabla.DefaultView;
+            return valor as IEnumerable ?? new object[0];
+        }
+
+        private static string Texto(object fila)
+        {
+            IEnumerable<object> valores = fila is DataRowView vista
+                ? vista.Row.ItemArray
+                : fila.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).Select(p => p.GetValue(fila));
+            return string.Join(" | ", valores.Select(v => Convert.ToString(v)).Where(v => v != ""));
         }
     }
 }
