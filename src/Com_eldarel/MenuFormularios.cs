@@ -54,6 +54,9 @@ namespace Zalnotor.Com_eldarel
             { "FormTF", (tabla, formulario, numero) => new DepositosTraslados { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
             { "FormLeg", (tabla, formulario, numero) => new Legalizaciones { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
             { "FormRecon", (tabla, formulario, numero) => new Reconciliaciones { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
+            { "Impresion_MK", (tabla, formulario, numero) => new VistaImpresion("Impresion_MK", tabla, formulario, numero) },
+            { "Impresion_PEPR", (tabla, formulario, numero) => new VistaImpresion("Impresion_PEPR", tabla, formulario, numero) },
+            { "Impresion_RD", (tabla, formulario, numero) => new VistaImpresion("Impresion_RD", tabla, formulario, numero) },
         };
 
         private static Entrada Nueva(string modulo, string texto, Func<Form> crear)
