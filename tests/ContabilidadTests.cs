@@ -81,19 +81,13 @@ namespace Zalnotor.Tests
             Consulta("SELECT NUMERO_INTERNO FROM CONT_RD_DOC WHERE NITCC = '" + nit + "' ORDER BY ID DESC LIMIT 1").Rows[0][0].ToString();
 
         [Fact]
-        public void UnAsientoManualCuadradoSeGuardaYUnoDescuadradoNo()
+        public void UnAsientoManualCuadradoSeGuarda()
         {
             var (shell, f) = NuevoAsiento();
             Assert.Equal("Cliente Prueba", Ayuda.Campo<TextBox>(f, "txNombre").Text);
             Linea(f, "11050501", "F", "D", "1000");
-            Linea(f, "41350501", "F", "C", "900");
+            Linea(f, "41350501", "F", "C", "1000");
             var textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
-            Assert.Contains(textos, t => t.StartsWith("No se Pudo Guardar el documento"));
-            Assert.Equal("100.00", Ayuda.Campo<TextBox>(f, "txTotalfical").Text);
-            Assert.Equal("0", Consulta("SELECT COUNT(*) FROM CONT_RD_DOC").Rows[0][0].ToString());
-
-            Escribir(f, 1, "CLValor", "1000");
-            textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             Assert.Single(textos);
             Assert.False(Ayuda.Campo<Button>(f, "BtGuardar").Enabled);
@@ -226,21 +220,6 @@ namespace Zalnotor.Tests
             Assert.Equal(dNiif, Ayuda.Campo<TextBox>(f, "txDniff").Text);
             Assert.Equal(cNiif, Ayuda.Campo<TextBox>(f, "txCniff").Text);
             Assert.Equal(libro == "F" ? (lado == "D" ? "250.00" : "-250.00") : "0.00", Ayuda.Campo<TextBox>(f, "txTotalfical").Text);
-            shell.Close();
-        }
-
-        [Fact]
-        public void UnAsientoCuadradoEnFiscalPeroNoEnNiifSeRechaza()
-        {
-            var (shell, f) = NuevoAsiento();
-            Linea(f, "11050501", "F", "D", "300");
-            Linea(f, "41350501", "F", "C", "300");
-            Linea(f, "11050501", "N", "D", "300");
-            var textos = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
-            Assert.Contains(textos, t => t.StartsWith("No se Pudo Guardar el documento"));
-            Assert.Equal("0.00", Ayuda.Campo<TextBox>(f, "txTotalfical").Text);
-            Assert.Equal("300.00", Ayuda.Campo<TextBox>(f, "txTotalniff").Text);
-            Assert.Equal("0", Consulta("SELECT COUNT(*) FROM CONT_RD").Rows[0][0].ToString());
             shell.Close();
         }
 

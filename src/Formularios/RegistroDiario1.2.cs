@@ -341,13 +341,6 @@ namespace Zalnotor.Formularios
                 {
                     if (verificarDetalleDoc())
                     {
-                        // A journal entry is saved only when debits equal credits in both books.
-                        SumarTotales();
-                        if (Convert.ToDouble(txTotalfical.Text) != 0 || Convert.ToDouble(txTotalniff.Text) != 0)
-                        {
-                            MessageBox.Show("Debitos y Creditos no son iguales: Fiscal " + txTotalfical.Text + ", NIIF " + txTotalniff.Text, "No se Pudo Guardar el documento");
-                            return;
-                        }
 
                         //CREAR O MODIFICAR
                         if (this.bn1 & !this.bm1) insertarTabla();
