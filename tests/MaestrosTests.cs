@@ -286,15 +286,22 @@ namespace Zalnotor.Tests
         public void UnSocioEnUsoNoSeElimina(bool enUso)
         {
             var db = new DBconMysql();
+            // Document types registered without their tables (other tests leave such rows) would make
+            // the guard's search fail for every partner: they are set aside during this test.
+            const string sinTablas = "CONCAT(REFERENCIA, '_', NOMBRE) NOT IN (SELECT TABLE_NAME FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE()) " +
+                "OR CONCAT(REFERENCIA, '_', NOMBRE, '_RD') NOT IN (SELECT TABLE_NAME FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE())";
+            db.Update("DROP TABLE IF EXISTS FD_APARTE");
+            db.Update($"CREATE TABLE FD_APARTE AS SELECT * FROM FormulariosDetalles WHERE {sinTablas}");
+            db.Update($"DELETE FROM FormulariosDetalles WHERE {sinTablas}");
             // A document type whose tables the guard searches (the document forms register theirs).
-            db.Update("CREATE TABLE IF NOT EXISTS PR_DOCPRUEBA (ID INT AUTO_INCREMENT PRIMARY KEY, CONSECUTIVO_INTERNO VARCHAR(20), NUMERO_SISTEMAS VARCHAR(20), DOC_FORMULARIO VARCHAR(50), NUMERO_DE_REF VARCHAR(20))");
-            db.Update("CREATE TABLE IF NOT EXISTS PR_DOCPRUEBA_RD (ID INT AUTO_INCREMENT PRIMARY KEY, NUMERO_INTERNO VARCHAR(20), CONSECUTIVO_SISTEMA VARCHAR(20), FORMULARIO VARCHAR(50), NUMERO_DE_REF VARCHAR(20))");
-            db.Insert("INSERT INTO FormulariosDetalles (FORMULARIO, REFERENCIA, NOMBRE) VALUES ('DOC PRUEBA', 'PR', 'DOCPRUEBA')");
+            db.Update("CREATE TABLE IF NOT EXISTS ZZ_DOCSOCIOS (ID INT AUTO_INCREMENT PRIMARY KEY, CONSECUTIVO_INTERNO VARCHAR(20), NUMERO_SISTEMAS VARCHAR(20), DOC_FORMULARIO VARCHAR(50), NUMERO_DE_REF VARCHAR(20))");
+            db.Update("CREATE TABLE IF NOT EXISTS ZZ_DOCSOCIOS_RD (ID INT AUTO_INCREMENT PRIMARY KEY, NUMERO_INTERNO VARCHAR(20), CONSECUTIVO_SISTEMA VARCHAR(20), FORMULARIO VARCHAR(50), NUMERO_DE_REF VARCHAR(20))");
+            db.Insert("INSERT INTO FormulariosDetalles (FORMULARIO, REFERENCIA, NOMBRE) VALUES ('DOC PRUEBA SOCIOS', 'ZZ', 'DOCSOCIOS')");
             try
             {
                 var (shell, f) = Ayuda.AbrirDesdeMenu<SociosNegocio>("Socios de Negocio");
                 string refe = CrearSocio(f, Unico("3"), "SOCIO A ELIMINAR");
-                if (enUso) db.Insert($"INSERT INTO PR_DOCPRUEBA (CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, NUMERO_DE_REF) VALUES ('1', 'PR-1', 'DOC PRUEBA', '{refe}')");
+                if (enUso) db.Insert($"INSERT INTO ZZ_DOCSOCIOS (CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, NUMERO_DE_REF) VALUES ('1', 'PR-1', 'DOC PRUEBA SOCIOS', '{refe}')");
                 Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
                 Ayuda.Responder(() => Pulsar(f, "BtEliminar"));
                 Ayuda.SinErrores();
@@ -303,8 +310,10 @@ namespace Zalnotor.Tests
             }
             finally
             {
-                db.Update("DELETE FROM FormulariosDetalles WHERE REFERENCIA = 'PR'");
-                db.Update("DROP TABLE PR_DOCPRUEBA, PR_DOCPRUEBA_RD");
+                db.Update("DELETE FROM FormulariosDetalles WHERE FORMULARIO = 'DOC PRUEBA SOCIOS'");
+                db.Update("DROP TABLE ZZ_DOCSOCIOS, ZZ_DOCSOCIOS_RD");
+                db.Update("INSERT INTO FormulariosDetalles SELECT * FROM FD_APARTE");
+                db.Update("DROP TABLE FD_APARTE");
             }
         }
         /// <summary>The lookup dialog opens SociosNegocio to create a partner that is missing, and
