@@ -1372,6 +1372,7 @@ where T0.OP_NUMEROINTERNO = '" + NumeroInterno + "' and T0.OP_NUMEROSISTEMA = '"
             ")";
             // dbConnect.Insert is expected to return "1" for one inserted row. Any other text is
             // shown to the user.
+            if (PrepararPagoPos(SQLString)) return;
             Resultado = dbConnect.Insert(SQLString);
             if (Resultado == "1")
             {
@@ -1499,6 +1500,7 @@ where T0.OP_NUMEROINTERNO = '" + NumeroInterno + "' and T0.OP_NUMEROSISTEMA = '"
 
             }
 
+            if (PrepararDetallePos(yespls)) return;
             string Resultado = "";
             Resultado = dbConnect.Update(yespls);
             // The batch result must equal LINE_DETALLE, the active row count written into the

@@ -6,26 +6,6 @@ namespace Zalnotor.POS.FormPOS
 {
     public partial class VentasForm : Form
     {
-        // Detalle
-        private System.Windows.Forms.DataGridView DGDocumento;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CLImpuestos;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CLretenciones;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CLEncabezadoImp;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CLCuerpoImp;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CLEncabezadoRet;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CLCuerpoRet;
-        public string[,] InfotablaDoc;
-        public string[,] infoimpestos;
-        public string[,] infoRetenciones;
-
-        private System.Windows.Forms.TextBox txInfoCuerpoRet;
-        private System.Windows.Forms.TextBox txInfoCabeceraRet;
-        private System.Windows.Forms.TextBox txInfoCuerpoImp;
-        private System.Windows.Forms.TextBox txInfoCabeceraImp;
-        private System.Windows.Forms.DataGridView DGretimp;
-        private System.Windows.Forms.DataGridView DGretimpTer;
-
-
         /// <summary>
         /// Totals VALOR over the third-party grid for rows whose COD_RET equals the given code and
         /// whose CASILLA_IMPLEMENTA is Auto-Retenciones, Retenciones or Impuestos. Rows of any

@@ -14,12 +14,6 @@ namespace Zalnotor.POS.FormPOS
 {
     public partial class VentasForm : Form
     {
-        private readonly DBconMysql dbConnect;
-        private readonly VariableSystem datosgenerales;
-        public string[,] InfotablaDoc;
-        public string[,] InfotablaFacElectronica;
-
-
         private void GenerarArchivoWebService2_FacElec2(string aCONSECUTIVO_INTERNO, string aNUMERO_SISTEMAS, string aDOC_FORMULARIO_A, string aTABLA,  string aSUFIJO)
         {
 
