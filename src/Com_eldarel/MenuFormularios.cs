@@ -26,6 +26,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
             Nueva("Administration", "Probador de Temas", () => new probador()),
+            Nueva("Sales - AR", "Punto de Venta", () => new Zalnotor.POS.FormPOS.VentasForm { textForm = "DOCUMENTO GENERAL POS" }),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>

@@ -38,6 +38,11 @@ namespace Zalnotor.Com_eldarel
         /// </summary>
         private void SuscribirPasado(Form formulario)
         {
+            // The point of sale also hands its F1-F4 keys and its closing to the host.
+            EventInfo eventoPos = formulario.GetType().GetEvent("pasadoMenuPos");
+            if (eventoPos != null)
+                eventoPos.AddEventHandler(formulario, Delegate.CreateDelegate(eventoPos.EventHandlerType, this,
+                    typeof(SapLikeLayoutForm).GetMethod(nameof(Formulario_pasadoMenuPos), BindingFlags.Instance | BindingFlags.NonPublic)));
             EventInfo evento = formulario.GetType().GetEvent("pasado");
             if (evento == null) return;
             MethodInfo manejador = typeof(SapLikeLayoutForm).GetMethod(nameof(Formulario_pasado), BindingFlags.Instance | BindingFlags.NonPublic);
@@ -59,6 +64,11 @@ namespace Zalnotor.Com_eldarel
                 if (formulario != null) MostrarFormulario(formulario, dato);
                 return;
             }
+            lblStatusLeft.Text = dato;
+        }
+
+        private void Formulario_pasadoMenuPos(string dato)
+        {
             lblStatusLeft.Text = dato;
         }
 

@@ -16,7 +16,7 @@ namespace Zalnotor.POS.FormPOS
             this.panel4 = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel6 = new System.Windows.Forms.Panel();
-            this.DGbusquedaArt = new System.Windows.Forms.DataGridView();
+            this.DGbusquedaArt = new Zalnotor.Formularios.DataGridViewEnlazado();
             this.panel7 = new System.Windows.Forms.Panel();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.BSdocumento = new System.Windows.Forms.BindingSource(this.components);
@@ -73,7 +73,7 @@ namespace Zalnotor.POS.FormPOS
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
             this.label1 = new System.Windows.Forms.Label();
-            this.DGDocumento = new System.Windows.Forms.DataGridView();
+            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
             this.CLRef_Producto = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CLReferencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CLdescripcion = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -157,6 +157,7 @@ namespace Zalnotor.POS.FormPOS
             ((System.ComponentModel.ISupportInitialize)(this.BSbusquedaArt)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BNdocumento)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BNbusquedArt)).BeginInit();
+            this.panel4.SuspendLayout();
             this.PnaelTitleForm.SuspendLayout();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -1108,6 +1109,24 @@ namespace Zalnotor.POS.FormPOS
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.Size = new System.Drawing.Size(1100, 4);
             // 
+            // panel4
+            // 
+            this.panel4.Controls.Add(this.DGretimp);
+            this.panel4.Controls.Add(this.DGretimpTer);
+            this.panel4.Controls.Add(this.DGtercero);
+            this.panel4.Controls.Add(this.dataGVinculado);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(0, 0);
+            this.panel4.Visible = false;
+            this.DGretimp.AllowUserToAddRows = false;
+            this.DGretimp.Name = "DGretimp";
+            this.DGretimpTer.AllowUserToAddRows = false;
+            this.DGretimpTer.Name = "DGretimpTer";
+            this.DGtercero.AllowUserToAddRows = false;
+            this.DGtercero.Name = "DGtercero";
+            this.dataGVinculado.AllowUserToAddRows = false;
+            this.dataGVinculado.Name = "dataGVinculado";
+            // 
             // VentasForm
             // 
             this.ClientSize = new System.Drawing.Size(1100, 700);
@@ -1118,6 +1137,7 @@ namespace Zalnotor.POS.FormPOS
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.PnaelTitleForm);
             this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.panel4);
             this.KeyPreview = true;
             this.Name = "VentasForm";
             this.Text = "Punto de Venta";
@@ -1129,6 +1149,7 @@ namespace Zalnotor.POS.FormPOS
             ((System.ComponentModel.ISupportInitialize)(this.BSbusquedaArt)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BNdocumento)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BNbusquedArt)).EndInit();
+            this.panel4.ResumeLayout(false);
             this.PnaelTitleForm.ResumeLayout(false);
             this.PnaelTitleForm.PerformLayout();
             this.panel1.ResumeLayout(false);
