@@ -18,10 +18,25 @@ namespace Zalnotor.Tests
     {
         static DataTable Consulta(string sql)
         {
+            Ayuda.Iniciar();
+            new Qualenix.DBconMysql();
             var dt = new DataTable();
             using (var cn = new MySqlConnection(Qualenix.VariableSystem.Instance().valores))
             using (var da = new MySqlDataAdapter(sql, cn)) da.Fill(dt);
             return dt;
+        }
+
+        static void Permiso(string columna, string valor)
+        {
+            Ayuda.Iniciar();
+            new Qualenix.DBconMysql();
+            using (var cn = new MySqlConnection(Qualenix.VariableSystem.Instance().valores))
+            using (var cmd = new MySqlCommand("UPDATE modulospermisos SET " + columna + " = @v WHERE USUARIO = 'sistemas' AND Nombre = 'DOCUMENTO GENERAL POS'", cn))
+            {
+                cmd.Parameters.AddWithValue("@v", valor);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
         }
 
         static DataGridView Grid(VentasForm f) => Ayuda.Campo<DataGridView>(f, "DGDocumento");
@@ -31,6 +46,12 @@ namespace Zalnotor.Tests
         /// person would), any other modal box is closed with OK. Returns the texts of those boxes.
         /// </summary>
         static List<string> ConDialogo<T>(Action accion, Action<T> responder) where T : Form
+        {
+            return ConDialogos(accion, f => { if (f is T t) { responder(t); return true; } return false; });
+        }
+
+        /// <summary>As ConDialogo, with one answer for several dialog types (false: close with OK).</summary>
+        static List<string> ConDialogos(Action accion, Func<Form, bool> responder)
         {
             var textos = new List<string>();
             var vistos = new HashSet<Form>();
@@ -44,9 +65,12 @@ namespace Zalnotor.Tests
                 {
                     if (vistos.Contains(f) || !f.Modal || !f.Visible) continue;
                     vistos.Add(f);
-                    if (f is T t) { responder(t); continue; }
+                    if (responder(f)) continue;
                     string texto = f.Text;
                     foreach (Control c in f.Controls) texto += " " + c.Text;
+                    // Mono's MessageBox draws its text: it is kept in a private field.
+                    var campo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    if (campo != null) texto += " " + campo.GetValue(f);
                     textos.Add(texto);
                     f.DialogResult = DialogResult.OK;
                     f.Close();
@@ -79,6 +103,34 @@ namespace Zalnotor.Tests
             Application.DoEvents();
         }
 
+        static void Tecla(VentasForm f, Keys tecla)
+        {
+            Message m = Message.Create(f.Handle, 0x100, (IntPtr)tecla, IntPtr.Zero);
+            Ayuda.Llamar(f, "ProcessCmdKey", m, tecla);
+            Application.DoEvents();
+        }
+
+        /// <summary>The cashier's answers to the payment dialog: cash amount, cost center, Pagar.</summary>
+        static bool PagarEnEfectivo(Form dialogo, string efectivo, bool imprimir)
+        {
+            if (dialogo is PagoInmediato_Pos pago)
+            {
+                var dg = Ayuda.Campo<DataGridView>(pago, "DGDocumento");
+                dg.CurrentCell = dg.Rows[0].Cells["CLValor"];
+                dg.Rows[0].Cells["CLValor"].Value = efectivo;
+                Ayuda.Llamar(pago, "DGDocumento_CellEndEdit", dg, new DataGridViewCellEventArgs(dg.Columns["CLValor"].Index, 0));
+                Ayuda.Campo<ComboBox>(pago, "CBcc").Text = "GENERAL";
+                Ayuda.Campo<Button>(pago, "BtAceptar").PerformClick();
+                return true;
+            }
+            if (dialogo is IMprimirSiNo pregunta)
+            {
+                pregunta.DialogResult = imprimir ? DialogResult.OK : DialogResult.Cancel;
+                return true;
+            }
+            return false;
+        }
+
         [Fact]
         public void AbreConElTipoPosYElClienteDeMostrador()
         {
@@ -92,9 +144,42 @@ namespace Zalnotor.Tests
                 Assert.Equal("333333333333", Ayuda.Campo<string>(f, "txNITCC"));
                 Assert.Equal(1, Grid(f).Rows.Count);
                 var c = Grid(f).Rows[0].Cells;
-                Assert.True(false, string.Join("|", new[] { "CLReferencia", "CLCantidad", "CLListasPrecio", "CLprecioUnisin", "CLprecioUniscon", "CLtotalSin", "CLtotalCon", "CLValorImpuesto", "CLBodegaEntrada" }.Select(n => n + "=" + c[n].Value)) + " tot=" + Ayuda.Campo<TextBox>(f, "txTotal").Text);
+                Assert.Equal("ART001|2|10,000.00|23,800.00|3,800.00|23,800.00", string.Join("|", new[] { "CLReferencia", "CLCantidad", "CLprecioUnisin", "CLtotalCon", "CLValorImpuesto" }.Select(n => c[n].Value)) + "|" + Ayuda.Campo<TextBox>(f, "txTotal").Text);
             }
             finally { shell.Close(); }
+        }
+
+        [Fact]
+        public void VentaDeDosArticulosPagadaEnEfectivoSeGuardaConSuPago()
+        {
+            // This cashier has no cash drawer (cbAbrirCajon): not printing only skips the drawer.
+            Permiso("cbAbrirCajon", "NO");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                int antes = Convert.ToInt32(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]);
+                Escanear(f, "ART001", "2");
+                Escanear(f, "SERV001", "1");
+                Assert.Equal("83,300.00", Ayuda.Campo<TextBox>(f, "txTotal").Text);
+                var textos = ConDialogos(() => Tecla(f, Keys.F8), d => PagarEnEfectivo(d, "100000", false));
+                Ayuda.SinErrores();
+                // The only box is the form's notice that the taxes/withholdings were written.
+                Assert.Single(textos);
+                Assert.Contains("retenciones actualizadas", textos[0]);
+                var doc = Consulta("SELECT * FROM MK_POS ORDER BY ID DESC LIMIT 1").Rows[0];
+                Assert.Equal(antes + 1, Convert.ToInt32(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]));
+                Assert.Equal("83,300.00", doc["TOTAL"]);
+                Assert.Equal("333333333333", doc["NITCC"]);
+                Assert.Equal(2, Consulta("SELECT * FROM MK_POS_DET WHERE ID_con = '" + doc["ID_con"] + "'").Rows.Count);
+                var pago = Consulta("SELECT * FROM PR_PR_DET WHERE OP_NUMEROINTERNO = '" + doc["CONSECUTIVO_INTERNO"] + "' AND OP_NOMBRETABLA = 'MK_POS'");
+                Assert.Equal(1, pago.Rows.Count);
+                Assert.Equal("83,300.00", pago.Rows[0]["OP_VALORABONO"]);
+                Assert.Equal("EFECTIVO", pago.Rows[0]["OP_METODOPAGO"]);
+                Assert.Equal(doc["NUMERO_SISTEMAS"], pago.Rows[0]["OP_NUMEROSISTEMA"]);
+                Assert.Equal("SU CAMBIO es de: 16,700.00", Ayuda.Campo<Label>(f, "label2").Text);
+                Assert.Equal("Pagado Total", Consulta("SELECT ESTADO_CARTERA FROM MK_POS WHERE ID = " + doc["ID"]).Rows[0][0]);
+            }
+            finally { shell.Close(); Permiso("cbAbrirCajon", "SI"); }
         }
     }
 }

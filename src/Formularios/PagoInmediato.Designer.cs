@@ -75,7 +75,7 @@ namespace Zalnotor.Formularios
             this.vtxDes = new System.Windows.Forms.TextBox();
             this.btCancelar = new System.Windows.Forms.Button();
             this.BtAceptar = new System.Windows.Forms.Button();
-            this.DGDocumento = new System.Windows.Forms.DataGridView();
+            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
             this.CLMetodoDePago = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CLValor = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ClTipoPago = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -28,18 +28,22 @@ namespace Zalnotor.Formularios
         internal string EstadoDocumentoCarteraPos { get { return EstadoDocumentoCartera; } }
         internal int ContarFilasaINgresarPos { get { return ContarFilasaINgresar; } }
 
-        /// <summary>Switches the dialog to POS mode and notes each amount typed before it is capped.</summary>
+        /// <summary>
+        /// Switches the dialog to POS mode and notes the largest amount written in each line: the
+        /// cash handed over, before the dialog caps the line at the balance.
+        /// </summary>
         protected void ActivarModoPos()
         {
             ModoPos = true;
-            DGDocumento.CellValidating += DGDocumento_CellValidatingPos;
+            DGDocumento.CellValueChanged += DGDocumento_CellValueChangedPos;
         }
 
-        private void DGDocumento_CellValidatingPos(object sender, DataGridViewCellValidatingEventArgs e)
+        private void DGDocumento_CellValueChangedPos(object sender, DataGridViewCellEventArgs e)
         {
             double entregado;
-            if (DGDocumento.Columns[e.ColumnIndex].Name == "CLValor" && e.FormattedValue != null
-                && double.TryParse(e.FormattedValue.ToString(), out entregado))
+            if (e.RowIndex >= 0 && DGDocumento.Columns[e.ColumnIndex].Name == "CLValor" && DGDocumento.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null
+                && double.TryParse(DGDocumento.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), out entregado)
+                && (!valoresEntregados.ContainsKey(e.RowIndex) || entregado > valoresEntregados[e.RowIndex]))
                 valoresEntregados[e.RowIndex] = entregado;
         }
 
