@@ -181,5 +181,60 @@ namespace Zalnotor.Tests
             }
             finally { shell.Close(); Permiso("cbAbrirCajon", "SI"); }
         }
+
+        [Theory]
+        [InlineData("SI", 1, "23,800.00")]
+        [InlineData("NO", 2, "83,300.00")]
+        public void CtrlEEditaLaLineaYSuprimirLaBorraSoloConPermiso(string permiso, int lineas, string total)
+        {
+            Permiso("cbSprm", permiso);
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Escanear(f, "ART001", "2");
+                Escanear(f, "SERV001", "1");
+                Tecla(f, Keys.Control | Keys.E);
+                Assert.True(Ayuda.Campo<bool>(f, "editdocumento"));
+                Assert.Equal("CLReferencia", Grid(f).Columns[Grid(f).CurrentCell.ColumnIndex].Name);
+                Assert.Equal(1, Grid(f).CurrentCell.RowIndex);
+                Tecla(f, Keys.Delete);
+                Ayuda.SinErrores();
+                Assert.Equal(lineas, Grid(f).Rows.Count);
+                Assert.Equal(total, Ayuda.Campo<TextBox>(f, "txTotal").Text);
+            }
+            finally { shell.Close(); Permiso("cbSprm", "SI"); }
+        }
+
+        [Fact]
+        public void UnaVentaSinLineasNoAbreElPagoNiSeGuarda()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                int antes = Convert.ToInt32(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]);
+                Tecla(f, Keys.F5);
+                Assert.Equal("333333333333", Ayuda.Campo<string>(f, "txNITCC"));
+                var textos = ConDialogos(() => Tecla(f, Keys.F8), d => false);
+                Ayuda.SinErrores();
+                Assert.Empty(textos);
+                Assert.Equal(antes, Convert.ToInt32(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]));
+            }
+            finally { shell.Close(); }
+        }
+
+        [Fact]
+        public void F7AbreElCajonImprimiendoYSinImpresoraMonoLoRechaza()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                // The permissions are read when a sale starts.
+                Tecla(f, Keys.F5);
+                Assert.True(Ayuda.Campo<bool>(f, "cbAbrirCajon"));
+                var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => Tecla(f, Keys.F7));
+                Assert.IsType<System.Drawing.Printing.InvalidPrinterException>(error.InnerException);
+            }
+            finally { shell.Close(); }
+        }
     }
 }

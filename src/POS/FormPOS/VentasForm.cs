@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Text;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using FontAwesome.Sharp;
 using Zalnotor.Qualenix;
@@ -573,12 +572,19 @@ namespace Zalnotor.POS.FormPOS
             e.HasMorePages = false;
         }
         /// <summary>
-        /// Win32 GetDefaultPrinter reads the name of the default printer. On input, size holds the
-        /// buffer capacity in characters.
+        /// Reads the name of the default printer, as Win32 GetDefaultPrinter (winspool.drv) did; the
+        /// printer settings give it on every platform (winspool.drv does not exist under Mono). On
+        /// input, size holds the buffer capacity in characters. False when there is no printer.
         /// </summary>
-        [DllImport("winspool.drv", CharSet = CharSet.Auto, SetLastError = true)]
-        public static extern Boolean GetDefaultPrinter(System.Text.StringBuilder pszBuffer,
-            ref Int32 size);
+        public static Boolean GetDefaultPrinter(System.Text.StringBuilder pszBuffer,
+            ref Int32 size)
+        {
+            var ajustes = new System.Drawing.Printing.PrinterSettings();
+            if (string.IsNullOrEmpty(ajustes.PrinterName) || !ajustes.IsValid) return false;
+            pszBuffer.Clear().Append(ajustes.PrinterName);
+            size = ajustes.PrinterName.Length + 1;
+            return true;
+        }
 
         public void AbreCajon()
         {
