@@ -132,13 +132,21 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
-        public void AbreConElTipoPosYElClienteDeMostrador()
+        public void AbreConElTipoPosYAlEscanearTomaElClienteDeMostradorYElPrecio()
         {
             var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
             try
             {
                 Assert.Equal("DOCUMENTO GENERAL POS", Ayuda.Campo<ComboBox>(f, "TSCtipoDocumento").Text);
-                Assert.Equal("MK", Ayuda.Campo<string[,]>(f, "InfotablaDoc")[0, 2]);
+                Assert.Equal("POS", Ayuda.Campo<string[,]>(f, "InfotablaDoc")[0, 1]);
+                // Choosing the credit note type reloads the form for it.
+                var tipo = Ayuda.Campo<ComboBox>(f, "TSCtipoDocumento");
+                Assert.Contains("NOTAS CREDITO POS", tipo.Items.Cast<string>());
+                tipo.SelectedItem = "NOTAS CREDITO POS";
+                Assert.Equal("NCPOS", Ayuda.Campo<string[,]>(f, "InfotablaDoc")[0, 1]);
+                Assert.Equal("NCP", Ayuda.Campo<ComboBox>(f, "CbConseSis").Text);
+                Assert.Equal("NOTAS CREDITO POS", f.Text);
+                tipo.SelectedItem = "DOCUMENTO GENERAL POS";
                 Escanear(f, "ART001", "2");
                 Ayuda.SinErrores();
                 Assert.Equal("333333333333", Ayuda.Campo<string>(f, "txNITCC"));
@@ -223,7 +231,7 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
-        public void F7AbreElCajonImprimiendoYSinImpresoraMonoLoRechaza()
+        public void F7AbreElCajonImprimiendoUnaPaginaEnLaImpresoraPredeterminada()
         {
             var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
             try
@@ -231,8 +239,80 @@ namespace Zalnotor.Tests
                 // The permissions are read when a sale starts.
                 Tecla(f, Keys.F5);
                 Assert.True(Ayuda.Campo<bool>(f, "cbAbrirCajon"));
-                var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => Tecla(f, Keys.F7));
-                Assert.IsType<System.Drawing.Printing.InvalidPrinterException>(error.InnerException);
+                var documento = Ayuda.Campo<System.Drawing.Printing.PrintDocument>(f, "printDocument1");
+                int paginas = 0;
+                documento.EndPrint += (s, e) => paginas++;
+                if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0)
+                {
+                    // With a printer (cups-pdf here) the drawer page goes to the default printer.
+                    Tecla(f, Keys.F7);
+                    Assert.Equal(1, paginas);
+                    Assert.Equal(new System.Drawing.Printing.PrinterSettings().PrinterName, documento.PrinterSettings.PrinterName);
+                }
+                else
+                {
+                    // Without any printer Mono refuses to print.
+                    var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => Tecla(f, Keys.F7));
+                    Assert.IsType<System.Drawing.Printing.InvalidPrinterException>(error.InnerException);
+                }
+            }
+            finally { shell.Close(); }
+        }
+
+        /// <summary>
+        /// The cash line keeps at most the balance: more cash gives change and pays the sale in
+        /// full, less leaves it "Abona" with the rest as balance.
+        /// </summary>
+        [Theory]
+        [InlineData("20000", "11,900.00", "Pagado Total", "0.00", "8,100.00")]
+        [InlineData("5000", "5,000.00", "Abona", "6,900.00", "0.00")]
+        public void ElPagoDejaElSaldoYElEstadoDeCartera(string efectivo, string abono, string estado, string saldo, string cambio)
+        {
+            Permiso("cbAbrirCajon", "NO");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Escanear(f, "ART001", "1");
+                Assert.Equal("11,900.00", Ayuda.Campo<TextBox>(f, "txTotal").Text);
+                ConDialogos(() => Tecla(f, Keys.F8), d => PagarEnEfectivo(d, efectivo, false));
+                Ayuda.SinErrores();
+                var doc = Consulta("SELECT * FROM MK_POS ORDER BY ID DESC LIMIT 1").Rows[0];
+                Assert.Equal(estado, doc["ESTADO_CARTERA"]);
+                Assert.Equal(saldo, doc["CAR_SALDO"]);
+                Assert.Equal(abono, doc["CAR_VALOR_PR"]);
+                Assert.Equal(abono, Consulta("SELECT OP_VALORABONO FROM PR_PR_DET WHERE OP_NUMEROINTERNO = '" + doc["CONSECUTIVO_INTERNO"] + "' AND OP_NOMBRETABLA = 'MK_POS'").Rows[0][0]);
+                Assert.Equal("SU CAMBIO es de: " + cambio, Ayuda.Campo<Label>(f, "label2").Text);
+            }
+            finally { shell.Close(); Permiso("cbAbrirCajon", "SI"); }
+        }
+
+        [Fact]
+        public void F12BuscaEnTodosLosCamposYF11PideLaCantidadDelArticuloElegido()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Tecla(f, Keys.F12);
+                Assert.Equal("Busqueda \"Todas los Campos\"", Ayuda.Campo<ToolStripLabel>(f, "lbBusqueda").Text);
+                var busqueda = Ayuda.Campo<TextBox>(f, "TextBusqueda");
+                busqueda.Text = "PRUEBA";
+                Ayuda.Llamar(f, "TextBusqueda_KeyUp", busqueda, new KeyEventArgs(Keys.A));
+                var resultados = Ayuda.Campo<DataGridView>(f, "DGbusquedaArt");
+                Assert.Equal(2, resultados.Rows.Count);
+                resultados.CurrentCell = resultados.Rows[1].Cells["CODIGO_ARTICULO"];
+                string consulta = null;
+                ConDialogo<BalanzaMuestreo>(() => Tecla(f, Keys.F11), b =>
+                {
+                    consulta = b.metconsulta + "|" + b.referencia + "|" + b.precio;
+                    Ayuda.Campo<TextBox>(b, "txCantidad").Text = "3";
+                    Ayuda.Campo<Button>(b, "BtAceptar").PerformClick();
+                });
+                Ayuda.SinErrores();
+                Assert.Equal("Consultar|SERV001|50000", consulta);
+                Assert.Equal(1, Grid(f).Rows.Count);
+                Assert.Equal("SERV001", Grid(f).Rows[0].Cells["CLReferencia"].Value);
+                Assert.Equal("3", Grid(f).Rows[0].Cells["CLCantidad"].Value);
+                Assert.Equal("178,500.00", Ayuda.Campo<TextBox>(f, "txTotal").Text);
             }
             finally { shell.Close(); }
         }
