@@ -316,5 +316,23 @@ namespace Zalnotor.Tests
             }
             finally { shell.Close(); }
         }
+
+        [Fact]
+        public void F1AF4VanAlAnfitrionYEscCancelaLaVentaConConfirmacion()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Tecla(f, Keys.F2);
+                Assert.Equal("F2", Ayuda.Campo<Label>(shell, "lblStatusLeft").Text);
+                Escanear(f, "ART001", "1");
+                var textos = ConDialogos(() => Tecla(f, Keys.Escape), d => false);
+                Ayuda.SinErrores();
+                Assert.Contains(textos, t => t.Contains("Desea Cancelar la transaccion"));
+                Assert.Equal(0, Grid(f).Rows.Count);
+                Assert.Equal("0", Ayuda.Campo<TextBox>(f, "txTotal").Text);
+            }
+            finally { shell.Close(); }
+        }
     }
 }
