@@ -1,10 +1,7 @@
 using System;
 using System.Data;
-using System.Linq;
-using System.Drawing;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using Zalnotor.Qualenix;
 
 namespace Zalnotor.POS.FormPOS
 {

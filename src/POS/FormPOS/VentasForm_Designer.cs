@@ -613,9 +613,17 @@ namespace Zalnotor.POS.FormPOS
             this.iconButton1.UseVisualStyleBackColor = true;
             this.iconButton1.Click += new System.EventHandler(this.iconButton1_Click);
             // 
+            // btConsulPro
+            // 
+            this.btConsulPro.Location = new System.Drawing.Point(520, 4);
+            this.btConsulPro.Name = "btConsulPro";
+            this.btConsulPro.Size = new System.Drawing.Size(84, 36);
+            this.btConsulPro.Text = "Consultar (F11)";
+            this.btConsulPro.UseVisualStyleBackColor = true;
+            // 
             // BtContable
             // 
-            this.BtContable.Location = new System.Drawing.Point(520, 4);
+            this.BtContable.Location = new System.Drawing.Point(606, 4);
             this.BtContable.Name = "BtContable";
             this.BtContable.Size = new System.Drawing.Size(84, 36);
             this.BtContable.Text = "Contable";
@@ -623,7 +631,7 @@ namespace Zalnotor.POS.FormPOS
             // 
             // btManifiesto
             // 
-            this.btManifiesto.Location = new System.Drawing.Point(606, 4);
+            this.btManifiesto.Location = new System.Drawing.Point(692, 4);
             this.btManifiesto.Name = "btManifiesto";
             this.btManifiesto.Size = new System.Drawing.Size(84, 36);
             this.btManifiesto.Text = "Manifiesto";
@@ -631,7 +639,7 @@ namespace Zalnotor.POS.FormPOS
             // 
             // btEsp
             // 
-            this.btEsp.Location = new System.Drawing.Point(692, 4);
+            this.btEsp.Location = new System.Drawing.Point(778, 4);
             this.btEsp.Name = "btEsp";
             this.btEsp.Size = new System.Drawing.Size(84, 36);
             this.btEsp.Text = "Especial";
@@ -639,19 +647,11 @@ namespace Zalnotor.POS.FormPOS
             // 
             // btFinalizarOP
             // 
-            this.btFinalizarOP.Location = new System.Drawing.Point(778, 4);
+            this.btFinalizarOP.Location = new System.Drawing.Point(864, 4);
             this.btFinalizarOP.Name = "btFinalizarOP";
             this.btFinalizarOP.Size = new System.Drawing.Size(84, 36);
             this.btFinalizarOP.Text = "Finalizar";
             this.btFinalizarOP.UseVisualStyleBackColor = true;
-            // 
-            // btConsulPro
-            // 
-            this.btConsulPro.Location = new System.Drawing.Point(864, 4);
-            this.btConsulPro.Name = "btConsulPro";
-            this.btConsulPro.Size = new System.Drawing.Size(84, 36);
-            this.btConsulPro.Text = "Consultar (F11)";
-            this.btConsulPro.UseVisualStyleBackColor = true;
             // 
             // button1
             // 
@@ -672,11 +672,11 @@ namespace Zalnotor.POS.FormPOS
             this.BtModificar,
             this.BtAnularDoc,
             this.iconButton1,
+            this.btConsulPro,
             this.BtContable,
             this.btManifiesto,
             this.btEsp,
             this.btFinalizarOP,
-            this.btConsulPro,
             this.button1});
             // 
             // panel3
