@@ -44,6 +44,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Banking", "Reconciliacion Notas Credito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS CREDITO" }),
             Nueva("Banking", "Reconciliacion Notas Debito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS DEBITO" }),
             Nueva("Administration", "Probador de Temas", () => new probador()),
+            Nueva("Sales - AR", "Punto de Venta", () => new Zalnotor.POS.FormPOS.VentasForm { textForm = "DOCUMENTO GENERAL POS" }),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>
