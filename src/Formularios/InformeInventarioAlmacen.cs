@@ -512,11 +512,10 @@ namespace Zalnotor.Formularios
                     else
                         valorconsulẎ15 = valorconsulẎ15 + CHLineas.CheckedItems[i].ToString() + "|";
                 }
-                // combolineas and comboGrupos are column names set by Cargar_Lineas and
-                // Cargar_grupos. If the combo is "No Definido", they stay empty while stale
-                // checked items may remain, which would produce "Q. regexp". The Q alias is not
-                // defined in the shown query.
-                valorconsulẎ12 = " and Q." + combolineas + " regexp '" + MySqlHelper.EscapeString(valorconsulẎ15) + "' ";
+                // combolineas and comboGrupos are ARTICULOS (T1) column names set by
+                // Cargar_Lineas and Cargar_grupos. If the combo is "No Definido", they stay empty
+                // while stale checked items may remain, which would produce "T1. regexp".
+                valorconsulẎ12 = " and T1." + combolineas + " regexp '" + MySqlHelper.EscapeString(valorconsulẎ15) + "' ";
             }
             else
             {
@@ -533,7 +532,7 @@ namespace Zalnotor.Formularios
                     else
                         valorconsulẎ3 = valorconsulẎ3 + CHLgrupos.CheckedItems[i].ToString() + "|";
                 }
-                valorconsulẎ19 = " and Q." + comboGrupos + " regexp '" + MySqlHelper.EscapeString(valorconsulẎ3) + "' ";
+                valorconsulẎ19 = " and T1." + comboGrupos + " regexp '" + MySqlHelper.EscapeString(valorconsulẎ3) + "' ";
             }
             else
             {
@@ -614,7 +613,7 @@ namespace Zalnotor.Formularios
                                                 FROM " + NomTabla1 + @"_DET T0 
                                                 INNER JOIN " + NomTabla1 + @" TA     ON TA.CONSECUTIVO_INTERNO = T0.CONSECUTIVO_INTERNO 
                                                 INNER JOIN ARTICULOS T1 ON T0.CODIGO = T1.CODIGO_ARTICULO 
-                                                WHERE T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + NomTabla2 + @"' and T1.INVENTARIAR = 'SI' and T0.CODIGO like '%" + codigoRef + @"%'  " + FechasConf + @" " + valorconsulẎ17 + @"  GROUP BY T0.ID
+                                                WHERE T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + NomTabla2 + @"' and T1.INVENTARIAR = 'SI' and T0.CODIGO like '%" + codigoRef + @"%'  " + FechasConf + @" " + valorconsulẎ17 + valorconsulẎ12 + valorconsulẎ19 + @"  GROUP BY T0.ID
                                                 ;";
                         }
                         #endregion
@@ -638,7 +637,7 @@ namespace Zalnotor.Formularios
                                                 FROM " + NomTabla1 + @"_DET T0 
                                                 INNER JOIN " + NomTabla1 + @" TA     ON TA.CONSECUTIVO_INTERNO = T0.CONSECUTIVO_INTERNO 
                                                 INNER JOIN ARTICULOS T1 ON T0.CODIGO = T1.CODIGO_ARTICULO 
-                                                WHERE T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + NomTabla2 + @"' and T1.INVENTARIAR = 'SI' and T0.CODIGO like '%" + codigoRef + @"%'  " + FechasConf + @" " + valorconsulẎ17 + @"  GROUP BY T0.ID
+                                                WHERE T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + NomTabla2 + @"' and T1.INVENTARIAR = 'SI' and T0.CODIGO like '%" + codigoRef + @"%'  " + FechasConf + @" " + valorconsulẎ17 + valorconsulẎ12 + valorconsulẎ19 + @"  GROUP BY T0.ID
                                                 ;";
 
                             valorconsul = valorconsul + @"
@@ -650,7 +649,7 @@ namespace Zalnotor.Formularios
                                                 FROM " + NomTabla1 + @"_DET T0 
                                                 INNER JOIN " + NomTabla1 + @" TA     ON TA.CONSECUTIVO_INTERNO = T0.CONSECUTIVO_INTERNO 
                                                 INNER JOIN ARTICULOS T1 ON T0.CODIGO = T1.CODIGO_ARTICULO 
-                                                WHERE T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + NomTabla2 + @"' and T1.INVENTARIAR = 'SI' and T0.CODIGO like '%" + codigoRef + @"%'  " + FechasConf + @" " + valorconsulẎ17.Replace("BE", "BS") + @"  GROUP BY T0.ID
+                                                WHERE T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + NomTabla2 + @"' and T1.INVENTARIAR = 'SI' and T0.CODIGO like '%" + codigoRef + @"%'  " + FechasConf + @" " + valorconsulẎ17.Replace("BE", "BS") + valorconsulẎ12 + valorconsulẎ19 + @"  GROUP BY T0.ID
                                                 ;";
                         }
                         #endregion
