@@ -24,6 +24,8 @@ namespace Zalnotor.Com_eldarel
             Nueva("Reports", "Consulta por Tipo de Documento", () => new ConsultaxTipo { textForm = "CONSULTA POR TIPO" }),
             Nueva("Reports", "Balance de Prueba", () => new informeContabilidadAux()),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
+            Nueva("Inventory", "Inventario por Almacen", () => new InformeInventarioAlmacen { textForm = "INVENTARIO POR ALMACEN" }),
+            Nueva("Sales - AR", "Comisiones", () => new Comisiones()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
             Nueva("Administration", "Probador de Temas", () => new probador()),
         };

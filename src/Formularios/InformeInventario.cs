@@ -662,7 +662,7 @@ namespace Zalnotor.Formularios
                                  "\r\n                                                FROM " + NomTabla + "_DET T0 " +
                                  "\r\n                                                INNER JOIN " + NomTabla + " TA     ON TA.CONSECUTIVO_INTERNO = T0.CONSECUTIVO_INTERNO " +
                                  "\r\n                                                INNER JOIN ARTICULOS T1 ON T0.CODIGO = T1.CODIGO_ARTICULO " +
-                                 "\r\n                                                WHERE T1.CODIGO_ARTICULO LIKE '%" + MySqlHelper.EscapeString(txClienteRef.Text) + "%' AND T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + MySqlHelper.EscapeString(formulario) + "' and T1.INVENTARIAR = 'SI' and TA.DOC_INVENTARIOS = 'SI'  " + FechasConf + "  GROUP BY TA.ID" +
+                                 "\r\n                                                WHERE T1.CODIGO_ARTICULO LIKE '%" + MySqlHelper.EscapeString(txClienteRef.Text) + "%' AND T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + MySqlHelper.EscapeString(formulario) + "' and T1.INVENTARIAR = 'SI' and TA.DOC_INVENTARIOS = 'SI'  " + FechasConf + "  GROUP BY T0.ID" +
                                 "\r\n" +
                                 "                                                ;";
                         }
