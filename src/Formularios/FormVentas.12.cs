@@ -7,12 +7,6 @@ namespace Zalnotor.Formularios
 {
     public partial class FormVentas : Form
     {
-        private static string EscaparSql(string valor)
-        {
-            if (valor == null) { return null; }
-            return valor.Replace("\\", "\\\\").Replace("'", "''");
-        }
-
         private void GenerarArchivoSFTP_FacElec(
            string aCONSECUTIVO_INTERNO,
            string aNUMERO_SISTEMAS,

@@ -18,11 +18,6 @@ namespace Zalnotor.Formularios
 {
     public partial class FormVentas : Form
     {
-        private static string EscaparSql(string valor)
-        {
-            return MySqlHelper.EscapeString(valor ?? "");
-        }
-
         private static string CitarIdentificador(string nombre)
         {
             return "`" + (nombre ?? "").Trim().Replace("`", "``") + "`";

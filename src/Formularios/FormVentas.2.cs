@@ -11,7 +11,6 @@ namespace Zalnotor.Formularios
         TextBox autotext_var;
 
         private ComboBox CbListasprecio;
-        private DataGridView DGDocumento;
         private TextBox txInfoCuerpoArt;
         private TextBox txInfoCabeceraArt;
         private TextBox txInfoCuerpoRet;
@@ -23,31 +22,9 @@ namespace Zalnotor.Formularios
         private DataGridViewTextBoxColumn RLIDrelacion;
         private DataGridViewTextBoxColumn RLTablaDet;
         private DataGridViewTextBoxColumn RLsaldoCantidades;
-        private DataGridViewTextBoxColumn CLReferencia;
-        private DataGridViewTextBoxColumn CLBodegaEntrada;
-        private DataGridViewTextBoxColumn CLBodMovimiento;
-        private DataGridViewTextBoxColumn CLCantidad;
-        private DataGridViewTextBoxColumn CLListasPrecio;
-        private DataGridViewTextBoxColumn CLprecioUnisin;
-        private DataGridViewTextBoxColumn CLImpuestos;
-        private DataGridViewTextBoxColumn CLretenciones;
-        private DataGridViewTextBoxColumn CLclaseContable;
-        private DataGridViewTextBoxColumn ClTipoClase;
-        private DataGridViewTextBoxColumn CLPrecioCostoAVG;
-        private DataGridViewTextBoxColumn CLPrecioCostoLAST;
-        private DataGridViewTextBoxColumn CLinfoCabecera;
-        private DataGridViewTextBoxColumn CLinfoCuerpo;
-        private DataGridViewTextBoxColumn CLEncabezadoImp;
-        private DataGridViewTextBoxColumn CLCuerpoImp;
-        private DataGridViewTextBoxColumn CLEncabezadoRet;
-        private DataGridViewTextBoxColumn CLCuerpoRet;
-        private DataGridViewTextBoxColumn CLIDrelacion;
-        private DataGridViewTextBoxColumn CLTablaDet;
         readonly AutoCompleteStringCollection sourceArt = new AutoCompleteStringCollection();
         bool autocomplArt;
 
-        bool bn1;
-        bool bm1;
         private RadioButton RBaddc;
         private RadioButton RBimp;
         private RadioButton RBArticulos;

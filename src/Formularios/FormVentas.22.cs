@@ -13,15 +13,6 @@ namespace Zalnotor.Formularios
     public partial class FormVentas : Form
     {
         /// <summary>
-        /// Null passes through unchanged. When concatenated, a null becomes an empty string in the
-        /// SQL.
-        /// </summary>
-        private static string EscaparSql(string valor)
-        {
-            return valor == null ? null : MySqlHelper.EscapeString(valor);
-        }
-
-        /// <summary>
         /// Returns formatted strings: [1] stock, [2] committed, [3] available for one article,
         /// optionally restricted to one warehouse.
         /// </summary>

@@ -15,10 +15,6 @@ namespace Zalnotor.Formularios
 {
     public partial class FormVentas : Form
     {
-        private static string EscaparSql(string valor) {
-            return valor == null ? "" : MySqlHelper.EscapeString(valor);
-        }
-
         private bool verificarlimitecredito(string NumeroDerefter) {
             // The check runs only when column 33 of InfotablaDoc is "SI". Otherwise every document
             // passes.

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Zalnotor.Properties;
 //reportes
-using Microsoft.Reporting.WinForms;
 using Renci.SshNet;
 using System.Drawing.Printing;
 

@@ -8,13 +8,6 @@ namespace Zalnotor.Formularios
 { 
     public partial class FormVentas : Form
     {
-        private static string EscaparSql(string valor)
-        {
-            // A null value is escaped as an empty string, so the queries always compare against a
-            // quoted literal.
-            return MySqlHelper.EscapeString(valor ?? "");
-        }
-
         /// <summary>
         /// Fills the warehouse column named by Bodega on the current row. An exact name match is
         /// taken directly, and anything else goes through the search window. When the user's

@@ -1,9 +1,7 @@
 using Zalnotor.Qualenix;
 using Zalnotor.Formularios;
-using Microsoft.Reporting.WinForms;
 using MySql.Data.MySqlClient;
 using Renci.SshNet;
-using RJCodeAdvance.RJControls;
 using System;
 using System.Data;
 using System.Drawing;

@@ -979,5 +979,901 @@ namespace Zalnotor.Formularios
             InitializeComponentPart4();
             InitializeComponentPart5();
 		}
+
+        /// <summary>
+        /// Sets up the totals boxes, the third-party/linked panels and the history and linked-document
+        /// tabs, then hands over to InitializeComponentPart5.
+        /// </summary>
+        private void InitializeComponentPart4()
+        {
+            // 
+            // vtxSubtotal
+            // 
+            this.vtxSubtotal.Location = new System.Drawing.Point(176, 16);
+            this.vtxSubtotal.Name = "vtxSubtotal";
+            this.vtxSubtotal.Size = new System.Drawing.Size(80, 17);
+            this.vtxSubtotal.Text = "Subtotal";
+            this.vtxSubtotal.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.vtxSubtotal.ReadOnly = true;
+            // 
+            // txSubtotal
+            // 
+            this.txSubtotal.Location = new System.Drawing.Point(260, 16);
+            this.txSubtotal.Name = "txSubtotal";
+            this.txSubtotal.Size = new System.Drawing.Size(95, 17);
+            this.txSubtotal.Text = "0";
+            this.txSubtotal.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txSubtotal.ReadOnly = true;
+            this.txSubtotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // vtxDes
+            // 
+            this.vtxDes.Location = new System.Drawing.Point(176, 33);
+            this.vtxDes.Name = "vtxDes";
+            this.vtxDes.Size = new System.Drawing.Size(50, 17);
+            this.vtxDes.Text = "Descuento";
+            this.vtxDes.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.vtxDes.ReadOnly = true;
+            // 
+            // txDesc
+            // 
+            this.txDesc.Location = new System.Drawing.Point(260, 33);
+            this.txDesc.Name = "txDesc";
+            this.txDesc.Size = new System.Drawing.Size(95, 17);
+            this.txDesc.Text = "0";
+            this.txDesc.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txDesc.ReadOnly = true;
+            this.txDesc.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // vtxAntici
+            // 
+            this.vtxAntici.Location = new System.Drawing.Point(176, 50);
+            this.vtxAntici.Name = "vtxAntici";
+            this.vtxAntici.Size = new System.Drawing.Size(80, 17);
+            this.vtxAntici.Text = "Anticipos";
+            this.vtxAntici.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.vtxAntici.ReadOnly = true;
+            // 
+            // txAnticipos
+            // 
+            this.txAnticipos.Location = new System.Drawing.Point(260, 50);
+            this.txAnticipos.Name = "txAnticipos";
+            this.txAnticipos.Size = new System.Drawing.Size(95, 17);
+            this.txAnticipos.Text = "0";
+            this.txAnticipos.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txAnticipos.ReadOnly = true;
+            this.txAnticipos.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // vtxGasAdici
+            // 
+            this.vtxGasAdici.Location = new System.Drawing.Point(176, 67);
+            this.vtxGasAdici.Name = "vtxGasAdici";
+            this.vtxGasAdici.Size = new System.Drawing.Size(80, 17);
+            this.vtxGasAdici.Text = "Gastos Adicionales";
+            this.vtxGasAdici.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.vtxGasAdici.ReadOnly = true;
+            // 
+            // vtxImpues
+            // 
+            this.vtxImpues.Location = new System.Drawing.Point(176, 84);
+            this.vtxImpues.Name = "vtxImpues";
+            this.vtxImpues.Size = new System.Drawing.Size(80, 17);
+            this.vtxImpues.Text = "Impuestos";
+            this.vtxImpues.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.vtxImpues.ReadOnly = true;
+            // 
+            // txImpuestos
+            // 
+            this.txImpuestos.Location = new System.Drawing.Point(260, 84);
+            this.txImpuestos.Name = "txImpuestos";
+            this.txImpuestos.Size = new System.Drawing.Size(95, 17);
+            this.txImpuestos.Text = "0";
+            this.txImpuestos.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txImpuestos.ReadOnly = true;
+            this.txImpuestos.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // vtxret
+            // 
+            this.vtxret.Location = new System.Drawing.Point(176, 102);
+            this.vtxret.Name = "vtxret";
+            this.vtxret.Size = new System.Drawing.Size(80, 17);
+            this.vtxret.Text = "Retenciones";
+            this.vtxret.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.vtxret.ReadOnly = true;
+            // 
+            // txret
+            // 
+            this.txret.Location = new System.Drawing.Point(260, 102);
+            this.txret.Name = "txret";
+            this.txret.Size = new System.Drawing.Size(95, 17);
+            this.txret.Text = "0";
+            this.txret.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txret.ReadOnly = true;
+            this.txret.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // TxPorDes
+            // 
+            this.TxPorDes.Location = new System.Drawing.Point(228, 33);
+            this.TxPorDes.Name = "TxPorDes";
+            this.TxPorDes.Size = new System.Drawing.Size(30, 17);
+            this.TxPorDes.Text = "0";
+            this.TxPorDes.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TxPorDes.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.TxPorDes.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TxPorDes_KeyPress);
+            this.TxPorDes.Leave += new System.EventHandler(this.TxPorDes_Leave);
+            // 
+            // txAutorretenciones
+            // 
+            this.txAutorretenciones.Location = new System.Drawing.Point(260, 119);
+            this.txAutorretenciones.Name = "txAutorretenciones";
+            this.txAutorretenciones.Size = new System.Drawing.Size(95, 17);
+            this.txAutorretenciones.Text = "0";
+            this.txAutorretenciones.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txAutorretenciones.ReadOnly = true;
+            this.txAutorretenciones.Visible = false;
+            // 
+            // BtAnticipos
+            // 
+            this.BtAnticipos.Location = new System.Drawing.Point(359, 50);
+            this.BtAnticipos.Name = "BtAnticipos";
+            this.BtAnticipos.Size = new System.Drawing.Size(25, 17);
+            this.BtAnticipos.Text = "...";
+            this.BtAnticipos.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BtAnticipos.Click += new System.EventHandler(this.BtAnticipos_Click);
+            // 
+            // splitContainer3
+            // 
+            this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer3.Name = "splitContainer3";
+            this.splitContainer3.Panel1.Controls.Add(this.DGtercero);
+            this.splitContainer3.Panel1.Controls.Add(this.binNavTercero);
+            this.splitContainer3.Panel1.Controls.Add(this.paCampos);
+            this.splitContainer3.Panel2.Controls.Add(this.dataGVinculado);
+            this.splitContainer3.Panel2.Controls.Add(this.binNaVinculados);
+            this.splitContainer3.Panel2.Controls.Add(this.paVinculados);
+            this.splitContainer3.Size = new System.Drawing.Size(366, 617);
+            this.splitContainer3.SplitterDistance = 300;
+            // 
+            // DGtercero
+            // 
+            this.DGtercero.AllowUserToAddRows = false;
+            this.DGtercero.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGtercero.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DGtercero.Name = "DGtercero";
+            this.DGtercero.ReadOnly = true;
+            this.DGtercero.ReadOnly = false;
+            // 
+            // binNavTercero
+            // 
+            this.binNavTercero.AddNewItem = null;
+            this.binNavTercero.BindingSource = this.BStercero;
+            this.binNavTercero.CountItem = this.toolStripLabel1;
+            this.binNavTercero.DeleteItem = null;
+            this.binNavTercero.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.binNavTercero.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.toolStripLabel1, this.ToStripInicioCampos, this.ToStripAtCampos, this.toolStripSeparator1, this.toolStriptxcampos, this.toolStripSeparator2, this.ToStripAdCampos, this.ToStripFinalCampos, this.toolStripSeparator3, this.toolStripSeparator4, this.toolStripSeparator5, this.ToolEnviarFacElectronica, this.ToolDonwloadFacElec});
+            this.binNavTercero.MoveFirstItem = this.ToStripInicioCampos;
+            this.binNavTercero.MovePreviousItem = this.ToStripAtCampos;
+            this.binNavTercero.PositionItem = this.toolStriptxcampos;
+            this.binNavTercero.MoveNextItem = this.ToStripAdCampos;
+            this.binNavTercero.MoveLastItem = this.ToStripFinalCampos;
+            this.binNavTercero.Name = "binNavTercero";
+            this.binNavTercero.Text = "binNavTercero";
+            this.toolStripLabel1.Name = "toolStripLabel1";
+            this.ToStripInicioCampos.Name = "ToStripInicioCampos";
+            this.ToStripAtCampos.Name = "ToStripAtCampos";
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStriptxcampos.Name = "toolStriptxcampos";
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            this.ToStripAdCampos.Name = "ToStripAdCampos";
+            this.ToStripFinalCampos.Name = "ToStripFinalCampos";
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
+            this.toolStripSeparator4.Name = "toolStripSeparator4";
+            this.toolStripSeparator5.Name = "toolStripSeparator5";
+            this.ToolEnviarFacElectronica.Name = "ToolEnviarFacElectronica";
+            this.ToolDonwloadFacElec.Name = "ToolDonwloadFacElec";
+            this.toolStripLabel1.Text = "de {0}";
+            this.ToStripInicioCampos.Text = "|<";
+            this.ToStripAtCampos.Text = "<";
+            this.ToStripAdCampos.Text = ">";
+            this.ToStripFinalCampos.Text = ">|";
+            this.toolStriptxcampos.Text = "0";
+            this.ToolEnviarFacElectronica.Text = "Enviar FE";
+            this.ToolEnviarFacElectronica.Click += new System.EventHandler(this.ToolEnviarFacElectronica_Click);
+            this.ToolDonwloadFacElec.Text = "PDF FE";
+            this.ToolDonwloadFacElec.Click += new System.EventHandler(this.ToolDonwloadFacElec_Click);
+            // 
+            // paCampos
+            // 
+            this.paCampos.Dock = System.Windows.Forms.DockStyle.Top;
+            this.paCampos.Name = "paCampos";
+            this.paCampos.Size = new System.Drawing.Size(366, 24);
+            this.paCampos.Controls.Add(this.cbCamposUser);
+            this.paCampos.Controls.Add(this.label6);
+            // 
+            // label6
+            // 
+            this.label6.Location = new System.Drawing.Point(3, 5);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(100, 13);
+            this.label6.Text = "Campos de Usuario";
+            this.label6.AutoSize = true;
+            // 
+            // cbCamposUser
+            // 
+            this.cbCamposUser.Location = new System.Drawing.Point(110, 2);
+            this.cbCamposUser.Name = "cbCamposUser";
+            this.cbCamposUser.Size = new System.Drawing.Size(200, 21);
+            this.cbCamposUser.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbCamposUser.SelectedIndexChanged += new System.EventHandler(this.cbCamposUser_SelectedIndexChanged);
+            // 
+            // dataGVinculado
+            // 
+            this.dataGVinculado.AllowUserToAddRows = false;
+            this.dataGVinculado.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGVinculado.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGVinculado.Name = "dataGVinculado";
+            this.dataGVinculado.ReadOnly = true;
+            this.dataGVinculado.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGVinculado_CellDoubleClick);
+            // 
+            // binNaVinculados
+            // 
+            this.binNaVinculados.AddNewItem = null;
+            this.binNaVinculados.BindingSource = this.BStabVin;
+            this.binNaVinculados.CountItem = this.toolStripLabel2;
+            this.binNaVinculados.DeleteItem = null;
+            this.binNaVinculados.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.binNaVinculados.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.toolStripLabel2, this.ToStripInicioVincula, this.ToStripAtVincula, this.toolStripSeparator6, this.toolStriptxVin, this.toolStripSeparator12, this.ToStripAdVincula, this.ToStripFinalVincula, this.toolStripSeparator13, this.toolStripSeparator14, this.toolStripSeparator15});
+            this.binNaVinculados.MoveFirstItem = this.ToStripInicioVincula;
+            this.binNaVinculados.MovePreviousItem = this.ToStripAtVincula;
+            this.binNaVinculados.PositionItem = this.toolStriptxVin;
+            this.binNaVinculados.MoveNextItem = this.ToStripAdVincula;
+            this.binNaVinculados.MoveLastItem = this.ToStripFinalVincula;
+            this.binNaVinculados.Name = "binNaVinculados";
+            this.binNaVinculados.Text = "binNaVinculados";
+            this.toolStripLabel2.Name = "toolStripLabel2";
+            this.ToStripInicioVincula.Name = "ToStripInicioVincula";
+            this.ToStripAtVincula.Name = "ToStripAtVincula";
+            this.toolStripSeparator6.Name = "toolStripSeparator6";
+            this.toolStriptxVin.Name = "toolStriptxVin";
+            this.toolStripSeparator12.Name = "toolStripSeparator12";
+            this.ToStripAdVincula.Name = "ToStripAdVincula";
+            this.ToStripFinalVincula.Name = "ToStripFinalVincula";
+            this.toolStripSeparator13.Name = "toolStripSeparator13";
+            this.toolStripSeparator14.Name = "toolStripSeparator14";
+            this.toolStripSeparator15.Name = "toolStripSeparator15";
+            this.toolStripLabel2.Text = "de {0}";
+            this.ToStripInicioVincula.Text = "|<";
+            this.ToStripAtVincula.Text = "<";
+            this.ToStripAdVincula.Text = ">";
+            this.ToStripFinalVincula.Text = ">|";
+            this.toolStriptxVin.Text = "0";
+            // 
+            // paVinculados
+            // 
+            this.paVinculados.Dock = System.Windows.Forms.DockStyle.Top;
+            this.paVinculados.Name = "paVinculados";
+            this.paVinculados.Size = new System.Drawing.Size(366, 24);
+            this.paVinculados.Controls.Add(this.label5);
+            // 
+            // label5
+            // 
+            this.label5.Location = new System.Drawing.Point(3, 5);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(120, 13);
+            this.label5.Text = "Documentos Vinculados";
+            this.label5.AutoSize = true;
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Text = "Historial";
+            this.tabPage2.Controls.Add(this.splitContainer4);
+            this.tabPage2.UseVisualStyleBackColor = true;
+            this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer4.Name = "splitContainer4";
+            this.splitContainer4.Panel1.Controls.Add(this.BtActHist);
+            this.splitContainer4.Panel1.Controls.Add(this.BtVerForm);
+            this.splitContainer4.Panel1.Controls.Add(this.BtExpHist);
+            this.splitContainer4.Panel1.Controls.Add(this.BtArrastarHist);
+            this.splitContainer4.Panel1.Controls.Add(this.btFacElectronicaVerificar);
+            this.splitContainer4.Panel1.Controls.Add(this.btFinalizarOP);
+            this.splitContainer4.Panel1.Controls.Add(this.button8);
+            this.splitContainer4.Panel1.Controls.Add(this.paBtHist);
+            this.splitContainer4.Panel2.Controls.Add(this.dataGHisto);
+            this.splitContainer4.Panel2.Controls.Add(this.BinNavHist);
+            this.splitContainer4.SplitterDistance = 180;
+            // 
+            // paBtHist
+            // 
+            this.paBtHist.Dock = System.Windows.Forms.DockStyle.Top;
+            this.paBtHist.Name = "paBtHist";
+            this.paBtHist.Size = new System.Drawing.Size(180, 24);
+            this.paBtHist.Controls.Add(this.laBtHist);
+            // 
+            // laBtHist
+            // 
+            this.laBtHist.Location = new System.Drawing.Point(3, 5);
+            this.laBtHist.Name = "laBtHist";
+            this.laBtHist.Size = new System.Drawing.Size(60, 13);
+            this.laBtHist.Text = "Historial";
+            this.laBtHist.AutoSize = true;
+            // 
+            // button8
+            // 
+            this.button8.Dock = System.Windows.Forms.DockStyle.Top;
+            this.button8.Name = "button8";
+            this.button8.Size = new System.Drawing.Size(180, 30);
+            this.button8.Text = "Descargar PDF";
+            this.button8.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.button8.Click += new System.EventHandler(this.button8_Click);
+            // 
+            // btFinalizarOP
+            // 
+            this.btFinalizarOP.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btFinalizarOP.Name = "btFinalizarOP";
+            this.btFinalizarOP.Size = new System.Drawing.Size(180, 30);
+            this.btFinalizarOP.Text = "Finalizar Orden";
+            this.btFinalizarOP.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btFinalizarOP.Click += new System.EventHandler(this.btFinalizarOP_Click);
+            // 
+            // btFacElectronicaVerificar
+            // 
+            this.btFacElectronicaVerificar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btFacElectronicaVerificar.Name = "btFacElectronicaVerificar";
+            this.btFacElectronicaVerificar.Size = new System.Drawing.Size(180, 30);
+            this.btFacElectronicaVerificar.Text = "Verificar Fac. Electronica";
+            this.btFacElectronicaVerificar.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btFacElectronicaVerificar.Click += new System.EventHandler(this.btFacElectronicaVerificar_Click);
+            // 
+            // BtArrastarHist
+            // 
+            this.BtArrastarHist.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtArrastarHist.Name = "BtArrastarHist";
+            this.BtArrastarHist.Size = new System.Drawing.Size(180, 30);
+            this.BtArrastarHist.Text = "Copiar Lineas";
+            this.BtArrastarHist.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BtArrastarHist.Click += new System.EventHandler(this.BtArrastarHist_Click);
+            // 
+            // BtExpHist
+            // 
+            this.BtExpHist.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtExpHist.Name = "BtExpHist";
+            this.BtExpHist.Size = new System.Drawing.Size(180, 30);
+            this.BtExpHist.Text = "Exportar";
+            this.BtExpHist.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            // 
+            // BtVerForm
+            // 
+            this.BtVerForm.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtVerForm.Name = "BtVerForm";
+            this.BtVerForm.Size = new System.Drawing.Size(180, 30);
+            this.BtVerForm.Text = "Ver Documento";
+            this.BtVerForm.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BtVerForm.Click += new System.EventHandler(this.BtVerForm_Click);
+            // 
+            // BtActHist
+            // 
+            this.BtActHist.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtActHist.Name = "BtActHist";
+            this.BtActHist.Size = new System.Drawing.Size(180, 30);
+            this.BtActHist.Text = "Actualizar";
+            this.BtActHist.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BtActHist.Click += new System.EventHandler(this.BtActHist_Click);
+            // 
+            // dataGHisto
+            // 
+            this.dataGHisto.AllowUserToAddRows = false;
+            this.dataGHisto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGHisto.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGHisto.Name = "dataGHisto";
+            this.dataGHisto.ReadOnly = true;
+            this.dataGHisto.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGHisto_CellClick);
+            this.dataGHisto.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGHisto_CellDoubleClick);
+            this.dataGHisto.Sorted += new System.EventHandler(this.dataGHisto_Sorted);
+            this.dataGHisto.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dataGHisto_KeyUp);
+            // 
+            // BinNavHist
+            // 
+            this.BinNavHist.AddNewItem = null;
+            this.BinNavHist.BindingSource = this.BSGHisto;
+            this.BinNavHist.CountItem = this.toolStripLabel4;
+            this.BinNavHist.DeleteItem = null;
+            this.BinNavHist.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.BinNavHist.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.toolStripLabel4, this.toolStripButton1, this.toolStripButton2, this.toolStripSeparator16, this.toolStriptxHisto, this.toolStripSeparator17, this.toolStripButton3, this.toolStripButton4, this.toolStripSeparator18, this.tsTXnum, this.toolStripSeparator19, this.toolStripSeparator20});
+            this.BinNavHist.MoveFirstItem = this.toolStripButton1;
+            this.BinNavHist.MovePreviousItem = this.toolStripButton2;
+            this.BinNavHist.PositionItem = this.toolStriptxHisto;
+            this.BinNavHist.MoveNextItem = this.toolStripButton3;
+            this.BinNavHist.MoveLastItem = this.toolStripButton4;
+            this.BinNavHist.Name = "BinNavHist";
+            this.BinNavHist.Text = "BinNavHist";
+            this.toolStripLabel4.Name = "toolStripLabel4";
+            this.toolStripButton1.Name = "toolStripButton1";
+            this.toolStripButton2.Name = "toolStripButton2";
+            this.toolStripSeparator16.Name = "toolStripSeparator16";
+            this.toolStriptxHisto.Name = "toolStriptxHisto";
+            this.toolStripSeparator17.Name = "toolStripSeparator17";
+            this.toolStripButton3.Name = "toolStripButton3";
+            this.toolStripButton4.Name = "toolStripButton4";
+            this.toolStripSeparator18.Name = "toolStripSeparator18";
+            this.tsTXnum.Name = "tsTXnum";
+            this.toolStripSeparator19.Name = "toolStripSeparator19";
+            this.toolStripSeparator20.Name = "toolStripSeparator20";
+            this.toolStripLabel4.Text = "de {0}";
+            this.toolStripButton1.Text = "|<";
+            this.toolStripButton2.Text = "<";
+            this.toolStripButton3.Text = ">";
+            this.toolStripButton4.Text = ">|";
+            this.toolStriptxHisto.Text = "0";
+            // 
+            // tabPage3
+            // 
+            this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Text = "Vinculados";
+            this.tabPage3.Controls.Add(this.splitContainer5);
+            this.tabPage3.UseVisualStyleBackColor = true;
+            this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer5.Name = "splitContainer5";
+            this.splitContainer5.Panel1.Controls.Add(this.BtActVincular);
+            this.splitContainer5.Panel1.Controls.Add(this.BtVerVincular);
+            this.splitContainer5.Panel1.Controls.Add(this.BtEptVincular);
+            this.splitContainer5.Panel1.Controls.Add(this.BtIArrastrarVincular);
+            this.splitContainer5.Panel1.Controls.Add(this.paBtvincular);
+            this.splitContainer5.Panel2.Controls.Add(this.dataGvincuHist);
+            this.splitContainer5.Panel2.Controls.Add(this.BinNavVinhist);
+            this.splitContainer5.SplitterDistance = 180;
+            // 
+            // paBtvincular
+            // 
+            this.paBtvincular.Dock = System.Windows.Forms.DockStyle.Top;
+            this.paBtvincular.Name = "paBtvincular";
+            this.paBtvincular.Size = new System.Drawing.Size(180, 24);
+            this.paBtvincular.Controls.Add(this.laBtVincu);
+            // 
+            // laBtVincu
+            // 
+            this.laBtVincu.Location = new System.Drawing.Point(3, 5);
+            this.laBtVincu.Name = "laBtVincu";
+            this.laBtVincu.Size = new System.Drawing.Size(60, 13);
+            this.laBtVincu.Text = "Vincular";
+            this.laBtVincu.AutoSize = true;
+            // 
+            // BtIArrastrarVincular
+            // 
+            this.BtIArrastrarVincular.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtIArrastrarVincular.Name = "BtIArrastrarVincular";
+            this.BtIArrastrarVincular.Size = new System.Drawing.Size(180, 30);
+            this.BtIArrastrarVincular.Text = "Copiar Lineas";
+            this.BtIArrastrarVincular.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BtIArrastrarVincular.Click += new System.EventHandler(this.BtIArrastrarVincular_Click);
+            // 
+            // BtEptVincular
+            // 
+            this.BtEptVincular.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtEptVincular.Name = "BtEptVincular";
+            this.BtEptVincular.Size = new System.Drawing.Size(180, 30);
+            this.BtEptVincular.Text = "Exportar";
+            this.BtEptVincular.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            // 
+            // BtVerVincular
+            // 
+            this.BtVerVincular.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtVerVincular.Name = "BtVerVincular";
+            this.BtVerVincular.Size = new System.Drawing.Size(180, 30);
+            this.BtVerVincular.Text = "Ver Documento";
+            this.BtVerVincular.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BtVerVincular.Click += new System.EventHandler(this.BtVerVincular_Click);
+            // 
+            // BtActVincular
+            // 
+            this.BtActVincular.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BtActVincular.Name = "BtActVincular";
+            this.BtActVincular.Size = new System.Drawing.Size(180, 30);
+            this.BtActVincular.Text = "Actualizar";
+            this.BtActVincular.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BtActVincular.Click += new System.EventHandler(this.BtActVincular_Click);
+            // 
+            // dataGvincuHist
+            // 
+            this.dataGvincuHist.AllowUserToAddRows = false;
+            this.dataGvincuHist.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGvincuHist.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGvincuHist.Name = "dataGvincuHist";
+            this.dataGvincuHist.ReadOnly = true;
+            this.dataGvincuHist.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGvincuHist_CellDoubleClick);
+            // 
+            // BinNavVinhist
+            // 
+            this.BinNavVinhist.AddNewItem = null;
+            this.BinNavVinhist.BindingSource = this.BSGvincuHist;
+            this.BinNavVinhist.CountItem = this.toolStripLabel5;
+            this.BinNavVinhist.DeleteItem = null;
+            this.BinNavVinhist.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.BinNavVinhist.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.toolStripLabel5, this.toolStripButton5, this.toolStripButton6, this.toolStripSeparator21, this.toolStriptxvinhist, this.toolStripSeparator22, this.toolStripButton7, this.toolStripButton8, this.toolStripSeparator23, this.tsTXnum1, this.toolStripSeparator24, this.toolStripSeparator25});
+            this.BinNavVinhist.MoveFirstItem = this.toolStripButton5;
+            this.BinNavVinhist.MovePreviousItem = this.toolStripButton6;
+            this.BinNavVinhist.PositionItem = this.toolStriptxvinhist;
+            this.BinNavVinhist.MoveNextItem = this.toolStripButton7;
+            this.BinNavVinhist.MoveLastItem = this.toolStripButton8;
+            this.BinNavVinhist.Name = "BinNavVinhist";
+            this.BinNavVinhist.Text = "BinNavVinhist";
+            this.toolStripLabel5.Name = "toolStripLabel5";
+            this.toolStripButton5.Name = "toolStripButton5";
+            this.toolStripButton6.Name = "toolStripButton6";
+            this.toolStripSeparator21.Name = "toolStripSeparator21";
+            this.toolStriptxvinhist.Name = "toolStriptxvinhist";
+            this.toolStripSeparator22.Name = "toolStripSeparator22";
+            this.toolStripButton7.Name = "toolStripButton7";
+            this.toolStripButton8.Name = "toolStripButton8";
+            this.toolStripSeparator23.Name = "toolStripSeparator23";
+            this.tsTXnum1.Name = "tsTXnum1";
+            this.toolStripSeparator24.Name = "toolStripSeparator24";
+            this.toolStripSeparator25.Name = "toolStripSeparator25";
+            this.toolStripLabel5.Text = "de {0}";
+            this.toolStripButton5.Text = "|<";
+            this.toolStripButton6.Text = "<";
+            this.toolStripButton7.Text = ">";
+            this.toolStripButton8.Text = ">|";
+            this.toolStriptxvinhist.Text = "0";
+            this.tsTXnum.Text = "100";
+            this.tsTXnum1.Text = "100";
+        }
+
+        private System.ComponentModel.Container components;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.SplitContainer splitContainer8;
+        private System.Windows.Forms.Button BTpAGAR;
+        private System.Windows.Forms.Button BtCancelar;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Button Btadela;
+        private System.Windows.Forms.Button Btatras;
+        private System.Windows.Forms.RadioButton radioButton2;
+        private System.Windows.Forms.RadioButton radioButton1;
+        private System.Windows.Forms.Button BtAnularDoc;
+        private System.Windows.Forms.Button BtImprimir;
+        private System.Windows.Forms.Panel paBtFormul;
+        private System.Windows.Forms.Label laBtForm;
+        private System.Windows.Forms.Button btEsp;
+        private System.Windows.Forms.Button btManifiesto;
+        private System.Windows.Forms.Button BTletras;
+        private System.Windows.Forms.Button BtContable;
+        private System.Windows.Forms.Button Btcartera;
+        private System.Windows.Forms.Button BtCalcularImpuestos;
+        private System.Windows.Forms.Panel paBtFinciA;
+        private System.Windows.Forms.Label laBtVFinc;
+        private System.Windows.Forms.SplitContainer splitContainer2;
+        private System.Windows.Forms.SplitContainer splitContainer6;
+        private System.Windows.Forms.ComboBox CBMedioPago;
+        private System.Windows.Forms.TextBox txMedioPago;
+        private System.Windows.Forms.ComboBox CBFormapago;
+        private System.Windows.Forms.TextBox txFormaPago;
+        private System.Windows.Forms.Button btAnexosFE;
+        private System.Windows.Forms.ComboBox cbTipoNCND;
+        private System.Windows.Forms.Label lbMDV;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.ComboBox CBcc;
+        private System.Windows.Forms.TextBox vtxCC;
+        private System.Windows.Forms.TextBox txFacProveedor;
+        private System.Windows.Forms.TextBox txNITCC;
+        private System.Windows.Forms.Label LbFp;
+        private System.Windows.Forms.Button btMoneda;
+        private System.Windows.Forms.TextBox vtxestpro;
+        private System.Windows.Forms.TextBox txEstadoProceso;
+        private System.Windows.Forms.TextBox vtxListas;
+        private System.Windows.Forms.TextBox vtxAut;
+        private System.Windows.Forms.TextBox txAut;
+        private System.Windows.Forms.TextBox vtxestDoc;
+        private System.Windows.Forms.TextBox txEstadoDocu;
+        private System.Windows.Forms.Label lafecDocu;
+        private System.Windows.Forms.Label lafeEntra;
+        private System.Windows.Forms.Label laFecCont;
+        private System.Windows.Forms.TextBox vtxCliente;
+        private System.Windows.Forms.Button BtactConSis;
+        private System.Windows.Forms.TextBox txNumInterno;
+        private System.Windows.Forms.Button BtactConInt;
+        private System.Windows.Forms.Label laConsSis;
+        private System.Windows.Forms.Label laConseInt;
+        private System.Windows.Forms.ComboBox CbConseSis;
+        private System.Windows.Forms.TextBox txNumSis;
+        private System.Windows.Forms.TextBox txNombre;
+        private System.Windows.Forms.TextBox vtxMoneda;
+        private System.Windows.Forms.TextBox txPerContac;
+        private System.Windows.Forms.TextBox vtxNumRef;
+        private System.Windows.Forms.TextBox txNuRef;
+        private System.Windows.Forms.TextBox vtxPercontac;
+        private System.Windows.Forms.TextBox txMoneda;
+        private System.Windows.Forms.TextBox vtxNombre;
+        private System.Windows.Forms.Button BtLlamarSN;
+        private System.Windows.Forms.SplitContainer splitContainer7;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabDocumento;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CLSistemaMetrico;
+        private System.Windows.Forms.BindingSource BSdocumento;
+        private System.Windows.Forms.BindingNavigator BNdocumento;
+        private System.Windows.Forms.ToolStripButton ToStripMasDocumento;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel3;
+        private System.Windows.Forms.ToolStripButton ToStripMenosDocumento;
+        private System.Windows.Forms.ToolStripButton ToStripInicioDocumento;
+        private System.Windows.Forms.ToolStripButton ToStripAtDocumento;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
+        private System.Windows.Forms.ToolStripTextBox toolStriptxdocu;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
+        private System.Windows.Forms.ToolStripButton ToStripADDocumento;
+        private System.Windows.Forms.ToolStripButton ToStripFinalDocumento;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
+        private System.Windows.Forms.ToolStripButton guardarToolStripButton1;
+        private System.Windows.Forms.ToolStripButton imprimirToolStripButton1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator35;
+        private System.Windows.Forms.ToolStripButton copiarToolStripButton1;
+        private System.Windows.Forms.ToolStripButton pegarToolStripButton1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator36;
+        private System.Windows.Forms.ToolStripButton ayudaToolStripButton1;
+        private System.Windows.Forms.TabPage tabRelacion;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLRef_Producto;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLdescripcion;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLBodegaEntrada;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLBodMovimiento;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLCantidad;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLListasPrecio;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLprecioUnisin;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLprecioUniscon;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLtotalSin;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLtotalCon;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLImpuestos;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLretenciones;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLRLaseContable;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLTipoRLase;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLStockAlmacen;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLStockTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLComBodega;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLComTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLDisponibleBodega;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLDisponibleTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLPrecioCostoAVG;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLTotalCostoAVG;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLPrecioCostoLAST;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLSUMCostoLAST;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLPuntos;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLTotalPuntos;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLComision;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLPeso;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLpesoTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLDimensiones;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLCajas;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLEmbalaje;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLLotesAlmacenamiento;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLMedidasTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLinfoCabecera;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLinfoCuerpo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLEncabezadoImp;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLCuerpoImp;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLEncabezadoRet;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLCuerpoRet;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLValorImpuesto;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLvalorRete;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLimpleImp;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLimpleRet;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLCantAnt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLPeso_ant;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RLsalPeso;
+        private System.Windows.Forms.BindingNavigator BNRelacion;
+        private System.Windows.Forms.ToolStripButton toolStripButton15;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel7;
+        private System.Windows.Forms.ToolStripButton toolStripButton16;
+        private System.Windows.Forms.ToolStripButton toolStripButton17;
+        private System.Windows.Forms.ToolStripButton toolStripButton18;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator29;
+        private System.Windows.Forms.ToolStripTextBox toolStripTextBox3;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator30;
+        private System.Windows.Forms.ToolStripButton toolStripButton19;
+        private System.Windows.Forms.ToolStripButton toolStripButton20;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator31;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator32;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator33;
+        private System.Windows.Forms.ToolStripButton guardarToolStripButton;
+        private System.Windows.Forms.ToolStripButton imprimirToolStripButton;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator;
+        private System.Windows.Forms.ToolStripButton ayudaToolStripButton;
+        private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.TabControl tabControl3;
+        private System.Windows.Forms.TabPage tabPage5;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.TextBox CUP_Tercero;
+        private System.Windows.Forms.TextBox ENC_Tercero;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.TextBox txCOPFormulario;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox txCOPtabla;
+        private System.Windows.Forms.TextBox txCOPNumInt;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.TextBox txCOPconca;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TabPage tabPage6;
+        private System.Windows.Forms.BindingNavigator BNretimpTer;
+        private System.Windows.Forms.ToolStripButton toolStripButton9;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel6;
+        private System.Windows.Forms.ToolStripButton toolStripButton10;
+        private System.Windows.Forms.ToolStripButton toolStripButton11;
+        private System.Windows.Forms.ToolStripButton toolStripButton12;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator26;
+        private System.Windows.Forms.ToolStripTextBox toolStripTextBox2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator27;
+        private System.Windows.Forms.ToolStripButton toolStripButton13;
+        private System.Windows.Forms.ToolStripButton toolStripButton14;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator28;
+        private System.Windows.Forms.DataGridView DGretimpTer;
+        private System.Windows.Forms.BindingNavigator BNretimp;
+        private System.Windows.Forms.ToolStripButton bindingNavigatorAddNewItem;
+        private System.Windows.Forms.ToolStripLabel bindingNavigatorCountItem;
+        private System.Windows.Forms.ToolStripButton bindingNavigatorDeleteItem;
+        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveFirstItem;
+        private System.Windows.Forms.ToolStripButton bindingNavigatorMovePreviousItem;
+        private System.Windows.Forms.ToolStripSeparator bindingNavigatorSeparator;
+        private System.Windows.Forms.ToolStripTextBox bindingNavigatorPositionItem;
+        private System.Windows.Forms.ToolStripSeparator bindingNavigatorSeparator1;
+        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveNextItem;
+        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveLastItem;
+        private System.Windows.Forms.ToolStripSeparator bindingNavigatorSeparator2;
+        private System.Windows.Forms.DataGridView DGretimp;
+        private System.Windows.Forms.TabPage tabPage7;
+        private System.Windows.Forms.TextBox txmlFe;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.Button button7;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.TextBox txResfe;
+        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.Button button6;
+        private System.Windows.Forms.TextBox txpTotal;
+        private System.Windows.Forms.TextBox txpRet;
+        private System.Windows.Forms.TextBox txpimpu;
+        private System.Windows.Forms.TextBox vtxComenAut;
+        private System.Windows.Forms.TextBox txComenAut;
+        private System.Windows.Forms.TextBox txpgasAdic;
+        private System.Windows.Forms.TextBox txpAnti;
+        private System.Windows.Forms.TextBox txpDes;
+        private System.Windows.Forms.TextBox txpSubtotal;
+        private System.Windows.Forms.TextBox txComentarios;
+        private System.Windows.Forms.Label lacoment;
+        private System.Windows.Forms.ComboBox CbComercial;
+        private System.Windows.Forms.Label laAsesor;
+        private System.Windows.Forms.TextBox txUsuario;
+        private System.Windows.Forms.Label lausuario;
+        private System.Windows.Forms.TextBox txTotal;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Button Btret;
+        private System.Windows.Forms.Button BtImpuestos;
+        private System.Windows.Forms.Button BtGasAdic;
+        private System.Windows.Forms.Button BtAnticipos;
+        private System.Windows.Forms.TextBox TxPorDes;
+        private System.Windows.Forms.TextBox vtxret;
+        private System.Windows.Forms.TextBox txret;
+        private System.Windows.Forms.TextBox vtxSubtotal;
+        private System.Windows.Forms.TextBox txSubtotal;
+        private System.Windows.Forms.TextBox txDesc;
+        private System.Windows.Forms.TextBox vtxImpues;
+        private System.Windows.Forms.TextBox txAnticipos;
+        private System.Windows.Forms.TextBox vtxGasAdici;
+        private System.Windows.Forms.TextBox txAutorretenciones;
+        private System.Windows.Forms.TextBox vtxAntici;
+        private System.Windows.Forms.TextBox txImpuestos;
+        private System.Windows.Forms.TextBox vtxDes;
+        private System.Windows.Forms.SplitContainer splitContainer3;
+        private System.Windows.Forms.DataGridView DGtercero;
+        private System.Windows.Forms.BindingNavigator binNavTercero;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel1;
+        private System.Windows.Forms.ToolStripButton ToStripInicioCampos;
+        private System.Windows.Forms.ToolStripButton ToStripAtCampos;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripTextBox toolStriptxcampos;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripButton ToStripAdCampos;
+        private System.Windows.Forms.ToolStripButton ToStripFinalCampos;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.ToolStripButton ToolEnviarFacElectronica;
+        private System.Windows.Forms.ToolStripButton ToolDonwloadFacElec;
+        private System.Windows.Forms.ComboBox cbCamposUser;
+        private System.Windows.Forms.Panel paCampos;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.DataGridView dataGVinculado;
+        private System.Windows.Forms.BindingNavigator binNaVinculados;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel2;
+        private System.Windows.Forms.ToolStripButton ToStripInicioVincula;
+        private System.Windows.Forms.ToolStripButton ToStripAtVincula;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.ToolStripTextBox toolStriptxVin;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
+        private System.Windows.Forms.ToolStripButton ToStripAdVincula;
+        private System.Windows.Forms.ToolStripButton ToStripFinalVincula;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator14;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator15;
+        private System.Windows.Forms.Panel paVinculados;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.SplitContainer splitContainer4;
+        private System.Windows.Forms.Button button8;
+        private System.Windows.Forms.Button btFinalizarOP;
+        private System.Windows.Forms.Button btFacElectronicaVerificar;
+        private System.Windows.Forms.Button BtArrastarHist;
+        private System.Windows.Forms.Button BtExpHist;
+        private System.Windows.Forms.Button BtVerForm;
+        private System.Windows.Forms.Button BtActHist;
+        private System.Windows.Forms.Panel paBtHist;
+        private System.Windows.Forms.Label laBtHist;
+        private System.Windows.Forms.DataGridView dataGHisto;
+        private System.Windows.Forms.BindingNavigator BinNavHist;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel4;
+        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton toolStripButton2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator16;
+        private System.Windows.Forms.ToolStripTextBox toolStriptxHisto;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator17;
+        private System.Windows.Forms.ToolStripButton toolStripButton3;
+        private System.Windows.Forms.ToolStripButton toolStripButton4;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator18;
+        private System.Windows.Forms.ToolStripTextBox tsTXnum;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator19;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator20;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.SplitContainer splitContainer5;
+        private System.Windows.Forms.Button BtIArrastrarVincular;
+        private System.Windows.Forms.Button BtEptVincular;
+        private System.Windows.Forms.Button BtVerVincular;
+        private System.Windows.Forms.Button BtActVincular;
+        private System.Windows.Forms.Panel paBtvincular;
+        private System.Windows.Forms.Label laBtVincu;
+        private System.Windows.Forms.DataGridView dataGvincuHist;
+        private System.Windows.Forms.BindingNavigator BinNavVinhist;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel5;
+        private System.Windows.Forms.ToolStripButton toolStripButton5;
+        private System.Windows.Forms.ToolStripButton toolStripButton6;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator21;
+        private System.Windows.Forms.ToolStripTextBox toolStriptxvinhist;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator22;
+        private System.Windows.Forms.ToolStripButton toolStripButton7;
+        private System.Windows.Forms.ToolStripButton toolStripButton8;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator23;
+        private System.Windows.Forms.ToolStripTextBox tsTXnum1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator24;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator25;
+        private System.Windows.Forms.Panel panelTop;
+        private System.Windows.Forms.Label LBtext;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem archivoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem guardarComoPreliminarToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cerrarEsteFormularioToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cerrarEsteFormularioToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem acercaDeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem versionFormulario1000ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripTextBox toolStripTextBox1;
+        private System.Windows.Forms.ToolStripComboBox TSCtipoDocumento;
+        private System.Windows.Forms.ToolStripMenuItem facturacionElectronicaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem actualizarCamposToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tasaDeCambioToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem notasCreditoDebitoSinDocRelacionadoToolStripMenuItem;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.BindingSource BStercero;
+        private System.Windows.Forms.BindingSource BSretimp;
+        private System.Windows.Forms.BindingSource BSretimpTer;
+        private System.Windows.Forms.BindingSource BSGHisto;
+        private System.Windows.Forms.BindingSource BSGvincuHist;
+        private System.Windows.Forms.BindingSource BSRelacion;
+        private System.Windows.Forms.BindingSource BStabVin;
+        private Zalnotor.Properties.DataSources.DataTesoreria dataTesoreria1;
+        private Zalnotor.Properties.DataSources.DataTesoreria dataTesoreria2;
 	}
 }
