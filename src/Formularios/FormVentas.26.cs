@@ -133,6 +133,8 @@ namespace Zalnotor.Formularios
             DtfecVencimiento.CustomFormat = "yyyy-MM-dd";
 
             Cargar_MetodoPermisos();
+            Cargar_MetodoInventario();
+            Cargar_MetodoDescuento();
             // Choosing the type in the combo runs TSCtipoDocumento_SelectedIndexChanged, which
             // loads the type's behaviour; it is run by hand when the text selects nothing new.
             string anterior = TSCtipoDocumento.Text;
@@ -170,7 +172,7 @@ namespace Zalnotor.Formularios
         private void llamartablaComportamiento()
         {
             string BoseCar = " select FORMULARIO,NOMBRE,REFERENCIA,INVENTARIOS,METODO_INVENTARIO,CARTERA,METODO_CARTERA,CONTABILIDAD,METODO_CONTABILIDAD,COMPORTAMIENTO,"
-                + " METODO_COMPORTAMIENTO,ID,SI_N_DOC,REQ_FP_MP,EXISTENCIAS,METODO_DESCUENTO,METODO_INFORME,TIPO_DOCUMENTO_DETALLE,REQ_FAC_PROVEEDOR,TIPO_TERCERO,"
+                + " METODO_COMPORTAMIENTO,ID,SI_N_DOC,REQ_FP_MP,EXISTENCIAS,CODLEG,DESCRIPCION,TIPO_DOCUMENTO_DETALLE,REQ_FAC_PROVEEDOR,TIPO_TERCERO,"
                 + " SUMAR_CONSECUTIVO,POS,MODULO,IMPRESION,FAC_ELECTRONICA,FAC_USUARIO,FAC_PUERTO,FAC_RUTA,FAC_PASS,FAC_TIPO_DOC,ENVIO_TABLET,FAC_FASE,"
                 + " FAC_PROTOCOLO,LIMITE_CREDITO,POS_PARTES from FormulariosDetalles where FORMULARIO = @formulario ";
             DataTable MiTablainfo = SelectConParametros(BoseCar, new MySqlParameter("@formulario", TSCtipoDocumento.Text));
@@ -185,16 +187,12 @@ namespace Zalnotor.Formularios
                     }
                 }
                 existencias = InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.EXISTENCIAS] == "SI";
-                Metodo_Descuento = InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.METODO_DESCUENTO];
-                Metodo_informe = InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.METODO_INFORME];
                 Tipo_Documento_detalle = InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.TIPO_DOCUMENTO_DETALLE];
             }
             else
             {
                 Array.Clear(InfotablaDoc, 0, InfotablaDoc.Length);
                 existencias = false;
-                Metodo_Descuento = "";
-                Metodo_informe = "";
                 Tipo_Documento_detalle = "";
             }
         }
@@ -437,6 +435,31 @@ namespace Zalnotor.Formularios
         }
 
         /// <summary>
+        /// Stock report method from sys_conf (Reportes_Inventarios, ID 2); FACTURA_VENTA when unset.
+        /// </summary>
+        private void Cargar_MetodoInventario()
+        {
+            DataTable dt = dbConnect.Select("SELECT servicio  FROM sys_conf WHERE usuario = 'Reportes_Inventarios' and ID = 2  ORDER BY servicio DESC ");
+            if (dt.Rows.Count == 1 && dt.Columns.Contains("servicio"))
+                Metodo_informe = dt.Rows[0]["servicio"].ToString();
+            else
+                Metodo_informe = "FACTURA_VENTA";
+        }
+
+        /// <summary>
+        /// Highest document discount percentage, from the pass column of sys_conf's sys row
+        /// ID 6; "0.1" when unset.
+        /// </summary>
+        private void Cargar_MetodoDescuento()
+        {
+            DataTable dt = dbConnect.Select("SELECT pass  FROM sys_conf WHERE usuario = 'sys' and ID = 6  ORDER BY servicio DESC ");
+            if (dt.Rows.Count == 1 && dt.Columns.Contains("pass"))
+                Metodo_Descuento = dt.Rows[0]["pass"].ToString();
+            else
+                Metodo_Descuento = "0.1";
+        }
+
+        /// <summary>
         /// Applies the user's permission row for this document type: which actions show, which
         /// header fields and which line columns may be edited or seen.
         /// </summary>
@@ -513,6 +536,12 @@ namespace Zalnotor.Formularios
                 + " FROM TerRIG T0 INNER JOIN RIG T1 ON T0.COD_RET = T1.CODIGO_RETENCION "
                 + " WHERE T0.NUMERO_DE_REF = @ref AND T1.ESTADO_ACTIVO = 'SI' ";
             DataTable retimpTer = SelectConParametros(sql, new MySqlParameter("@ref", txNuRef.Text));
+            // The totals write the computed SUBTOTAL and VALOR back into these rows.
+            foreach (DataColumn columna in retimpTer.Columns)
+            {
+                columna.ReadOnly = false;
+                columna.MaxLength = -1;
+            }
             if (modo != "Vincular")
             {
                 retimpTer.Clear();

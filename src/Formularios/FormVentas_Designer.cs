@@ -1125,6 +1125,7 @@ namespace Zalnotor.Formularios
             // 
             this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer3.Name = "splitContainer3";
+            this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer3.Panel1.Controls.Add(this.DGtercero);
             this.splitContainer3.Panel1.Controls.Add(this.binNavTercero);
             this.splitContainer3.Panel1.Controls.Add(this.paCampos);

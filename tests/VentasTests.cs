@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Zalnotor.Formularios;
+using Zalnotor.Qualenix;
+
+namespace Zalnotor.Tests
+{
+    /// <summary>
+    /// FormVentas as the shell opens it: sales and purchase documents with their lines, taxes,
+    /// withholdings, journal lines and the rules that can refuse a document.
+    /// </summary>
+    public class VentasTests
+    {
+        static readonly DBconMysql db;
+
+        static VentasTests()
+        {
+            Ayuda.Iniciar();
+            db = new DBconMysql();
+            // A customer with VAT and withholding, two items, a warehouse and a price list.
+            string[] datos =
+            {
+                "DELETE FROM TB_Listas_precios WHERE NOMBRE = 'GENERAL'",
+                "INSERT INTO TB_Listas_precios (ID, NOMBRE, HABILITADO, FORMULA) VALUES (1, 'GENERAL', 'SI', '')",
+                "DELETE FROM Terceros WHERE NUMERO_DE_REF IN ('CLI-900','CLI-901')",
+                "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO) VALUES (NOW(), '900100200', 'CLIENTE PRUEBA SA', 'ANA', 'CLI-900', '1', 'Estatica', 'Activo', '100000000', '30')",
+                "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO) VALUES (NOW(), '900100201', 'CLIENTE SIN CUPO', 'LUIS', 'CLI-901', '1', 'Estatica', 'Activo', '1000', '30')",
+                "DELETE FROM RIG WHERE CODIGO_RETENCION IN ('IVA19','RTF25')",
+                "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL) VALUES (NOW(), 'Impuestos', 'IVA19', 'SI', 'IVA 19%', 'SubTotal', '19', '100', 'Impuestos', '0', '240805')",
+                "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL) VALUES (NOW(), 'Retenciones', 'RTF25', 'SI', 'RETEFUENTE 2.5%', 'SubTotal', '2.5', '100', 'Retenciones', '0', '135515')",
+                "DELETE FROM TerRIG WHERE NUMERO_DE_REF IN ('CLI-900','CLI-901')",
+                "INSERT INTO TerRIG (FC, COD_RET, NUMERO_DE_REF, CLASE_IMPUESTO) VALUES (NOW(), 'IVA19', 'CLI-900', 'Impuestos'), (NOW(), 'RTF25', 'CLI-900', 'Retenciones')",
+                "DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO IN ('ART-1','ART-2')",
+                "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-1', 'TORNILLO', 'A-1', '600', '600', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '1000')",
+                "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-2', 'TUERCA', 'A-2', '300', '300', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '500')",
+                "DELETE FROM TablaContenidosDetalles WHERE NombreTabla IN ('ALMACENES','CLASES CONTABLES')",
+                "INSERT INTO TablaContenidosDetalles (NombreTabla, NOMBRES) VALUES ('ALMACENES', 'PRINCIPAL'), ('CLASES CONTABLES', 'MERCANCIAS')",
+            };
+            foreach (string q in datos) db.Update(q);
+        }
+
+        static string Valor(string sql) => db.Select(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
+
+        /// <summary>Types a value into a line cell and leaves it, as a person would.</summary>
+        static void Escribir(FormVentas form, int fila, string columna, string valor)
+        {
+            var grid = Ayuda.Campo<DataGridView>(form, "DGDocumento");
+            grid.CurrentCell = grid.Rows[fila].Cells[columna];
+            grid.Rows[fila].Cells[columna].Value = valor;
+            Ayuda.Llamar(form, "DGDocumento_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns[columna].Index, fila));
+            Application.DoEvents();
+        }
+
+        /// <summary>New document for the customer with the given NIT (typed, then Enter).</summary>
+        static void NuevoConTercero(FormVentas form, string nit)
+        {
+            Ayuda.Clic(form, "BtNuevo");
+            var tx = Ayuda.Campo<TextBox>(form, "txNITCC");
+            tx.Text = nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", tx, new KeyEventArgs(Keys.Enter));
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Under .NET the line grid moves its current cell to the line the navigator's "+" adds;
+        /// Mono's grid does not follow the binding position, so the test moves it the same way.
+        /// </summary>
+        static void SeguirPosicion(FormVentas form)
+        {
+            var grid = Ayuda.Campo<DataGridView>(form, "DGDocumento");
+            var bs = Ayuda.Campo<BindingSource>(form, "BSdocumento");
+            bs.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded && e.NewIndex < grid.Rows.Count)
+                    grid.CurrentCell = grid.Rows[e.NewIndex].Cells["CLReferencia"];
+            };
+        }
+
+        static void AgregarLinea(FormVentas form, string articulo, string cantidad)
+        {
+            Ayuda.Clic(form, "ToStripMasDocumento");
+            var grid = Ayuda.Campo<DataGridView>(form, "DGDocumento");
+            int fila = grid.Rows.Count - 1;
+            Escribir(form, fila, "CLReferencia", articulo);
+            Escribir(form, fila, "CLBodegaEntrada", "PRINCIPAL");
+            Escribir(form, fila, "CLCantidad", cantidad);
+        }
+
+        [Fact]
+        public void UnaFacturaDeVentaConDosLineasSeGuardaConSusLineasYAsientos()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<FormVentas>("FACTURA DE VENTA");
+            SeguirPosicion(form);
+            NuevoConTercero(form, "900100200");
+            AgregarLinea(form, "ART-1", "2");
+            AgregarLinea(form, "ART-2", "4");
+            foreach (var m in new[] { "verificarPeriodos", "verificarEntradasxSalidas", "VerificarCuerpoDoc", "verificarDetalleDoc" })
+                Console.WriteLine("DBG " + m + "=" + string.Join("|", Ayuda.Responder(() => Console.WriteLine("DBG  r=" + Ayuda.Llamar(form, m)))));
+            foreach (DataGridViewRow r in Ayuda.Campo<DataGridView>(form, "DGDocumento").Rows)
+                Console.WriteLine("DBG row " + string.Join(" ", new[] { "CLRef_Producto", "CLReferencia", "CLdescripcion", "CLBodegaEntrada", "CLBodMovimiento", "CLCantidad", "CLListasPrecio", "CLprecioUnisin", "CLprecioUniscon", "CLtotalSin", "CLtotalCon", "CLImpuestos" }.Select(c => c + "=" + r.Cells[c].Value)));
+            Console.WriteLine("DBG bn1=" + Ayuda.Campo<bool>(form, "bn1") + " bm1=" + Ayuda.Campo<bool>(form, "bm1") + " enabled=" + Ayuda.Campo<Button>(form, "BtGuardar").Enabled + " total=" + Ayuda.Campo<TextBox>(form, "txTotal").Text);
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Console.WriteLine(string.Join("\n", textos));
+            Ayuda.SinErrores();
+            string idcon = Valor("SELECT ID_con FROM MK_FV WHERE NITCC = '900100200' ORDER BY ID DESC LIMIT 1");
+            Assert.NotNull(idcon);
+            Assert.Equal("2", Valor("SELECT COUNT(*) FROM MK_FV_DET WHERE ID_con = '" + idcon + "'"));
+            shell.Close();
+        }
+    }
+}
