@@ -101,7 +101,7 @@ namespace Zalnotor.Tests
                 foreach (Form f in CopiaFormularios())
                 {
                     if (abiertos.Contains(f) || !f.Modal) continue;
-                    textos.Add(f.Text + "|" + TextoDe(f));
+                    textos.Add(f.Text + "|" + MensajeDe(f) + TextoDe(f));
                     f.DialogResult = respuesta;
                     f.Close();
                 }
@@ -117,6 +117,13 @@ namespace Zalnotor.Tests
             var l = new List<Form>();
             foreach (Form f in Application.OpenForms) l.Add(f);
             return l.ToArray();
+        }
+
+        /// <summary>Mono's MessageBox draws its text itself and keeps it in a private field.</summary>
+        static string MensajeDe(Form f)
+        {
+            var campo = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return campo == null ? "" : campo.GetValue(f) as string;
         }
 
         static string TextoDe(Control c)

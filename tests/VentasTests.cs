@@ -90,25 +90,75 @@ namespace Zalnotor.Tests
             Escribir(form, fila, "CLCantidad", cantidad);
         }
 
-        [Fact]
-        public void UnaFacturaDeVentaConDosLineasSeGuardaConSusLineasYAsientos()
+        static (Zalnotor.Com_eldarel.SapLikeLayoutForm shell, FormVentas form) Abrir(string tipo)
         {
-            var (shell, form) = Ayuda.AbrirDesdeMenu<FormVentas>("FACTURA DE VENTA");
+            var (shell, form) = Ayuda.AbrirDesdeMenu<FormVentas>(tipo);
             SeguirPosicion(form);
+            return (shell, form);
+        }
+
+        /// <summary>Saves a two-line invoice for the VAT customer; returns the header's ID_con.</summary>
+        static string GuardarFactura(FormVentas form, List<string> mensajes)
+        {
             NuevoConTercero(form, "900100200");
             AgregarLinea(form, "ART-1", "2");
             AgregarLinea(form, "ART-2", "4");
-            foreach (var m in new[] { "verificarPeriodos", "verificarEntradasxSalidas", "VerificarCuerpoDoc", "verificarDetalleDoc" })
-                Console.WriteLine("DBG " + m + "=" + string.Join("|", Ayuda.Responder(() => Console.WriteLine("DBG  r=" + Ayuda.Llamar(form, m)))));
-            foreach (DataGridViewRow r in Ayuda.Campo<DataGridView>(form, "DGDocumento").Rows)
-                Console.WriteLine("DBG row " + string.Join(" ", new[] { "CLRef_Producto", "CLReferencia", "CLdescripcion", "CLBodegaEntrada", "CLBodMovimiento", "CLCantidad", "CLListasPrecio", "CLprecioUnisin", "CLprecioUniscon", "CLtotalSin", "CLtotalCon", "CLImpuestos" }.Select(c => c + "=" + r.Cells[c].Value)));
-            Console.WriteLine("DBG bn1=" + Ayuda.Campo<bool>(form, "bn1") + " bm1=" + Ayuda.Campo<bool>(form, "bm1") + " enabled=" + Ayuda.Campo<Button>(form, "BtGuardar").Enabled + " total=" + Ayuda.Campo<TextBox>(form, "txTotal").Text);
-            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
-            Console.WriteLine(string.Join("\n", textos));
+            mensajes.AddRange(Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar")));
+            return Valor("SELECT ID_con FROM MK_FV WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
+        }
+
+        [Fact]
+        public void UnaFacturaDeVentaConDosLineasGuardaEncabezadoLineasImpuestosYAsientoCuadrado()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            var mensajes = new List<string>();
+            string antes = Valor("SELECT COUNT(*) FROM MK_FV");
+            string idcon = GuardarFactura(form, mensajes);
             Ayuda.SinErrores();
-            string idcon = Valor("SELECT ID_con FROM MK_FV WHERE NITCC = '900100200' ORDER BY ID DESC LIMIT 1");
-            Assert.NotNull(idcon);
-            Assert.Equal("2", Valor("SELECT COUNT(*) FROM MK_FV_DET WHERE ID_con = '" + idcon + "'"));
+            Assert.Equal(int.Parse(antes) + 1, int.Parse(Valor("SELECT COUNT(*) FROM MK_FV")));
+            string num = Valor("SELECT NUMERO_SISTEMAS FROM MK_FV WHERE ID_con = '" + idcon + "'");
+            Assert.Contains(mensajes, m => m.Contains("ingresado FACTURA DE VENTA Numero " + num));
+            // 2 x 1,000 + 4 x 500 from the price list; VAT 19 % and withholding 2.5 % from the customer.
+            Assert.Equal("4,000.00|760.00|100.00|4,660.00", Valor("SELECT CONCAT_WS('|', SUBTOTAL, IMPUESTOS, RETENCIONES, TOTAL) FROM MK_FV WHERE ID_con = '" + idcon + "'"));
+            Assert.Equal("ART-1:2.00,ART-2:4.00", Valor("SELECT GROUP_CONCAT(CONCAT(CODIGO, ':', CANTIDAD) ORDER BY CODIGO) FROM MK_FV_DET WHERE ID_con = '" + idcon + "'"));
+            Assert.Equal("IVA19:760.00,RTF25:100.00", Valor("SELECT GROUP_CONCAT(CONCAT(COD_RIG, ':', VALOR) ORDER BY COD_RIG) FROM MK_FV_RET WHERE ID_con = '" + idcon + "'"));
+            // The journal lines balance: receivable 4,660 + withholding 100 = income 4,000 + VAT 760.
+            Assert.Equal("4760|4760|4", Valor("SELECT CONCAT_WS('|', SUM(IF(CRE_DEB = 'Debito', REPLACE(VALOR, ',', ''), 0)), SUM(IF(CRE_DEB = 'Credito', REPLACE(VALOR, ',', ''), 0)), COUNT(*)) FROM MK_FV_RD WHERE IDCON = '" + idcon + "'"));
+            shell.Close();
+        }
+
+        [Fact]
+        public void SinNitElDocumentoNoSeGuardaYLoDiceElFormulario()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            string antes = Valor("SELECT COUNT(*) FROM MK_FV");
+            Ayuda.Clic(form, "BtNuevo");
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Contains(mensajes, m => m.Contains("Faltan Campos en EL Cuerpo del Documento"));
+            Assert.Equal(antes, Valor("SELECT COUNT(*) FROM MK_FV"));
+            shell.Close();
+        }
+
+        [Fact]
+        public void UnaFacturaGuardadaSeModificaYSeAnula()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            string idcon = GuardarFactura(form, new List<string>());
+            Ayuda.Clic(form, "BtModificar");
+            Ayuda.Campo<TextBox>(form, "txComentarios").Text = "ENTREGAR EN PORTERIA";
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Contains(mensajes, m => m.Contains("Modificado FACTURA DE VENTA"));
+            Assert.Equal("ENTREGAR EN PORTERIA", Valor("SELECT COMENTARIOS FROM MK_FV WHERE ID_con = '" + idcon + "'"));
+
+            // Voiding is offered while the document is open for changes.
+            Ayuda.Clic(form, "BtModificar");
+            mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtAnularDoc"), DialogResult.Yes);
+            Ayuda.SinErrores();
+            Assert.Contains(mensajes, m => m.Contains("Anulado FACTURA DE VENTA"));
+            Assert.Equal("ANULADA", Valor("SELECT ESTADO FROM MK_FV WHERE ID_con = '" + idcon + "'"));
+            Assert.Equal("ANULADA,ANULADA", Valor("SELECT GROUP_CONCAT(ESTADO) FROM MK_FV_DET WHERE ID_con = '" + idcon + "'"));
             shell.Close();
         }
     }
