@@ -24,16 +24,14 @@ namespace Zalnotor.Tests
             // A customer with VAT and withholding, two items, a warehouse and a price list.
             string[] datos =
             {
-                "DELETE FROM TB_Listas_precios WHERE NOMBRE = 'GENERAL'",
-                "INSERT INTO TB_Listas_precios (ID, NOMBRE, HABILITADO, FORMULA) VALUES (1, 'GENERAL', 'SI', '')",
                 "DELETE FROM Terceros WHERE NUMERO_DE_REF IN ('CLI-900','CLI-901')",
-                "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO) VALUES (NOW(), '900100200', 'CLIENTE PRUEBA SA', 'ANA', 'CLI-900', '1', 'Estatica', 'Activo', '100000000', '30')",
-                "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO) VALUES (NOW(), '900100201', 'CLIENTE SIN CUPO', 'LUIS', 'CLI-901', '1', 'Estatica', 'Activo', '1000', '30')",
-                "DELETE FROM RIG WHERE CODIGO_RETENCION IN ('IVA19','RTF25')",
-                "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL) VALUES (NOW(), 'Impuestos', 'IVA19', 'SI', 'IVA 19%', 'SubTotal', '19', '100', 'Impuestos', '0', '240805')",
-                "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL) VALUES (NOW(), 'Retenciones', 'RTF25', 'SI', 'RETEFUENTE 2.5%', 'SubTotal', '2.5', '100', 'Retenciones', '0', '135515')",
+                "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO) VALUES (NOW(), '900100200', 'CLIENTE PRUEBA SA', 'ANA', 'CLI-900', 'COLOMBIA PESOS COP', '1', 'Estatica', 'Activo', '100000000', '30')",
+                "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO) VALUES (NOW(), '900100201', 'CLIENTE SIN CUPO', 'LUIS', 'CLI-901', 'COLOMBIA PESOS COP', '1', 'Estatica', 'Activo', '1000', '30')",
+                "DELETE FROM RIG WHERE CODIGO_RETENCION IN ('PRU-IVA19','PRU-RTF25')",
+                "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL) VALUES (NOW(), 'Impuestos', 'PRU-IVA19', 'Activo', 'IVA 19%', 'SubTotal', '19', '100', 'Impuestos', '0', '240805')",
+                "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL) VALUES (NOW(), 'Retenciones', 'PRU-RTF25', 'Activo', 'RETEFUENTE 2.5%', 'SubTotal', '2.5', '100', 'Retenciones', '0', '135515')",
                 "DELETE FROM TerRIG WHERE NUMERO_DE_REF IN ('CLI-900','CLI-901')",
-                "INSERT INTO TerRIG (FC, COD_RET, NUMERO_DE_REF, CLASE_IMPUESTO) VALUES (NOW(), 'IVA19', 'CLI-900', 'Impuestos'), (NOW(), 'RTF25', 'CLI-900', 'Retenciones')",
+                "INSERT INTO TerRIG (FC, COD_RET, NUMERO_DE_REF, CLASE_IMPUESTO) VALUES (NOW(), 'PRU-IVA19', 'CLI-900', 'Impuestos'), (NOW(), 'PRU-RTF25', 'CLI-900', 'Retenciones')",
                 "DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO IN ('ART-1','ART-2')",
                 "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-1', 'TORNILLO', 'A-1', '600', '600', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '1000')",
                 "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-2', 'TUERCA', 'A-2', '300', '300', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '500')",
@@ -121,7 +119,7 @@ namespace Zalnotor.Tests
             // 2 x 1,000 + 4 x 500 from the price list; VAT 19 % and withholding 2.5 % from the customer.
             Assert.Equal("4,000.00|760.00|100.00|4,660.00", Valor("SELECT CONCAT_WS('|', SUBTOTAL, IMPUESTOS, RETENCIONES, TOTAL) FROM MK_FV WHERE ID_con = '" + idcon + "'"));
             Assert.Equal("ART-1:2.00,ART-2:4.00", Valor("SELECT GROUP_CONCAT(CONCAT(CODIGO, ':', CANTIDAD) ORDER BY CODIGO) FROM MK_FV_DET WHERE ID_con = '" + idcon + "'"));
-            Assert.Equal("IVA19:760.00,RTF25:100.00", Valor("SELECT GROUP_CONCAT(CONCAT(COD_RIG, ':', VALOR) ORDER BY COD_RIG) FROM MK_FV_RET WHERE ID_con = '" + idcon + "'"));
+            Assert.Equal("PRU-IVA19:760.00,PRU-RTF25:100.00", Valor("SELECT GROUP_CONCAT(CONCAT(COD_RIG, ':', VALOR) ORDER BY COD_RIG) FROM MK_FV_RET WHERE ID_con = '" + idcon + "'"));
             // The journal lines balance: receivable 4,660 + withholding 100 = income 4,000 + VAT 760.
             Assert.Equal("4760|4760|4", Valor("SELECT CONCAT_WS('|', SUM(IF(CRE_DEB = 'Debito', REPLACE(VALOR, ',', ''), 0)), SUM(IF(CRE_DEB = 'Credito', REPLACE(VALOR, ',', ''), 0)), COUNT(*)) FROM MK_FV_RD WHERE IDCON = '" + idcon + "'"));
             shell.Close();
@@ -141,7 +139,7 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
-        public void UnaFacturaGuardadaSeModificaYSeAnula()
+        public void UnaFacturaGuardadaSeModifica()
         {
             var (shell, form) = Abrir("FACTURA DE VENTA");
             string idcon = GuardarFactura(form, new List<string>());
@@ -151,10 +149,17 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.Contains(mensajes, m => m.Contains("Modificado FACTURA DE VENTA"));
             Assert.Equal("ENTREGAR EN PORTERIA", Valor("SELECT COMENTARIOS FROM MK_FV WHERE ID_con = '" + idcon + "'"));
+            shell.Close();
+        }
 
+        [Fact]
+        public void UnaFacturaGuardadaSeAnulaConSusLineas()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            string idcon = GuardarFactura(form, new List<string>());
             // Voiding is offered while the document is open for changes.
             Ayuda.Clic(form, "BtModificar");
-            mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtAnularDoc"), DialogResult.Yes);
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtAnularDoc"), DialogResult.Yes);
             Ayuda.SinErrores();
             Assert.Contains(mensajes, m => m.Contains("Anulado FACTURA DE VENTA"));
             Assert.Equal("ANULADA", Valor("SELECT ESTADO FROM MK_FV WHERE ID_con = '" + idcon + "'"));

@@ -35,6 +35,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Purchasing - AP", "ORDEN DE COMPRA", () => new FormVentas { textForm = "ORDEN DE COMPRA" }),
             Nueva("Purchasing - AP", "ENTRADA DE MERCANCIAS", () => new FormVentas { textForm = "ENTRADA DE MERCANCIAS" }),
             Nueva("Purchasing - AP", "FACTURA PROVEEDOR", () => new FormVentas { textForm = "FACTURA PROVEEDOR" }),
+            Nueva("Administration", "Probador de Temas", () => new probador()),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>

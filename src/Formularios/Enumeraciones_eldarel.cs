@@ -1,8 +1,8 @@
 namespace Zalnotor.Formularios
 {
     /// <summary>
-    /// Positions of the FormulariosDetalles columns in InfotablaDoc, in the order
-    /// FormVentas.llamartablaComportamiento selects them.
+    /// Positions of the FormulariosDetalles columns in InfotablaDoc (the column order of
+    /// db/00_core.sql, in which FormVentas.llamartablaComportamiento selects them).
     /// </summary>
     public static class Enumeraciones_eldarel
     {
@@ -20,29 +20,29 @@ namespace Zalnotor.Formularios
             COMPORTAMIENTO = 9,
             METODO_COMPORTAMIENTO = 10,
             ID = 11,
-            SI_N_DOC = 12,
-            REQ_FP_MP = 13,
-            EXISTENCIAS = 14,
-            CODLEG = 15,
-            DESCRIPCION = 16,
-            TIPO_DOCUMENTO_DETALLE = 17,
-            REQ_FAC_PROVEEDOR = 18,
-            TIPO_TERCERO = 19,
-            SUMAR_CONSECUTIVO = 20,
-            POS = 21,
-            MODULO = 22,
-            IMPRESION = 23,
+            CODLEG = 12,
+            SI_N_DOC = 13,
+            REQ_FP_MP = 14,
+            PARAM_15 = 15,
+            PARAM_16 = 16,
+            PARAM_17 = 17,
+            VALIDA_FAC_PROVEEDOR = 18,
+            PARAM_19 = 19,
+            PARAM_20 = 20,
+            PARAM_21 = 21,
+            PARAM_22 = 22,
+            PARAM_23 = 23,
             FAC_ELECTRONICA = 24,
-            FAC_USUARIO = 25,
-            FAC_PUERTO = 26,
-            FAC_RUTA = 27,
+            FAC_USER = 25,
+            FAC_PORT = 26,
+            FAC_SERVIDOR = 27,
             FAC_PASS = 28,
-            FAC_TIPO_DOC = 29,
+            FAC_DOCUMENTO = 29,
             ENVIO_TABLET = 30,
             FAC_FASE = 31,
-            FAC_PROTOCOLO = 32,
+            PARAM_32 = 32,
             LIMITE_CREDITO = 33,
-            POS_PARTES = 34
+            POS = 34
         }
     }
 }

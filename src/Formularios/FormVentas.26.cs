@@ -172,9 +172,9 @@ namespace Zalnotor.Formularios
         private void llamartablaComportamiento()
         {
             string BoseCar = " select FORMULARIO,NOMBRE,REFERENCIA,INVENTARIOS,METODO_INVENTARIO,CARTERA,METODO_CARTERA,CONTABILIDAD,METODO_CONTABILIDAD,COMPORTAMIENTO,"
-                + " METODO_COMPORTAMIENTO,ID,SI_N_DOC,REQ_FP_MP,EXISTENCIAS,CODLEG,DESCRIPCION,TIPO_DOCUMENTO_DETALLE,REQ_FAC_PROVEEDOR,TIPO_TERCERO,"
-                + " SUMAR_CONSECUTIVO,POS,MODULO,IMPRESION,FAC_ELECTRONICA,FAC_USUARIO,FAC_PUERTO,FAC_RUTA,FAC_PASS,FAC_TIPO_DOC,ENVIO_TABLET,FAC_FASE,"
-                + " FAC_PROTOCOLO,LIMITE_CREDITO,POS_PARTES from FormulariosDetalles where FORMULARIO = @formulario ";
+                + " METODO_COMPORTAMIENTO,ID,CODLEG,SI_N_DOC,REQ_FP_MP,PARAM_15,PARAM_16,PARAM_17,VALIDA_FAC_PROVEEDOR,PARAM_19,PARAM_20,PARAM_21,PARAM_22,PARAM_23,"
+                + " FAC_ELECTRONICA,FAC_USER,FAC_PORT,FAC_SERVIDOR,FAC_PASS,FAC_DOCUMENTO,ENVIO_TABLET,FAC_FASE,PARAM_32,LIMITE_CREDITO,POS "
+                + " from FormulariosDetalles where FORMULARIO = @formulario ";
             DataTable MiTablainfo = SelectConParametros(BoseCar, new MySqlParameter("@formulario", TSCtipoDocumento.Text));
             if (MiTablainfo.Rows.Count != 0)
             {
@@ -186,8 +186,10 @@ namespace Zalnotor.Formularios
                         InfotablaDoc[1, i] = MiTablainfo.Columns[i].ColumnName.ToString();
                     }
                 }
-                existencias = InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.EXISTENCIAS] == "SI";
-                Tipo_Documento_detalle = InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.TIPO_DOCUMENTO_DETALLE];
+                // PARAM_15 = "SI" checks the stock of every line before saving; the behaviour method
+                // decides how lines take prices and warehouse movement.
+                existencias = InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.PARAM_15] == "SI";
+                Tipo_Documento_detalle = InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.METODO_COMPORTAMIENTO];
             }
             else
             {
@@ -534,7 +536,7 @@ namespace Zalnotor.Formularios
             string sql = "SELECT T0.COD_RET, T0.CLASE_IMPUESTO, T0.NUMERO_DE_REF, '0' AS 'SUBTOTAL', '0' AS 'VALOR', "
                 + " T1.BASE_A_APLICAR, T1.CODIGO_APLICAR, T1.TASA, T1.PORCENTAJE_BASE, T1.CASILLA_IMPLEMENTA, T1.BASE_MINIMA "
                 + " FROM TerRIG T0 INNER JOIN RIG T1 ON T0.COD_RET = T1.CODIGO_RETENCION "
-                + " WHERE T0.NUMERO_DE_REF = @ref AND T1.ESTADO_ACTIVO = 'SI' ";
+                + " WHERE T0.NUMERO_DE_REF = @ref AND T1.ESTADO_ACTIVO = 'Activo' ";
             DataTable retimpTer = SelectConParametros(sql, new MySqlParameter("@ref", txNuRef.Text));
             // The totals write the computed SUBTOTAL and VALOR back into these rows.
             foreach (DataColumn columna in retimpTer.Columns)
@@ -552,12 +554,12 @@ namespace Zalnotor.Formularios
         }
 
         /// <summary>
-        /// Column POS_PARTES is "SI-reference" for point-of-sale types: the POS flag, then an
+        /// Column POS is "SI-reference" for point-of-sale types: the POS flag, then an
         /// optional default customer, which is loaded into the header.
         /// </summary>
         private void EVentoPos()
         {
-            POSpartes = (InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.POS_PARTES] ?? "").Split('-');
+            POSpartes = (InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.POS] ?? "").Split('-');
             POS1 = POSpartes[0];
             if (POS1 == "SI" && POSpartes.Length > 1 && POSpartes[1] != "" && POSpartes[1] != "No Definido")
             {
