@@ -32,7 +32,13 @@ namespace Zalnotor.Tests
                 "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL) VALUES (NOW(), 'Retenciones', 'PRU-RTF25', 'Activo', 'RETEFUENTE 2.5%', 'SubTotal', '2.5', '100', 'Retenciones', '0', '135515')",
                 "DELETE FROM TerRIG WHERE NUMERO_DE_REF IN ('CLI-900','CLI-901')",
                 "INSERT INTO TerRIG (FC, COD_RET, NUMERO_DE_REF, CLASE_IMPUESTO) VALUES (NOW(), 'PRU-IVA19', 'CLI-900', 'Impuestos'), (NOW(), 'PRU-RTF25', 'CLI-900', 'Retenciones')",
-                "DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO IN ('ART-1','ART-2')",
+                "DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO IN ('ART-1','ART-2','ART-3')",
+                "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-3', 'ARANDELA', 'A-3', '100', '100', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '200')",
+                // 10 units of ART-3 entered in PRINCIPAL.
+                "DELETE FROM MK_EM WHERE ID_con = 'PRUEBA-STOCK'",
+                "DELETE FROM MK_EM_DET WHERE ID_con = 'PRUEBA-STOCK'",
+                "INSERT INTO MK_EM (FC, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, DOC_INVENTARIOS, DOC_MI, ESTADO, ID_con) VALUES (NOW(), 'STK-1', 'EM-STK', 'ENTRADA DE MERCANCIAS', 'SI', 'Entrada', '', 'PRUEBA-STOCK')",
+                "INSERT INTO MK_EM_DET (FC, CONSECUTIVO_INTERNO, CODIGO, BE, CANTIDAD, ESTADO, ID_con) VALUES (NOW(), 'STK-1', 'ART-3', 'PRINCIPAL', '10', '', 'PRUEBA-STOCK')",
                 "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-1', 'TORNILLO', 'A-1', '600', '600', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '1000')",
                 "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-2', 'TUERCA', 'A-2', '300', '300', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '500')",
                 "DELETE FROM TablaContenidosDetalles WHERE NombreTabla IN ('ALMACENES','CLASES CONTABLES')",
@@ -164,6 +170,91 @@ namespace Zalnotor.Tests
             Assert.Contains(mensajes, m => m.Contains("Anulado FACTURA DE VENTA"));
             Assert.Equal("ANULADA", Valor("SELECT ESTADO FROM MK_FV WHERE ID_con = '" + idcon + "'"));
             Assert.Equal("ANULADA,ANULADA", Valor("SELECT GROUP_CONCAT(ESTADO) FROM MK_FV_DET WHERE ID_con = '" + idcon + "'"));
+            shell.Close();
+        }
+
+        [Fact]
+        public void ElHistorialAbreElDocumentoEnOtraVentanaDelShell()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            string idcon = GuardarFactura(form, new List<string>());
+            string numero = Valor("SELECT CONSECUTIVO_INTERNO FROM MK_FV WHERE ID_con = '" + idcon + "'");
+            var pestanas = Ayuda.Campo<TabControl>(form, "tabControl1");
+            pestanas.SelectedTab = Ayuda.Campo<TabPage>(form, "tabPage2");
+            Ayuda.Clic(form, "BtActHist");
+            var historial = Ayuda.Campo<DataGridView>(form, "dataGHisto");
+            var fila = historial.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CONSECUTIVO_INTERNO"].Value.ToString() == numero);
+            historial.CurrentCell = fila.Cells["NITCC"];
+            Ayuda.Clic(form, "BtVerForm");
+            // The shell answers the "FormVentas" request with a new form that loads the document on its timer.
+            var abierto = (FormVentas)shell.FormularioActivo;
+            Assert.NotSame(form, abierto);
+            for (int i = 0; i < 50 && Ayuda.Campo<TextBox>(abierto, "txNumInterno").Text != numero; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+            Ayuda.SinErrores();
+            Assert.Equal(numero, Ayuda.Campo<TextBox>(abierto, "txNumInterno").Text);
+            Assert.Equal("900100200", Ayuda.Campo<TextBox>(abierto, "txNITCC").Text);
+            Assert.Equal(2, Ayuda.Campo<DataGridView>(abierto, "DGDocumento").Rows.Count);
+            shell.Close();
+        }
+
+        [Fact]
+        public void UnPeriodoBloqueadoNoDejaGuardar()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            string antes = Valor("SELECT COUNT(*) FROM MK_FV");
+            db.Update("UPDATE TB_Periodos SET BLOQUEADO = 'SI' WHERE ANO = YEAR(NOW()) AND MES_NUMBER = MONTH(NOW())");
+            try
+            {
+                var mensajes = new List<string>();
+                GuardarFactura(form, mensajes);
+                Ayuda.SinErrores();
+                Assert.Contains(mensajes, m => m.Contains("Periodos BLoqueados"));
+                Assert.Equal(antes, Valor("SELECT COUNT(*) FROM MK_FV"));
+            }
+            finally
+            {
+                db.Update("UPDATE TB_Periodos SET BLOQUEADO = 'NO' WHERE ANO = YEAR(NOW()) AND MES_NUMBER = MONTH(NOW())");
+                shell.Close();
+            }
+        }
+
+        [Fact]
+        public void UnaSerieAgotadaNoDaNumeroYElDocumentoNoSeGuarda()
+        {
+            db.Update("UPDATE TablaConsecutivosSistemas SET NUMERO_LIMITE = (SELECT IFNULL(MAX(CONSECUTIVO_SISTEMAS), 0) FROM MK_FV WHERE PREFIJO = 'FV') WHERE NombreTabla = 'FACTURA DE VENTA'");
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            try
+            {
+                string antes = Valor("SELECT COUNT(*) FROM MK_FV");
+                var mensajes = new List<string>();
+                GuardarFactura(form, mensajes);
+                Ayuda.SinErrores();
+                Assert.Equal("", Ayuda.Campo<TextBox>(form, "txNumSis").Text);
+                Assert.Contains(mensajes, m => m.Contains("Faltan Campos en EL Cuerpo del Documento"));
+                Assert.Equal(antes, Valor("SELECT COUNT(*) FROM MK_FV"));
+            }
+            finally
+            {
+                db.Update("UPDATE TablaConsecutivosSistemas SET NUMERO_LIMITE = 5000 WHERE NombreTabla = 'FACTURA DE VENTA'");
+                shell.Close();
+            }
+        }
+
+        [Theory]
+        [InlineData("3", true)]
+        [InlineData("20", false)]
+        public void UnaSalidaDeMercanciaSoloSaleConExistencias(string cantidad, bool guarda)
+        {
+            var (shell, form) = Abrir("SALIDAS DE MERCANCIA");
+            string antes = Valor("SELECT COUNT(*) FROM MK_SM");
+            NuevoConTercero(form, "900100200");
+            AgregarLinea(form, "ART-3", cantidad);
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(int.Parse(antes) + (guarda ? 1 : 0), int.Parse(Valor("SELECT COUNT(*) FROM MK_SM")));
+            if (!guarda) Assert.Contains(mensajes, m => m.Contains("Hay existencias negativas no se Puede Continuar."));
+            // What went out no longer counts as available.
+            if (guarda) db.Update("UPDATE MK_SM_DET SET ESTADO = 'ANULADA' WHERE CODIGO = 'ART-3'");
             shell.Close();
         }
     }

@@ -143,6 +143,12 @@ namespace Zalnotor.Formularios
             {
                 CargarTipoDocumento(textForm);
             }
+            // Opened on a stored document: its load is deferred to the timer (as on Activated,
+            // which a form shown inside the shell's panel does not receive).
+            if (CargarInicial)
+            {
+                cargar_en_formulario();
+            }
         }
 
         private void TSCtipoDocumento_SelectedIndexChanged(object sender, EventArgs e)
@@ -261,6 +267,8 @@ namespace Zalnotor.Formularios
             txMoneda.Text = "COLOMBIA PESOS COP";
             txEstadoDocu.Text = "";
             cbTipoNCND.Text = "No Definido";
+            CBFormapago.Text = "No Definido";
+            CBMedioPago.Text = "No Definido";
             txEstadoProceso.Text = "";
             DtFeCont.Value = DateTime.Now;
             DtFecEntrega.Value = DateTime.Now;
