@@ -69,21 +69,6 @@ namespace Zalnotor.Tests
             Application.DoEvents();
         }
 
-        /// <summary>
-        /// Under .NET the line grid moves its current cell to the line the navigator's "+" adds;
-        /// Mono's grid does not follow the binding position, so the test moves it the same way.
-        /// </summary>
-        static void SeguirPosicion(FormVentas form)
-        {
-            var grid = Ayuda.Campo<DataGridView>(form, "DGDocumento");
-            var bs = Ayuda.Campo<BindingSource>(form, "BSdocumento");
-            bs.ListChanged += (s, e) =>
-            {
-                if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded && e.NewIndex < grid.Rows.Count)
-                    grid.CurrentCell = grid.Rows[e.NewIndex].Cells["CLReferencia"];
-            };
-        }
-
         static void AgregarLinea(FormVentas form, string articulo, string cantidad)
         {
             Ayuda.Clic(form, "ToStripMasDocumento");
@@ -96,9 +81,7 @@ namespace Zalnotor.Tests
 
         static (Zalnotor.Com_eldarel.SapLikeLayoutForm shell, FormVentas form) Abrir(string tipo)
         {
-            var (shell, form) = Ayuda.AbrirDesdeMenu<FormVentas>(tipo);
-            SeguirPosicion(form);
-            return (shell, form);
+            return Ayuda.AbrirDesdeMenu<FormVentas>(tipo);
         }
 
         /// <summary>Saves a two-line invoice for the VAT customer; returns the header's ID_con.</summary>
