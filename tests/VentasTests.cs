@@ -30,6 +30,10 @@ namespace Zalnotor.Tests
                 "DELETE FROM RIG WHERE CODIGO_RETENCION IN ('PRU-IVA19','PRU-RTF25')",
                 "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL) VALUES (NOW(), 'Impuestos', 'PRU-IVA19', 'Activo', 'IVA 19%', 'SubTotal', '19', '100', 'Impuestos', '0', '240805')",
                 "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL) VALUES (NOW(), 'Retenciones', 'PRU-RTF25', 'Activo', 'RETEFUENTE 2.5%', 'SubTotal', '2.5', '100', 'Retenciones', '0', '135515')",
+                "DELETE FROM Terceros WHERE NUMERO_DE_REF = 'CLI-902'",
+                "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO) VALUES (NOW(), '900100202', 'CLIENTE MAYORISTA', 'EVA', 'CLI-902', 'COLOMBIA PESOS COP', '7', 'Dinamica', 'Activo', '100000000', '30')",
+                "DELETE FROM TB_Listas_precios WHERE ID = 7",
+                "INSERT INTO TB_Listas_precios (ID, NOMBRE, FORMULA, HABILITADO) VALUES (7, 'COSTO MAS 50', 'PC+50%', 'SI')",
                 "DELETE FROM TerRIG WHERE NUMERO_DE_REF IN ('CLI-900','CLI-901')",
                 "INSERT INTO TerRIG (FC, COD_RET, NUMERO_DE_REF, CLASE_IMPUESTO) VALUES (NOW(), 'PRU-IVA19', 'CLI-900', 'Impuestos'), (NOW(), 'PRU-RTF25', 'CLI-900', 'Retenciones')",
                 "DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO IN ('ART-1','ART-2','ART-3')",
@@ -106,11 +110,24 @@ namespace Zalnotor.Tests
             string num = Valor("SELECT NUMERO_SISTEMAS FROM MK_FV WHERE ID_con = '" + idcon + "'");
             Assert.Contains(mensajes, m => m.Contains("ingresado FACTURA DE VENTA Numero " + num));
             // 2 x 1,000 + 4 x 500 from the price list; VAT 19 % and withholding 2.5 % from the customer.
+            Assert.StartsWith("CUATRO MIL SEISCIENTOS SESENTA", Valor("SELECT VALOR_EN_LETRAS FROM MK_FV WHERE ID_con = '" + idcon + "'"));
             Assert.Equal("4,000.00|760.00|100.00|4,660.00", Valor("SELECT CONCAT_WS('|', SUBTOTAL, IMPUESTOS, RETENCIONES, TOTAL) FROM MK_FV WHERE ID_con = '" + idcon + "'"));
             Assert.Equal("ART-1:2.00,ART-2:4.00", Valor("SELECT GROUP_CONCAT(CONCAT(CODIGO, ':', CANTIDAD) ORDER BY CODIGO) FROM MK_FV_DET WHERE ID_con = '" + idcon + "'"));
             Assert.Equal("PRU-IVA19:760.00,PRU-RTF25:100.00", Valor("SELECT GROUP_CONCAT(CONCAT(COD_RIG, ':', VALOR) ORDER BY COD_RIG) FROM MK_FV_RET WHERE ID_con = '" + idcon + "'"));
             // The journal lines balance: receivable 4,660 + withholding 100 = income 4,000 + VAT 760.
             Assert.Equal("4760|4760|4", Valor("SELECT CONCAT_WS('|', SUM(IF(CRE_DEB = 'Debito', REPLACE(VALOR, ',', ''), 0)), SUM(IF(CRE_DEB = 'Credito', REPLACE(VALOR, ',', ''), 0)), COUNT(*)) FROM MK_FV_RD WHERE IDCON = '" + idcon + "'"));
+            shell.Close();
+        }
+
+        [Fact]
+        public void UnaListaDinamicaPoneElPrecioConSuFormula()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            NuevoConTercero(form, "900100202");
+            AgregarLinea(form, "ART-1", "1");
+            Ayuda.SinErrores();
+            // PC+50% of the average cost 600.
+            Assert.Equal("900.00", Ayuda.Campo<DataGridView>(form, "DGDocumento").Rows[0].Cells["CLprecioUnisin"].Value);
             shell.Close();
         }
 

@@ -4,8 +4,9 @@ using System.Globalization;
 namespace Zalnotor.Qualenix
 {
     /// <summary>
-    /// Evaluates the arithmetic price formulas of the price lists: numbers (with '.' or ','
-    /// as decimal point), + - * / ^, unary signs and parentheses.
+    /// Evaluates the arithmetic price formulas of the price lists: numbers with '.' as decimal
+    /// point (',' thousands separators, as the forms format amounts, are skipped), + - * / ^,
+    /// unary signs and parentheses.
     /// </summary>
     public class MathParser
     {
@@ -14,7 +15,7 @@ namespace Zalnotor.Qualenix
 
         public double Calculate(string expresion)
         {
-            texto = (expresion ?? "").Replace(" ", "");
+            texto = (expresion ?? "").Replace(" ", "").Replace(",", "");
             pos = 0;
             double valor = Suma();
             if (pos < texto.Length)
@@ -84,7 +85,7 @@ namespace Zalnotor.Qualenix
                 return valor;
             }
             int inicio = pos;
-            while (pos < texto.Length && (char.IsDigit(texto[pos]) || texto[pos] == '.' || texto[pos] == ','))
+            while (pos < texto.Length && (char.IsDigit(texto[pos]) || texto[pos] == '.'))
             {
                 pos++;
             }
@@ -92,7 +93,7 @@ namespace Zalnotor.Qualenix
             {
                 throw new FormatException("Se esperaba un numero en la posicion " + pos + " de la formula " + texto);
             }
-            return double.Parse(texto.Substring(inicio, pos - inicio).Replace(',', '.'), CultureInfo.InvariantCulture);
+            return double.Parse(texto.Substring(inicio, pos - inicio), CultureInfo.InvariantCulture);
         }
     }
 }
