@@ -319,3 +319,65 @@ BEGIN
   DROP TEMPORARY TABLE IF EXISTS tmp_rd;
 END //
 DELIMITER ;
+
+-- ---------------------------------------------------------------- electronic invoice
+-- The e-invoice line queries split RIG.COD_FACELEC ("01-IVA") with SPLIT_STR(text, delimiter, n):
+-- the n-th piece, '' when there is none.
+CREATE FUNCTION IF NOT EXISTS SPLIT_STR(x VARCHAR(255), delim VARCHAR(12), pos INT) RETURNS VARCHAR(255) DETERMINISTIC
+  RETURN REPLACE(SUBSTRING(SUBSTRING_INDEX(x, delim, pos), CHAR_LENGTH(SUBSTRING_INDEX(x, delim, pos - 1)) + 1), delim, '');
+
+-- Query templates of the document sent to the provider, per document kind (FAC_DOCUMENTO) and
+-- protocol: WS (XML for the web service: column suffix _E01.._E04 = element; the second column is
+-- the issue date, whose year DescargaPDF sends), SFTP and SFTP2 (the
+-- TXT of phases 1 and 2: one "column=value" line each). AAA_TABLA, AAA_NUMEROFACTURA,
+-- AAA_CONSECUTIVO_INTERNO, AAA_FORMULARIO and AAA_SUFIJO are replaced by the document's values.
+CREATE TABLE FAC_ELECTRONICA (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Documento VARCHAR(100) NOT NULL,
+  Protocolo VARCHAR(20) NOT NULL,
+  Query TEXT NOT NULL
+);
+SET @ws = "SELECT T0.PREFIJO AS 'Serie_E01', DATE_FORMAT(T0.FC, '%Y-%m-%d %H:%i:%s') AS 'FechaEmision_E01', T0.CONSECUTIVO_SISTEMAS AS 'Folio_E01', T0.DOC_FORMULARIO AS 'TipoDocumento_E01', IF(T0.MONEDA LIKE '%COP%', 'COP', T0.MONEDA) AS 'Moneda_E01', S.NITCC AS 'NitEmisor_E02', S.NOMBRES AS 'NombreEmisor_E02', T0.NITCC AS 'NitReceptor_E03', T0.NOMBRE AS 'NombreReceptor_E03', R.CORREO1 AS 'Correo_E03', R.CIUDAD AS 'Ciudad_E03', REPLACE(T0.SUBTOTAL, ',', '') AS 'SubTotal_E04', REPLACE(T0.IMPUESTOS, ',', '') AS 'Impuestos_E04', REPLACE(T0.RETENCIONES, ',', '') AS 'Retenciones_E04', REPLACE(T0.TOTAL, ',', '') AS 'Total_E04', T0.VALOR_EN_LETRAS AS 'ValorLetras_E04', REPLACE(T0.DESCUENTO_VALOR, ',', '') AS 'Descuentos_SIIBEE', T0.COPIA_TOTAL AS 'COPIA_TOTAL_VAR', T0.COPIA_NUM_INT AS 'COPIA_NUM_INT_VAR', T0.COPIA_TABLA AS 'COPIA_TABLA_VAR', T0.COPIA_FORMULARIO AS 'COPIA_FOMULARIO_VAR' FROM AAA_TABLA T0 LEFT JOIN DATOS_SOCIEDAD S ON S.ID = 1 LEFT JOIN Terceros R ON R.NUMERO_DE_REF = T0.NUMERO_DE_REF WHERE T0.NUMERO_SISTEMAS = 'AAA_NUMEROFACTURA' AND T0.CONSECUTIVO_INTERNO = 'AAA_CONSECUTIVO_INTERNO' AND T0.DOC_FORMULARIO = 'AAA_FORMULARIO' LIMIT 1";
+SET @txt = "SELECT CONCAT(T0.PREFIJO, T0.CONSECUTIVO_SISTEMAS) AS 'NumeroDocumento', T0.DOC_FORMULARIO AS 'TipoDocumento', DATE_FORMAT(T0.FC, '%Y-%m-%d') AS 'FechaEmision', S.NITCC AS 'NitEmisor', T0.NITCC AS 'NitReceptor', T0.NOMBRE AS 'NombreReceptor', R.CORREO1 AS 'Correo', REPLACE(T0.SUBTOTAL, ',', '') AS 'SubTotal', REPLACE(T0.IMPUESTOS, ',', '') AS 'Impuestos', REPLACE(T0.RETENCIONES, ',', '') AS 'Retenciones', REPLACE(T0.TOTAL, ',', '') AS 'Total', T0.COPIA_NUM_INT AS 'NumDocModificado' FROM AAA_TABLA T0 LEFT JOIN DATOS_SOCIEDAD S ON S.ID = 1 LEFT JOIN Terceros R ON R.NUMERO_DE_REF = T0.NUMERO_DE_REF WHERE T0.NUMERO_SISTEMAS = 'AAA_NUMEROFACTURA' AND T0.CONSECUTIVO_INTERNO = 'AAA_CONSECUTIVO_INTERNO' AND T0.DOC_FORMULARIO = 'AAA_FORMULARIO' LIMIT 1";
+INSERT INTO FAC_ELECTRONICA (Documento, Protocolo, Query) VALUES
+('Factura de Venta', 'WS', @ws), ('Notas Credito', 'WS', @ws), ('Notas Debito', 'WS', @ws),
+('Factura de Venta', 'SFTP', @txt), ('Notas Credito', 'SFTP', @txt), ('Notas Debito', 'SFTP', @txt),
+('Factura de Venta', 'SFTP2', @txt), ('Notas Credito', 'SFTP2', @txt), ('Notas Debito', 'SFTP2', @txt);
+
+-- The provider's answer per sent document (status 00 = accepted), with its stamped XML and PDF
+-- (Base64).
+CREATE TABLE FAC_ARCHIVOS (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  FC DATETIME,
+  NUMERO_DE_REF VARCHAR(150) DEFAULT '',
+  CONSECUTIVO_INTERNO VARCHAR(150) DEFAULT '',
+  NUMERO_SISTEMAS VARCHAR(150) DEFAULT '',
+  TABLA VARCHAR(150) DEFAULT '',
+  DOC_FORMULARIO VARCHAR(150) DEFAULT '',
+  USUARIO VARCHAR(150) DEFAULT '',
+  Clcode VARCHAR(150) DEFAULT '',
+  ClrangoFinal VARCHAR(150) DEFAULT '',
+  ClrangoInicial VARCHAR(150) DEFAULT '',
+  ClnoAutorizacion VARCHAR(150) DEFAULT '',
+  ClfechaHoraExpedicion VARCHAR(150) DEFAULT '',
+  ClnoCertificado VARCHAR(150) DEFAULT '',
+  Clserie_fiscal VARCHAR(150) DEFAULT '',
+  Clfolio_fiscal VARCHAR(150) DEFAULT '',
+  Clstatus VARCHAR(150) DEFAULT '',
+  ClTipoDeComprobante VARCHAR(150) DEFAULT '',
+  ClFolioInterno VARCHAR(150) DEFAULT '',
+  ClFechaTimbrado VARCHAR(150) DEFAULT '',
+  ClCUFE VARCHAR(150) DEFAULT '',
+  ClXML LONGTEXT,
+  ClPDF LONGTEXT
+);
+
+-- Sales invoices go to the provider's web service (stubs/fe_proveedor.py: FAC_USER is the user
+-- and password, FAC_PASS the company NIT); credit and debit notes go by SFTP (FAC_SERVIDOR host,
+-- FAC_PORT, FAC_USER / FAC_PASS as in App.config's ftp_*; stubs/start sets the server up).
+UPDATE FormulariosDetalles SET FAC_ELECTRONICA = 'SI', ENVIO_TABLET = 'WebService', FAC_FASE = 'Fase 2',
+  FAC_SERVIDOR = 'http://127.0.0.1:8089/cofidi4_ws_co.asmx', FAC_USER = 'zalnotor', FAC_PASS = '900000001', FAC_PORT = '8089'
+  WHERE FORMULARIO = 'FACTURA DE VENTA';
+UPDATE FormulariosDetalles SET FAC_ELECTRONICA = 'SI', ENVIO_TABLET = 'SFTP', FAC_FASE = 'Fase 2',
+  FAC_SERVIDOR = '127.0.0.1', FAC_PORT = '2222', FAC_USER = 'zalnotorftp', FAC_PASS = 'zalnotorftp'
+  WHERE FORMULARIO IN ('NOTAS CREDITO', 'NOTAS DEBITO');

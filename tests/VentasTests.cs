@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 using Zalnotor.Formularios;
@@ -24,18 +25,20 @@ namespace Zalnotor.Tests
             // A customer with VAT and withholding, two items, a warehouse and a price list.
             string[] datos =
             {
-                "DELETE FROM Terceros WHERE NUMERO_DE_REF IN ('CLI-900','CLI-901')",
-                "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO) VALUES (NOW(), '900100200', 'CLIENTE PRUEBA SA', 'ANA', 'CLI-900', 'COLOMBIA PESOS COP', '1', 'Estatica', 'Activo', '100000000', '30')",
+                "DELETE FROM Terceros WHERE NUMERO_DE_REF IN ('CLI-900','CLI-901','CLI-903')",
+                "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO, TIPO_DOC, REGIMEN_TRIBUTARIO, NACIONALIDAD, TIPO_PERSONA, CORREO1, DEPTO, CIUDAD) VALUES (NOW(), '900100200', 'CLIENTE PRUEBA SA', 'ANA', 'CLI-900', 'COLOMBIA PESOS COP', '1', 'Estatica', 'Activo', '100000000', '30', 'NIT', 'Responsable de IVA', 'Colombiana', 'Persona Juridica', 'compras@cliente.co', 'BOGOTA D.C.', 'BOGOTA D.C.')",
+                // Same partner data with a NIT the e-invoice provider refuses.
+                "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO, TIPO_DOC, REGIMEN_TRIBUTARIO, NACIONALIDAD, TIPO_PERSONA, CORREO1, DEPTO, CIUDAD) VALUES (NOW(), '90010020X', 'CLIENTE NIT ERRADO', 'ANA', 'CLI-903', 'COLOMBIA PESOS COP', '1', 'Estatica', 'Activo', '100000000', '30', 'NIT', 'Responsable de IVA', 'Colombiana', 'Persona Juridica', 'compras@errado.co', 'BOGOTA D.C.', 'BOGOTA D.C.')",
                 "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO) VALUES (NOW(), '900100201', 'CLIENTE SIN CUPO', 'LUIS', 'CLI-901', 'COLOMBIA PESOS COP', '1', 'Estatica', 'Activo', '1000', '30')",
                 "DELETE FROM RIG WHERE CODIGO_RETENCION IN ('PRU-IVA19','PRU-RTF25')",
-                "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL) VALUES (NOW(), 'Impuestos', 'PRU-IVA19', 'Activo', 'IVA 19%', 'SubTotal', '19', '100', 'Impuestos', '0', '240805')",
-                "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL) VALUES (NOW(), 'Retenciones', 'PRU-RTF25', 'Activo', 'RETEFUENTE 2.5%', 'SubTotal', '2.5', '100', 'Retenciones', '0', '135515')",
+                "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL, COD_FACELEC) VALUES (NOW(), 'Impuestos', 'PRU-IVA19', 'Activo', 'IVA 19%', 'SubTotal', '19', '100', 'Impuestos', '0', '240805', '01-IVA')",
+                "INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, CODIGO_APLICAR, TASA, PORCENTAJE_BASE, CASILLA_IMPLEMENTA, BASE_MINIMA, FISCAL, COD_FACELEC) VALUES (NOW(), 'Retenciones', 'PRU-RTF25', 'Activo', 'RETEFUENTE 2.5%', 'SubTotal', '2.5', '100', 'Retenciones', '0', '135515', '06-ReteRenta')",
                 "DELETE FROM Terceros WHERE NUMERO_DE_REF = 'CLI-902'",
                 "INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO) VALUES (NOW(), '900100202', 'CLIENTE MAYORISTA', 'EVA', 'CLI-902', 'COLOMBIA PESOS COP', '7', 'Dinamica', 'Activo', '100000000', '30')",
                 "DELETE FROM TB_Listas_precios WHERE ID = 7",
                 "INSERT INTO TB_Listas_precios (ID, NOMBRE, FORMULA, HABILITADO) VALUES (7, 'COSTO MAS 50', 'PC+50%', 'SI')",
-                "DELETE FROM TerRIG WHERE NUMERO_DE_REF IN ('CLI-900','CLI-901')",
-                "INSERT INTO TerRIG (FC, COD_RET, NUMERO_DE_REF, CLASE_IMPUESTO) VALUES (NOW(), 'PRU-IVA19', 'CLI-900', 'Impuestos'), (NOW(), 'PRU-RTF25', 'CLI-900', 'Retenciones')",
+                "DELETE FROM TerRIG WHERE NUMERO_DE_REF IN ('CLI-900','CLI-901','CLI-903')",
+                "INSERT INTO TerRIG (FC, COD_RET, NUMERO_DE_REF, CLASE_IMPUESTO) VALUES (NOW(), 'PRU-IVA19', 'CLI-900', 'Impuestos'), (NOW(), 'PRU-RTF25', 'CLI-900', 'Retenciones'), (NOW(), 'PRU-IVA19', 'CLI-903', 'Impuestos')",
                 "DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO IN ('ART-1','ART-2','ART-3')",
                 "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-3', 'ARANDELA', 'A-3', '100', '100', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '200')",
                 // 10 units of ART-3 entered in PRINCIPAL.
@@ -89,13 +92,13 @@ namespace Zalnotor.Tests
         }
 
         /// <summary>Saves a two-line invoice for the VAT customer; returns the header's ID_con.</summary>
-        static string GuardarFactura(FormVentas form, List<string> mensajes)
+        static string GuardarFactura(FormVentas form, List<string> mensajes, string tabla = "MK_FV")
         {
             NuevoConTercero(form, "900100200");
             AgregarLinea(form, "ART-1", "2");
             AgregarLinea(form, "ART-2", "4");
             mensajes.AddRange(Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar")));
-            return Valor("SELECT ID_con FROM MK_FV WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
+            return Valor("SELECT ID_con FROM " + tabla + " WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
         }
 
         [Fact]
@@ -159,17 +162,18 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
-        public void UnaFacturaGuardadaSeAnulaConSusLineas()
+        public void UnaCotizacionGuardadaSeAnulaConSusLineas()
         {
-            var (shell, form) = Abrir("FACTURA DE VENTA");
-            string idcon = GuardarFactura(form, new List<string>());
+            // (An electronic invoice can't be voided: its reversal is a credit note.)
+            var (shell, form) = Abrir("COTIZACION");
+            string idcon = GuardarFactura(form, new List<string>(), "MK_COT");
             // Voiding is offered while the document is open for changes.
             Ayuda.Clic(form, "BtModificar");
             var mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtAnularDoc"), DialogResult.Yes);
             Ayuda.SinErrores();
-            Assert.Contains(mensajes, m => m.Contains("Anulado FACTURA DE VENTA"));
-            Assert.Equal("ANULADA", Valor("SELECT ESTADO FROM MK_FV WHERE ID_con = '" + idcon + "'"));
-            Assert.Equal("ANULADA,ANULADA", Valor("SELECT GROUP_CONCAT(ESTADO) FROM MK_FV_DET WHERE ID_con = '" + idcon + "'"));
+            Assert.Contains(mensajes, m => m.Contains("Anulado COTIZACION"));
+            Assert.Equal("ANULADA", Valor("SELECT ESTADO FROM MK_COT WHERE ID_con = '" + idcon + "'"));
+            Assert.Equal("ANULADA,ANULADA", Valor("SELECT GROUP_CONCAT(ESTADO) FROM MK_COT_DET WHERE ID_con = '" + idcon + "'"));
             shell.Close();
         }
 
@@ -255,6 +259,31 @@ namespace Zalnotor.Tests
             if (!guarda) Assert.Contains(mensajes, m => m.Contains("Hay existencias negativas no se Puede Continuar."));
             // What went out no longer counts as available.
             if (guarda) db.Update("UPDATE MK_SM_DET SET ESTADO = 'ANULADA' WHERE CODIGO = 'ART-3'");
+            shell.Close();
+        }
+
+        [Theory]
+        [InlineData("900100200", "ACEPTADA POR LA DIAN", "00")]
+        [InlineData("90010020X", "RECHAZADA POR LA DIAN", null)]
+        public void LaFacturaElectronicaVaAlProveedorYSeGuardaSuRespuesta(string nit, string estado, string status)
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            NuevoConTercero(form, nit);
+            AgregarLinea(form, "ART-1", "1");
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            string idcon = Valor("SELECT ID_con FROM MK_FV WHERE NITCC = '" + nit + "' ORDER BY ID DESC LIMIT 1");
+            string num = Valor("SELECT NUMERO_SISTEMAS FROM MK_FV WHERE ID_con = '" + idcon + "'");
+            Assert.Equal(estado, Valor("SELECT AUT_COMENTARIOS FROM MK_FV WHERE ID_con = '" + idcon + "'"));
+            Assert.Equal(status, Valor("SELECT Clstatus FROM FAC_ARCHIVOS WHERE NUMERO_SISTEMAS = '" + num + "' AND TABLA = 'MK_FV'"));
+            if (status != null)
+            {
+                // The stamped document comes back in the answer and the PDF is downloaded from the provider.
+                Assert.Contains("NitReceptor=\"" + nit + "\"", Encoding.UTF8.GetString(Convert.FromBase64String(Valor("SELECT ClXML FROM FAC_ARCHIVOS WHERE NUMERO_SISTEMAS = '" + num + "'"))));
+                Ayuda.Responder(() => Ayuda.Clic(form, "ToolDonwloadFacElec"));
+                Ayuda.SinErrores();
+                Assert.StartsWith("%PDF", Encoding.ASCII.GetString(Convert.FromBase64String(Valor("SELECT ClPDF FROM FAC_ARCHIVOS WHERE NUMERO_SISTEMAS = '" + num + "'"))));
+            }
             shell.Close();
         }
     }
