@@ -286,5 +286,36 @@ namespace Zalnotor.Tests
             }
             shell.Close();
         }
+
+        [Fact]
+        public void PorSftpLaFacturaElectronicaLlegaAlServidorDelProveedor()
+        {
+            // Invoices take the SFTP settings the credit notes are seeded with.
+            const string copiar = "UPDATE FormulariosDetalles F JOIN FormulariosDetalles N ON N.FORMULARIO = '{0}' SET F.ENVIO_TABLET = N.ENVIO_TABLET, F.FAC_SERVIDOR = N.FAC_SERVIDOR, F.FAC_PORT = N.FAC_PORT, F.FAC_USER = N.FAC_USER, F.FAC_PASS = N.FAC_PASS WHERE F.FORMULARIO = '{1}'";
+            db.Update("DROP TABLE IF EXISTS FD_COPIA");
+            db.Update("CREATE TABLE FD_COPIA AS SELECT * FROM FormulariosDetalles WHERE FORMULARIO = 'FACTURA DE VENTA'");
+            db.Update(string.Format(copiar, "NOTAS CREDITO", "FACTURA DE VENTA"));
+            try
+            {
+                var (shell, form) = Abrir("FACTURA DE VENTA");
+                string idcon = GuardarFactura(form, new List<string>());
+                Ayuda.SinErrores();
+                string num = Valor("SELECT NUMERO_SISTEMAS FROM MK_FV WHERE ID_con = '" + idcon + "'");
+                var fila = db.Select("SELECT FAC_SERVIDOR, FAC_PORT, FAC_USER, FAC_PASS FROM FormulariosDetalles WHERE FORMULARIO = 'NOTAS CREDITO'").Rows[0];
+                using (var sftp = new Renci.SshNet.SftpClient(fila[0].ToString(), int.Parse(fila[1].ToString()), fila[2].ToString(), fila[3].ToString()))
+                {
+                    sftp.Connect();
+                    string enviado = sftp.ReadAllText("/envio/factura/" + num + ".txt");
+                    Assert.Contains("NitReceptor=900100200", enviado);
+                    Assert.Contains("Total=4660.00", enviado);
+                }
+                shell.Close();
+            }
+            finally
+            {
+                db.Update(string.Format(copiar.Replace("FormulariosDetalles N", "FD_COPIA N"), "FACTURA DE VENTA", "FACTURA DE VENTA"));
+                db.Update("DROP TABLE IF EXISTS FD_COPIA");
+            }
+        }
     }
 }
