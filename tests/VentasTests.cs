@@ -288,6 +288,32 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void UnPedidoCopiaLasLineasDeLaCotizacionVinculada()
+        {
+            var (shell, cotizacion) = Abrir("COTIZACION");
+            string idcot = GuardarFactura(cotizacion, new List<string>(), "MK_COT");
+            string numcot = Valor("SELECT CONSECUTIVO_INTERNO FROM MK_COT WHERE ID_con = '" + idcot + "'");
+            shell.Close();
+
+            var (shell2, pedido) = Abrir("ORDEN DE PEDIDO");
+            NuevoConTercero(pedido, "900100200");
+            Ayuda.Campo<TabControl>(pedido, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(pedido, "tabPage3");
+            Ayuda.Clic(pedido, "BtActVincular");
+            var vinculables = Ayuda.Campo<DataGridView>(pedido, "dataGvincuHist");
+            vinculables.CurrentCell = vinculables.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CONSECUTIVO_INTERNO"].Value.ToString() == numcot).Cells["NITCC"];
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(pedido, "BtIArrastrarVincular"));
+            Ayuda.SinErrores();
+            Assert.Equal(2, Ayuda.Campo<DataGridView>(pedido, "DGDocumento").Rows.Count);
+            Ayuda.Campo<TabControl>(pedido, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(pedido, "tabPage1");
+            mensajes = Ayuda.Responder(() => Ayuda.Clic(pedido, "BtGuardar"));
+            Ayuda.SinErrores();
+            string idop = Valor("SELECT ID_con FROM MK_OP WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
+            // Each copied line keeps the quote it came from.
+            Assert.Equal("ART-1:2.00:MK_COT:" + numcot + ",ART-2:4.00:MK_COT:" + numcot, Valor("SELECT GROUP_CONCAT(CONCAT(CODIGO, ':', CANTIDAD, ':', COPIA_TABLA, ':', COPIA_NUM_INT) ORDER BY CODIGO) FROM MK_OP_DET WHERE ID_con = '" + idop + "'"));
+            shell2.Close();
+        }
+
+        [Fact]
         public void PorSftpLaFacturaElectronicaLlegaAlServidorDelProveedor()
         {
             // Invoices take the SFTP settings the credit notes are seeded with.
