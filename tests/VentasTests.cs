@@ -313,6 +313,53 @@ namespace Zalnotor.Tests
             shell2.Close();
         }
 
+        /// <summary>Runs accion, typing numero into the supplier-document dialog it opens.</summary>
+        static List<string> ConDocumentoProveedor(Action accion, string numero)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var dialogo in Application.OpenForms.OfType<DocAnexoFe>().ToList())
+                {
+                    Ayuda.Campo<TextBox>(dialogo, "txDoc").Text = numero;
+                    Ayuda.Clic(dialogo, "btAceptar");
+                }
+            };
+            timer.Start();
+            try { return Ayuda.Responder(accion); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        [Fact]
+        public void UnaFacturaDeProveedorExigeSuNumeroUnicoYCausaLaCuentaPorPagar()
+        {
+            var (shell, form) = Abrir("FACTURA PROVEEDOR");
+            string antes = Valor("SELECT COUNT(*) FROM MK_FP");
+            string numero = "FP-" + DateTime.Now.Ticks;
+            NuevoConTercero(form, "900100200");
+            AgregarLinea(form, "ART-1", "10");
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Assert.Contains(mensajes, m => m.Contains("El campo Factura de Proveedor esta vacio es Obligatorio"));
+            ConDocumentoProveedor(() => Ayuda.Clic(form, "btAnexosFE"), numero);
+            mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(int.Parse(antes) + 1, int.Parse(Valor("SELECT COUNT(*) FROM MK_FP")));
+            string idcon = Valor("SELECT ID_con FROM MK_FP WHERE FAC_PROVEE = '" + numero + "'");
+            // 10 x average cost 600; the payable is credited, cost and VAT debited, withholding credited.
+            Assert.Equal("220505:Credito:6,990.00,143505:Debito:6,000.00", Valor("SELECT GROUP_CONCAT(CONCAT(CUENTA_CONTABLE, ':', CRE_DEB, ':', VALOR) ORDER BY CUENTA_CONTABLE DESC) FROM MK_FP_RD WHERE IDCON = '" + idcon + "' AND COLECCION IN ('TOTAL', 'SUBTOTAL')"));
+            Assert.Equal("7140|7140", Valor("SELECT CONCAT_WS('|', SUM(IF(CRE_DEB = 'Debito', REPLACE(VALOR, ',', ''), 0)), SUM(IF(CRE_DEB = 'Credito', REPLACE(VALOR, ',', ''), 0))) FROM MK_FP_RD WHERE IDCON = '" + idcon + "'"));
+
+            // The same supplier number can't be used twice (Nuevo first asks to drop the shown document).
+            Ayuda.Responder(() => NuevoConTercero(form, "900100200"));
+            AgregarLinea(form, "ART-2", "1");
+            ConDocumentoProveedor(() => Ayuda.Clic(form, "btAnexosFE"), numero);
+            mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Contains(mensajes, m => m.Contains("Este Numero de Factura ya ha Sido utilizado"));
+            Assert.Equal(int.Parse(antes) + 1, int.Parse(Valor("SELECT COUNT(*) FROM MK_FP")));
+            shell.Close();
+        }
+
         [Fact]
         public void PorSftpLaFacturaElectronicaLlegaAlServidorDelProveedor()
         {
