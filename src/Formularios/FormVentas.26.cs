@@ -723,14 +723,13 @@ namespace Zalnotor.Formularios
         /// <summary>Asks the shell to open the journal lines of this document.</summary>
         private void BtContable_Click(object sender, EventArgs e)
         {
-            if (txNumInterno.Text != "ID" && txNumInterno.Text != "")
-                pasado?.Invoke("Registro Diario", true, InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1], InfotablaDoc[0, 0], txNumInterno.Text);
+            pasado("Registro Diario", true, InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1], InfotablaDoc[0, 0], txNumInterno.Text);
         }
 
         /// <summary>Previews the next internal number again.</summary>
         private void BtactConInt_Click(object sender, EventArgs e)
         {
-            if (bn1 && !bm1) CargarConsecutivoDI();
+            CargarConsecutivoDI();
         }
 
         /// <summary>
