@@ -989,18 +989,18 @@ namespace Zalnotor.Formularios
             // 
             // vtxSubtotal
             // 
-            this.vtxSubtotal.Location = new System.Drawing.Point(176, 16);
+            this.vtxSubtotal.Location = new System.Drawing.Point(385, 31);
             this.vtxSubtotal.Name = "vtxSubtotal";
-            this.vtxSubtotal.Size = new System.Drawing.Size(80, 17);
+            this.vtxSubtotal.Size = new System.Drawing.Size(100, 18);
             this.vtxSubtotal.Text = "Subtotal";
             this.vtxSubtotal.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.vtxSubtotal.ReadOnly = true;
             // 
             // txSubtotal
             // 
-            this.txSubtotal.Location = new System.Drawing.Point(260, 16);
+            this.txSubtotal.Location = new System.Drawing.Point(518, 31);
             this.txSubtotal.Name = "txSubtotal";
-            this.txSubtotal.Size = new System.Drawing.Size(95, 17);
+            this.txSubtotal.Size = new System.Drawing.Size(147, 18);
             this.txSubtotal.Text = "0";
             this.txSubtotal.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txSubtotal.ReadOnly = true;
@@ -1008,18 +1008,18 @@ namespace Zalnotor.Formularios
             // 
             // vtxDes
             // 
-            this.vtxDes.Location = new System.Drawing.Point(176, 33);
+            this.vtxDes.Location = new System.Drawing.Point(385, 13);
             this.vtxDes.Name = "vtxDes";
-            this.vtxDes.Size = new System.Drawing.Size(50, 17);
+            this.vtxDes.Size = new System.Drawing.Size(100, 18);
             this.vtxDes.Text = "Descuento";
             this.vtxDes.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.vtxDes.ReadOnly = true;
             // 
             // txDesc
             // 
-            this.txDesc.Location = new System.Drawing.Point(260, 33);
+            this.txDesc.Location = new System.Drawing.Point(518, 13);
             this.txDesc.Name = "txDesc";
-            this.txDesc.Size = new System.Drawing.Size(95, 17);
+            this.txDesc.Size = new System.Drawing.Size(147, 18);
             this.txDesc.Text = "0";
             this.txDesc.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txDesc.ReadOnly = true;
@@ -1027,18 +1027,18 @@ namespace Zalnotor.Formularios
             // 
             // vtxAntici
             // 
-            this.vtxAntici.Location = new System.Drawing.Point(176, 50);
+            this.vtxAntici.Location = new System.Drawing.Point(385, 49);
             this.vtxAntici.Name = "vtxAntici";
-            this.vtxAntici.Size = new System.Drawing.Size(80, 17);
+            this.vtxAntici.Size = new System.Drawing.Size(100, 18);
             this.vtxAntici.Text = "Anticipos";
             this.vtxAntici.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.vtxAntici.ReadOnly = true;
             // 
             // txAnticipos
             // 
-            this.txAnticipos.Location = new System.Drawing.Point(260, 50);
+            this.txAnticipos.Location = new System.Drawing.Point(518, 49);
             this.txAnticipos.Name = "txAnticipos";
-            this.txAnticipos.Size = new System.Drawing.Size(95, 17);
+            this.txAnticipos.Size = new System.Drawing.Size(147, 18);
             this.txAnticipos.Text = "0";
             this.txAnticipos.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txAnticipos.ReadOnly = true;
@@ -1046,27 +1046,27 @@ namespace Zalnotor.Formularios
             // 
             // vtxGasAdici
             // 
-            this.vtxGasAdici.Location = new System.Drawing.Point(176, 67);
+            this.vtxGasAdici.Location = new System.Drawing.Point(385, 67);
             this.vtxGasAdici.Name = "vtxGasAdici";
-            this.vtxGasAdici.Size = new System.Drawing.Size(80, 17);
+            this.vtxGasAdici.Size = new System.Drawing.Size(100, 18);
             this.vtxGasAdici.Text = "Gastos Adicionales";
             this.vtxGasAdici.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.vtxGasAdici.ReadOnly = true;
             // 
             // vtxImpues
             // 
-            this.vtxImpues.Location = new System.Drawing.Point(176, 84);
+            this.vtxImpues.Location = new System.Drawing.Point(385, 85);
             this.vtxImpues.Name = "vtxImpues";
-            this.vtxImpues.Size = new System.Drawing.Size(80, 17);
+            this.vtxImpues.Size = new System.Drawing.Size(100, 18);
             this.vtxImpues.Text = "Impuestos";
             this.vtxImpues.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.vtxImpues.ReadOnly = true;
             // 
             // txImpuestos
             // 
-            this.txImpuestos.Location = new System.Drawing.Point(260, 84);
+            this.txImpuestos.Location = new System.Drawing.Point(518, 85);
             this.txImpuestos.Name = "txImpuestos";
-            this.txImpuestos.Size = new System.Drawing.Size(95, 17);
+            this.txImpuestos.Size = new System.Drawing.Size(147, 18);
             this.txImpuestos.Text = "0";
             this.txImpuestos.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txImpuestos.ReadOnly = true;
@@ -1074,18 +1074,18 @@ namespace Zalnotor.Formularios
             // 
             // vtxret
             // 
-            this.vtxret.Location = new System.Drawing.Point(176, 102);
+            this.vtxret.Location = new System.Drawing.Point(385, 103);
             this.vtxret.Name = "vtxret";
-            this.vtxret.Size = new System.Drawing.Size(80, 17);
+            this.vtxret.Size = new System.Drawing.Size(100, 18);
             this.vtxret.Text = "Retenciones";
             this.vtxret.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.vtxret.ReadOnly = true;
             // 
             // txret
             // 
-            this.txret.Location = new System.Drawing.Point(260, 102);
+            this.txret.Location = new System.Drawing.Point(518, 103);
             this.txret.Name = "txret";
-            this.txret.Size = new System.Drawing.Size(95, 17);
+            this.txret.Size = new System.Drawing.Size(147, 18);
             this.txret.Text = "0";
             this.txret.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txret.ReadOnly = true;
@@ -1093,9 +1093,9 @@ namespace Zalnotor.Formularios
             // 
             // TxPorDes
             // 
-            this.TxPorDes.Location = new System.Drawing.Point(228, 33);
+            this.TxPorDes.Location = new System.Drawing.Point(330, 13);
             this.TxPorDes.Name = "TxPorDes";
-            this.TxPorDes.Size = new System.Drawing.Size(30, 17);
+            this.TxPorDes.Size = new System.Drawing.Size(52, 18);
             this.TxPorDes.Text = "0";
             this.TxPorDes.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TxPorDes.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -1104,9 +1104,9 @@ namespace Zalnotor.Formularios
             // 
             // txAutorretenciones
             // 
-            this.txAutorretenciones.Location = new System.Drawing.Point(260, 119);
+            this.txAutorretenciones.Location = new System.Drawing.Point(518, 139);
             this.txAutorretenciones.Name = "txAutorretenciones";
-            this.txAutorretenciones.Size = new System.Drawing.Size(95, 17);
+            this.txAutorretenciones.Size = new System.Drawing.Size(147, 18);
             this.txAutorretenciones.Text = "0";
             this.txAutorretenciones.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txAutorretenciones.ReadOnly = true;
@@ -1114,7 +1114,7 @@ namespace Zalnotor.Formularios
             // 
             // BtAnticipos
             // 
-            this.BtAnticipos.Location = new System.Drawing.Point(359, 50);
+            this.BtAnticipos.Location = new System.Drawing.Point(359, 49);
             this.BtAnticipos.Name = "BtAnticipos";
             this.BtAnticipos.Size = new System.Drawing.Size(25, 17);
             this.BtAnticipos.Text = "...";
