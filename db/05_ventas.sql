@@ -255,7 +255,8 @@ INSERT INTO modulospermisos (Nombre, USUARIO) VALUES
   ('SALIDAS DE MERCANCIA', 'sistemas'), ('AJUSTES DE INVENTARIO', 'sistemas'), ('ENTRADA DE MERCANCIAS', 'sistemas');
 
 -- ---------------------------------------------------------------- journal
--- Accounts of the document totals per type: TOTAL is the receivable/payable side, SUBTOTAL the
+-- Accounts of the document totals per type (CRE_DEB 'D' debit / 'C' credit, as in PLANTILLA_RD):
+-- TOTAL is the receivable/payable side, SUBTOTAL the
 -- income/cost side. Taxes go to the SUBTOTAL side and withholdings to the TOTAL side, each to the
 -- FISCAL account of its RIG code, so the lines always balance.
 CREATE TABLE IF NOT EXISTS MK_CUENTAS_DOC (
@@ -263,13 +264,22 @@ CREATE TABLE IF NOT EXISTS MK_CUENTAS_DOC (
   FORMULARIO VARCHAR(100) NOT NULL,
   CONCEPTO VARCHAR(20) NOT NULL,
   CUENTA_CONTABLE VARCHAR(50) NOT NULL,
-  CRE_DEB VARCHAR(10) NOT NULL
+  CRE_DEB CHAR(1) NOT NULL
 );
 INSERT INTO MK_CUENTAS_DOC (FORMULARIO,CONCEPTO,CUENTA_CONTABLE,CRE_DEB) VALUES
-('FACTURA DE VENTA','TOTAL','130505','Debito'), ('FACTURA DE VENTA','SUBTOTAL','413595','Credito'),
-('NOTAS DEBITO','TOTAL','130505','Debito'), ('NOTAS DEBITO','SUBTOTAL','413595','Credito'),
-('NOTAS CREDITO','TOTAL','130505','Credito'), ('NOTAS CREDITO','SUBTOTAL','417505','Debito'),
-('FACTURA PROVEEDOR','TOTAL','220505','Credito'), ('FACTURA PROVEEDOR','SUBTOTAL','143505','Debito');
+('FACTURA DE VENTA','TOTAL','130505','D'), ('FACTURA DE VENTA','SUBTOTAL','413505','C'),
+('NOTAS DEBITO','TOTAL','130505','D'), ('NOTAS DEBITO','SUBTOTAL','413505','C'),
+('NOTAS CREDITO','TOTAL','130505','C'), ('NOTAS CREDITO','SUBTOTAL','417505','D'),
+('FACTURA PROVEEDOR','TOTAL','220505','C'), ('FACTURA PROVEEDOR','SUBTOTAL','143505','D');
+-- Accounts of the chart these postings use that core's PUC lacks (220505 comes with the treasury).
+INSERT INTO PUC (CUENTA, NOMBRE, NOMBRE_NIFF, NATURALEZA)
+SELECT c.CUENTA, c.NOMBRE, c.NOMBRE, c.NATURALEZA FROM (
+  SELECT '14' AS CUENTA, 'INVENTARIOS' AS NOMBRE, 'DEBITO' AS NATURALEZA UNION ALL
+  SELECT '1435', 'MERCANCIAS NO FABRICADAS POR LA EMPRESA', 'DEBITO' UNION ALL
+  SELECT '143505', 'MERCANCIAS NO FABRICADAS POR LA EMPRESA', 'DEBITO' UNION ALL
+  SELECT '4175', 'DEVOLUCIONES EN VENTAS (DB)', 'DEBITO' UNION ALL
+  SELECT '417505', 'DEVOLUCIONES EN VENTAS', 'DEBITO') c
+WHERE NOT EXISTS (SELECT 1 FROM PUC p WHERE p.CUENTA = c.CUENTA);
 
 DELIMITER //
 -- Posts the journal lines of one stored document into <pTabla>_RD: the header is found by its

@@ -118,7 +118,7 @@ namespace Zalnotor.Tests
             Assert.Equal("ART-1:2.00,ART-2:4.00", Valor("SELECT GROUP_CONCAT(CONCAT(CODIGO, ':', CANTIDAD) ORDER BY CODIGO) FROM MK_FV_DET WHERE ID_con = '" + idcon + "'"));
             Assert.Equal("PRU-IVA19:760.00,PRU-RTF25:100.00", Valor("SELECT GROUP_CONCAT(CONCAT(COD_RIG, ':', VALOR) ORDER BY COD_RIG) FROM MK_FV_RET WHERE ID_con = '" + idcon + "'"));
             // The journal lines balance: receivable 4,660 + withholding 100 = income 4,000 + VAT 760.
-            Assert.Equal("4760|4760|4", Valor("SELECT CONCAT_WS('|', SUM(IF(CRE_DEB = 'Debito', REPLACE(VALOR, ',', ''), 0)), SUM(IF(CRE_DEB = 'Credito', REPLACE(VALOR, ',', ''), 0)), COUNT(*)) FROM MK_FV_RD WHERE IDCON = '" + idcon + "'"));
+            Assert.Equal("4760|4760|4", Valor("SELECT CONCAT_WS('|', SUM(IF(CRE_DEB = 'D', REPLACE(VALOR, ',', ''), 0)), SUM(IF(CRE_DEB = 'C', REPLACE(VALOR, ',', ''), 0)), COUNT(*)) FROM MK_FV_RD WHERE IDCON = '" + idcon + "'"));
             shell.Close();
         }
 
@@ -346,8 +346,8 @@ namespace Zalnotor.Tests
             Assert.Equal(int.Parse(antes) + 1, int.Parse(Valor("SELECT COUNT(*) FROM MK_FP")));
             string idcon = Valor("SELECT ID_con FROM MK_FP WHERE FAC_PROVEE = '" + numero + "'");
             // 10 x average cost 600; the payable is credited, cost and VAT debited, withholding credited.
-            Assert.Equal("220505:Credito:6,990.00,143505:Debito:6,000.00", Valor("SELECT GROUP_CONCAT(CONCAT(CUENTA_CONTABLE, ':', CRE_DEB, ':', VALOR) ORDER BY CUENTA_CONTABLE DESC) FROM MK_FP_RD WHERE IDCON = '" + idcon + "' AND COLECCION IN ('TOTAL', 'SUBTOTAL')"));
-            Assert.Equal("7140|7140", Valor("SELECT CONCAT_WS('|', SUM(IF(CRE_DEB = 'Debito', REPLACE(VALOR, ',', ''), 0)), SUM(IF(CRE_DEB = 'Credito', REPLACE(VALOR, ',', ''), 0))) FROM MK_FP_RD WHERE IDCON = '" + idcon + "'"));
+            Assert.Equal("220505:C:6,990.00,143505:D:6,000.00", Valor("SELECT GROUP_CONCAT(CONCAT(CUENTA_CONTABLE, ':', CRE_DEB, ':', VALOR) ORDER BY CUENTA_CONTABLE DESC) FROM MK_FP_RD WHERE IDCON = '" + idcon + "' AND COLECCION IN ('TOTAL', 'SUBTOTAL')"));
+            Assert.Equal("7140|7140", Valor("SELECT CONCAT_WS('|', SUM(IF(CRE_DEB = 'D', REPLACE(VALOR, ',', ''), 0)), SUM(IF(CRE_DEB = 'C', REPLACE(VALOR, ',', ''), 0))) FROM MK_FP_RD WHERE IDCON = '" + idcon + "'"));
 
             // The same supplier number can't be used twice (Nuevo first asks to drop the shown document).
             Ayuda.Responder(() => NuevoConTercero(form, "900100200"));
