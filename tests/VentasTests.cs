@@ -201,6 +201,31 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        [Theory]
+        [InlineData("900100200", true)]
+        [InlineData("900100201", false)]
+        public void ConLimiteDeCreditoSoloSeFacturaDentroDelCupo(string nit, bool guarda)
+        {
+            db.Update("UPDATE FormulariosDetalles SET LIMITE_CREDITO = 'SI' WHERE FORMULARIO = 'FACTURA DE VENTA'");
+            try
+            {
+                var (shell, form) = Abrir("FACTURA DE VENTA");
+                string antes = Valor("SELECT COUNT(*) FROM MK_FV");
+                NuevoConTercero(form, nit);
+                AgregarLinea(form, "ART-1", "2");
+                var mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+                Ayuda.SinErrores();
+                // The second customer's limit is 1,000, under the 2,000 of this invoice.
+                Assert.Equal(int.Parse(antes) + (guarda ? 1 : 0), int.Parse(Valor("SELECT COUNT(*) FROM MK_FV")));
+                if (!guarda) Assert.Contains(mensajes, m => m.Contains("Exede el limite de credito"));
+                shell.Close();
+            }
+            finally
+            {
+                db.Update("UPDATE FormulariosDetalles SET LIMITE_CREDITO = 'NO' WHERE FORMULARIO = 'FACTURA DE VENTA'");
+            }
+        }
+
         [Fact]
         public void UnPeriodoBloqueadoNoDejaGuardar()
         {
