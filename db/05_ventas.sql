@@ -9,13 +9,15 @@ ALTER TABLE TablaConsecutivosSistemas
   MODIFY COLUMN NUMERO INT DEFAULT 0,
   MODIFY COLUMN NUMERO_LIMITE INT DEFAULT 999999999;
 
--- Taxes and withholdings assigned to a business partner (the partner form writes them).
+-- Taxes and withholdings assigned to a business partner (the partner form writes them; same
+-- definition as in the master-data file).
 CREATE TABLE IF NOT EXISTS TerRIG (
   ID INT AUTO_INCREMENT PRIMARY KEY,
-  FC DATETIME,
-  COD_RET VARCHAR(150) DEFAULT '',
-  NUMERO_DE_REF VARCHAR(150) DEFAULT '',
-  CLASE_IMPUESTO VARCHAR(150) DEFAULT ''
+  FC DATETIME NULL,
+  COD_RET VARCHAR(100) NOT NULL DEFAULT '',
+  NUMERO_DE_REF VARCHAR(100) NOT NULL DEFAULT '',
+  CLASE_IMPUESTO VARCHAR(100) NOT NULL DEFAULT '',
+  AFECTACION VARCHAR(100) NOT NULL DEFAULT ''
 );
 
 -- ---------------------------------------------------------------- document tables

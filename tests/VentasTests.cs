@@ -386,6 +386,46 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void ElManifiestoGuardaTelefonoYDireccionDeEntregaEnElDocumento()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            string idcon = GuardarFactura(form, new List<string>());
+            var mensajes = new List<string>();
+            bool lleno = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is Manifiesto m && !lleno)
+                    {
+                        lleno = true;
+                        // Phone, delivery address and the manifest's text, then "Habilitar Manifiesto".
+                        Ayuda.Campo<ComboBox>(m, "cbClaseTel").Text = "Trabajo";
+                        Ayuda.Campo<TextBox>(m, "txIngresoTel").Text = "6015551234";
+                        mensajes.AddRange(Ayuda.Responder(() => Ayuda.Clic(m, "btAgregarTel")));
+                        Ayuda.Campo<ComboBox>(m, "cbClaseDir").Text = "Direccion de Entrega";
+                        Ayuda.Campo<TextBox>(m, "txIngresoDir").Text = "CALLE 10 # 20-30 BODEGA 4";
+                        mensajes.AddRange(Ayuda.Responder(() => Ayuda.Clic(m, "btAgregarDir")));
+                        Ayuda.Campo<TextBox>(m, "textBox1").Text = "ENTREGAR ANTES DE LAS 5 PM";
+                        mensajes.AddRange(Ayuda.Responder(() => Ayuda.Clic(m, "button2")));
+                    }
+                }
+            };
+            timer.Start();
+            try { Ayuda.Clic(form, "btManifiesto"); }
+            finally { timer.Stop(); timer.Dispose(); }
+            Ayuda.SinErrores();
+            Assert.Contains(mensajes, x => x.Contains("Se habilitado el Manifiesto de Entrega"));
+            var fila = db.Select("SELECT manifiesto, telefonos, dir_entrega, obs_mani FROM MK_FV WHERE ID_con = '" + idcon + "'").Rows[0];
+            Assert.Equal("OK", fila["manifiesto"]);
+            Assert.Contains("Trabajo-->6015551234", fila["telefonos"].ToString());
+            Assert.Contains("Direccion de Entrega-->CALLE 10 # 20-30 BODEGA 4", fila["dir_entrega"].ToString());
+            Assert.Contains("ENTREGAR ANTES DE LAS 5 PM", fila["obs_mani"].ToString());
+            shell.Close();
+        }
+
+        [Fact]
         public void PorSftpLaFacturaElectronicaLlegaAlServidorDelProveedor()
         {
             // Invoices take the SFTP settings the credit notes are seeded with.

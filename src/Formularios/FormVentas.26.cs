@@ -130,7 +130,7 @@ namespace Zalnotor.Formularios
 
             // The dates go into the SQL as their text, so they are shown in MySQL's format.
             DtFeCont.Format = DateTimePickerFormat.Custom;
-            DtFeCont.CustomFormat = "yyyy-MM-dd";
+            DtFeCont.CustomFormat = "yyyy-MM-dd HH:mm:ss";
             DtFecEntrega.Format = DateTimePickerFormat.Custom;
             DtFecEntrega.CustomFormat = "yyyy-MM-dd";
             DtfecVencimiento.Format = DateTimePickerFormat.Custom;
