@@ -25,6 +25,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Reports", "Balance de Prueba", () => new informeContabilidadAux()),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
             Nueva("Inventory", "Inventario por Almacen", () => new InformeInventarioAlmacen { textForm = "INVENTARIO POR ALMACEN" }),
+            Nueva("Inventory", "Kardex por Referencia", () => new InformeInventarioxDetalle { textForm = "KARDEX POR REFERENCIA" }),
             Nueva("Sales - AR", "Comisiones", () => new Comisiones()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
             Nueva("Sales - AR", "COTIZACION", () => new FormVentas { textForm = "COTIZACION" }),

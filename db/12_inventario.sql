@@ -1,0 +1,8 @@
+-- Inventory reports (issue 12): the transfer type that the stock-by-warehouse report and the kardex
+-- read by name (TRASLADOS DE ALMACENES: each line moves CANTIDAD out of BE into BS), on the MK
+-- document template of 05_ventas.sql.
+CALL CREAR_TABLAS_MK('TA');
+INSERT INTO FormulariosDetalles (FORMULARIO,NOMBRE,REFERENCIA,INVENTARIOS,METODO_INVENTARIO,CARTERA,METODO_CARTERA,CONTABILIDAD,METODO_CONTABILIDAD,
+  COMPORTAMIENTO,METODO_COMPORTAMIENTO,SI_N_DOC,REQ_FP_MP,PARAM_15,VALIDA_FAC_PROVEEDOR,FAC_ELECTRONICA,FAC_DOCUMENTO,LIMITE_CREDITO) VALUES
+('TRASLADOS DE ALMACENES','TA','MK','SI','Ajustes','NO','','NO','','Inventarios','Sin Afectacion','NO','NO','NO','NO','NO','','NO');
+INSERT INTO TablaConsecutivosSistemas (NombreTabla,SUFIJO,NUMERO,NUMERO_LIMITE,HABILITADO) VALUES ('TRASLADOS DE ALMACENES','TA',1,999999,'SI');
