@@ -662,7 +662,7 @@ namespace Zalnotor.Formularios
                                  "\r\n                                                FROM " + NomTabla + "_DET T0 " +
                                  "\r\n                                                INNER JOIN " + NomTabla + " TA     ON TA.CONSECUTIVO_INTERNO = T0.CONSECUTIVO_INTERNO " +
                                  "\r\n                                                INNER JOIN ARTICULOS T1 ON T0.CODIGO = T1.CODIGO_ARTICULO " +
-                                 "\r\n                                                WHERE T1.CODIGO_ARTICULO LIKE '%" + MySqlHelper.EscapeString(txClienteRef.Text) + "%' AND T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + MySqlHelper.EscapeString(formulario) + "' and T1.INVENTARIAR = 'SI' and TA.DOC_INVENTARIOS = 'SI'  " + FechasConf + "  GROUP BY TA.ID" +
+                                 "\r\n                                                WHERE T1.CODIGO_ARTICULO LIKE '%" + MySqlHelper.EscapeString(txClienteRef.Text) + "%' AND T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + MySqlHelper.EscapeString(formulario) + "' and T1.INVENTARIAR = 'SI' and TA.DOC_INVENTARIOS = 'SI'  " + FechasConf + "  GROUP BY T0.ID" +
                                 "\r\n" +
                                 "                                                ;";
                         }
@@ -1097,8 +1097,8 @@ namespace Zalnotor.Formularios
             this.toolStripComboBox1 = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
-            this.DGDocumento = new System.Windows.Forms.DataGridView();
-            this.DGTotales = new System.Windows.Forms.DataGridView();
+            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
+            this.DGTotales = new Zalnotor.Formularios.DataGridViewEnlazado();
             this.CTtotalCreditos = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CTtotalDebitos = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CTSaldoDC = new System.Windows.Forms.DataGridViewTextBoxColumn();
