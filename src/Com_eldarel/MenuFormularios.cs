@@ -57,6 +57,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Banking", "Reconciliacion Notas Credito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS CREDITO" }),
             Nueva("Banking", "Reconciliacion Notas Debito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS DEBITO" }),
             Nueva("Administration", "Probador de Temas", () => new probador()),
+            Nueva("Administration", "Documentos en Pestañas", () => new MenuParent4()),
             Nueva("Sales - AR", "Punto de Venta", () => new Zalnotor.POS.FormPOS.VentasForm { textForm = "DOCUMENTO GENERAL POS" }),
         };
 

@@ -36,7 +36,7 @@ namespace Zalnotor.Com_eldarel
         /// Every form declares its own pasar delegate with the same five parameters, so the
         /// handler is bound to whichever delegate type the form's pasado event has.
         /// </summary>
-        private void SuscribirPasado(Form formulario)
+        internal void SuscribirPasado(Form formulario)
         {
             // The point of sale also hands its F1-F4 keys and its closing to the host.
             EventInfo eventoPos = formulario.GetType().GetEvent("pasadoMenuPos");
