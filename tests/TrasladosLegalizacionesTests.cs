@@ -179,14 +179,15 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
-        /// <summary>A period row for this month blocks saving when BLOQUEADO says SI or when its
+        /// <summary>This month's period row blocks saving when BLOQUEADO says SI or when its
         /// FORMULARIO list names the document type between "-" and ".".</summary>
         [Theory]
         [InlineData("SI", "")]
         [InlineData("NO", "-VENTAS.-DEPOSITOS Y TRASLADOS CAJA.")]
         public void UnPeriodoBloqueadoImpideGuardar(string bloqueado, string formularios)
         {
-            Db.Insert("INSERT INTO TB_Periodos (MES_NUMBER, ANO, FORMULARIO, BLOQUEADO) VALUES (MONTH(NOW()), YEAR(NOW()), '" + formularios + "', '" + bloqueado + "')");
+            const string esteMes = " WHERE ANO = YEAR(NOW()) AND MES_NUMBER = MONTH(NOW())";
+            Db.Update("UPDATE TB_Periodos SET FORMULARIO = '" + formularios + "', BLOQUEADO = '" + bloqueado + "'" + esteMes);
             try
             {
                 var (shell, form) = Ayuda.AbrirDesdeMenu<DepositosTraslados>("Depósitos y Traslados");
@@ -200,7 +201,7 @@ namespace Zalnotor.Tests
                 Assert.Equal(antes, Filas("SELECT COUNT(*) FROM TF_DTC"));
                 shell.Close();
             }
-            finally { Db.Update("DELETE FROM TB_Periodos"); }
+            finally { Db.Update("UPDATE TB_Periodos SET FORMULARIO = '', BLOQUEADO = 'NO'" + esteMes); }
         }
 
         [Fact]
