@@ -19,7 +19,7 @@ namespace Zalnotor.Formularios
             this.splitContainer7 = new System.Windows.Forms.SplitContainer();
             this.tabControl2 = new System.Windows.Forms.TabControl();
             this.tabDocumento = new System.Windows.Forms.TabPage();
-            this.DGDocumento = new System.Windows.Forms.DataGridView();
+            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
             this.BNdocumento = new System.Windows.Forms.BindingNavigator(this.components);
             this.ToStripMasDocumento = new System.Windows.Forms.ToolStripButton();
             this.toolStripLabel3 = new System.Windows.Forms.ToolStripLabel();
@@ -1241,8 +1241,6 @@ namespace Zalnotor.Formularios
             this.BtNuevo.Click += new System.EventHandler(this.BtNuevo_Click);
             this.txNITCC.TextChanged += new System.EventHandler(this.txNITCC_TextChanged);
             this.txNITCC.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txNITCC_KeyDown);
-            // The new line becomes the current one on Mono too (see LineaNuevaMono).
-            LineaNuevaMono.Seguir(this.DGDocumento, this.BSdocumento);
             // Form
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

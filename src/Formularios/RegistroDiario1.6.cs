@@ -78,7 +78,6 @@ namespace Zalnotor.Formularios
             BNdocumento.BindingSource = BSdocumento;
             DGRelacion.DataSource = BSRelacion;
             BNRelacion.BindingSource = BSRelacion;
-            BSdocumento.ListChanged += BSdocumento_ListChanged;
             Cargar_MetodoPermisos();
 
             this.Text = TSCtipoDocumento.Text = textForm;
@@ -251,18 +250,6 @@ namespace Zalnotor.Formularios
                 CargarConsecutivoDI();
                 Cargar_PermisosModulo();
             }
-        }
-
-        /// <summary>
-        /// Makes a line added through the binding source (the navigator's add button, the loads)
-        /// the grid's current line, which the handlers then fill; Mono's grid does not move its
-        /// current cell to it by itself. Subscribed in Load after the grid is bound, so the grid
-        /// has its row by then.
-        /// </summary>
-        private void BSdocumento_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
-        {
-            if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex < DGDocumento.RowCount && DGDocumento.CurrentCell?.RowIndex != e.NewIndex)
-                DGDocumento.CurrentCell = DGDocumento.Rows[e.NewIndex].Cells["CLCuenta"];
         }
 
         private void btActualizar_Click(object sender, EventArgs e)

@@ -26,7 +26,7 @@ namespace Zalnotor.Formularios
             this.panelCabecera = new System.Windows.Forms.Panel();
             this.panelPie = new System.Windows.Forms.Panel();
             this.panelHist = new System.Windows.Forms.Panel();
-            this.DGDocumento = new System.Windows.Forms.DataGridView();
+            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
             this.DGRelacion = new System.Windows.Forms.DataGridView();
             this.dataGHisto = new System.Windows.Forms.DataGridView();
             this.ToStripMasDocumento = new System.Windows.Forms.ToolStripButton();
