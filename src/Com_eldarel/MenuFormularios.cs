@@ -22,7 +22,14 @@ namespace Zalnotor.Com_eldarel
         public static readonly List<Entrada> Entradas = new List<Entrada>
         {
             Nueva("Reports", "Consulta por Tipo de Documento", () => new ConsultaxTipo { textForm = "CONSULTA POR TIPO" }),
-            Nueva("Reports", "Balance de Prueba", () => new informeContabilidadAux()),
+            Nueva("Reports", "Balance de Prueba", () => new informeContabilidadAux { textForm = "BALANCE DE PRUEBA" }),
+            Nueva("Reports", "Balance de Prueba con Vista", () => new informeContabilidadAux1 { textForm = "BALANCE DE PRUEBA" }),
+            Nueva("Reports", "Balance de Prueba por Tercero", () => new informeContabilidadAux2 { textForm = "BALANCE DE PRUEBA POR TERCERO" }),
+            Nueva("Financials", "Balance de Cuentas", () => new informeContabilidadAuxBCFV { textForm = "BALANCE DE CUENTAS" }),
+            Nueva("Financials", "Libros Contables", () => new informeContabilidadAuxLibros { textForm = "LIBROS CONTABLES" }),
+            Nueva("Financials", "Movimientos por Tercero", () => new informeContabilidadAuxLibrosTerDet { textForm = "MOVIMIENTOS POR TERCERO" }),
+            Nueva("Financials", "Balance General", () => new informeContabilidadAuxRES { textForm = "BALANCE GENERAL" }),
+            Nueva("Financials", "Estado de Resultados", () => new informeContabilidaAuxPyG { textForm = "ESTADO DE RESULTADOS" }),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
         };

@@ -203,6 +203,7 @@ namespace Zalnotor.Formularios
             this.btCC.Name = "btCC";
             this.btCC.Size = new System.Drawing.Size(260, 25);
             this.btCC.TabIndex = 195;
+            this.btCC.Click += new System.EventHandler(this.btCC_Click);
             this.btCC.Text = "Marcar Todos";
             this.btCC.UseVisualStyleBackColor = true;
             // 
@@ -347,6 +348,7 @@ namespace Zalnotor.Formularios
             this.cbFechas.Name = "cbFechas";
             this.cbFechas.Size = new System.Drawing.Size(254, 19);
             this.cbFechas.TabIndex = 185;
+            this.cbFechas.SelectedIndexChanged += new System.EventHandler(this.cbFechas_SelectedIndexChanged);
             // 
             // cbMC
             // 

@@ -215,6 +215,7 @@ namespace Zalnotor.Formularios
             this.btCC.Name = "btCC";
             this.btCC.Size = new System.Drawing.Size(287, 24);
             this.btCC.TabIndex = 195;
+            this.btCC.Click += new System.EventHandler(this.btCC_Click);
             this.btCC.Text = "Marcar Todos";
             this.btCC.UseVisualStyleBackColor = true;
             // 

@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using MySql.Data.MySqlClient;
-using FontAwesome.Sharp;
 using System.Security.Cryptography;
 
 

@@ -379,6 +379,7 @@ public partial class informeContabilidadAuxBCFV
         cbFechas.Name = "cbFechas";
         cbFechas.Size = new System.Drawing.Size(253, 19);
         cbFechas.TabIndex = 185;
+        cbFechas.SelectedIndexChanged += cbFechas_SelectedIndexChanged;
         // 
         // cbMC
         // 

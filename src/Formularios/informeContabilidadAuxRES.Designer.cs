@@ -333,6 +333,7 @@ namespace Zalnotor.Formularios
             this.cbFechas.Name = "cbFechas";
             this.cbFechas.Size = new System.Drawing.Size(254, 19);
             this.cbFechas.TabIndex = 185;
+            this.cbFechas.SelectedIndexChanged += new System.EventHandler(this.cbFechas_SelectedIndexChanged);
             // 
             // cbMC
             // 
