@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Zalnotor.Qualenix;
 
@@ -20,6 +22,44 @@ namespace Zalnotor.Formularios
             {
                 ExcelOpenXmlHelper.ExportarDataGridView(grid, sfd.FileName, Text);
             }
+        }
+
+        /// <summary>
+        /// Mono's DataGridView keeps its old columns and rows when the DataSource of the
+        /// BindingSource it shows is replaced (the report forms do that on every run), so under
+        /// Mono each grid is bound again to its BindingSource when that happens.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (Type.GetType("Mono.Runtime") == null) return;
+            var pendientes = new Stack<Control>();
+            pendientes.Push(this);
+            while (pendientes.Count > 0)
+            {
+                foreach (Control c in pendientes.Pop().Controls)
+                {
+                    pendientes.Push(c);
+                    if (c is DataGridView grid)
+                    {
+                        grid.DataSourceChanged += (s, a) => SeguirBindingSource(grid);
+                        SeguirBindingSource(grid);
+                    }
+                }
+            }
+        }
+
+        private readonly HashSet<Tuple<DataGridView, BindingSource>> seguidos = new HashSet<Tuple<DataGridView, BindingSource>>();
+
+        private void SeguirBindingSource(DataGridView grid)
+        {
+            if (!(grid.DataSource is BindingSource bs) || !seguidos.Add(Tuple.Create(grid, bs))) return;
+            bs.DataSourceChanged += (s, a) =>
+            {
+                if (grid.DataSource != bs) return;
+                grid.DataSource = null;
+                grid.DataSource = bs;
+            };
         }
     }
 }

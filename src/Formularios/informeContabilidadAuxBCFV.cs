@@ -59,7 +59,7 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
     private void Cartera_Simple_Load(object sender, EventArgs e)
     {
         // Cuando la cultura sea de Ingles, se usen los PUNTOS como separador de miles en lugar de Comas
-        System.Globalization.CultureInfo customCulture = new System.Globalization.CultureInfo("es-EN", false);
+        System.Globalization.CultureInfo customCulture = new System.Globalization.CultureInfo("es", false);
         customCulture.NumberFormat.NumberDecimalSeparator = ".";
         customCulture.NumberFormat.NumberGroupSeparator = ",";
         customCulture.NumberFormat.CurrencyDecimalSeparator = ".";
