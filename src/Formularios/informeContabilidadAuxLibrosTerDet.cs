@@ -927,10 +927,10 @@ namespace Zalnotor.Formularios
             string valoraasseg = configurarQueryanteriores(Valoraseguir);
             string valoraasseg1 = configurarQuery(Valoraseguir);
 
-            // The final query keeps one row per third party and account, and the same
-            // ONLY_FULL_GROUP_BY rule applies. ORDER BY CUENTA sorts as text, so 11 comes before
+            // The final query keeps one row per third party and account with its amounts summed;
+            // the other columns come from one row of the group. ORDER BY CUENTA sorts as text, so 11 comes before
             // 1105, and both come before 2.
-            string resultadoquery = "  select  nivel as 'Nivel',  cuenta, nombre_de_la_cuenta, NITCC , Razon_Social ,saldo_anterior, debitos, Creditos, saldo_dyc, saldo_total , naturaleza,  consecutivo_interno, numero_sistemas,doc_formulario,fc, fcontable   from (  " + valoraasseg + " UNION ALL  " + valoraasseg1 + " ) as a0003  GROUP  by NITCC,CUENTA  ORDER BY  CUENTA ";
+            string resultadoquery = "  select  nivel as 'Nivel',  cuenta, nombre_de_la_cuenta, NITCC , Razon_Social ,SUM(saldo_anterior) as 'saldo_anterior', SUM(debitos) as 'debitos', SUM(Creditos) as 'Creditos', SUM(saldo_dyc) as 'saldo_dyc', SUM(saldo_total) as 'saldo_total' , naturaleza,  consecutivo_interno, numero_sistemas,doc_formulario,fc, fcontable   from (  " + valoraasseg + " UNION ALL  " + valoraasseg1 + " ) as a0003  GROUP  by NITCC,CUENTA  ORDER BY  CUENTA ";
 
             // The row count is taken first to choose between loading the result into memory and
             // streaming it to a file. COUNT(*) comes back as BIGINT, hence the cast to long.

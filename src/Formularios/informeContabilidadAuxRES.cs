@@ -732,7 +732,7 @@ namespace Zalnotor.Formularios
                                      FROM  PUC T0
                                      LEFT JOIN CONT_RD T1  ON T1.CUENTA_CONTABLE = T0.CUENTA 
                                      LEFT JOIN CONT_RD_DOC TA     ON TA.NUMERO_INTERNO = T1.NUMERO_INTERNO_DOC 
-                                     WHERE ( T1.ESTADO = ''  " + Nivel_Contabilidad + @"  AND T1.FORMULARIO = 'REGISTRO DIARIO CONTABILIDAD'     " + FechasConfANTR.Replace("TA.", "T1.") + @"   " + consul1.Replace("TA.", "T1.") + @" )      \r\n\r\n                                    ;";
+                                     WHERE ( T1.ESTADO = ''  " + Nivel_Contabilidad + @"  AND T1.FORMULARIO = 'REGISTRO DIARIO CONTABILIDAD'     " + FechasConfANTR.Replace("TA.", "T1.") + @"   " + consul1.Replace("TA.", "T1.") + " )      \r\n\r\n                                    ;";
 
                 resultado = resultado.TrimEnd(new Char[] { ';' });
                 resultado = resultado.Replace(";", " UNION ALL ");
