@@ -32,6 +32,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Financials", "Estado de Resultados", () => new informeContabilidaAuxPyG { textForm = "ESTADO DE RESULTADOS" }),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
+            Nueva("Administration", "Probador de Temas", () => new probador()),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>
