@@ -4,18 +4,26 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
-using Xunit.Abstractions;
 using Zalnotor.Formularios;
 using Zalnotor.Qualenix;
 
 namespace Zalnotor.Tests
 {
-    public class InformesContablesTests
+    public class InformesContablesTests : IDisposable
     {
-        readonly ITestOutputHelper salida;
-        public InformesContablesTests(ITestOutputHelper s) { salida = s; Ayuda.Iniciar(); Sembrar(); }
+        // The balance report (informeContabilidadAuxBCFV) sets the thread's culture when it loads.
+        readonly CultureInfo cultura = Thread.CurrentThread.CurrentCulture, culturaUI = Thread.CurrentThread.CurrentUICulture;
+
+        public InformesContablesTests() { Ayuda.Iniciar(); Sembrar(); }
+
+        public void Dispose()
+        {
+            Thread.CurrentThread.CurrentCulture = cultura;
+            Thread.CurrentThread.CurrentUICulture = culturaUI;
+        }
 
         internal const string Documento = "PRUEBA INFORMES";
 
@@ -74,6 +82,40 @@ namespace Zalnotor.Tests
         }
 
         /// <summary>The table the report grid shows (through its BindingSource).</summary>
+        /// <summary>
+        /// Runs accion while answering the save dialog it opens as a person would: types the file
+        /// name into the dialog and presses its Save button.
+        /// </summary>
+        static void Guardar(Action accion, string archivo)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!d.Modal) continue;
+                    var controles = Todos(d).ToList();
+                    var nombre = controles.OfType<ComboBox>().FirstOrDefault(c => c.Text == "_");
+                    var guardar = controles.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                    if (nombre == null || guardar == null) continue;
+                    nombre.Text = archivo;
+                    guardar.PerformClick();
+                }
+            };
+            timer.Start();
+            try { accion(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        static IEnumerable<Control> Todos(Control c)
+        {
+            foreach (Control h in c.Controls)
+            {
+                yield return h;
+                foreach (Control n in Todos(h)) yield return n;
+            }
+        }
+
         static DataTable Grid(Form f, string campo = "DGDocumento")
         {
             object ds = Ayuda.Campo<DataGridView>(f, campo).DataSource;
@@ -82,12 +124,53 @@ namespace Zalnotor.Tests
             return ((DataTable)ds).DefaultView.ToTable();
         }
 
-        void Volcar(DataTable t, string nombre)
+        static double Num(object v) => double.Parse(v.ToString(), NumberStyles.Number | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture);
+
+        /// <summary>Debits and credits of the class accounts (level 1), or of every row where the report lists only movements.</summary>
+        static (double debitos, double creditos) Totales(DataTable t)
         {
-            var l = new List<string>();
-            l.Add(string.Join(" | ", t.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
-            foreach (DataRow r in t.Rows) l.Add(string.Join(" | ", r.ItemArray));
-            File.WriteAllLines("/tmp/explorar_" + nombre.Replace(" ", "_") + ".txt", l);
+            var filas = t.Rows.Cast<DataRow>().Where(r => r["CUENTA"].ToString().Length == 1).ToList();
+            if (filas.Count == 0) filas = t.Rows.Cast<DataRow>().ToList();
+            string d = t.Columns.Contains("Debitos") ? "Debitos" : "Debito", c = t.Columns.Contains("Creditos") ? "Creditos" : "Credito";
+            return (filas.Sum(r => Num(r[d])), filas.Sum(r => Num(r[c])));
+        }
+
+        static DataTable Ejecutar(Form f, string de, string hasta, bool niif = false)
+        {
+            Filtrar(f, de, hasta, niif);
+            Ayuda.Clic(f, "BtEjecutar");
+            Ayuda.SinErrores();
+            return Grid(f);
+        }
+
+        // Fiscal: invoice 1,190 (sales 1,000 + VAT 190), payment 500, journal entry 100 (the trial
+        // balance reads only the documents' journals, not CONT_RD). NIIF: invoice 1,000, payment 500.
+        [Theory]
+        [InlineData("Balance de Prueba", false, 1690, "13", 1190, 500)]
+        [InlineData("Balance de Prueba con Vista", false, 1790, "13", 1190, 500)]
+        [InlineData("Balance de Prueba por Tercero", false, 1790, "13", 1190, 500)]
+        [InlineData("Balance de Cuentas", false, 1790, "13", 1190, 500)]
+        [InlineData("Libros Contables", false, 1790, "13", 1190, 500)]
+        [InlineData("Movimientos por Tercero", false, 1790, "13050501", 1190, 500)]
+        [InlineData("Balance General", false, 1790, "13", 1190, 500)]
+        [InlineData("Estado de Resultados", false, 1790, "13", 1190, 500)]
+        [InlineData("Balance de Prueba", true, 1500, "13", 1000, 500)]
+        [InlineData("Balance de Prueba con Vista", true, 1500, "1305", 1000, 500)]
+        [InlineData("Movimientos por Tercero", true, 1500, "13050501", 1000, 500)]
+        public void ElInformeSumaLosAsientosDelPeriodoPorCuentaYLibro(string nodo, bool niif, double total, string cuenta, double debitos, double creditos)
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            try
+            {
+                DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31", niif);
+                var (d, c) = Totales(t);
+                Assert.Equal(total, d);
+                Assert.Equal(total, c);
+                DataRow fila = t.Rows.Cast<DataRow>().First(r => r["CUENTA"].ToString() == cuenta);
+                Assert.Equal(debitos, Num(fila[t.Columns.Contains("Debitos") ? "Debitos" : "Debito"]));
+                Assert.Equal(creditos, Num(fila[t.Columns.Contains("Creditos") ? "Creditos" : "Credito"]));
+            }
+            finally { shell.Close(); }
         }
 
         [Theory]
@@ -99,20 +182,73 @@ namespace Zalnotor.Tests
         [InlineData("Movimientos por Tercero")]
         [InlineData("Balance General")]
         [InlineData("Estado de Resultados")]
-        public void Explorar(string nodo)
+        public void UnPeriodoSinAsientosDaTotalesEnCero(string nodo)
         {
             var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
             try
             {
-                Ayuda.SinErrores();
-                Filtrar(f, "2031-03-01", "2031-03-31");
-                Ayuda.Clic(f, "BtEjecutar");
-                Ayuda.SinErrores();
-                Volcar(Grid(f), nodo);
-                var g = Ayuda.Campo<DataGridView>(f, "DGDocumento");
-                File.AppendAllText("/tmp/explorar_dbg.txt", nodo + " rows=" + g.RowCount + " cols=" + g.Columns.Count + " vis=" + g.Visible + " h=" + g.IsHandleCreated + " fvis=" + f.Visible + " bc=" + (g.BindingContext != null) + "\n");
+                var (d, c) = Totales(Ejecutar(f, "2031-05-01", "2031-05-31"));
+                Assert.Equal(0, d);
+                Assert.Equal(0, c);
             }
             finally { shell.Close(); }
+        }
+
+        [Theory]
+        [InlineData("Balance de Prueba", "CSV")]
+        [InlineData("Balance de Prueba", "Excel")]
+        [InlineData("Balance de Prueba con Vista", "CSV")]
+        [InlineData("Balance de Prueba con Vista", "Excel")]
+        [InlineData("Balance de Prueba por Tercero", "CSV")]
+        [InlineData("Balance de Prueba por Tercero", "Excel")]
+        [InlineData("Balance de Cuentas", "CSV")]
+        [InlineData("Balance de Cuentas", "Excel")]
+        [InlineData("Libros Contables", "CSV")]
+        [InlineData("Libros Contables", "Excel")]
+        [InlineData("Movimientos por Tercero", "CSV")]
+        [InlineData("Movimientos por Tercero", "Excel")]
+        [InlineData("Balance General", "CSV")]
+        [InlineData("Balance General", "Excel")]
+        [InlineData("Estado de Resultados", "CSV")]
+        [InlineData("Estado de Resultados", "Excel")]
+        public void LaExportacionEscribeLasFilasDelInforme(string nodo, string formato)
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            string archivo = Path.Combine(Path.GetTempPath(), "informe_" + Guid.NewGuid().ToString("N") + (formato == "CSV" ? ".csv" : ".xlsx"));
+            try
+            {
+                DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31");
+                Guardar(() => Ayuda.Campo<ToolStripComboBox>(f, "toolStripComboBox1").Text = formato, archivo);
+                Ayuda.SinErrores();
+                List<string> celdas;
+                if (formato == "CSV")
+                    celdas = File.ReadAllLines(archivo, System.Text.Encoding.Default).Skip(1).Select(l => l.Split(';')[t.Columns.IndexOf("CUENTA")].Trim('"')).ToList();
+                else
+                    using (var libro = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(archivo, false))
+                        celdas = libro.WorkbookPart.WorksheetParts.First().Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().Select(c => c.InnerText).ToList();
+                Assert.NotEmpty(t.Rows);
+                foreach (DataRow r in t.Rows) Assert.Contains(r["CUENTA"].ToString(), celdas);
+            }
+            finally { shell.Close(); File.Delete(archivo); }
+        }
+
+        /// <summary>
+        /// The balance report's roll-up: below level 8 an account's debits and credits are the sums
+        /// of the accounts under it; an ATITULO row of level 8 or more sums its own sub-rows.
+        /// </summary>
+        [Fact]
+        public void ClaseImprimirBCSumaLasSubcuentasEnSusCuentasMayores()
+        {
+            new DBconMysql();
+            string sql = "SELECT '1' AS CUENTA, '1' AS Nivel, '' AS NATURALEZA, '0' AS Debitos, '0' AS Creditos, '0' AS Saldo_DyC " +
+                "UNION ALL SELECT '1105', '4', '', '0', '0', '0' " +
+                "UNION ALL SELECT '11050501', '8', 'D', '100', '0', '100' " +
+                "UNION ALL SELECT '11100501', '8', 'D', '50', '20', '30' " +
+                "UNION ALL SELECT '11100501', '8', 'ATITULO', '0', '0', '0'";
+            DataTable t = Clase_Imprimir_BC_exe.PrepararReporte(VariableSystem.Instance().valores, sql);
+            Assert.Equal(new[] { "150.00", "20.00", "130.00" }, new[] { t.Rows[0]["Debitos"], t.Rows[0]["Creditos"], t.Rows[0]["Saldo_DyC"] });
+            Assert.Equal("100.00", t.Rows[1]["Debitos"]);
+            Assert.Equal(new[] { "50.00", "20.00", "30.00" }, new[] { t.Rows[4]["Debitos"], t.Rows[4]["Creditos"], t.Rows[4]["Saldo_DyC"] });
         }
     }
 }
