@@ -232,6 +232,43 @@ namespace Zalnotor.Tests
             finally { shell.Close(); File.Delete(archivo); }
         }
 
+        [Fact]
+        public void LaBusquedaSelectivaDeCuentasLimitaElInformeALasCuentasElegidas()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>("Balance de Prueba con Vista");
+            try
+            {
+                EnDialogo<Busqueda_Selectiva>(() => Ayuda.Clic(f, "btBusCuentas"), d =>
+                {
+                    var filas = ((DataTable)Ayuda.Campo<DataGridView>(d, "DGBusqueda").DataSource).Rows.Cast<DataRow>();
+                    filas.First(r => r["CUENTA"].ToString() == "13050501")["Sel"] = true;
+                    Ayuda.Clic(d, "btAceptar");
+                });
+                Assert.Equal("Contiene Filtro", Ayuda.Campo<TextBox>(f, "txClienteRef").Text);
+                DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31");
+                DataRow fila = Assert.Single(t.Rows.Cast<DataRow>());
+                Assert.Equal(new object[] { "13050501", "1,190.00", "500.00" }, new[] { fila["CUENTA"], fila["Debitos"], fila["Creditos"] });
+            }
+            finally { shell.Close(); }
+        }
+
+        /// <summary>Runs accion and, once, answers the modal dialog of type T it opens with responder.</summary>
+        static void EnDialogo<T>(Action accion, Action<T> responder) where T : Form
+        {
+            bool hecho = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Modal);
+                if (d == null || hecho) return;
+                hecho = true;
+                responder(d);
+            };
+            timer.Start();
+            try { accion(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
         /// <summary>
         /// The balance report's roll-up: below level 8 an account's debits and credits are the sums
         /// of the accounts under it; an ATITULO row of level 8 or more sums its own sub-rows.
