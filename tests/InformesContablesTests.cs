@@ -28,8 +28,8 @@ namespace Zalnotor.Tests
         internal const string Documento = "PRUEBA INFORMES";
 
         /// <summary>
-        /// A document type with accounting (PRUEBA_INFORMES and its _RD lines): an invoice and a
-        /// payment dated 2031-03-10, fiscal and NIIF lines, plus a journal entry in CONT_RD.
+        /// A document type with accounting (PRUEBA_INFORMES and its _RD lines): an invoice (2031-03-10)
+        /// and a payment (2031-03-12) with fiscal and NIIF lines, plus a fiscal journal entry in CONT_RD.
         /// </summary>
         static void Sembrar()
         {
@@ -81,7 +81,6 @@ namespace Zalnotor.Tests
             for (int i = 0; i < docs.Items.Count; i++) docs.SetItemChecked(i, docs.Items[i].ToString() == Documento);
         }
 
-        /// <summary>The table the report grid shows (through its BindingSource).</summary>
         /// <summary>
         /// Runs accion while answering the save dialog it opens as a person would: types the file
         /// name into the dialog and presses its Save button.
@@ -116,6 +115,7 @@ namespace Zalnotor.Tests
             }
         }
 
+        /// <summary>The table the report grid shows (through its BindingSource).</summary>
         static DataTable Grid(Form f, string campo = "DGDocumento")
         {
             object ds = Ayuda.Campo<DataGridView>(f, campo).DataSource;

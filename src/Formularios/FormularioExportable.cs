@@ -26,8 +26,10 @@ namespace Zalnotor.Formularios
 
         /// <summary>
         /// Mono's DataGridView keeps its old columns and rows when the DataSource of the
-        /// BindingSource it shows is replaced (the report forms do that on every run), so under
-        /// Mono each grid is bound again to its BindingSource when that happens.
+        /// BindingSource it shows is replaced (the report forms do that on every run), and it does
+        /// not move its current cell to the row a BindingSource.AddNew makes current (the totals
+        /// grids write to DGTotales.CurrentCell's row). So under Mono each grid is bound again to
+        /// its BindingSource when that happens, and its current cell follows the position.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -60,6 +62,20 @@ namespace Zalnotor.Formularios
                 grid.DataSource = null;
                 grid.DataSource = bs;
             };
+            bs.PositionChanged += (s, a) => SeguirPosicion(grid, bs);
+            bs.ListChanged += (s, a) => SeguirPosicion(grid, bs);
+        }
+
+        private static void SeguirPosicion(DataGridView grid, BindingSource bs)
+        {
+            if (grid.DataSource != bs || bs.Position < 0 || bs.Position >= grid.RowCount) return;
+            if (grid.CurrentCell != null && grid.CurrentCell.RowIndex == bs.Position) return;
+            foreach (DataGridViewColumn columna in grid.Columns)
+            {
+                if (!columna.Visible) continue;
+                grid.CurrentCell = grid.Rows[bs.Position].Cells[columna.Index];
+                return;
+            }
         }
     }
 }

@@ -468,14 +468,13 @@ namespace Zalnotor.Formularios
                     string debitoTexto = fila.Cells["Debito"].Value.ToString();
                     string creditoTexto = fila.Cells["Credito"].Value.ToString();
                     string saldoTexto = fila.Cells["Saldo_DyC"].Value.ToString();
-                    // Later rows read the previous row's Saldo_DyC, which was already overwritten
-                    // with the cumulative "N" text by SumarTotalesVentas. This method must
-                    // therefore run after that loop.
-                    double saldoPrevio = Convert.ToDouble(DGDocumento.Rows[r - 1].Cells["Saldo_DyC"].Value.ToString());
+                    // Saldo_DyC already holds the cumulative "N" text written by SumarTotalesVentas
+                    // (this method must run after that loop), so, as for the first row, the total
+                    // is the prior balance plus it.
                     double debito = Convert.ToDouble(debitoTexto);
                     double credito = Convert.ToDouble(creditoTexto);
                     double saldoDyC = Convert.ToDouble(saldoTexto);
-                    saldoTotal = saldoDyC + saldoPrevio;
+                    saldoTotal = V_SaldoAnterior + saldoDyC;
                 }
 
                 fila.Cells["Saldo_Total"].Value = saldoTotal.ToString("N");
@@ -626,9 +625,7 @@ namespace Zalnotor.Formularios
                 if (busqueda.ShowDialog() == DialogResult.OK)
                 {
                     string cuentaElegida = busqueda.NUM_clienteID;
-                    // Only CUENTA is selected here, so the rows read on the next lines contain no
-                    // NOMBRE or NOMBRE_NIFF columns.
-                    dt = dbConnect.Select("SELECT CUENTA FROM  PUC  where CUENTA = '" + MySqlHelper.EscapeString(cuentaElegida) + "' limit 1  ");
+                    dt = dbConnect.Select("SELECT CUENTA,NOMBRE,NOMBRE_NIFF FROM  PUC  where CUENTA = '" + MySqlHelper.EscapeString(cuentaElegida) + "' limit 1  ");
                     if (dt.Rows.Count == 1)
                     {
                         for (int r = 0; r < dt.Rows.Count; r++)
