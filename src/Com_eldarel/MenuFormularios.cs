@@ -32,6 +32,24 @@ namespace Zalnotor.Com_eldarel
             Nueva("Financials", "Estado de Resultados", () => new informeContabilidaAuxPyG { textForm = "ESTADO DE RESULTADOS" }),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
+            Nueva("Financials", "REGISTRO DIARIO CONTABILIDAD", () => new RegistroDiario1 { textForm = "REGISTRO DIARIO CONTABILIDAD" }),
+            Nueva("Financials", "Impuestos y Retenciones", () => new RIG()),
+            Nueva("Inventory", "Articulos", () => new Articulos()),
+            Nueva("Business Partners", "Socios de Negocio", () => new SociosNegocio()),
+            Nueva("Administration", "Permisos de Modulos", () => new PermisosModulos()),
+            Nueva("Human Resources", "Empresas de Nomina", () => new NominaEmpresas()),
+            Nueva("Banking", "Depósitos y Traslados", () => new DepositosTraslados { textForm = "DEPOSITOS Y TRASLADOS CAJA" }),
+            Nueva("Banking", "Ingresos Bancarios", () => new IngresosBancarios { textForm = "INGRESOS BANCARIOS" }),
+            Nueva("Financials", "Legalizaciones", () => new Legalizaciones { textForm = "LEGALIZACIONES" }),
+            Nueva("Human Resources", "Novedades de Nómina", () => new Novedades_Nomina { textForm = "NOVEDADES NOMINA" }),
+            Nueva("Banking", "Pagos Recibidos", () => new Pagosrecibidos { textForm = "PAGOS RECIBIDOS" }),
+            Nueva("Banking", "Pagos Efectuados", () => new Pagosrecibidos { textForm = "PAGOS EFECTUADOS" }),
+            Nueva("Banking", "Anticipos Clientes", () => new Pagosrecibidos { textForm = "ANTICIPOS CLIENTES" }),
+            Nueva("Banking", "Anticipos Proveedores", () => new Pagosrecibidos { textForm = "ANTICIPOS PROVEEDORES" }),
+            Nueva("Banking", "Reconciliacion Anticipos Clientes", () => new Reconciliaciones { textForm = "RECONCIALICION ANTICIPOS CLIENTES" }),
+            Nueva("Banking", "Reconciliacion Anticipos Proveedores", () => new Reconciliaciones { textForm = "RECONCIALICION ANTICIPOS PROVEDORES" }),
+            Nueva("Banking", "Reconciliacion Notas Credito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS CREDITO" }),
+            Nueva("Banking", "Reconciliacion Notas Debito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS DEBITO" }),
             Nueva("Administration", "Probador de Temas", () => new probador()),
         };
 
@@ -39,6 +57,13 @@ namespace Zalnotor.Com_eldarel
         public static readonly Dictionary<string, Func<string, string, string, Form>> Solicitudes =
             new Dictionary<string, Func<string, string, string, Form>>
         {
+            { "Registro Diario", (tabla, formulario, numero) => new RegistroDiario1 { textForm = "REGISTRO DIARIO CONTABILIDAD", _nombre_tabla = tabla, _Formulario = formulario, _consecutivo_interno = numero } },
+            { "FormTF", (tabla, formulario, numero) => new DepositosTraslados { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
+            { "FormLeg", (tabla, formulario, numero) => new Legalizaciones { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
+            { "FormRecon", (tabla, formulario, numero) => new Reconciliaciones { textForm = formulario, CargarInicial = true, Tabla_Inicial = tabla, Numero_Interni_incial = numero } },
+            { "Impresion_MK", (tabla, formulario, numero) => new VistaImpresion("Impresion_MK", tabla, formulario, numero) },
+            { "Impresion_PEPR", (tabla, formulario, numero) => new VistaImpresion("Impresion_PEPR", tabla, formulario, numero) },
+            { "Impresion_RD", (tabla, formulario, numero) => new VistaImpresion("Impresion_RD", tabla, formulario, numero) },
         };
 
         private static Entrada Nueva(string modulo, string texto, Func<Form> crear)

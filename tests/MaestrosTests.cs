@@ -1,0 +1,331 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Zalnotor.Formularios;
+using Zalnotor.Qualenix;
+
+namespace Zalnotor.Tests
+{
+    /// <summary>Master data (issue 11): items, business partners, permissions, payroll companies
+    /// and the shared lookup dialog, each driven through the form the shell opens.</summary>
+    public class MaestrosTests
+    {
+        public MaestrosTests() { Ayuda.Iniciar(); }
+
+        static DataTable Consulta(string sql) => new DBconMysql().Select(sql);
+        static string Valor(string sql) => Convert.ToString(Consulta(sql).Rows[0][0]);
+        static T C<T>(object f, string n) => Ayuda.Campo<T>(f, n);
+        static string Unico(string p) => p + DateTime.Now.Ticks.ToString().Substring(8);
+
+        /// <summary>Runs accion; when a modal T opens, runs dentro on it. Any other modal box is
+        /// answered with OK.</summary>
+        static void EnDialogo<T>(Action accion, Action<T> dentro) where T : Form
+        {
+            var antes = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (antes.Contains(m) || !m.Modal || !m.Visible) continue;
+                    antes.Add(m);
+                    if (m is T t) dentro(t);
+                    else { m.DialogResult = DialogResult.OK; m.Close(); }
+                }
+            };
+            timer.Start();
+            try { accion(); } finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>In the lookup dialog: picks the row of the partner with this NIT and accepts it
+        /// (double click).</summary>
+        static void ElegirEnBusqueda(SistemasBusquedasSimple d, string nit)
+        {
+            var g = C<DataGridView>(d, "dataGHisto");
+            var fila = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["NITCC"].Value) == nit);
+            g.CurrentCell = fila.Cells["NITCC"];
+            Ayuda.Llamar(d, "dataGHisto_CellClick", g, null);
+            Ayuda.Llamar(d, "dataGHisto_CellDoubleClick", g, null);
+        }
+
+        static void SocioDirecto(string nit, string nombre, string campo)
+        {
+            new DBconMysql().Insert($"INSERT INTO Terceros (FC, TS, NITCC, NOMBRES, NUMERO_DE_REF, ESTADO, {campo}) VALUES (NOW(), 'Tercero', '{nit}', '{nombre}', 'R{nit}', 'Activo', 'SI')");
+        }
+
+        /// <summary>Brings the tab pages that hold the control to the front, as a person clicking
+        /// through the tabs would.</summary>
+        static void Mostrar(Control c)
+        {
+            for (; c != null; c = c.Parent)
+                if (c is TabPage p && p.Parent is TabControl t) t.SelectedTab = p;
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks a button after bringing its tab page to the front.</summary>
+        static void Pulsar(Form f, string boton)
+        {
+            Mostrar(C<Control>(f, boton));
+            Ayuda.Clic(f, boton);
+        }
+
+        /// <summary>Attaches a file to the record open in modify mode (the file the user picked in
+        /// the file dialog), then opens it again from the attachment list; returns the file the
+        /// form wrote and its text.</summary>
+        static string AdjuntarYAbrir(Form f, string contenido)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zalnotor_adjuntos");
+            Directory.CreateDirectory(dir);
+            string archivo = Path.Combine(dir, Unico("adjunto") + ".txt");
+            File.WriteAllText(archivo, contenido);
+            Ayuda.Asignar(f, "filePath", archivo);
+            Ayuda.Asignar(f, "fileName", Path.GetFileName(archivo));
+            Ayuda.Asignar(f, "directory", dir);
+            Ayuda.Asignar(f, "extension", ".txt");
+            Ayuda.Responder(() => Pulsar(f, "BtAdjuntarAceptar"));
+            Ayuda.SinErrores();
+
+            var g = C<DataGridView>(f, "DGhistAnexos");
+            var fila = g.Rows.Cast<DataGridViewRow>().Last(r => Convert.ToString(r.Cells["nombre"].Value) == Path.GetFileName(archivo));
+            g.CurrentCell = fila.Cells["nombre"];
+            Directory.CreateDirectory(VariableSystem.Instance().dirDescargas);
+            // The form then hands the file to the system's opener, which this machine lacks.
+            try { Ayuda.Responder(() => Ayuda.Llamar(f, "DGhistAnexos_CellDoubleClick", g, null)); }
+            catch (System.Reflection.TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }
+            return File.ReadAllText(Ayuda.Campo<string>(f, "Directorio_arch"));
+        }
+
+        /// <summary>Creates a partner through SociosNegocio and returns its reference number.</summary>
+        static string CrearSocio(SociosNegocio f, string nit, string nombre, string clave = "")
+        {
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            C<ComboBox>(f, "cbTipoLista").SelectedItem = "Tercero";
+            C<TextBox>(f, "txTipoTercero").Text = nit;
+            C<TextBox>(f, "txNombre").Text = nombre;
+            C<TextBox>(f, "txClaveAcceso").Text = clave;
+            C<RadioButton>(f, "RDactivo").Checked = true;
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            return Valor($"SELECT NUMERO_DE_REF FROM Terceros WHERE NITCC = '{nit}'");
+        }
+
+        [Fact]
+        public void UnSocioSeCreaSeModificaYSeEncuentraDeNuevo()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<SociosNegocio>("Socios de Negocio");
+            string nit = Unico("9");
+            string refe = CrearSocio(f, nit, "SOCIO PRUEBA");
+            Assert.Equal("Activo", Valor($"SELECT ESTADO FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
+
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            C<TextBox>(f, "txNombre").Text = "SOCIO MODIFICADO";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal("SOCIO MODIFICADO", Valor($"SELECT NOMBRES FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            Assert.Equal("contrato del socio", AdjuntarYAbrir(f, "contrato del socio"));
+            Assert.Equal(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("contrato del socio")),
+                Valor($"SELECT CUERPO FROM TERCEROS_ADJUNTOS WHERE NUMERO_REF_ART = '{refe}'"));
+
+            C<TabControl>(f, "tabControl1").SelectedIndex = 1;
+            C<TextBox>(f, "txBusquedaSimple").Text = nit;
+            Pulsar(f, "Buscar");
+            var grid = C<DataGridView>(f, "dataGHisto");
+            Assert.Equal(1, grid.Rows.Count);
+            grid.CurrentCell = grid.Rows[0].Cells["NITCC"];
+            Ayuda.Responder(() => Ayuda.Llamar(f, "dataGHisto_CellDoubleClick", grid, null));
+            Ayuda.SinErrores();
+            Assert.Equal("SOCIO MODIFICADO", C<TextBox>(f, "txNombre").Text);
+            Assert.Equal(refe, C<TextBox>(f, "txNumRef").Text);
+            shell.Close();
+        }
+
+        [Fact]
+        public void UnArticuloSeCreaSeModificaYSeEncuentraDeNuevo()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Articulos>("Articulos");
+            string cod = Unico("ART");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            C<ComboBox>(f, "cbTipoLista").SelectedItem = "Articulos";
+            C<TextBox>(f, "txTipoArticulo").Text = cod;
+            C<TextBox>(f, "txDes1").Text = "TORNILLO DE PRUEBA";
+            C<TextBox>(f, "txLista1").Text = "1500";
+            C<RadioButton>(f, "RDactivo").Checked = true;
+            C<CheckBox>(f, "CHBinventariar").Checked = true;
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            var fila = Consulta($"SELECT * FROM ARTICULOS WHERE CODIGO_ARTICULO = '{cod}'").Rows[0];
+            Assert.Equal("TORNILLO DE PRUEBA", fila["DESCRIPCION1"]);
+            Assert.Equal("SI", fila["INVENTARIAR"]);
+            Assert.Equal("Activo", fila["ESTADODOCU"]);
+            string refe = Convert.ToString(fila["NUMERO_DE_REF"]);
+            Assert.Equal(refe, C<TextBox>(f, "txNumRef").Text);
+
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            C<TextBox>(f, "txDes1").Text = "TORNILLO MODIFICADO";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal("TORNILLO MODIFICADO", Valor($"SELECT DESCRIPCION1 FROM ARTICULOS WHERE NUMERO_DE_REF = '{refe}'"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            Assert.Equal("ficha tecnica", AdjuntarYAbrir(f, "ficha tecnica"));
+            Assert.Equal(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("ficha tecnica")),
+                Valor($"SELECT CUERPO FROM ARTICULOS_ADJUNTOS WHERE NUMERO_REF_ART = '{refe}'"));
+
+            C<TabControl>(f, "tabControl1").SelectedIndex = 1;
+            C<TextBox>(f, "txBusquedaSimple").Text = cod;
+            Pulsar(f, "Buscar");
+            var grid = C<DataGridView>(f, "dataGHisto");
+            Assert.Equal(new[] { cod }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["CODIGO_ARTICULO"].Value)));
+            grid.CurrentCell = grid.Rows[0].Cells["CODIGO_ARTICULO"];
+            Ayuda.Responder(() => Ayuda.Llamar(f, "dataGHisto_CellDoubleClick", grid, null));
+            Ayuda.SinErrores();
+            Assert.Equal("TORNILLO MODIFICADO", C<TextBox>(f, "txDes1").Text);
+            Assert.Equal(refe, C<TextBox>(f, "txNumRef").Text);
+            Assert.True(C<CheckBox>(f, "CHBinventariar").Checked);
+            shell.Close();
+        }
+        [Fact]
+        public void NominaEmpresasGuardaUnaEmpresa()
+        {
+            string arl = Unico("8"), caja = Unico("7"), nit = Unico("6");
+            SocioDirecto(arl, "ARL PRUEBA", "ARL");
+            SocioDirecto(caja, "CAJA PRUEBA", "CAJA");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<NominaEmpresas>("Empresas de Nomina");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            C<TextBox>(f, "txTipoTercero").Text = nit;
+            C<TextBox>(f, "txNombre").Text = "EMPRESA NOMINA PRUEBA";
+            C<TextBox>(f, "txRepresentanteLegal").Text = "REPRESENTANTE";
+            C<TextBox>(f, "txNitRrelegal").Text = "123";
+            C<TextBox>(f, "TxActEcono").Text = "4711";
+            C<RadioButton>(f, "RDactivo").Checked = true;
+            C<TextBox>(f, "txNITCC").Text = arl;
+            EnDialogo<SistemasBusquedasSimple>(() => Pulsar(f, "BtBuscarArl"), d => ElegirEnBusqueda(d, arl));
+            C<TextBox>(f, "txNITCC").Text = caja;
+            EnDialogo<SistemasBusquedasSimple>(() => Pulsar(f, "BtBuscarCCompen"), d => ElegirEnBusqueda(d, caja));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            var fila = Consulta($"SELECT * FROM NominaEmpresas WHERE NITCC = '{nit}'").Rows[0];
+            Assert.Equal("EMPRESA NOMINA PRUEBA", fila["NOMBRES"]);
+            Assert.Equal(arl + "//ARL PRUEBA//R" + arl, fila["ARL"]);
+            Assert.Equal(caja + "//CAJA PRUEBA//R" + caja, fila["CAJA"]);
+            shell.Close();
+        }
+
+        /// <summary>The lookup dialog finds a partner by its type (TS) too: the TS condition uses
+        /// LIKE, as the NIT and name conditions do.</summary>
+        [Fact]
+        public void LaBusquedaEncuentraUnSocioPorSuTipo()
+        {
+            string nit = Unico("5");
+            SocioDirecto(nit, "ARL POR TIPO", "ARL");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<NominaEmpresas>("Empresas de Nomina");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            C<TextBox>(f, "txNITCC").Text = "Tercer";
+            EnDialogo<SistemasBusquedasSimple>(() => Pulsar(f, "BtBuscarArl"), d => ElegirEnBusqueda(d, nit));
+            Ayuda.SinErrores();
+            Assert.Equal(nit + "//ARL POR TIPO//R" + nit, C<TextBox>(f, "txArl").Text);
+            shell.Close();
+        }
+        /// <summary>A permission turned off in PermisosModulos is saved into modulospermisos and the
+        /// lookup dialog obeys it: without "Activo" on the partner master it offers no "create".</summary>
+        [Fact]
+        public void UnPermisoApagadoSeGuardaYSeObedece()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<PermisosModulos>("Permisos de Modulos");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            C<ComboBox>(f, "cbFormulario").SelectedItem = "MAESTRO DE TERCEROS";
+            var usuarios = C<CheckedListBox>(f, "CHLAU");
+            usuarios.SetItemChecked(usuarios.Items.IndexOf("sistemas"), true);
+            Pulsar(f, "btMc1");
+            C<ComboBox>(f, "cbActivo").SelectedItem = "NO";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            var filas = Consulta("SELECT cbActivo, cbNuevo FROM modulospermisos WHERE Nombre = 'MAESTRO DE TERCEROS' AND USUARIO = 'sistemas'");
+            Assert.Equal(1, filas.Rows.Count);
+            Assert.Equal("NO", filas.Rows[0]["cbActivo"]);
+            Assert.Equal("SI", filas.Rows[0]["cbNuevo"]);
+            shell.Close();
+
+            var (shell2, n) = Ayuda.AbrirDesdeMenu<NominaEmpresas>("Empresas de Nomina");
+            Ayuda.Responder(() => Ayuda.Clic(n, "BtNuevo"));
+            bool? crear = null;
+            EnDialogo<SistemasBusquedasSimple>(() => Pulsar(n, "BtBuscarArl"), d => { crear = C<Button>(d, "BtCrear").Enabled; d.Close(); });
+            Ayuda.SinErrores();
+            Assert.False(crear);
+            new DBconMysql().Update("UPDATE modulospermisos SET cbActivo = 'SI' WHERE Nombre = 'MAESTRO DE TERCEROS'");
+            shell2.Close();
+        }
+
+        /// <summary>Access keys are stored as their MD5, on creation and on modification.</summary>
+        [Fact]
+        public void LaClaveDeAccesoSeGuardaComoMD5()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<SociosNegocio>("Socios de Negocio");
+            string refe = CrearSocio(f, Unico("4"), "SOCIO CON CLAVE", "clave1");
+            Assert.Equal(Md5("clave1"), Valor($"SELECT CLAVE_ACCESO FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            C<TextBox>(f, "txClaveAcceso").Text = "otra clave";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(Md5("otra clave"), Valor($"SELECT CLAVE_ACCESO FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
+            shell.Close();
+        }
+
+        static string Md5(string s) => string.Concat(System.Security.Cryptography.MD5.Create()
+            .ComputeHash(System.Text.Encoding.UTF8.GetBytes(s)).Select(b => b.ToString("x2")));
+
+        /// <summary>A partner that a document or an accounting entry names can't be deleted; one
+        /// that none names is deleted.</summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void UnSocioEnUsoNoSeElimina(bool enUso)
+        {
+            var db = new DBconMysql();
+            // A document type whose tables the guard searches (the document forms register theirs).
+            db.Update("CREATE TABLE IF NOT EXISTS PR_DOCPRUEBA (ID INT AUTO_INCREMENT PRIMARY KEY, CONSECUTIVO_INTERNO VARCHAR(20), NUMERO_SISTEMAS VARCHAR(20), DOC_FORMULARIO VARCHAR(50), NUMERO_DE_REF VARCHAR(20))");
+            db.Update("CREATE TABLE IF NOT EXISTS PR_DOCPRUEBA_RD (ID INT AUTO_INCREMENT PRIMARY KEY, NUMERO_INTERNO VARCHAR(20), CONSECUTIVO_SISTEMA VARCHAR(20), FORMULARIO VARCHAR(50), NUMERO_DE_REF VARCHAR(20))");
+            db.Insert("INSERT INTO FormulariosDetalles (FORMULARIO, REFERENCIA, NOMBRE) VALUES ('DOC PRUEBA', 'PR', 'DOCPRUEBA')");
+            try
+            {
+                var (shell, f) = Ayuda.AbrirDesdeMenu<SociosNegocio>("Socios de Negocio");
+                string refe = CrearSocio(f, Unico("3"), "SOCIO A ELIMINAR");
+                if (enUso) db.Insert($"INSERT INTO PR_DOCPRUEBA (CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, NUMERO_DE_REF) VALUES ('1', 'PR-1', 'DOC PRUEBA', '{refe}')");
+                Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+                Ayuda.Responder(() => Pulsar(f, "BtEliminar"));
+                Ayuda.SinErrores();
+                Assert.Equal(enUso ? 1 : 0, Consulta($"SELECT ID FROM Terceros WHERE NUMERO_DE_REF = '{refe}'").Rows.Count);
+                shell.Close();
+            }
+            finally
+            {
+                db.Update("DELETE FROM FormulariosDetalles WHERE REFERENCIA = 'PR'");
+                db.Update("DROP TABLE PR_DOCPRUEBA, PR_DOCPRUEBA_RD");
+            }
+        }
+        /// <summary>The lookup dialog opens SociosNegocio to create a partner that is missing, and
+        /// then lists it for picking.</summary>
+        [Fact]
+        public void LaBusquedaCreaElSocioQueFalta()
+        {
+            string nit = Unico("2");
+            // Opened as the document forms open it, for partners.
+            var d = new SistemasBusquedasSimple { NuevaVentanaTerceros = true };
+            d.Show();
+            Assert.True(C<Button>(d, "BtCrear").Enabled);
+            EnDialogo<SociosNegocio>(() => Ayuda.Clic(d, "BtCrear"), s =>
+            {
+                CrearSocio(s, nit, "SOCIO DESDE LA BUSQUEDA");
+                Ayuda.Clic(s, "BtAceptar");
+            });
+            Ayuda.SinErrores();
+            var g = C<DataGridView>(d, "dataGHisto");
+            Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["NITCC"].Value) == nit);
+            d.Close();
+        }
+    }
+}

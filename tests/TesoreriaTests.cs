@@ -1,0 +1,334 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using Xunit;
+using Zalnotor.Formularios;
+using Zalnotor.Qualenix;
+
+namespace Zalnotor.Tests
+{
+    /// <summary>
+    /// Treasury (issue 7): payments received, reconciliations, restoring balances, pay-now dialog.
+    /// Each test starts from a sales invoice MK_FV (FVT-1) of its own customer for 1000 with
+    /// nothing paid, and with the treasury tables empty.
+    /// </summary>
+    public class TesoreriaTests : IDisposable
+    {
+        const string Nit = "900700700", Ref = "TES0001";
+
+        public TesoreriaTests()
+        {
+            Ayuda.Iniciar();
+            Sql("INSERT INTO Terceros (FC, TS, NITCC, NOMBRES, NUMERO_DE_REF, MONEDA, ESTADO, CLIENTES, USUARIO_SISTEMA) SELECT NOW(), 'Cliente', @nit, " +
+                "'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', 'Activo', 'SI', 'sistemas' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM Terceros WHERE NITCC = @nit)",
+                ("@nit", Nit), ("@ref", Ref));
+            foreach (string t in new[] { "PR_PR", "PR_PR_DET", "PR_PR_RD", "PR_ANT_C", "PR_ANT_C_DET", "PR_ANT_C_RD", "PR_RA", "PR_RA_DET", "PR_RA_RD" })
+                Sql("DELETE FROM " + t);
+            Sql("DELETE FROM MK_FV WHERE NUMERO_DE_REF = @ref", ("@ref", Ref));
+            Sql("INSERT INTO MK_FV (FC, FCONTABLE, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, " +
+                "USUARIO_SISTEMA, TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, DOC_METODO_CARTERA, ESTADO_CARTERA) VALUES (NOW(), NOW(), @nit, 'CLIENTE TESORERIA', " +
+                "@ref, 'COLOMBIA PESOS COP', '', 'TES000001', 1, 'FVT', 'FVT-1', 'sistemas', '1000', 'FACTURA DE VENTA', 'FV', 'MK', 'Pagos Recibidos', 'Sin Pagar')",
+                ("@nit", Nit), ("@ref", Ref));
+        }
+
+        public void Dispose()
+        {
+            Sql("UPDATE TB_Periodos SET BLOQUEADO = 'NO', FORMULARIO = ''");
+        }
+
+        static DataTable Sql(string sql, params (string, object)[] valores)
+        {
+            new DBconMysql();
+            using (var cn = new MySqlConnection(VariableSystem.Instance().valores))
+            using (var cmd = new MySqlCommand(sql, cn))
+            {
+                foreach (var (n, v) in valores) cmd.Parameters.AddWithValue(n, v);
+                cn.Open();
+                var t = new DataTable();
+                using (var r = cmd.ExecuteReader()) t.Load(r);
+                return t;
+            }
+        }
+
+        static string Saldo() => (string)Sql("SELECT CAR_SALDO FROM MK_FV WHERE NUMERO_DE_REF = @ref", ("@ref", Ref)).Rows[0][0];
+
+        /// <summary>Types a value into a grid cell and leaves it, as a person does.</summary>
+        static void Editar(Form form, string grid, int fila, string columna, object valor)
+        {
+            var dg = Ayuda.Campo<DataGridView>(form, grid);
+            dg.CurrentCell = dg.Rows[fila].Cells[columna];
+            dg.Rows[fila].Cells[columna].Value = valor;
+            Ayuda.Llamar(form, grid + "_CellEndEdit", dg, new DataGridViewCellEventArgs(dg.Columns[columna].Index, fila));
+        }
+
+        /// <summary>Picks an item of a combo (the series is preselected; picking it again fills its number).</summary>
+        static void Elegir(Form form, string combo, string item)
+        {
+            var cb = Ayuda.Campo<ComboBox>(form, combo);
+            cb.SelectedIndex = -1;
+            cb.SelectedItem = item;
+        }
+
+        /// <summary>Pagos Recibidos: new document for the customer, his open invoices loaded, abono on the first.</summary>
+        static (Com_eldarel.SapLikeLayoutForm, Pagosrecibidos) PagoPreparado(string abono)
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Pagosrecibidos>("Pagos Recibidos");
+            Ayuda.Clic(form, "BtNuevo");
+            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Ayuda.Campo<RadioButton>(form, "RDBdocTer").Checked = true;
+            Ayuda.Clic(form, "btActualizar");
+            Editar(form, "DGDocumento", 0, "CLMetodoPago", "EFECTIVO");
+            Editar(form, "DGDocumento", 0, "CLtipoPago", "CAJA GENERAL");
+            Editar(form, "DGDocumento", 0, "CLBancos", "CAJA PRINCIPAL");
+            Editar(form, "DGDocumento", 0, "CLValorAbono", abono);
+            Editar(form, "DGDocumento", 0, "CLseleccion", true);
+            Ayuda.Campo<ComboBox>(form, "CBcc").Text = "GENERAL";
+            Elegir(form, "CbConseSis", "RC");
+            return (shell, form);
+        }
+
+        [Fact]
+        public void UnPagoRecibidoAbonaLaFacturaYBajaSuSaldo()
+        {
+            var (shell, form) = PagoPreparado("400");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("ingresado PAGOS RECIBIDOS"));
+            Assert.Equal("600.00", Saldo());
+            var pago = Sql("SELECT TOTAL, PREFIJO, NUMERO_SISTEMAS FROM PR_PR").Rows[0];
+            Assert.Equal("400.00", pago["TOTAL"]);
+            Assert.Equal("RC-1", pago["NUMERO_SISTEMAS"]);
+            var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PR_PR_RD ORDER BY CRE_DEB DESC");
+            Assert.Equal(new[] { "110505 D 400.00", "130505 C 400.00" },
+                rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
+            shell.Close();
+        }
+    
+
+        /// <summary>A payment received of 400 on the invoice, stored as Pagos Recibidos stores it.</summary>
+        static void PagoGuardado(string valor)
+        {
+            Sql("INSERT INTO PR_PR (FC, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, NUMERO_DE_REF, TOTAL, ESTADO, DOC_FORMULARIO) " +
+                "VALUES (NOW(), 'TESPR0009', 9, 'RC', 'RC-9', @ref, @v, '', 'PAGOS RECIBIDOS')", ("@v", valor), ("@ref", Ref));
+            Sql("INSERT INTO PR_PR_DET (FC, CONSECUTIVO_INTERNO, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, OP_VALORABONO, ESTADO) " +
+                "VALUES (NOW(), 'TESPR0009', 'TES000001', 'FVT-1', 'FACTURA DE VENTA', 'MK_FV', @v, '')", ("@v", valor));
+        }
+
+        /// <summary>A payment of 400 saved, then brought back from the history tab ("Traer") and put in Modificar.</summary>
+        static (Com_eldarel.SapLikeLayoutForm, Pagosrecibidos) PagoGuardadoYAbierto()
+        {
+            var (shell, form) = PagoPreparado("400");
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            var pestanas = Ayuda.Campo<TabControl>(form, "tabControl1");
+            pestanas.SelectedIndex = 1;
+            Ayuda.Clic(form, "BtActHist");
+            var historial = Ayuda.Campo<DataGridView>(form, "dataGHisto");
+            historial.CurrentCell = historial.Rows[0].Cells["CONSECUTIVO_INTERNO"];
+            Ayuda.Clic(form, "BtArrastarHist");
+            pestanas.SelectedIndex = 0;
+            Ayuda.Clic(form, "BtModificar");
+            return (shell, form);
+        }
+
+        [Fact]
+        public void AnularUnPagoDevuelveElSaldoALaFactura()
+        {
+            var (shell, form) = PagoGuardadoYAbierto();
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtAnularDoc"), DialogResult.Yes);
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("Anulado PAGOS RECIBIDOS Numero RC-1"));
+            Assert.Equal("ANULADA", Sql("SELECT ESTADO FROM PR_PR").Rows[0][0]);
+            Assert.Equal("1,000.00", Saldo());
+            shell.Close();
+        }
+
+        [Fact]
+        public void ModificarUnPagoCambiaSuMedioDePago()
+        {
+            var (shell, form) = PagoGuardadoYAbierto();
+            Editar(form, "DGDocumento", 0, "CLMetodoPago", "TRANSFERENCIA");
+            Editar(form, "DGDocumento", 0, "CLtipoPago", "BANCOS");
+            Editar(form, "DGDocumento", 0, "CLBancos", "BANCO CUENTA CORRIENTE");
+            Ayuda.Campo<TextBox>(form, "txComentarios").Text = "pagado por banco";
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("Modificado PAGOS RECIBIDOS"));
+            Assert.Equal("pagado por banco", Sql("SELECT COMENTARIOS FROM PR_PR").Rows[0][0]);
+            Assert.Equal("TRANSFERENCIA BANCO CUENTA CORRIENTE", Sql("SELECT CONCAT(OP_METODOPAGO, ' ', OP_BANCOS) FROM PR_PR_DET").Rows[0][0]);
+            shell.Close();
+        }
+
+        [Fact]
+        public void UnAnticipoDeClienteSeGuardaConElImporteDigitado()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Pagosrecibidos>("Anticipos Clientes");
+            Ayuda.Clic(form, "BtNuevo");
+            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            // the amount dialog opens on Actualizar: the person types 250 and accepts
+            var escribir = new Timer { Interval = 50 };
+            escribir.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is F_ImporteAnticipo importe && importe.Visible)
+                    {
+                        escribir.Stop();
+                        Ayuda.Campo<TextBox>(importe, "txValor").Text = "250";
+                        Ayuda.Clic(importe, "BtAceptar");
+                        return;
+                    }
+            };
+            escribir.Start();
+            Ayuda.Clic(form, "btActualizar");
+            escribir.Dispose();
+            Editar(form, "DGDocumento", 0, "CLMetodoPago", "EFECTIVO");
+            Editar(form, "DGDocumento", 0, "CLtipoPago", "CAJA GENERAL");
+            Editar(form, "DGDocumento", 0, "CLBancos", "CAJA PRINCIPAL");
+            // the form caps the abono at what the document still owes (typing exactly that leaves 0.0)
+            Editar(form, "DGDocumento", 0, "CLValorAbono", "300");
+            Editar(form, "DGDocumento", 0, "CLseleccion", true);
+            Ayuda.Campo<ComboBox>(form, "CBcc").Text = "GENERAL";
+            Elegir(form, "CbConseSis", "ACL");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("ingresado ANTICIPOS CLIENTES"));
+            Assert.Equal(new object[] { "250", "250.00" }, Sql("SELECT OP_VALORDOC, OP_VALORABONO FROM PR_ANT_C_DET").Rows[0].ItemArray);
+            var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PR_ANT_C_RD ORDER BY CRE_DEB DESC");
+            Assert.Equal(new[] { "110505 D 250.00", "280505 C 250.00" },
+                rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
+            shell.Close();
+        }
+
+        [Fact]
+        public void RestablecerCarteraRecalculaElSaldoDesdeLosPagos()
+        {
+            PagoGuardado("400.00");
+            var (shell, form) = Ayuda.AbrirDesdeMenu<RestablecerCartera>("Restablecer Cartera");
+            Ayuda.Campo<TextBox>(form, "txClienteRef").Text = Nit;
+            Ayuda.Campo<ComboBox>(form, "cbDoc").Text = "Ventas";
+            var docs = Ayuda.Campo<CheckedListBox>(form, "CHLdoc");
+            docs.SetItemChecked(docs.Items.IndexOf("FACTURA DE VENTA"), true);
+            Ayuda.Clic(form, "BtEjecutar");
+            Ayuda.Clic(form, "button1");
+            Ayuda.SinErrores();
+            var fv = Sql("SELECT CAR_SALDO, CAR_VALOR_PR, ESTADO_CARTERA FROM MK_FV WHERE NUMERO_DE_REF = @ref", ("@ref", Ref)).Rows[0];
+            Assert.Equal(new object[] { "600.00", "400.00", "Abona" }, fv.ItemArray);
+            shell.Close();
+        }
+    
+
+        [Theory]
+        [InlineData("400", true)]
+        [InlineData("300", false)]
+        public void UnaReconciliacionSoloSeGuardaSiSusDosLadosSumanIgual(string aplicadoFactura, bool guarda)
+        {
+            Sql("INSERT INTO PR_ANT_C (FC, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, TOTAL, " +
+                "DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, ESTADO_CARTERA) VALUES (NOW(), @nit, 'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', '', '000000001', 1, " +
+                "'ACL', 'ACL-1', '500', 'ANTICIPOS CLIENTES', 'ANT_C', 'PR', 'Sin Pagar')", ("@nit", Nit), ("@ref", Ref));
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
+            Ayuda.Clic(form, "BtNuevo");
+            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Ayuda.Clic(form, "btActualizar");
+            Editar(form, "DGDocumento", 0, "CLValorAbono", "400");
+            Editar(form, "DGDocumento", 0, "CLseleccion", true);
+            Editar(form, "DGRelacion", 0, "CRValorAbono", aplicadoFactura);
+            Editar(form, "DGRelacion", 0, "CRseleccion", true);
+            Elegir(form, "CbConseSis", "RAC");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(guarda, textos.Any(t => t.Contains("ingresado RECONCIALICION ANTICIPOS CLIENTES")));
+            Assert.Equal(!guarda, textos.Any(t => t.Contains("No se Puede Guardar porque el Documento no esta Bien reconciliado")));
+            Assert.Equal(guarda ? "600.00" : "", Saldo());
+            shell.Close();
+        }
+    
+
+        [Fact]
+        public void PagoInmediatoMuestraElSaldoYPagaLaFactura()
+        {
+            PagoGuardado("400.00");
+            // as FormVentas opens it for the invoice just saved
+            var form = new PagoInmediato
+            {
+                NumRefCliente = Ref, RecivoEfec = "Pagos Recibidos", DocumentoPago = "FACTURA DE VENTA",
+                consecutivoInterno = "TES000001", numerosistema = "FVT-1", tablaFormulario = "MK_FV", totaldoc = "1000"
+            };
+            form.Show();
+            Assert.Equal("600.00", Ayuda.Campo<TextBox>(form, "txSaldo").Text);
+            Editar(form, "DGDocumento", 0, "CLValor", "250");
+            Ayuda.Campo<ComboBox>(form, "CBcc").Text = "GENERAL";
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtAceptar"));
+            Ayuda.SinErrores();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal("350.00", Saldo());
+            Assert.Equal("250.00", Sql("SELECT OP_VALORABONO FROM PR_PR_DET WHERE CONSECUTIVO_INTERNO <> 'TESPR0009'").Rows[0][0]);
+            form.Close();
+        }
+    
+
+        [Fact]
+        public void UnPagoSeRechazaSiOtroPagoLlegoDespuesDeCargarLosDocumentos()
+        {
+            var (shell, form) = PagoPreparado("400");
+            PagoGuardado("100.00");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("debe haber alguien pagando algun documento"));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM PR_PR").Rows[0][0]));
+            Assert.Equal("900.00", Saldo());
+            shell.Close();
+        }
+
+        [Theory]
+        [InlineData("-PAGOS RECIBIDOS.", "NO", true)]
+        [InlineData("", "SI", true)]
+        [InlineData("-PAGOS RECIBIDOS EFECTIVO.", "NO", false)]
+        public void ElPeriodoCerradoImpideGuardarElPago(string cerrados, string bloqueado, bool impide)
+        {
+            Sql("UPDATE TB_Periodos SET FORMULARIO = @f, BLOQUEADO = @b WHERE ANO = YEAR(NOW()) AND MES_NUMBER = MONTH(NOW())", ("@f", cerrados), ("@b", bloqueado));
+            var (shell, form) = PagoPreparado("400");
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(impide, textos.Any(t => t.Contains("Periodos BLoqueados para Fecha Actual o Contable")));
+            Assert.Equal(impide ? 0 : 1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM PR_PR").Rows[0][0]));
+            shell.Close();
+        }
+    
+
+        [Fact]
+        public void VerFormularioDelHistorialAbreLaReconciliacionGuardada()
+        {
+            Sql("INSERT INTO PR_RA (FC, FCONTABLE, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CC, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, " +
+                "NUMERO_SISTEMAS, TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA) VALUES (NOW(), NOW(), @nit, 'CLIENTE TESORERIA', @ref, " +
+                "'COLOMBIA PESOS COP', '', 'GENERAL', '000000007', 7, 'RAC', 'RAC-7', '400.00', 'RECONCIALICION ANTICIPOS CLIENTES', 'RA', 'PR')", ("@nit", Nit), ("@ref", Ref));
+            Sql("INSERT INTO PR_RA_DET (FC, FCONTABLE, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, " +
+                "OP_VALORDOC, OP_VALORABONO, COPIA_TOTAL) VALUES (NOW(), NOW(), '000000007', 'RAC-7', 'TES000001', 'FVT-1', 'FACTURA DE VENTA', 'MK_FV', '1000', '400.00', 'Relacion')");
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
+            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Ayuda.Campo<TabControl>(form, "tabControl1").SelectedIndex = 1;
+            Ayuda.Clic(form, "BtActHist");
+            Ayuda.Clic(form, "BtVerForm");
+            var abierta = (Reconciliaciones)shell.FormularioActivo;
+            Assert.NotSame(form, abierta);
+            var textos = Ayuda.Responder(() =>
+            {
+                for (int i = 0; i < 40 && Ayuda.Campo<TextBox>(abierta, "txNumInterno").Text != "000000007"; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+            });
+            Ayuda.SinErrores();
+            Assert.Empty(textos);
+            Assert.Equal("000000007", Ayuda.Campo<TextBox>(abierta, "txNumInterno").Text);
+            Assert.Equal("CLIENTE TESORERIA", Ayuda.Campo<TextBox>(abierta, "txNombre").Text);
+            shell.Close();
+        }
+    }
+}
