@@ -19,8 +19,13 @@ namespace Zalnotor.Tests
 
         public InformesContablesTests() { Ayuda.Iniciar(); Sembrar(); }
 
+        /// <summary>
+        /// The test document type leaves FormulariosDetalles again: other forms walk every document
+        /// type and expect tables (_RET, ...) it does not have.
+        /// </summary>
         public void Dispose()
         {
+            new DBconMysql().Insert("DELETE FROM FormulariosDetalles WHERE FORMULARIO = 'PRUEBA INFORMES'");
             Thread.CurrentThread.CurrentCulture = cultura;
             Thread.CurrentThread.CurrentUICulture = culturaUI;
         }
@@ -36,8 +41,8 @@ namespace Zalnotor.Tests
             var db = new DBconMysql();
             db.Insert("CREATE TABLE IF NOT EXISTS PRUEBA_INFORMES LIKE CONT_RD_DOC");
             db.Insert("CREATE TABLE IF NOT EXISTS PRUEBA_INFORMES_RD LIKE PLANTILLA_RD");
-            if (db.Select("SELECT ID FROM FormulariosDetalles WHERE FORMULARIO = 'PRUEBA INFORMES'").Rows.Count > 0) return;
             db.Insert("INSERT INTO FormulariosDetalles (FORMULARIO, REFERENCIA, NOMBRE, CONTABILIDAD) VALUES ('PRUEBA INFORMES', 'PRUEBA', 'INFORMES', 'SI')");
+            if (db.Select("SELECT ID FROM PRUEBA_INFORMES WHERE CONSECUTIVO_INTERNO = 'PI-1'").Rows.Count > 0) return;
             foreach (var c in new[] {
                 "1|ACTIVO", "11|DISPONIBLE", "1105|CAJA", "110505|CAJA GENERAL", "11050501|CAJA PRINCIPAL",
                 "13|DEUDORES", "1305|CLIENTES", "130505|NACIONALES", "13050501|CLIENTES NACIONALES",
@@ -70,15 +75,16 @@ namespace Zalnotor.Tests
                 "('RDP-1', 'REGISTRO DIARIO CONTABILIDAD', '41350501', 'C', '100.00', 'F', '', '2031-03-15 10:00:00', '2031-03-15 10:00:00', 'Ventas', '900100', 'C900100', 'CLIENTE PRUEBA')");
         }
 
-        /// <summary>Sets the period and the book and leaves only the test document type ticked.</summary>
+        /// <summary>
+        /// Sets the period and the book; every document type stays ticked as the form opens.
+        /// </summary>
         static void Filtrar(Form f, string de, string hasta, bool niif = false)
         {
             Ayuda.Campo<DateTimePicker>(f, "DTfechaDE").Value = DateTime.Parse(de, CultureInfo.InvariantCulture);
             Ayuda.Campo<DateTimePicker>(f, "DTfechaHASTA").Value = DateTime.Parse(hasta, CultureInfo.InvariantCulture);
             if (niif) Ayuda.Campo<RadioButton>(f, "RDBNiff").Checked = true;
             else Ayuda.Campo<RadioButton>(f, "RDBFiscal").Checked = true;
-            var docs = Ayuda.Campo<CheckedListBox>(f, "CHLdoc");
-            for (int i = 0; i < docs.Items.Count; i++) docs.SetItemChecked(i, docs.Items[i].ToString() == Documento);
+            Assert.Contains(Documento, Ayuda.Campo<CheckedListBox>(f, "CHLdoc").CheckedItems.Cast<object>().Select(o => o.ToString()));
         }
 
         /// <summary>
@@ -211,12 +217,15 @@ namespace Zalnotor.Tests
         [InlineData("Balance General", "Excel")]
         [InlineData("Estado de Resultados", "CSV")]
         [InlineData("Estado de Resultados", "Excel")]
+        [InlineData("Movimiento de Cuentas por Detalle", "CSV")]
+        [InlineData("Movimiento de Cuentas por Detalle", "Excel")]
         public void LaExportacionEscribeLasFilasDelInforme(string nodo, string formato)
         {
             var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
             string archivo = Path.Combine(Path.GetTempPath(), "informe_" + Guid.NewGuid().ToString("N") + (formato == "CSV" ? ".csv" : ".xlsx"));
             try
             {
+                if (nodo == "Movimiento de Cuentas por Detalle") Ayuda.Campo<TextBox>(f, "txClienteRef").Text = "13050501";
                 DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31");
                 Guardar(() => Ayuda.Campo<ToolStripComboBox>(f, "toolStripComboBox1").Text = formato, archivo);
                 Ayuda.SinErrores();
@@ -230,6 +239,21 @@ namespace Zalnotor.Tests
                 foreach (DataRow r in t.Rows) Assert.Contains(r["CUENTA"].ToString(), celdas);
             }
             finally { shell.Close(); File.Delete(archivo); }
+        }
+
+        [Fact]
+        public void ElMovimientoDeUnaCuentaAcumulaSusDebitosYCreditos()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>("Movimiento de Cuentas por Detalle");
+            try
+            {
+                Ayuda.Campo<TextBox>(f, "txClienteRef").Text = "13050501";
+                DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31");
+                Assert.Equal(new[] { "1,190.00", "690.00" }, t.Rows.Cast<DataRow>().Select(r => r["Saldo_Total"].ToString()));
+                DataGridViewRow total = Ayuda.Campo<DataGridView>(f, "DGTotales").Rows[0];
+                Assert.Equal(new object[] { "1,190.00", "500.00", "690.00" }, new[] { total.Cells["CTEntradas"].Value, total.Cells["CTSalidas"].Value, total.Cells["CTDisponible"].Value });
+            }
+            finally { shell.Close(); }
         }
 
         [Fact]

@@ -30,6 +30,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Financials", "Movimientos por Tercero", () => new informeContabilidadAuxLibrosTerDet { textForm = "MOVIMIENTOS POR TERCERO" }),
             Nueva("Financials", "Balance General", () => new informeContabilidadAuxRES { textForm = "BALANCE GENERAL" }),
             Nueva("Financials", "Estado de Resultados", () => new informeContabilidaAuxPyG { textForm = "ESTADO DE RESULTADOS" }),
+            Nueva("Financials", "Movimiento de Cuentas por Detalle", () => new informeContabilidadAuxDetalle { textForm = "MOVIMIENTO DE CUENTAS POR DETALLE" }),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
             Nueva("Financials", "REGISTRO DIARIO CONTABILIDAD", () => new RegistroDiario1 { textForm = "REGISTRO DIARIO CONTABILIDAD" }),
