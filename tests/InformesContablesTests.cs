@@ -1,0 +1,315 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Zalnotor.Formularios;
+using Zalnotor.Qualenix;
+
+namespace Zalnotor.Tests
+{
+    public class InformesContablesTests : IDisposable
+    {
+        // The balance report (informeContabilidadAuxBCFV) sets the thread's culture when it loads.
+        readonly CultureInfo cultura = Thread.CurrentThread.CurrentCulture, culturaUI = Thread.CurrentThread.CurrentUICulture;
+
+        public InformesContablesTests() { Ayuda.Iniciar(); Sembrar(); }
+
+        /// <summary>
+        /// The test document type leaves FormulariosDetalles again: other forms walk every document
+        /// type and expect tables (_RET, ...) it does not have.
+        /// </summary>
+        public void Dispose()
+        {
+            new DBconMysql().Insert("DELETE FROM FormulariosDetalles WHERE FORMULARIO = 'PRUEBA INFORMES'");
+            Thread.CurrentThread.CurrentCulture = cultura;
+            Thread.CurrentThread.CurrentUICulture = culturaUI;
+        }
+
+        internal const string Documento = "PRUEBA INFORMES";
+
+        /// <summary>
+        /// A document type with accounting (PRUEBA_INFORMES and its _RD lines): an invoice (2031-03-10)
+        /// and a payment (2031-03-12) with fiscal and NIIF lines, plus a fiscal journal entry in CONT_RD.
+        /// </summary>
+        static void Sembrar()
+        {
+            var db = new DBconMysql();
+            db.Insert("CREATE TABLE IF NOT EXISTS PRUEBA_INFORMES LIKE CONT_RD_DOC");
+            db.Insert("CREATE TABLE IF NOT EXISTS PRUEBA_INFORMES_RD LIKE PLANTILLA_RD");
+            db.Insert("INSERT INTO FormulariosDetalles (FORMULARIO, REFERENCIA, NOMBRE, CONTABILIDAD) VALUES ('PRUEBA INFORMES', 'PRUEBA', 'INFORMES', 'SI')");
+            if (db.Select("SELECT ID FROM PRUEBA_INFORMES WHERE CONSECUTIVO_INTERNO = 'PI-1'").Rows.Count > 0) return;
+            foreach (var c in new[] {
+                "1|ACTIVO", "11|DISPONIBLE", "1105|CAJA", "110505|CAJA GENERAL", "11050501|CAJA PRINCIPAL",
+                "13|DEUDORES", "1305|CLIENTES", "130505|NACIONALES", "13050501|CLIENTES NACIONALES",
+                "2|PASIVO", "24|IMPUESTOS", "2408|IVA POR PAGAR", "240801|IVA GENERADO", "24080101|IVA GENERADO 19",
+                "4|INGRESOS", "41|OPERACIONALES", "4135|COMERCIO", "413505|VENTAS", "41350501|VENTAS GRAVADAS" })
+            {
+                var p = c.Split('|');
+                db.Insert("INSERT INTO PUC (CUENTA, NOMBRE, NOMBRE_NIFF) SELECT '" + p[0] + "', '" + p[1] + "', '" + p[1] + " NIIF' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM PUC WHERE CUENTA = '" + p[0] + "')");
+            }
+            // Invoice FV-1 and payment RC-1 of the test document type.
+            db.Insert("INSERT INTO PRUEBA_INFORMES (CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, FORMULARIO, NITCC, NUMERO_DE_REF, ESTADO, FC, FCONTABLE, CC) VALUES " +
+                "('PI-1', 'FV-1', 'PRUEBA INFORMES', 'PRUEBA INFORMES', '900100', 'C900100', '', '2031-03-10 10:00:00', '2031-03-10 10:00:00', 'Ventas')," +
+                "('PI-2', 'RC-1', 'PRUEBA INFORMES', 'PRUEBA INFORMES', '900100', 'C900100', '', '2031-03-12 10:00:00', '2031-03-12 10:00:00', 'Ventas')");
+            string L(string doc, string cta, string cd, string valor, string libro, string fecha) =>
+                "('" + doc + "', 'PRUEBA INFORMES', '" + cta + "', '" + cd + "', '" + valor + "', '" + libro + "', '', '" + fecha + "', '" + fecha + "', 'Ventas', '900100', 'C900100', 'CLIENTE PRUEBA')";
+            db.Insert("INSERT INTO PRUEBA_INFORMES_RD (NUMERO_INTERNO_DOC, FORMULARIO, CUENTA_CONTABLE, CRE_DEB, VALOR, CONTABILIDAD, ESTADO, FC, FCONTABLE, CC, NITCC, NUMERO_DE_REF, NOMBRE_TER) VALUES " + string.Join(",", new[] {
+                L("PI-1", "13050501", "D", "1,190.00", "F", "2031-03-10 10:00:00"),
+                L("PI-1", "41350501", "C", "1,000.00", "F", "2031-03-10 10:00:00"),
+                L("PI-1", "24080101", "C", "190.00", "F", "2031-03-10 10:00:00"),
+                L("PI-1", "13050501", "D", "1,000.00", "N", "2031-03-10 10:00:00"),
+                L("PI-1", "41350501", "C", "1,000.00", "N", "2031-03-10 10:00:00"),
+                L("PI-2", "11050501", "D", "500.00", "F", "2031-03-12 10:00:00"),
+                L("PI-2", "13050501", "C", "500.00", "F", "2031-03-12 10:00:00"),
+                L("PI-2", "11050501", "D", "500.00", "N", "2031-03-12 10:00:00"),
+                L("PI-2", "13050501", "C", "500.00", "N", "2031-03-12 10:00:00") }));
+            // A journal entry (REGISTRO DIARIO) of 100: cash against sales, fiscal book.
+            db.Insert("INSERT INTO CONT_RD_DOC (NUMERO_INTERNO, FORMULARIO, NITCC, NUMERO_DE_REF, ESTADO, FC, FCONTABLE, CC) VALUES ('RDP-1', 'REGISTRO DIARIO CONTABILIDAD', '900100', 'C900100', '', '2031-03-15 10:00:00', '2031-03-15 10:00:00', 'Ventas')");
+            db.Insert("INSERT INTO CONT_RD (NUMERO_INTERNO_DOC, FORMULARIO, CUENTA_CONTABLE, CRE_DEB, VALOR, CONTABILIDAD, ESTADO, FC, FCONTABLE, CC, NITCC, NUMERO_DE_REF, NOMBRE_TER) VALUES " +
+                "('RDP-1', 'REGISTRO DIARIO CONTABILIDAD', '11050501', 'D', '100.00', 'F', '', '2031-03-15 10:00:00', '2031-03-15 10:00:00', 'Ventas', '900100', 'C900100', 'CLIENTE PRUEBA')," +
+                "('RDP-1', 'REGISTRO DIARIO CONTABILIDAD', '41350501', 'C', '100.00', 'F', '', '2031-03-15 10:00:00', '2031-03-15 10:00:00', 'Ventas', '900100', 'C900100', 'CLIENTE PRUEBA')");
+        }
+
+        /// <summary>
+        /// Sets the period and the book; every document type stays ticked as the form opens.
+        /// </summary>
+        static void Filtrar(Form f, string de, string hasta, bool niif = false)
+        {
+            Ayuda.Campo<DateTimePicker>(f, "DTfechaDE").Value = DateTime.Parse(de, CultureInfo.InvariantCulture);
+            Ayuda.Campo<DateTimePicker>(f, "DTfechaHASTA").Value = DateTime.Parse(hasta, CultureInfo.InvariantCulture);
+            if (niif) Ayuda.Campo<RadioButton>(f, "RDBNiff").Checked = true;
+            else Ayuda.Campo<RadioButton>(f, "RDBFiscal").Checked = true;
+            Assert.Contains(Documento, Ayuda.Campo<CheckedListBox>(f, "CHLdoc").CheckedItems.Cast<object>().Select(o => o.ToString()));
+        }
+
+        /// <summary>
+        /// Runs accion while answering the save dialog it opens as a person would: types the file
+        /// name into the dialog and presses its Save button.
+        /// </summary>
+        static void Guardar(Action accion, string archivo)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!d.Modal) continue;
+                    var controles = Todos(d).ToList();
+                    var nombre = controles.OfType<ComboBox>().FirstOrDefault(c => c.Text == "_");
+                    var guardar = controles.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                    if (nombre == null || guardar == null) continue;
+                    nombre.Text = archivo;
+                    guardar.PerformClick();
+                }
+            };
+            timer.Start();
+            try { accion(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        static IEnumerable<Control> Todos(Control c)
+        {
+            foreach (Control h in c.Controls)
+            {
+                yield return h;
+                foreach (Control n in Todos(h)) yield return n;
+            }
+        }
+
+        /// <summary>The table the report grid shows (through its BindingSource).</summary>
+        static DataTable Grid(Form f, string campo = "DGDocumento")
+        {
+            object ds = Ayuda.Campo<DataGridView>(f, campo).DataSource;
+            if (ds is BindingSource bs) ds = bs.DataSource;
+            if (ds is DataView dv) return dv.ToTable();
+            return ((DataTable)ds).DefaultView.ToTable();
+        }
+
+        static double Num(object v) => double.Parse(v.ToString(), NumberStyles.Number | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture);
+
+        /// <summary>Debits and credits of the class accounts (level 1), or of every row where the report lists only movements.</summary>
+        static (double debitos, double creditos) Totales(DataTable t)
+        {
+            var filas = t.Rows.Cast<DataRow>().Where(r => r["CUENTA"].ToString().Length == 1).ToList();
+            if (filas.Count == 0) filas = t.Rows.Cast<DataRow>().ToList();
+            string d = t.Columns.Contains("Debitos") ? "Debitos" : "Debito", c = t.Columns.Contains("Creditos") ? "Creditos" : "Credito";
+            return (filas.Sum(r => Num(r[d])), filas.Sum(r => Num(r[c])));
+        }
+
+        static DataTable Ejecutar(Form f, string de, string hasta, bool niif = false)
+        {
+            Filtrar(f, de, hasta, niif);
+            Ayuda.Clic(f, "BtEjecutar");
+            Ayuda.SinErrores();
+            return Grid(f);
+        }
+
+        // Fiscal: invoice 1,190 (sales 1,000 + VAT 190), payment 500, journal entry 100 (the trial
+        // balance reads only the documents' journals, not CONT_RD). NIIF: invoice 1,000, payment 500.
+        [Theory]
+        [InlineData("Balance de Prueba", false, 1690, "13", 1190, 500)]
+        [InlineData("Balance de Prueba con Vista", false, 1790, "13", 1190, 500)]
+        [InlineData("Balance de Prueba por Tercero", false, 1790, "13", 1190, 500)]
+        [InlineData("Balance de Cuentas", false, 1790, "13", 1190, 500)]
+        [InlineData("Libros Contables", false, 1790, "13", 1190, 500)]
+        [InlineData("Movimientos por Tercero", false, 1790, "13050501", 1190, 500)]
+        [InlineData("Balance General", false, 1790, "13", 1190, 500)]
+        [InlineData("Estado de Resultados", false, 1790, "13", 1190, 500)]
+        [InlineData("Balance de Prueba", true, 1500, "13", 1000, 500)]
+        [InlineData("Balance de Prueba con Vista", true, 1500, "1305", 1000, 500)]
+        [InlineData("Movimientos por Tercero", true, 1500, "13050501", 1000, 500)]
+        public void ElInformeSumaLosAsientosDelPeriodoPorCuentaYLibro(string nodo, bool niif, double total, string cuenta, double debitos, double creditos)
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            try
+            {
+                DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31", niif);
+                var (d, c) = Totales(t);
+                Assert.Equal(total, d);
+                Assert.Equal(total, c);
+                DataRow fila = t.Rows.Cast<DataRow>().First(r => r["CUENTA"].ToString() == cuenta);
+                Assert.Equal(debitos, Num(fila[t.Columns.Contains("Debitos") ? "Debitos" : "Debito"]));
+                Assert.Equal(creditos, Num(fila[t.Columns.Contains("Creditos") ? "Creditos" : "Credito"]));
+            }
+            finally { shell.Close(); }
+        }
+
+        [Theory]
+        [InlineData("Balance de Prueba")]
+        [InlineData("Balance de Prueba con Vista")]
+        [InlineData("Balance de Prueba por Tercero")]
+        [InlineData("Balance de Cuentas")]
+        [InlineData("Libros Contables")]
+        [InlineData("Movimientos por Tercero")]
+        [InlineData("Balance General")]
+        [InlineData("Estado de Resultados")]
+        public void UnPeriodoSinAsientosDaTotalesEnCero(string nodo)
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            try
+            {
+                var (d, c) = Totales(Ejecutar(f, "2031-05-01", "2031-05-31"));
+                Assert.Equal(0, d);
+                Assert.Equal(0, c);
+            }
+            finally { shell.Close(); }
+        }
+
+        [Theory]
+        [InlineData("Balance de Prueba", "CSV")]
+        [InlineData("Balance de Prueba", "Excel")]
+        [InlineData("Balance de Prueba con Vista", "CSV")]
+        [InlineData("Balance de Prueba con Vista", "Excel")]
+        [InlineData("Balance de Prueba por Tercero", "CSV")]
+        [InlineData("Balance de Prueba por Tercero", "Excel")]
+        [InlineData("Balance de Cuentas", "CSV")]
+        [InlineData("Balance de Cuentas", "Excel")]
+        [InlineData("Libros Contables", "CSV")]
+        [InlineData("Libros Contables", "Excel")]
+        [InlineData("Movimientos por Tercero", "CSV")]
+        [InlineData("Movimientos por Tercero", "Excel")]
+        [InlineData("Balance General", "CSV")]
+        [InlineData("Balance General", "Excel")]
+        [InlineData("Estado de Resultados", "CSV")]
+        [InlineData("Estado de Resultados", "Excel")]
+        [InlineData("Movimiento de Cuentas por Detalle", "CSV")]
+        [InlineData("Movimiento de Cuentas por Detalle", "Excel")]
+        public void LaExportacionEscribeLasFilasDelInforme(string nodo, string formato)
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            string archivo = Path.Combine(Path.GetTempPath(), "informe_" + Guid.NewGuid().ToString("N") + (formato == "CSV" ? ".csv" : ".xlsx"));
+            try
+            {
+                if (nodo == "Movimiento de Cuentas por Detalle") Ayuda.Campo<TextBox>(f, "txClienteRef").Text = "13050501";
+                DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31");
+                Guardar(() => Ayuda.Campo<ToolStripComboBox>(f, "toolStripComboBox1").Text = formato, archivo);
+                Ayuda.SinErrores();
+                List<string> celdas;
+                if (formato == "CSV")
+                    celdas = File.ReadAllLines(archivo, System.Text.Encoding.Default).Skip(1).Select(l => l.Split(';')[t.Columns.IndexOf("CUENTA")].Trim('"')).ToList();
+                else
+                    using (var libro = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(archivo, false))
+                        celdas = libro.WorkbookPart.WorksheetParts.First().Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().Select(c => c.InnerText).ToList();
+                Assert.NotEmpty(t.Rows);
+                foreach (DataRow r in t.Rows) Assert.Contains(r["CUENTA"].ToString(), celdas);
+            }
+            finally { shell.Close(); File.Delete(archivo); }
+        }
+
+        [Fact]
+        public void ElMovimientoDeUnaCuentaAcumulaSusDebitosYCreditos()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>("Movimiento de Cuentas por Detalle");
+            try
+            {
+                Ayuda.Campo<TextBox>(f, "txClienteRef").Text = "13050501";
+                DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31");
+                Assert.Equal(new[] { "1,190.00", "690.00" }, t.Rows.Cast<DataRow>().Select(r => r["Saldo_Total"].ToString()));
+                DataGridViewRow total = Ayuda.Campo<DataGridView>(f, "DGTotales").Rows[0];
+                Assert.Equal(new object[] { "1,190.00", "500.00", "690.00" }, new[] { total.Cells["CTEntradas"].Value, total.Cells["CTSalidas"].Value, total.Cells["CTDisponible"].Value });
+            }
+            finally { shell.Close(); }
+        }
+
+        [Fact]
+        public void LaBusquedaSelectivaDeCuentasLimitaElInformeALasCuentasElegidas()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>("Balance de Prueba con Vista");
+            try
+            {
+                EnDialogo<Busqueda_Selectiva>(() => Ayuda.Clic(f, "btBusCuentas"), d =>
+                {
+                    var filas = ((DataTable)Ayuda.Campo<DataGridView>(d, "DGBusqueda").DataSource).Rows.Cast<DataRow>();
+                    filas.First(r => r["CUENTA"].ToString() == "13050501")["Sel"] = true;
+                    Ayuda.Clic(d, "btAceptar");
+                });
+                Assert.Equal("Contiene Filtro", Ayuda.Campo<TextBox>(f, "txClienteRef").Text);
+                DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31");
+                DataRow fila = Assert.Single(t.Rows.Cast<DataRow>());
+                Assert.Equal(new object[] { "13050501", "1,190.00", "500.00" }, new[] { fila["CUENTA"], fila["Debitos"], fila["Creditos"] });
+            }
+            finally { shell.Close(); }
+        }
+
+        /// <summary>Runs accion and, once, answers the modal dialog of type T it opens with responder.</summary>
+        static void EnDialogo<T>(Action accion, Action<T> responder) where T : Form
+        {
+            bool hecho = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Modal);
+                if (d == null || hecho) return;
+                hecho = true;
+                responder(d);
+            };
+            timer.Start();
+            try { accion(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>
+        /// The balance report's roll-up: below level 8 an account's debits and credits are the sums
+        /// of the accounts under it; an ATITULO row of level 8 or more sums its own sub-rows.
+        /// </summary>
+        [Fact]
+        public void ClaseImprimirBCSumaLasSubcuentasEnSusCuentasMayores()
+        {
+            new DBconMysql();
+            string sql = "SELECT '1' AS CUENTA, '1' AS Nivel, '' AS NATURALEZA, '0' AS Debitos, '0' AS Creditos, '0' AS Saldo_DyC " +
+                "UNION ALL SELECT '1105', '4', '', '0', '0', '0' " +
+                "UNION ALL SELECT '11050501', '8', 'D', '100', '0', '100' " +
+                "UNION ALL SELECT '11100501', '8', 'D', '50', '20', '30' " +
+                "UNION ALL SELECT '11100501', '8', 'ATITULO', '0', '0', '0'";
+            DataTable t = Clase_Imprimir_BC_exe.PrepararReporte(VariableSystem.Instance().valores, sql);
+            Assert.Equal(new[] { "150.00", "20.00", "130.00" }, new[] { t.Rows[0]["Debitos"], t.Rows[0]["Creditos"], t.Rows[0]["Saldo_DyC"] });
+            Assert.Equal("100.00", t.Rows[1]["Debitos"]);
+            Assert.Equal(new[] { "50.00", "20.00", "30.00" }, new[] { t.Rows[4]["Debitos"], t.Rows[4]["Creditos"], t.Rows[4]["Saldo_DyC"] });
+        }
+    }
+}
