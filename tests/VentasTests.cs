@@ -231,7 +231,8 @@ namespace Zalnotor.Tests
         {
             var (shell, form) = Abrir("FACTURA DE VENTA");
             string antes = Valor("SELECT COUNT(*) FROM MK_FV");
-            db.Update("UPDATE TB_Periodos SET BLOQUEADO = 'SI' WHERE ANO = YEAR(NOW()) AND MES_NUMBER = MONTH(NOW())");
+            // A closed row for this month (other tests may leave the period table empty).
+            db.Update("INSERT INTO TB_Periodos (ANO, MES_NUMBER, MES, FORMULARIO, BLOQUEADO) VALUES (YEAR(NOW()), MONTH(NOW()), 'PRUEBA VENTAS', '', 'SI')");
             try
             {
                 var mensajes = new List<string>();
@@ -242,7 +243,7 @@ namespace Zalnotor.Tests
             }
             finally
             {
-                db.Update("UPDATE TB_Periodos SET BLOQUEADO = 'NO' WHERE ANO = YEAR(NOW()) AND MES_NUMBER = MONTH(NOW())");
+                db.Update("DELETE FROM TB_Periodos WHERE MES = 'PRUEBA VENTAS'");
                 shell.Close();
             }
         }
