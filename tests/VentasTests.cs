@@ -427,6 +427,27 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void LaCarteraMuestraElSaldoYPagarAbreElPagoDelDocumento()
+        {
+            // A customer whose only document is this invoice (no taxes: total 2,000.00).
+            db.Update("DELETE FROM MK_FV WHERE NUMERO_DE_REF = 'CLI-905'");
+            db.Update("DELETE FROM Terceros WHERE NUMERO_DE_REF = 'CLI-905'");
+            db.Update("INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO, TIPO_DOC, REGIMEN_TRIBUTARIO, NACIONALIDAD, TIPO_PERSONA, CORREO1, DEPTO, CIUDAD) VALUES (NOW(), '900100205', 'CLIENTE CARTERA', 'JUAN', 'CLI-905', 'COLOMBIA PESOS COP', '1', 'Estatica', 'Activo', '100000000', '30', 'NIT', 'Responsable de IVA', 'Colombiana', 'Persona Juridica', 'cartera@cliente.co', 'BOGOTA D.C.', 'BOGOTA D.C.')");
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            NuevoConTercero(form, "900100205");
+            AgregarLinea(form, "ART-1", "2");
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "Btcartera"));
+            Ayuda.SinErrores();
+            Assert.Contains(mensajes, m => m.Contains("Debitos") && m.Contains("2,000.00") && m.Contains("Saldos"));
+            // "Pago" opens the immediate payment of this invoice (closed here without paying).
+            mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BTpAGAR"), DialogResult.Cancel);
+            Ayuda.SinErrores();
+            Assert.Contains(mensajes, m => m.StartsWith("Pagos Recibidos del documento: FACTURA DE VENTA"));
+            shell.Close();
+        }
+
+        [Fact]
         public void PorSftpLaFacturaElectronicaLlegaAlServidorDelProveedor()
         {
             // Invoices take the SFTP settings the credit notes are seeded with.
