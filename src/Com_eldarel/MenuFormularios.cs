@@ -24,6 +24,9 @@ namespace Zalnotor.Com_eldarel
             Nueva("Reports", "Consulta por Tipo de Documento", () => new ConsultaxTipo { textForm = "CONSULTA POR TIPO" }),
             Nueva("Reports", "Balance de Prueba", () => new informeContabilidadAux()),
             Nueva("Inventory", "Informe de Inventario", () => new InformeInventario()),
+            Nueva("Inventory", "Inventario por Almacen", () => new InformeInventarioAlmacen { textForm = "INVENTARIO POR ALMACEN" }),
+            Nueva("Inventory", "Kardex por Referencia", () => new InformeInventarioxDetalle { textForm = "KARDEX POR REFERENCIA" }),
+            Nueva("Sales - AR", "Comisiones", () => new Comisiones()),
             Nueva("Banking", "Restablecer Cartera", () => new RestablecerCartera()),
             Nueva("Sales - AR", "COTIZACION", () => new FormVentas { textForm = "COTIZACION" }),
             Nueva("Sales - AR", "ORDEN DE PEDIDO", () => new FormVentas { textForm = "ORDEN DE PEDIDO" }),
@@ -54,6 +57,7 @@ namespace Zalnotor.Com_eldarel
             Nueva("Banking", "Reconciliacion Notas Credito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS CREDITO" }),
             Nueva("Banking", "Reconciliacion Notas Debito", () => new Reconciliaciones { textForm = "RECONCILIACION NOTAS DEBITO" }),
             Nueva("Administration", "Probador de Temas", () => new probador()),
+            Nueva("Sales - AR", "Punto de Venta", () => new Zalnotor.POS.FormPOS.VentasForm { textForm = "DOCUMENTO GENERAL POS" }),
         };
 
         /// <summary>pasado requests: dato → (tabla, formulario, numero interno) → form to show.</summary>

@@ -1,0 +1,338 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using Xunit;
+using Zalnotor.Formularios;
+using Zalnotor.POS.FormPOS;
+
+namespace Zalnotor.Tests
+{
+    /// <summary>
+    /// Point of sale (issue 6): VentasForm as the shell opens it ("Punto de Venta", DOCUMENTO
+    /// GENERAL POS), scanning items, editing lines, paying through PagoInmediato_Pos and saving.
+    /// </summary>
+    public class PosTests
+    {
+        static DataTable Consulta(string sql)
+        {
+            Ayuda.Iniciar();
+            new Qualenix.DBconMysql();
+            var dt = new DataTable();
+            using (var cn = new MySqlConnection(Qualenix.VariableSystem.Instance().valores))
+            using (var da = new MySqlDataAdapter(sql, cn)) da.Fill(dt);
+            return dt;
+        }
+
+        static void Permiso(string columna, string valor)
+        {
+            Ayuda.Iniciar();
+            new Qualenix.DBconMysql();
+            using (var cn = new MySqlConnection(Qualenix.VariableSystem.Instance().valores))
+            using (var cmd = new MySqlCommand("UPDATE modulospermisos SET " + columna + " = @v WHERE USUARIO = 'sistemas' AND Nombre = 'DOCUMENTO GENERAL POS'", cn))
+            {
+                cmd.Parameters.AddWithValue("@v", valor);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static DataGridView Grid(VentasForm f) => Ayuda.Campo<DataGridView>(f, "DGDocumento");
+
+        /// <summary>
+        /// Runs accion; a modal dialog of type T is answered by responder (filling its controls as a
+        /// person would), any other modal box is closed with OK. Returns the texts of those boxes.
+        /// </summary>
+        static List<string> ConDialogo<T>(Action accion, Action<T> responder) where T : Form
+        {
+            return ConDialogos(accion, f => { if (f is T t) { responder(t); return true; } return false; });
+        }
+
+        /// <summary>As ConDialogo, with one answer for several dialog types (false: close with OK).</summary>
+        static List<string> ConDialogos(Action accion, Func<Form, bool> responder)
+        {
+            var textos = new List<string>();
+            var vistos = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) vistos.Add(f);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var abiertos = new List<Form>();
+                foreach (Form f in Application.OpenForms) abiertos.Add(f);
+                foreach (Form f in abiertos)
+                {
+                    if (vistos.Contains(f) || !f.Modal || !f.Visible) continue;
+                    vistos.Add(f);
+                    if (responder(f)) continue;
+                    string texto = f.Text;
+                    foreach (Control c in f.Controls) texto += " " + c.Text;
+                    // Mono's MessageBox draws its text: it is kept in a private field.
+                    var campo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    if (campo != null) texto += " " + campo.GetValue(f);
+                    textos.Add(texto);
+                    f.DialogResult = DialogResult.OK;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { accion(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return textos;
+        }
+
+        /// <summary>Types a code in the search box and presses Enter, answering the quantity dialog.</summary>
+        static void Escanear(VentasForm f, string codigo, string cantidad)
+        {
+            var busqueda = Ayuda.Campo<TextBox>(f, "TextBusqueda");
+            busqueda.Focus();
+            busqueda.Text = codigo;
+            Ayuda.Llamar(f, "BUSQUEDAtextArt");
+            Application.DoEvents();
+            ConDialogo<BalanzaMuestreo>(() =>
+            {
+                busqueda.Focus();
+                Message m = Message.Create(busqueda.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
+                Ayuda.Llamar(f, "ProcessCmdKey", m, Keys.Return);
+            }, b =>
+            {
+                Ayuda.Campo<TextBox>(b, "txCantidad").Text = cantidad;
+                Ayuda.Campo<Button>(b, "BtAceptar").PerformClick();
+            });
+            Application.DoEvents();
+        }
+
+        static void Tecla(VentasForm f, Keys tecla)
+        {
+            Message m = Message.Create(f.Handle, 0x100, (IntPtr)tecla, IntPtr.Zero);
+            Ayuda.Llamar(f, "ProcessCmdKey", m, tecla);
+            Application.DoEvents();
+        }
+
+        /// <summary>The cashier's answers to the payment dialog: cash amount, cost center, Pagar.</summary>
+        static bool PagarEnEfectivo(Form dialogo, string efectivo, bool imprimir)
+        {
+            if (dialogo is PagoInmediato_Pos pago)
+            {
+                var dg = Ayuda.Campo<DataGridView>(pago, "DGDocumento");
+                dg.CurrentCell = dg.Rows[0].Cells["CLValor"];
+                dg.Rows[0].Cells["CLValor"].Value = efectivo;
+                Ayuda.Llamar(pago, "DGDocumento_CellEndEdit", dg, new DataGridViewCellEventArgs(dg.Columns["CLValor"].Index, 0));
+                Ayuda.Campo<ComboBox>(pago, "CBcc").Text = "GENERAL";
+                Ayuda.Campo<Button>(pago, "BtAceptar").PerformClick();
+                return true;
+            }
+            if (dialogo is IMprimirSiNo pregunta)
+            {
+                pregunta.DialogResult = imprimir ? DialogResult.OK : DialogResult.Cancel;
+                return true;
+            }
+            return false;
+        }
+
+        [Fact]
+        public void AbreConElTipoPosYAlEscanearTomaElClienteDeMostradorYElPrecio()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Assert.Equal("DOCUMENTO GENERAL POS", Ayuda.Campo<ComboBox>(f, "TSCtipoDocumento").Text);
+                Assert.Equal("POS", Ayuda.Campo<string[,]>(f, "InfotablaDoc")[0, 1]);
+                // Choosing the credit note type reloads the form for it.
+                var tipo = Ayuda.Campo<ComboBox>(f, "TSCtipoDocumento");
+                Assert.Contains("NOTAS CREDITO POS", tipo.Items.Cast<string>());
+                tipo.SelectedItem = "NOTAS CREDITO POS";
+                Assert.Equal("NCPOS", Ayuda.Campo<string[,]>(f, "InfotablaDoc")[0, 1]);
+                Assert.Equal("NCP", Ayuda.Campo<ComboBox>(f, "CbConseSis").Text);
+                Assert.Equal("NOTAS CREDITO POS", f.Text);
+                tipo.SelectedItem = "DOCUMENTO GENERAL POS";
+                Escanear(f, "ART001", "2");
+                Ayuda.SinErrores();
+                Assert.Equal("333333333333", Ayuda.Campo<string>(f, "txNITCC"));
+                Assert.Equal(1, Grid(f).Rows.Count);
+                var c = Grid(f).Rows[0].Cells;
+                Assert.Equal("ART001|2|10,000.00|23,800.00|3,800.00|23,800.00", string.Join("|", new[] { "CLReferencia", "CLCantidad", "CLprecioUnisin", "CLtotalCon", "CLValorImpuesto" }.Select(n => c[n].Value)) + "|" + Ayuda.Campo<TextBox>(f, "txTotal").Text);
+            }
+            finally { shell.Close(); }
+        }
+
+        [Fact]
+        public void VentaDeDosArticulosPagadaEnEfectivoSeGuardaConSuPago()
+        {
+            // This cashier has no cash drawer (cbAbrirCajon): not printing only skips the drawer.
+            Permiso("cbAbrirCajon", "NO");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                int antes = Convert.ToInt32(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]);
+                Escanear(f, "ART001", "2");
+                Escanear(f, "SERV001", "1");
+                Assert.Equal("83,300.00", Ayuda.Campo<TextBox>(f, "txTotal").Text);
+                var textos = ConDialogos(() => Tecla(f, Keys.F8), d => PagarEnEfectivo(d, "100000", false));
+                Ayuda.SinErrores();
+                // The only box is the form's notice that the taxes/withholdings were written.
+                Assert.Single(textos);
+                Assert.Contains("retenciones actualizadas", textos[0]);
+                var doc = Consulta("SELECT * FROM MK_POS ORDER BY ID DESC LIMIT 1").Rows[0];
+                Assert.Equal(antes + 1, Convert.ToInt32(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]));
+                Assert.Equal("83,300.00", doc["TOTAL"]);
+                Assert.Equal("333333333333", doc["NITCC"]);
+                Assert.Equal(2, Consulta("SELECT * FROM MK_POS_DET WHERE ID_con = '" + doc["ID_con"] + "'").Rows.Count);
+                var pago = Consulta("SELECT * FROM PR_PR_DET WHERE OP_NUMEROINTERNO = '" + doc["CONSECUTIVO_INTERNO"] + "' AND OP_NOMBRETABLA = 'MK_POS'");
+                Assert.Equal(1, pago.Rows.Count);
+                Assert.Equal("83,300.00", pago.Rows[0]["OP_VALORABONO"]);
+                Assert.Equal("EFECTIVO", pago.Rows[0]["OP_METODOPAGO"]);
+                Assert.Equal(doc["NUMERO_SISTEMAS"], pago.Rows[0]["OP_NUMEROSISTEMA"]);
+                Assert.Equal("SU CAMBIO es de: 16,700.00", Ayuda.Campo<Label>(f, "label2").Text);
+                Assert.Equal("Pagado Total", Consulta("SELECT ESTADO_CARTERA FROM MK_POS WHERE ID = " + doc["ID"]).Rows[0][0]);
+            }
+            finally { shell.Close(); Permiso("cbAbrirCajon", "SI"); }
+        }
+
+        [Theory]
+        [InlineData("SI", 1, "23,800.00")]
+        [InlineData("NO", 2, "83,300.00")]
+        public void CtrlEEditaLaLineaYSuprimirLaBorraSoloConPermiso(string permiso, int lineas, string total)
+        {
+            Permiso("cbSprm", permiso);
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Escanear(f, "ART001", "2");
+                Escanear(f, "SERV001", "1");
+                Tecla(f, Keys.Control | Keys.E);
+                Assert.True(Ayuda.Campo<bool>(f, "editdocumento"));
+                Assert.Equal("CLReferencia", Grid(f).Columns[Grid(f).CurrentCell.ColumnIndex].Name);
+                Assert.Equal(1, Grid(f).CurrentCell.RowIndex);
+                Tecla(f, Keys.Delete);
+                Ayuda.SinErrores();
+                Assert.Equal(lineas, Grid(f).Rows.Count);
+                Assert.Equal(total, Ayuda.Campo<TextBox>(f, "txTotal").Text);
+            }
+            finally { shell.Close(); Permiso("cbSprm", "SI"); }
+        }
+
+        [Fact]
+        public void UnaVentaSinLineasNoAbreElPagoNiSeGuarda()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                int antes = Convert.ToInt32(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]);
+                Tecla(f, Keys.F5);
+                Assert.Equal("333333333333", Ayuda.Campo<string>(f, "txNITCC"));
+                var textos = ConDialogos(() => Tecla(f, Keys.F8), d => false);
+                Ayuda.SinErrores();
+                Assert.Empty(textos);
+                Assert.Equal(antes, Convert.ToInt32(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]));
+            }
+            finally { shell.Close(); }
+        }
+
+        [Fact]
+        public void F7AbreElCajonImprimiendoUnaPaginaEnLaImpresoraPredeterminada()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                // The permissions are read when a sale starts.
+                Tecla(f, Keys.F5);
+                Assert.True(Ayuda.Campo<bool>(f, "cbAbrirCajon"));
+                var documento = Ayuda.Campo<System.Drawing.Printing.PrintDocument>(f, "printDocument1");
+                int paginas = 0;
+                documento.EndPrint += (s, e) => paginas++;
+                if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0)
+                {
+                    // With a printer (cups-pdf here) the drawer page goes to the default printer.
+                    Tecla(f, Keys.F7);
+                    Assert.Equal(1, paginas);
+                    Assert.Equal(new System.Drawing.Printing.PrinterSettings().PrinterName, documento.PrinterSettings.PrinterName);
+                }
+                else
+                {
+                    // Without any printer Mono refuses to print.
+                    var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => Tecla(f, Keys.F7));
+                    Assert.IsType<System.Drawing.Printing.InvalidPrinterException>(error.InnerException);
+                }
+            }
+            finally { shell.Close(); }
+        }
+
+        /// <summary>
+        /// The cash line keeps at most the balance: more cash gives change and pays the sale in
+        /// full, less leaves it "Abona" with the rest as balance.
+        /// </summary>
+        [Theory]
+        [InlineData("20000", "11,900.00", "Pagado Total", "0.00", "8,100.00")]
+        [InlineData("5000", "5,000.00", "Abona", "6,900.00", "0.00")]
+        public void ElPagoDejaElSaldoYElEstadoDeCartera(string efectivo, string abono, string estado, string saldo, string cambio)
+        {
+            Permiso("cbAbrirCajon", "NO");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Escanear(f, "ART001", "1");
+                Assert.Equal("11,900.00", Ayuda.Campo<TextBox>(f, "txTotal").Text);
+                ConDialogos(() => Tecla(f, Keys.F8), d => PagarEnEfectivo(d, efectivo, false));
+                Ayuda.SinErrores();
+                var doc = Consulta("SELECT * FROM MK_POS ORDER BY ID DESC LIMIT 1").Rows[0];
+                Assert.Equal(estado, doc["ESTADO_CARTERA"]);
+                Assert.Equal(saldo, doc["CAR_SALDO"]);
+                Assert.Equal(abono, doc["CAR_VALOR_PR"]);
+                Assert.Equal(abono, Consulta("SELECT OP_VALORABONO FROM PR_PR_DET WHERE OP_NUMEROINTERNO = '" + doc["CONSECUTIVO_INTERNO"] + "' AND OP_NOMBRETABLA = 'MK_POS'").Rows[0][0]);
+                Assert.Equal("SU CAMBIO es de: " + cambio, Ayuda.Campo<Label>(f, "label2").Text);
+            }
+            finally { shell.Close(); Permiso("cbAbrirCajon", "SI"); }
+        }
+
+        [Fact]
+        public void F12BuscaEnTodosLosCamposYF11PideLaCantidadDelArticuloElegido()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Tecla(f, Keys.F12);
+                Assert.Equal("Busqueda \"Todas los Campos\"", Ayuda.Campo<ToolStripLabel>(f, "lbBusqueda").Text);
+                var busqueda = Ayuda.Campo<TextBox>(f, "TextBusqueda");
+                busqueda.Text = "PRUEBA";
+                Ayuda.Llamar(f, "TextBusqueda_KeyUp", busqueda, new KeyEventArgs(Keys.A));
+                var resultados = Ayuda.Campo<DataGridView>(f, "DGbusquedaArt");
+                Assert.Equal(2, resultados.Rows.Count);
+                resultados.CurrentCell = resultados.Rows[1].Cells["CODIGO_ARTICULO"];
+                string consulta = null;
+                ConDialogo<BalanzaMuestreo>(() => Tecla(f, Keys.F11), b =>
+                {
+                    consulta = b.metconsulta + "|" + b.referencia + "|" + b.precio;
+                    Ayuda.Campo<TextBox>(b, "txCantidad").Text = "3";
+                    Ayuda.Campo<Button>(b, "BtAceptar").PerformClick();
+                });
+                Ayuda.SinErrores();
+                Assert.Equal("Consultar|SERV001|50000", consulta);
+                Assert.Equal(1, Grid(f).Rows.Count);
+                Assert.Equal("SERV001", Grid(f).Rows[0].Cells["CLReferencia"].Value);
+                Assert.Equal("3", Grid(f).Rows[0].Cells["CLCantidad"].Value);
+                Assert.Equal("178,500.00", Ayuda.Campo<TextBox>(f, "txTotal").Text);
+            }
+            finally { shell.Close(); }
+        }
+
+        [Fact]
+        public void F1AF4VanAlAnfitrionYEscCancelaLaVentaConConfirmacion()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Tecla(f, Keys.F2);
+                Assert.Equal("F2", Ayuda.Campo<Label>(shell, "lblStatusLeft").Text);
+                Escanear(f, "ART001", "1");
+                var textos = ConDialogos(() => Tecla(f, Keys.Escape), d => false);
+                Ayuda.SinErrores();
+                Assert.Contains(textos, t => t.Contains("Desea Cancelar la transaccion"));
+                Assert.Equal(0, Grid(f).Rows.Count);
+                Assert.Equal("0", Ayuda.Campo<TextBox>(f, "txTotal").Text);
+            }
+            finally { shell.Close(); }
+        }
+    }
+}
