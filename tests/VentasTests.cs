@@ -48,8 +48,8 @@ namespace Zalnotor.Tests
                 "INSERT INTO MK_EM_DET (FC, CONSECUTIVO_INTERNO, CODIGO, BE, CANTIDAD, ESTADO, ID_con) VALUES (NOW(), 'STK-1', 'ART-3', 'PRINCIPAL', '10', '', 'PRUEBA-STOCK')",
                 "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-1', 'TORNILLO', 'A-1', '600', '600', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '1000')",
                 "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-2', 'TUERCA', 'A-2', '300', '300', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '500')",
-                "DELETE FROM TablaContenidosDetalles WHERE NombreTabla IN ('ALMACENES','CLASES CONTABLES')",
-                "INSERT INTO TablaContenidosDetalles (NombreTabla, NOMBRES) VALUES ('ALMACENES', 'PRINCIPAL'), ('CLASES CONTABLES', 'MERCANCIAS')",
+                "INSERT INTO TablaContenidosDetalles (NombreTabla, NOMBRES) SELECT 'ALMACENES', 'PRINCIPAL' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM TablaContenidosDetalles WHERE NombreTabla = 'ALMACENES' AND NOMBRES = 'PRINCIPAL')",
+                "INSERT INTO TablaContenidosDetalles (NombreTabla, NOMBRES) SELECT 'CLASES CONTABLES', 'MERCANCIAS' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM TablaContenidosDetalles WHERE NombreTabla = 'CLASES CONTABLES' AND NOMBRES = 'MERCANCIAS')",
             };
             foreach (string q in datos) db.Update(q);
         }

@@ -240,9 +240,9 @@ namespace Zalnotor.Formularios
                         dt.Load(lector);
                     }
                 }
-                catch (MySqlException ex)
+                catch (MySqlException)
                 {
-                    MessageBox.Show(ex.Message);
+                    dt = new DataTable();
                 }
             }
             return dt;
