@@ -48,8 +48,8 @@ namespace Zalnotor.Tests
                 "INSERT INTO MK_EM_DET (FC, CONSECUTIVO_INTERNO, CODIGO, BE, CANTIDAD, ESTADO, ID_con) VALUES (NOW(), 'STK-1', 'ART-3', 'PRINCIPAL', '10', '', 'PRUEBA-STOCK')",
                 "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-1', 'TORNILLO', 'A-1', '600', '600', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '1000')",
                 "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-2', 'TUERCA', 'A-2', '300', '300', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '500')",
-                "DELETE FROM TablaContenidosDetalles WHERE NombreTabla IN ('ALMACENES','CLASES CONTABLES')",
-                "INSERT INTO TablaContenidosDetalles (NombreTabla, NOMBRES) VALUES ('ALMACENES', 'PRINCIPAL'), ('CLASES CONTABLES', 'MERCANCIAS')",
+                "INSERT INTO TablaContenidosDetalles (NombreTabla, NOMBRES) SELECT 'ALMACENES', 'PRINCIPAL' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM TablaContenidosDetalles WHERE NombreTabla = 'ALMACENES' AND NOMBRES = 'PRINCIPAL')",
+                "INSERT INTO TablaContenidosDetalles (NombreTabla, NOMBRES) SELECT 'CLASES CONTABLES', 'MERCANCIAS' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM TablaContenidosDetalles WHERE NombreTabla = 'CLASES CONTABLES' AND NOMBRES = 'MERCANCIAS')",
             };
             foreach (string q in datos) db.Update(q);
         }
@@ -231,7 +231,8 @@ namespace Zalnotor.Tests
         {
             var (shell, form) = Abrir("FACTURA DE VENTA");
             string antes = Valor("SELECT COUNT(*) FROM MK_FV");
-            db.Update("UPDATE TB_Periodos SET BLOQUEADO = 'SI' WHERE ANO = YEAR(NOW()) AND MES_NUMBER = MONTH(NOW())");
+            // A closed row for this month (other tests may leave the period table empty).
+            db.Update("INSERT INTO TB_Periodos (ANO, MES_NUMBER, MES, FORMULARIO, BLOQUEADO) VALUES (YEAR(NOW()), MONTH(NOW()), 'PRUEBA VENTAS', '', 'SI')");
             try
             {
                 var mensajes = new List<string>();
@@ -242,7 +243,7 @@ namespace Zalnotor.Tests
             }
             finally
             {
-                db.Update("UPDATE TB_Periodos SET BLOQUEADO = 'NO' WHERE ANO = YEAR(NOW()) AND MES_NUMBER = MONTH(NOW())");
+                db.Update("DELETE FROM TB_Periodos WHERE MES = 'PRUEBA VENTAS'");
                 shell.Close();
             }
         }
@@ -422,6 +423,27 @@ namespace Zalnotor.Tests
             Assert.Contains("Trabajo-->6015551234", fila["telefonos"].ToString());
             Assert.Contains("Direccion de Entrega-->CALLE 10 # 20-30 BODEGA 4", fila["dir_entrega"].ToString());
             Assert.Contains("ENTREGAR ANTES DE LAS 5 PM", fila["obs_mani"].ToString());
+            shell.Close();
+        }
+
+        [Fact]
+        public void LaCarteraMuestraElSaldoYPagarAbreElPagoDelDocumento()
+        {
+            // A customer whose only document is this invoice (no taxes: total 2,000.00).
+            db.Update("DELETE FROM MK_FV WHERE NUMERO_DE_REF = 'CLI-905'");
+            db.Update("DELETE FROM Terceros WHERE NUMERO_DE_REF = 'CLI-905'");
+            db.Update("INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO, TIPO_DOC, REGIMEN_TRIBUTARIO, NACIONALIDAD, TIPO_PERSONA, CORREO1, DEPTO, CIUDAD) VALUES (NOW(), '900100205', 'CLIENTE CARTERA', 'JUAN', 'CLI-905', 'COLOMBIA PESOS COP', '1', 'Estatica', 'Activo', '100000000', '30', 'NIT', 'Responsable de IVA', 'Colombiana', 'Persona Juridica', 'cartera@cliente.co', 'BOGOTA D.C.', 'BOGOTA D.C.')");
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            NuevoConTercero(form, "900100205");
+            AgregarLinea(form, "ART-1", "2");
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "Btcartera"));
+            Ayuda.SinErrores();
+            Assert.Contains(mensajes, m => m.Contains("Debitos") && m.Contains("2,000.00") && m.Contains("Saldos"));
+            // "Pago" opens the immediate payment of this invoice (closed here without paying).
+            mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BTpAGAR"), DialogResult.Cancel);
+            Ayuda.SinErrores();
+            Assert.Contains(mensajes, m => m.StartsWith("Pagos Recibidos del documento: FACTURA DE VENTA"));
             shell.Close();
         }
 
