@@ -144,16 +144,16 @@ namespace Zalnotor.Tests
         static void DocumentoConDiario()
         {
             Sql("DELETE FROM FormulariosDetalles WHERE FORMULARIO = 'PRUEBA RD'");
-            Sql("INSERT INTO FormulariosDetalles (FORMULARIO, NOMBRE, REFERENCIA) VALUES ('PRUEBA RD', 'DOCP', 'PRU')");
-            Sql("DROP TABLE IF EXISTS PRU_DOCP");
-            Sql("DROP TABLE IF EXISTS PRU_DOCP_RD");
-            Sql("CREATE TABLE PRU_DOCP (ID INT AUTO_INCREMENT PRIMARY KEY, NITCC VARCHAR(50), NOMBRE VARCHAR(200), PERSONA_DE_CONTACTO VARCHAR(100), NUMERO_DE_REF VARCHAR(50), " +
+            Sql("INSERT INTO FormulariosDetalles (FORMULARIO, NOMBRE, REFERENCIA) VALUES ('PRUEBA RD', 'DOCP', 'TST')");
+            Sql("DROP TABLE IF EXISTS TST_DOCP");
+            Sql("DROP TABLE IF EXISTS TST_DOCP_RD");
+            Sql("CREATE TABLE TST_DOCP (ID INT AUTO_INCREMENT PRIMARY KEY, NITCC VARCHAR(50), NOMBRE VARCHAR(200), PERSONA_DE_CONTACTO VARCHAR(100), NUMERO_DE_REF VARCHAR(50), " +
                 "CONSECUTIVO_INTERNO VARCHAR(20), PREFIJO VARCHAR(20), CONSECUTIVO_SISTEMAS INT, NUMERO_SISTEMAS VARCHAR(20), FC DATETIME, FCONTABLE DATETIME, ID_con VARCHAR(200), " +
                 "DOC_FORMULARIO VARCHAR(100), DOC_REFERENCIA VARCHAR(50), DOC_NOMBRE VARCHAR(50), TOTAL VARCHAR(30), ESTADO VARCHAR(20))");
-            Sql("CREATE TABLE PRU_DOCP_RD LIKE PLANTILLA_RD");
-            Sql("INSERT INTO PRU_DOCP VALUES (NULL, '900100', 'Cliente Prueba', '', 'T-0001', '000000001', 'A', 1, 'A-1', NOW(), NOW(), 'id-1', 'PRUEBA RD', 'PRU', 'DOCP', '1000', '')");
-            string l = "'DOCP','PRU','PRUEBA RD','{0}','{1}','Automatico','Ventas',{2},'','No Definido','F','id-1','000000001','PRU_DOCP','A-1','T-0001','900100','Cliente Prueba','','','',NOW(),NOW(),'000000001','','','sistemas'";
-            Sql("INSERT INTO PRU_DOCP_RD (ID, NOMBRE, REFERENCIA, FORMULARIO, CUENTA_CONTABLE, CRE_DEB, TIPO_CONTABILIZACION, COLECCION, VALOR, VALOR_CONTRAER, CC, CONTABILIDAD, IDCON, " +
+            Sql("CREATE TABLE TST_DOCP_RD LIKE PLANTILLA_RD");
+            Sql("INSERT INTO TST_DOCP VALUES (NULL, '900100', 'Cliente Prueba', '', 'T-0001', '000000001', 'A', 1, 'A-1', NOW(), NOW(), 'id-1', 'PRUEBA RD', 'TST', 'DOCP', '1000', '')");
+            string l = "'DOCP','TST','PRUEBA RD','{0}','{1}','Automatico','Ventas',{2},'','No Definido','F','id-1','000000001','TST_DOCP','A-1','T-0001','900100','Cliente Prueba','','','',NOW(),NOW(),'000000001','','','sistemas'";
+            Sql("INSERT INTO TST_DOCP_RD (ID, NOMBRE, REFERENCIA, FORMULARIO, CUENTA_CONTABLE, CRE_DEB, TIPO_CONTABILIZACION, COLECCION, VALOR, VALOR_CONTRAER, CC, CONTABILIDAD, IDCON, " +
                 "NUMERO_INTERNO_DOC, NOMBRE_TABLA, CONSECUTIVO_SISTEMA, NUMERO_DE_REF, NITCC, NOMBRE_TER, CUENTA_BANCARIA, METODO_PAGO, TIPO_PAGO, FC, FCONTABLE, NUMERO_INTERNO, OBS, ESTADO, USUARIO_SISTEMA) " +
                 "VALUES (NULL," + string.Format(l, "11050501", "D", "600") + "),(NULL," + string.Format(l, "11050501", "D", "400") + "),(NULL," + string.Format(l, "41350501", "C", "1000") + ")");
         }
@@ -164,7 +164,7 @@ namespace Zalnotor.Tests
             DocumentoConDiario();
             var shell = new SapLikeLayoutForm();
             shell.Show();
-            Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "PRU_DOCP", "PRUEBA RD", "000000001");
+            Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "TST_DOCP", "PRUEBA RD", "000000001");
             var f = Assert.IsType<RegistroDiario1>(shell.FormularioActivo);
             Esperar(1200);
             Ayuda.SinErrores();
@@ -188,7 +188,7 @@ namespace Zalnotor.Tests
             DocumentoConDiario();
             var shell = new SapLikeLayoutForm();
             shell.Show();
-            Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "PRU_DOCP", "PRUEBA RD", "000000001");
+            Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "TST_DOCP", "PRUEBA RD", "000000001");
             var f = (RegistroDiario1)shell.FormularioActivo;
             Esperar(1200);
             Ayuda.Clic(f, "BtModificar");
@@ -200,7 +200,7 @@ namespace Zalnotor.Tests
             Escribir(f, otra, "CLValor", "800");
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
-            var lineas = Consulta("SELECT CRE_DEB, VALOR, CC FROM PRU_DOCP_RD ORDER BY CRE_DEB, ID");
+            var lineas = Consulta("SELECT CRE_DEB, VALOR, CC FROM TST_DOCP_RD ORDER BY CRE_DEB, ID");
             Assert.Equal(new[] { "C 800 VENTAS", "D 400 No Definido", "D 400 No Definido" },
                 lineas.Rows.Cast<DataRow>().Select(r => r["CRE_DEB"] + " " + Convert.ToDecimal(r["VALOR"]).ToString("0.##") + " " + r["CC"]).ToArray());
             shell.Close();
@@ -266,9 +266,6 @@ namespace Zalnotor.Tests
         {
             Sql("DELETE FROM RIG WHERE CODIGO_RETENCION = 'RETUSO'");
             Sql("INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION) VALUES (NOW(), 'Retenciones', 'RETUSO', 'Activo', 'En uso')");
-            Sql("DELETE FROM FormulariosDetalles WHERE FORMULARIO = 'PRUEBA MK'");
-            Sql("INSERT INTO FormulariosDetalles (FORMULARIO, NOMBRE, REFERENCIA) VALUES ('PRUEBA MK', 'PRUEBAMK', 'MK')");
-            Sql("CREATE TABLE IF NOT EXISTS MK_PRUEBAMK_RET (ID INT AUTO_INCREMENT PRIMARY KEY, CONSECUTIVO_INTERNO VARCHAR(20), NUMERO_SISTEMAS VARCHAR(20), DOC_FORMULARIO_A VARCHAR(100), COD_RIG VARCHAR(50))");
             Sql("DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO = 'ART-RET'");
             Sql("INSERT INTO ARTICULOS (TA, CODIGO_ARTICULO, DESCRIPCION1, RETENCIONES) VALUES ('I', 'ART-RET', 'Articulo con retencion', 'RETUSO')");
             var (shell, f) = Ayuda.AbrirDesdeMenu<RIG>("Impuestos y Retenciones");
