@@ -37,7 +37,7 @@ namespace Zalnotor.Formularios
             this.cbFechas = new System.Windows.Forms.ComboBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.GRDocument = new DevDash.Controls.DataGridViewGrouperControl();
-            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
+            this.DGDocumento = new System.Windows.Forms.DataGridView();
             this.TooFacArt = new RJCodeAdvance.RJControls.RJToggleButton();
             this.LafAc = new System.Windows.Forms.Label();
             this.TooCxA = new RJCodeAdvance.RJControls.RJToggleButton();

@@ -62,7 +62,7 @@ namespace Zalnotor.Formularios
             this.toolStripComboBox1 = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
-            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
+            this.DGDocumento = new System.Windows.Forms.DataGridView();
             this.BSdocumento = new System.Windows.Forms.BindingSource(this.components);
             this.BSTotales = new System.Windows.Forms.BindingSource(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();

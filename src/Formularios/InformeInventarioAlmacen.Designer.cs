@@ -66,8 +66,8 @@ namespace Zalnotor.Formularios
             this.toolStripComboBox1 = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
-            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
-            this.DGTotales = new Zalnotor.Formularios.DataGridViewEnlazado();
+            this.DGDocumento = new System.Windows.Forms.DataGridView();
+            this.DGTotales = new System.Windows.Forms.DataGridView();
             this.CTtotalCreditos = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CTtotalDebitos = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CTSaldoDC = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -50,7 +50,7 @@ namespace Zalnotor.Formularios
             this.BtEjecutar = new System.Windows.Forms.Button();
             this.splitContainer3 = new System.Windows.Forms.SplitContainer();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
-            this.DGanteriores = new Zalnotor.Formularios.DataGridViewEnlazado();
+            this.DGanteriores = new System.Windows.Forms.DataGridView();
             this.BNdocumento = new System.Windows.Forms.BindingNavigator(this.components);
             this.bindingNavigatorAddNewItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorCountItem = new System.Windows.Forms.ToolStripLabel();
@@ -68,9 +68,9 @@ namespace Zalnotor.Formularios
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
-            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
+            this.DGDocumento = new System.Windows.Forms.DataGridView();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
-            this.DGTotales = new Zalnotor.Formularios.DataGridViewEnlazado();
+            this.DGTotales = new System.Windows.Forms.DataGridView();
             this.CTCODIGO_ARTICULO = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CTEntradas = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CTSalidas = new System.Windows.Forms.DataGridViewTextBoxColumn();

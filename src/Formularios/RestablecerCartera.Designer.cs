@@ -57,7 +57,7 @@ namespace Zalnotor.Formularios
             this.toolStripComboBox1 = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
-            this.DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
+            this.DGDocumento = new System.Windows.Forms.DataGridView();
             this.DGtercero = new System.Windows.Forms.DataGridView();
             this.binNavCampos = new System.Windows.Forms.BindingNavigator(this.components);
             this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
