@@ -123,10 +123,6 @@ namespace Zalnotor.Formularios
             BNdocumento.BindingSource = BSdocumento;
             DGRelacion.DataSource = BSRelacion;
             BNRelacion.BindingSource = BSRelacion;
-            // The line code writes a new line through CurrentCell right after AddNew, as the .NET
-            // grid moves there; Mono's grid does not follow the binding, so it is moved here.
-            BSdocumento.ListChanged += (o, ev) => { if (ev.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) SeguirLineaNueva(DGDocumento, BSdocumento, ev.NewIndex); };
-            BSRelacion.ListChanged += (o, ev) => { if (ev.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) SeguirLineaNueva(DGRelacion, BSRelacion, ev.NewIndex); };
 
             // The dates go into the SQL as their text, so they are shown in MySQL's format.
             DtFeCont.Format = DateTimePickerFormat.Custom;
@@ -152,21 +148,6 @@ namespace Zalnotor.Formularios
             if (CargarInicial)
             {
                 cargar_en_formulario();
-            }
-        }
-
-        private static void SeguirLineaNueva(DataGridView grid, BindingSource origen, int fila)
-        {
-            if (fila < grid.Rows.Count && (grid.CurrentCell == null || grid.CurrentCell.RowIndex != fila))
-            {
-                foreach (DataGridViewColumn columna in grid.Columns)
-                {
-                    if (columna.Visible)
-                    {
-                        grid.CurrentCell = grid.Rows[fila].Cells[columna.Index];
-                        break;
-                    }
-                }
             }
         }
 

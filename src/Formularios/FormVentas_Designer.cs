@@ -88,7 +88,7 @@ namespace Zalnotor.Formularios
             splitContainer7 = new System.Windows.Forms.SplitContainer();
             tabControl2 = new System.Windows.Forms.TabControl();
             tabDocumento = new System.Windows.Forms.TabPage();
-            DGDocumento = new System.Windows.Forms.DataGridView();
+            DGDocumento = new Zalnotor.Formularios.DataGridViewEnlazado();
             CLRef_Producto = new System.Windows.Forms.DataGridViewTextBoxColumn();
             CLReferencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
             CLdescripcion = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -163,7 +163,7 @@ namespace Zalnotor.Formularios
             toolStripSeparator36 = new System.Windows.Forms.ToolStripSeparator();
             ayudaToolStripButton1 = new System.Windows.Forms.ToolStripButton();
             tabRelacion = new System.Windows.Forms.TabPage();
-            DGRelacion = new System.Windows.Forms.DataGridView();
+            DGRelacion = new Zalnotor.Formularios.DataGridViewEnlazado();
             RLRef_Producto = new System.Windows.Forms.DataGridViewTextBoxColumn();
             RLReferencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
             RLdescripcion = new System.Windows.Forms.DataGridViewTextBoxColumn();
