@@ -3,11 +3,12 @@
 -- CONT_RD_DOC, PUC, RIG).
 
 -- The manual journal is a document type of its own: REFERENCIA_NOMBRE = CONT_RD names its line
--- table (CONT_RD) and its header table (CONT_RD_DOC).
+-- table (CONT_RD) and its header table (CONT_RD_DOC). It is not flagged CONTABILIDAD: the reports
+-- and the forms that walk the flagged types read <table>_RD, and add CONT_RD themselves.
 INSERT INTO FormulariosDetalles (FORMULARIO, NOMBRE, REFERENCIA, INVENTARIOS, METODO_INVENTARIO, CARTERA, METODO_CARTERA,
   CONTABILIDAD, METODO_CONTABILIDAD, COMPORTAMIENTO, METODO_COMPORTAMIENTO)
 VALUES ('REGISTRO DIARIO CONTABILIDAD', 'RD', 'CONT', 'NO', 'No Definido', 'NO', 'No Definido',
-  'SI', 'Manual', 'NO', 'No Definido');
+  'NO', 'Manual', 'NO', 'No Definido');
 
 INSERT INTO TablaConsecutivosSistemas (NombreTabla, SUFIJO, NUMERO, NUMERO_LIMITE, HABILITADO)
 VALUES ('REGISTRO DIARIO CONTABILIDAD', 'RD', '0', '999999999', 'SI');
