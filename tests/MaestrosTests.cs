@@ -258,6 +258,23 @@ namespace Zalnotor.Tests
             Assert.False(crear);
             new DBconMysql().Update("UPDATE modulospermisos SET cbActivo = 'SI' WHERE Nombre = 'MAESTRO DE TERCEROS'");
             shell2.Close();
+
+            // The same screen turns off voiding for FACTURA DE VENTA, and FormVentas hides its button.
+            var (shell3, p) = Ayuda.AbrirDesdeMenu<PermisosModulos>("Permisos de Modulos");
+            Ayuda.Responder(() => Ayuda.Clic(p, "BtNuevo"));
+            C<ComboBox>(p, "cbFormulario").SelectedItem = "FACTURA DE VENTA";
+            usuarios = C<CheckedListBox>(p, "CHLAU");
+            usuarios.SetItemChecked(usuarios.Items.IndexOf("sistemas"), true);
+            Pulsar(p, "btMc1");
+            C<ComboBox>(p, "cbAnular").SelectedItem = "NO";
+            Ayuda.Responder(() => Ayuda.Clic(p, "BtGuardar"));
+            shell3.Close();
+            var (shell4, v) = Ayuda.AbrirDesdeMenu<FormVentas>("FACTURA DE VENTA");
+            Ayuda.SinErrores();
+            Assert.False(C<Button>(v, "BtAnularDoc").Visible);
+            Assert.True(C<Button>(v, "BtNuevo").Visible);
+            new DBconMysql().Update("UPDATE modulospermisos SET cbAnular = 'SI' WHERE Nombre = 'FACTURA DE VENTA'");
+            shell4.Close();
         }
 
         /// <summary>Access keys are stored as their MD5, on creation and on modification.</summary>
