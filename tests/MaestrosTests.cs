@@ -273,7 +273,9 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.False(C<Button>(v, "BtAnularDoc").Visible);
             Assert.True(C<Button>(v, "BtNuevo").Visible);
-            new DBconMysql().Update("UPDATE modulospermisos SET cbAnular = 'SI' WHERE Nombre = 'FACTURA DE VENTA'");
+            // The screen saved every flag of the row: it goes back to the seeded full access.
+            new DBconMysql().Update("DELETE FROM modulospermisos WHERE Nombre = 'FACTURA DE VENTA' AND USUARIO = 'sistemas'");
+            new DBconMysql().Update("INSERT INTO modulospermisos (Nombre, USUARIO) VALUES ('FACTURA DE VENTA', 'sistemas')");
             shell4.Close();
         }
 
