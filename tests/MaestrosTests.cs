@@ -256,7 +256,7 @@ namespace Zalnotor.Tests
             EnDialogo<SistemasBusquedasSimple>(() => Pulsar(n, "BtBuscarArl"), d => { crear = C<Button>(d, "BtCrear").Enabled; d.Close(); });
             Ayuda.SinErrores();
             Assert.False(crear);
-            new DBconMysql().Update("UPDATE modulospermisos SET cbActivo = 'SI' WHERE Nombre = 'MAESTRO DE TERCEROS'");
+            Reponer("MAESTRO DE TERCEROS");
             shell2.Close();
 
             // The same screen turns off voiding for FACTURA DE VENTA, and FormVentas hides its button.
@@ -273,10 +273,15 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.False(C<Button>(v, "BtAnularDoc").Visible);
             Assert.True(C<Button>(v, "BtNuevo").Visible);
-            // The screen saved every flag of the row: it goes back to the seeded full access.
-            new DBconMysql().Update("DELETE FROM modulospermisos WHERE Nombre = 'FACTURA DE VENTA' AND USUARIO = 'sistemas'");
-            new DBconMysql().Update("INSERT INTO modulospermisos (Nombre, USUARIO) VALUES ('FACTURA DE VENTA', 'sistemas')");
+            Reponer("FACTURA DE VENTA");
             shell4.Close();
+        }
+
+        /// <summary>The permissions screen saves every flag of a row: it goes back to the seeded full access.</summary>
+        static void Reponer(string formulario)
+        {
+            new DBconMysql().Update("DELETE FROM modulospermisos WHERE Nombre = '" + formulario + "' AND USUARIO = 'sistemas'");
+            new DBconMysql().Update("INSERT INTO modulospermisos (Nombre, USUARIO) VALUES ('" + formulario + "', 'sistemas')");
         }
 
         /// <summary>Access keys are stored as their MD5, on creation and on modification.</summary>
