@@ -360,9 +360,6 @@ namespace Zalnotor.POS.FormPOS
             if (texto != "")
                 articulos = SelectConParametros(sql, new MySqlParameter("@texto", texto), new MySqlParameter("@patron", "%" + texto + "%"));
             BSbusquedaArt.DataSource = articulos;
-            // Rebinding through null makes the grid take the new table's columns (Mono keeps the
-            // old ones otherwise).
-            DGbusquedaArt.DataSource = null;
             DGbusquedaArt.DataSource = BSbusquedaArt;
             BNbusquedArt.BindingSource = BSbusquedaArt;
         }
