@@ -157,15 +157,21 @@ namespace Zalnotor.Tests
             finally { shell.Close(); }
         }
 
+        /// <summary>The PDFs the printer stand-in (cups-pdf, stubs/start) wrote for this user.</summary>
+        static string[] PdfsImpresos()
+        {
+            string carpeta = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            return System.IO.Directory.Exists(carpeta) ? System.IO.Directory.GetFiles(carpeta, "*.pdf") : new string[0];
+        }
+
         [Fact]
         public void VentaDeDosArticulosPagadaEnEfectivoSeGuardaConSuPago()
         {
-            // This cashier has no cash drawer (cbAbrirCajon): not printing only skips the drawer.
-            Permiso("cbAbrirCajon", "NO");
             var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
             try
             {
                 int antes = Convert.ToInt32(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]);
+                var pdfs = PdfsImpresos();
                 Escanear(f, "ART001", "2");
                 Escanear(f, "SERV001", "1");
                 Assert.Equal("83,300.00", Ayuda.Campo<TextBox>(f, "txTotal").Text);
@@ -186,8 +192,66 @@ namespace Zalnotor.Tests
                 Assert.Equal(doc["NUMERO_SISTEMAS"], pago.Rows[0]["OP_NUMEROSISTEMA"]);
                 Assert.Equal("SU CAMBIO es de: 16,700.00", Ayuda.Campo<Label>(f, "label2").Text);
                 Assert.Equal("Pagado Total", Consulta("SELECT ESTADO_CARTERA FROM MK_POS WHERE ID = " + doc["ID"]).Rows[0][0]);
+                // Not printing the receipt still opens the drawer: its page goes to the default
+                // printer, written as a PDF; then the form is reset for the next sale.
+                for (int i = 0; i < 100 && PdfsImpresos().Except(pdfs).Count() == 0; i++) System.Threading.Thread.Sleep(100);
+                Assert.NotEmpty(PdfsImpresos().Except(pdfs));
+                Assert.Equal(0, Grid(f).Rows.Count);
+                Assert.Equal("0", Ayuda.Campo<TextBox>(f, "txTotal").Text);
+                Assert.Equal("", Ayuda.Campo<string>(f, "txNuRef"));
             }
-            finally { shell.Close(); Permiso("cbAbrirCajon", "SI"); }
+            finally { shell.Close(); }
+        }
+
+        [Fact]
+        public void ImprimirLaVentaLeeElDocumentoGuardadoYSoloElInformeEnPapelPideWpf()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Escanear(f, "ART001", "1");
+                // The paper receipt is the WPF window ReportPersonali, which Mono cannot load: the
+                // print itself runs (reads the saved sale, finds the default printer) up to it.
+                var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => ConDialogos(() => Tecla(f, Keys.F8), d => PagarEnEfectivo(d, "20000", true)));
+                Assert.Contains("PresentationFramework", error.InnerException.Message);
+                Assert.Equal("imprsion", new System.Diagnostics.StackTrace(error.InnerException).GetFrame(0).GetMethod().Name);
+            }
+            finally { shell.Close(); }
+        }
+
+        [Fact]
+        public void LosBotonesNuevoClienteYConsultarHacenLoDeSusTeclas()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Ayuda.Clic(f, "BtNuevo");
+                Assert.Equal("333333333333", Ayuda.Campo<string>(f, "txNITCC"));
+                ConDialogo<SistemasBusquedasSimple>(() => Ayuda.Clic(f, "BtLlamarSN"), d =>
+                {
+                    Ayuda.Campo<TextBox>(d, "txBusquedaSimple").Text = "222222222222";
+                    Ayuda.Llamar(d, "buscar");
+                    var g = Ayuda.Campo<DataGridView>(d, "dataGHisto");
+                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["NITCC"].Value) == "222222222222").Cells["NITCC"];
+                    Ayuda.Llamar(d, "dataGHisto_CellClick", g, null);
+                    Ayuda.Llamar(d, "dataGHisto_CellDoubleClick", g, null);
+                });
+                Assert.Equal("222222222222", Ayuda.Campo<string>(f, "txNITCC"));
+                var busqueda = Ayuda.Campo<TextBox>(f, "TextBusqueda");
+                busqueda.Text = "SERV001";
+                Ayuda.Llamar(f, "BUSQUEDAtextArt");
+                string consulta = null;
+                ConDialogo<BalanzaMuestreo>(() => Ayuda.Clic(f, "btConsulPro"), b =>
+                {
+                    consulta = b.metconsulta + "|" + b.referencia;
+                    Ayuda.Campo<TextBox>(b, "txCantidad").Text = "1";
+                    Ayuda.Campo<Button>(b, "BtAceptar").PerformClick();
+                });
+                Ayuda.SinErrores();
+                Assert.Equal("Consultar|SERV001", consulta);
+                Assert.Equal("SERV001", Grid(f).Rows[0].Cells["CLReferencia"].Value);
+            }
+            finally { shell.Close(); }
         }
 
         [Theory]
@@ -242,19 +306,10 @@ namespace Zalnotor.Tests
                 var documento = Ayuda.Campo<System.Drawing.Printing.PrintDocument>(f, "printDocument1");
                 int paginas = 0;
                 documento.EndPrint += (s, e) => paginas++;
-                if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0)
-                {
-                    // With a printer (cups-pdf here) the drawer page goes to the default printer.
-                    Tecla(f, Keys.F7);
-                    Assert.Equal(1, paginas);
-                    Assert.Equal(new System.Drawing.Printing.PrinterSettings().PrinterName, documento.PrinterSettings.PrinterName);
-                }
-                else
-                {
-                    // Without any printer Mono refuses to print.
-                    var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => Tecla(f, Keys.F7));
-                    Assert.IsType<System.Drawing.Printing.InvalidPrinterException>(error.InnerException);
-                }
+                // The drawer page goes to the default printer (cups-pdf's PDF, stubs/start).
+                Tecla(f, Keys.F7);
+                Assert.Equal(1, paginas);
+                Assert.Equal("PDF", documento.PrinterSettings.PrinterName);
             }
             finally { shell.Close(); }
         }

@@ -676,17 +676,12 @@ namespace Zalnotor.POS.FormPOS
                             // computed width.
                             if (GetDefaultPrinter(impresora, ref iva))
                             {
-                                Zalnotor.ReporteDirectoMK.ReportPersonali ImpSalida;
-                                ImpSalida = new Zalnotor.ReporteDirectoMK.ReportPersonali(false, nombreformulario,
-                                    TABLA, consecutivointerno);
-                                ImpSalida.PrintByPrinter(impresora.ToString().Trim(), anchouanox.ToString());
+                                ImprimirEnPapel(false, nombreformulario, TABLA, consecutivointerno,
+                                    impresora.ToString().Trim(), anchouanox.ToString());
                             }
                             else
                             {
-                                Zalnotor.ReporteDirectoMK.ReportPersonali ImpSalida;
-                                ImpSalida = new Zalnotor.ReporteDirectoMK.ReportPersonali(true, nombreformulario,
-                                    TABLA, consecutivointerno);
-                                ImpSalida.Print("", "150");
+                                ImprimirEnPapel(true, nombreformulario, TABLA, consecutivointerno, "", "150");
                             }
                         }
                         else
@@ -698,21 +693,32 @@ namespace Zalnotor.POS.FormPOS
                         int iva = impresora.Capacity;
                         if (GetDefaultPrinter(impresora, ref iva))
                         {
-                            Zalnotor.ReporteDirectoMK.ReportPersonali ImpSalida;
-                            ImpSalida = new Zalnotor.ReporteDirectoMK.ReportPersonali(false, nombreformulario, TABLA,
-                                consecutivointerno);
-                            ImpSalida.PrintByPrinter(impresora.ToString().Trim(), anchouanox.ToString());
+                            ImprimirEnPapel(false, nombreformulario, TABLA, consecutivointerno,
+                                impresora.ToString().Trim(), anchouanox.ToString());
                         }
                         else
                         {
-                            Zalnotor.ReporteDirectoMK.ReportPersonali ImpSalida;
-                            ImpSalida = new Zalnotor.ReporteDirectoMK.ReportPersonali(true, nombreformulario, TABLA,
-                                consecutivointerno);
-                            ImpSalida.Print("", "150");
+                            ImprimirEnPapel(true, nombreformulario, TABLA, consecutivointerno, "", "150");
                         }
                     }
                 }
             }
+        }
+        /// <summary>
+        /// Creates the print window ReportPersonali and prints through it: to the named printer
+        /// (PrintByPrinter), or with bprint through Print. Kept apart from imprsion because
+        /// ReportPersonali is WPF, which Mono cannot load, so the rest of imprsion runs there.
+        /// </summary>
+        private void ImprimirEnPapel(bool bprint, string nombreformulario, string TABLA, string consecutivointerno,
+            string impresora, string ancho)
+        {
+            Zalnotor.ReporteDirectoMK.ReportPersonali ImpSalida;
+            ImpSalida = new Zalnotor.ReporteDirectoMK.ReportPersonali(bprint, nombreformulario, TABLA,
+                consecutivointerno);
+            if (bprint)
+                ImpSalida.Print(impresora, ancho);
+            else
+                ImpSalida.PrintByPrinter(impresora, ancho);
         }
     }
 }

@@ -626,6 +626,21 @@ namespace Zalnotor.POS.FormPOS
         {
             AbrirCajon();
         }
+        // The buttons do what their keys do (F5, F6, F11 in ProcessCmdKey).
+        private void BtNuevo_Click(object sender, EventArgs e)
+        {
+            BotonNuevo();
+        }
+        private void BtLlamarSN_Click(object sender, EventArgs e)
+        {
+            Borrar_Vinculo();
+            llamar_tercero(false);
+        }
+        private void btConsulPro_Click(object sender, EventArgs e)
+        {
+            ConsultaOtraer = true;
+            ConsultarAutProducto();
+        }
         /// <summary>
         /// Prints a fixed string containing control characters to the receipt printer; iconButton1
         /// reaches this through AbrirCajon. Keep the string unchanged.

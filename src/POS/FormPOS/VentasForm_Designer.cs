@@ -236,6 +236,7 @@ namespace Zalnotor.POS.FormPOS
             this.BtLlamarSN.Size = new System.Drawing.Size(110, 32);
             this.BtLlamarSN.Text = "Cliente (F6)";
             this.BtLlamarSN.UseVisualStyleBackColor = true;
+            this.BtLlamarSN.Click += new System.EventHandler(this.BtLlamarSN_Click);
             // 
             // btnMaximize
             // 
@@ -569,6 +570,7 @@ namespace Zalnotor.POS.FormPOS
             this.BtNuevo.Size = new System.Drawing.Size(84, 36);
             this.BtNuevo.Text = "Nuevo (F5)";
             this.BtNuevo.UseVisualStyleBackColor = true;
+            this.BtNuevo.Click += new System.EventHandler(this.BtNuevo_Click);
             // 
             // BtGuardar
             // 
@@ -620,6 +622,7 @@ namespace Zalnotor.POS.FormPOS
             this.btConsulPro.Size = new System.Drawing.Size(84, 36);
             this.btConsulPro.Text = "Consultar (F11)";
             this.btConsulPro.UseVisualStyleBackColor = true;
+            this.btConsulPro.Click += new System.EventHandler(this.btConsulPro_Click);
             // 
             // BtContable
             // 
