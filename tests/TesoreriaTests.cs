@@ -99,9 +99,10 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.Contains(textos, t => t.Contains("ingresado PAGOS RECIBIDOS"));
             Assert.Equal("600.00", Saldo());
-            var pago = Sql("SELECT TOTAL, PREFIJO, NUMERO_SISTEMAS FROM PR_PR").Rows[0];
+            var pago = Sql("SELECT TOTAL, PREFIJO, NUMERO_SISTEMAS, VALOR_EN_LETRAS FROM PR_PR").Rows[0];
             Assert.Equal("400.00", pago["TOTAL"]);
             Assert.Equal("RC-1", pago["NUMERO_SISTEMAS"]);
+            Assert.Equal("CUATROCIENTOS COP CON 00/100 (COLOMBIA PESOS)", pago["VALOR_EN_LETRAS"]);
             var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PR_PR_RD ORDER BY CRE_DEB DESC");
             Assert.Equal(new[] { "110505 D 400.00", "130505 C 400.00" },
                 rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
@@ -188,8 +189,8 @@ namespace Zalnotor.Tests
             Editar(form, "DGDocumento", 0, "CLMetodoPago", "EFECTIVO");
             Editar(form, "DGDocumento", 0, "CLtipoPago", "CAJA GENERAL");
             Editar(form, "DGDocumento", 0, "CLBancos", "CAJA PRINCIPAL");
-            // the form caps the abono at what the document still owes (typing exactly that leaves 0.0)
-            Editar(form, "DGDocumento", 0, "CLValorAbono", "300");
+            // exactly what the document still owes
+            Editar(form, "DGDocumento", 0, "CLValorAbono", "250");
             Editar(form, "DGDocumento", 0, "CLseleccion", true);
             Ayuda.Campo<ComboBox>(form, "CBcc").Text = "GENERAL";
             Elegir(form, "CbConseSis", "ACL");
@@ -197,6 +198,7 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.Contains(textos, t => t.Contains("ingresado ANTICIPOS CLIENTES"));
             Assert.Equal(new object[] { "250", "250.00" }, Sql("SELECT OP_VALORDOC, OP_VALORABONO FROM PR_ANT_C_DET").Rows[0].ItemArray);
+            Assert.Equal("DOSCIENTOS CINCUENTA COP CON 00/100 (COLOMBIA PESOS)", Sql("SELECT VALOR_EN_LETRAS FROM PR_ANT_C").Rows[0][0]);
             var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PR_ANT_C_RD ORDER BY CRE_DEB DESC");
             Assert.Equal(new[] { "110505 D 250.00", "280505 C 250.00" },
                 rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
@@ -221,29 +223,69 @@ namespace Zalnotor.Tests
         }
     
 
-        [Theory]
-        [InlineData("400", true)]
-        [InlineData("300", false)]
-        public void UnaReconciliacionSoloSeGuardaSiSusDosLadosSumanIgual(string aplicadoFactura, bool guarda)
+        static string SaldoAnticipo() => (string)Sql("SELECT CAR_SALDO FROM PR_ANT_C").Rows[0][0];
+
+        /// <summary>
+        /// Reconciles an advance ACL-1 of 1000 with the invoice: the whole advance on one side,
+        /// aplicadoFactura on the invoice; clicks Guardar and returns the boxes' texts.
+        /// </summary>
+        static List<string> Reconciliar(string aplicadoFactura)
         {
             Sql("INSERT INTO PR_ANT_C (FC, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, TOTAL, " +
                 "DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, ESTADO_CARTERA) VALUES (NOW(), @nit, 'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', '', '000000001', 1, " +
-                "'ACL', 'ACL-1', '500', 'ANTICIPOS CLIENTES', 'ANT_C', 'PR', 'Sin Pagar')", ("@nit", Nit), ("@ref", Ref));
+                "'ACL', 'ACL-1', '1000', 'ANTICIPOS CLIENTES', 'ANT_C', 'PR', 'Sin Pagar')", ("@nit", Nit), ("@ref", Ref));
             var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
             Ayuda.Clic(form, "BtNuevo");
             Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
             Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
             Ayuda.Clic(form, "btActualizar");
-            Editar(form, "DGDocumento", 0, "CLValorAbono", "400");
+            Editar(form, "DGDocumento", 0, "CLValorAbono", "1000");
             Editar(form, "DGDocumento", 0, "CLseleccion", true);
             Editar(form, "DGRelacion", 0, "CRValorAbono", aplicadoFactura);
             Editar(form, "DGRelacion", 0, "CRseleccion", true);
             Elegir(form, "CbConseSis", "RAC");
             var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
             Ayuda.SinErrores();
+            shell.Close();
+            return textos;
+        }
+
+        [Theory]
+        [InlineData("1000", true)]
+        [InlineData("300", false)]
+        public void UnaReconciliacionSoloSeGuardaSiSusDosLadosSumanIgual(string aplicadoFactura, bool guarda)
+        {
+            var textos = Reconciliar(aplicadoFactura);
             Assert.Equal(guarda, textos.Any(t => t.Contains("ingresado RECONCIALICION ANTICIPOS CLIENTES")));
             Assert.Equal(!guarda, textos.Any(t => t.Contains("No se Puede Guardar porque el Documento no esta Bien reconciliado")));
-            Assert.Equal(guarda ? "600.00" : "", Saldo());
+            Assert.Equal(guarda ? "0.00" : "", Saldo());
+            Assert.Equal(guarda ? "0.00" : "", SaldoAnticipo());
+            if (guarda) Assert.Equal("MIL COP CON 00/100 (COLOMBIA PESOS)", Sql("SELECT VALOR_EN_LETRAS FROM PR_RA").Rows[0][0]);
+        }
+
+        [Fact]
+        public void UnaReconciliacionTraidaDelHistorialSeModificaYAlAnularDevuelveLosSaldos()
+        {
+            Reconciliar("1000");
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
+            var pestanas = Ayuda.Campo<TabControl>(form, "tabControl1");
+            pestanas.SelectedIndex = 1;
+            Ayuda.Clic(form, "BtActHist");
+            var historial = Ayuda.Campo<DataGridView>(form, "dataGHisto");
+            historial.CurrentCell = historial.Rows[0].Cells["CONSECUTIVO_INTERNO"];
+            Ayuda.Clic(form, "BtArrastarHist");
+            pestanas.SelectedIndex = 0;
+            Ayuda.Clic(form, "BtModificar");
+            Ayuda.Campo<TextBox>(form, "txComentarios").Text = "revisada";
+            var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.Clic(form, "BtModificar");
+            textos.AddRange(Ayuda.Responder(() => Ayuda.Clic(form, "BtAnularDoc"), DialogResult.Yes));
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("Modificado RECONCIALICION ANTICIPOS CLIENTES"));
+            Assert.Contains(textos, t => t.Contains("Anulado RECONCIALICION ANTICIPOS CLIENTES Numero RAC-1"));
+            Assert.Equal("revisada ANULADA", Sql("SELECT CONCAT(COMENTARIOS, ' ', ESTADO) FROM PR_RA").Rows[0][0]);
+            Assert.Equal("1,000.00", Saldo());
+            Assert.Equal("1,000.00", SaldoAnticipo());
             shell.Close();
         }
     
@@ -260,13 +302,14 @@ namespace Zalnotor.Tests
             };
             form.Show();
             Assert.Equal("600.00", Ayuda.Campo<TextBox>(form, "txSaldo").Text);
-            Editar(form, "DGDocumento", 0, "CLValor", "250");
+            Editar(form, "DGDocumento", 0, "CLValor", "600");
             Ayuda.Campo<ComboBox>(form, "CBcc").Text = "GENERAL";
             Ayuda.Responder(() => Ayuda.Clic(form, "BtAceptar"));
             Ayuda.SinErrores();
             Assert.Equal(DialogResult.OK, form.DialogResult);
-            Assert.Equal("350.00", Saldo());
-            Assert.Equal("250.00", Sql("SELECT OP_VALORABONO FROM PR_PR_DET WHERE CONSECUTIVO_INTERNO <> 'TESPR0009'").Rows[0][0]);
+            Assert.Equal("0.00", Saldo());
+            Assert.Equal("600.00", Sql("SELECT OP_VALORABONO FROM PR_PR_DET WHERE CONSECUTIVO_INTERNO <> 'TESPR0009'").Rows[0][0]);
+            Assert.Equal("SEISCIENTOS COP CON 00/100 (COLOMBIA PESOS)", Sql("SELECT VALOR_EN_LETRAS FROM PR_PR WHERE CONSECUTIVO_INTERNO <> 'TESPR0009'").Rows[0][0]);
             form.Close();
         }
     
@@ -307,7 +350,8 @@ namespace Zalnotor.Tests
                 "NUMERO_SISTEMAS, TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA) VALUES (NOW(), NOW(), @nit, 'CLIENTE TESORERIA', @ref, " +
                 "'COLOMBIA PESOS COP', '', 'GENERAL', '000000007', 7, 'RAC', 'RAC-7', '400.00', 'RECONCIALICION ANTICIPOS CLIENTES', 'RA', 'PR')", ("@nit", Nit), ("@ref", Ref));
             Sql("INSERT INTO PR_RA_DET (FC, FCONTABLE, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, " +
-                "OP_VALORDOC, OP_VALORABONO, COPIA_TOTAL) VALUES (NOW(), NOW(), '000000007', 'RAC-7', 'TES000001', 'FVT-1', 'FACTURA DE VENTA', 'MK_FV', '1000', '400.00', 'Relacion')");
+                "OP_VALORDOC, OP_VALORABONO, COPIA_TOTAL) VALUES (NOW(), NOW(), '000000007', 'RAC-7', '000000001', 'ACL-1', 'ANTICIPOS CLIENTES', 'PR_ANT_C', '500', '400.00', 'Documento'), " +
+                "(NOW(), NOW(), '000000007', 'RAC-7', 'TES000001', 'FVT-1', 'FACTURA DE VENTA', 'MK_FV', '1000', '400.00', 'Relacion')");
             var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
             Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
             Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));

@@ -92,6 +92,7 @@ namespace Zalnotor.Tests
             string ci = UltimoDocumento("TF_DTC");
             var det = Sql("SELECT OP_E_S, OP_VALORABONO, OP_BANCOS FROM TF_DTC_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
             Assert.Equal(new[] { "Entran", "Salen" }, det.Rows.Cast<DataRow>().Select(r => (string)r["OP_E_S"]));
+            Assert.Equal("1,500.00", Sql("SELECT TOTAL FROM TF_DTC WHERE CONSECUTIVO_INTERNO = '" + ci + "'").Rows[0][0]);
             JournalBalanceado("TF_DTC", ci, 4);
             shell.Close();
         }
@@ -109,6 +110,7 @@ namespace Zalnotor.Tests
             string ci = UltimoDocumento("TF_IB");
             var det = Sql("SELECT OP_VALORABONO FROM TF_IB_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
             Assert.Equal(new[] { "800.00", "200.00" }, det.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal("1,000.00", Sql("SELECT TOTAL FROM TF_IB WHERE CONSECUTIVO_INTERNO = '" + ci + "'").Rows[0][0]);
             JournalBalanceado("TF_IB", ci, 4);
             shell.Close();
         }

@@ -228,6 +228,11 @@ namespace Zalnotor.Formularios
 
             unificar_DOC();
 
+            // TOTAL is what the document moves: the sum of its "Entran" lines.
+            double totalEntran = 0;
+            foreach (DataGridViewRow r in DGDocumento.Rows)
+                if (Convert.ToString(r.Cells["CLe_s"].Value) == "Entran") totalEntran += Convert.ToDouble(r.Cells["CLValorAbono"].Value.ToString());
+
             string cadenasql = "";
 
             string sql = "INSERT INTO  " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + " (ID,FC,FCONTABLE,NITCC,NOMBRE,PERSONA_DE_CONTACTO,NUMERO_DE_REF,MONEDA,ESTADO,ESTADO_DEL_DOCUMENTO,CC,CONSECUTIVO_INTERNO,CONSECUTIVO_SISTEMAS,PREFIJO,NUMERO_SISTEMAS,AUTORIZACION,AUT_COMENTARIOS,USUARIO_SISTEMA,COMENTARIOS,TOTAL_DOCUMENTOS,DESCUENTO,DESCUENTO_PERMITIDO,DESCUENTO_VALOR,PAGOS_ANTERIORES,RECONCILIACIONES,SALDO_PENDIENTE,TOTAL,VALOR_EN_LETRAS,ENC_TERCERO,CUP_TERCERO,DOC_FORMULARIO,DOC_NOMBRE,DOC_REFERENCIA,DOC_INVENTARIOS,DOC_MI,DOC_CARTERA,DOC_METODO_CARTERA,DOC_CONTABILIDAD,DOC_METODO_CONTABILIDAD,DOC_COMPORTAMIENTO,DOC_MC,DOC_ID,RET_ART,RET_TER,ESTADO_CARTERA,CAR_VALOR_RECON,CAR_VALOR_PR,CAR_VALOR_PE,CAR_VALOR_TOTAL,LINE_DETALLE,TABLA_VINCULADO,IMPRESIONES,ID_con,TIPO_BUSQUEDA,COPIA_TOTAL,COPIA_NUM_INT,COPIA_TABLA,COPIA_FORMULARIO,aCOPIA_TOTAL,aCOPIA_NUM_INT,aCOPIA_TABLA,aCOPIA_FORMULARIO)" +
@@ -235,7 +240,7 @@ namespace Zalnotor.Formularios
                     "  SELECT (CONCAT(REPEAT('0',9 -LENGTH((ifnull(MAX(T2.ID),'0')+1))),ifnull(MAX(T2.ID),'0')+1 ) )  AS 'NUMREF' FROM " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + " T2 ORDER BY T2.ID DESC LIMIT 1" +
                     "),((SELECT (ifnull(MAX(T2.CONSECUTIVO_SISTEMAS),'0') + 1 + "+ NumeroaSumarConsecutivo +") as 'NUMERO_SISTEMAS' FROM " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + " T2 WHERE T2.PREFIJO = '" + escaparSql(CbConseSis.Text) + "' ) )" +
                     ",'" + escaparSql(CbConseSis.Text) + "',concat('" + escaparSql(CbConseSis.Text) + "','-',(SELECT (ifnull(MAX(T2.CONSECUTIVO_SISTEMAS),'0')+1 + "+ NumeroaSumarConsecutivo +") as 'NUMERO_SISTEMAS' FROM " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + " T2 WHERE T2.PREFIJO = '" + escaparSql(CbConseSis.Text) + "'  ))" +
-                    ",'" + escaparSql(txAut.Text) + "','" + escaparSql(txComenAut.Text) + "','" + escaparSql(txUsuario.Text) + "','" + escaparSql(txComentarios.Text) + "','0','0','','0','0','0','0','0','" + escaparSql(ValorenLetras) + "','" + escaparSql(Tipo_tercero) + "','" + escaparSql(Valor_tercero) + "','" + InfotablaDoc[0, 0] + "','" + InfotablaDoc[0, 1] + "','" + InfotablaDoc[0, 2] + "','" + InfotablaDoc[0, 3] + "','" + InfotablaDoc[0, 4] + "','" + InfotablaDoc[0, 5] + "','" + InfotablaDoc[0, 6] + "','" + InfotablaDoc[0, 7] + "','" + InfotablaDoc[0, 8] + "','" + InfotablaDoc[0, 9] + "','" + InfotablaDoc[0, 10] + "','" + InfotablaDoc[0, 11] + "','','','','','','','','" + DGDocumento.RowCount.ToString() + "','','','" + escaparSql(IDresultado) + "','" + Tipo_actualizar +"','No Definido','No Definido','No Definido','No Definido','No Definido','No Definido','No Definido','No Definido')";
+                    ",'" + escaparSql(txAut.Text) + "','" + escaparSql(txComenAut.Text) + "','" + escaparSql(txUsuario.Text) + "','" + escaparSql(txComentarios.Text) + "','0','0','','0','0','0','0','" + totalEntran.ToString("N") + "','" + escaparSql(ValorenLetras) + "','" + escaparSql(Tipo_tercero) + "','" + escaparSql(Valor_tercero) + "','" + InfotablaDoc[0, 0] + "','" + InfotablaDoc[0, 1] + "','" + InfotablaDoc[0, 2] + "','" + InfotablaDoc[0, 3] + "','" + InfotablaDoc[0, 4] + "','" + InfotablaDoc[0, 5] + "','" + InfotablaDoc[0, 6] + "','" + InfotablaDoc[0, 7] + "','" + InfotablaDoc[0, 8] + "','" + InfotablaDoc[0, 9] + "','" + InfotablaDoc[0, 10] + "','" + InfotablaDoc[0, 11] + "','','','','','','','','" + DGDocumento.RowCount.ToString() + "','','','" + escaparSql(IDresultado) + "','" + Tipo_actualizar +"','No Definido','No Definido','No Definido','No Definido','No Definido','No Definido','No Definido','No Definido')";
 
             cadenasql = dbConnect.Insert(sql);
             

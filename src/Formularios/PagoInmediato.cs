@@ -504,9 +504,8 @@ namespace Zalnotor.Formularios
                     ResuldadoCal = subto1 - (canal + Valor_total_anterior_y_posterior + Pant1 + Precon1);
                     agregarChek = subto1 - Valor_total_anterior_y_posterior - Pant1 - Precon1;
 
-                    // A positive remainder keeps the typed amount, reformatted with "N". A
-                    // remainder of exactly zero writes "0.0", and a negative remainder caps the
-                    // row at agregarChek.
+                    // A positive or zero remainder keeps the typed amount, reformatted with "N".
+                    // A negative remainder caps the row at agregarChek.
                     if (ResuldadoCal > 0)
                     {
                         if (subto1 > ResuldadoCal)
@@ -517,7 +516,7 @@ namespace Zalnotor.Formularios
                     else
                     {
                         if (ResuldadoCal == 0)
-                            DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValor"].Value = "0.0";
+                            DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValor"].Value = canal.ToString("N");
                         else
                             DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValor"].Value = agregarChek.ToString("N");
                     }
@@ -880,10 +879,10 @@ namespace Zalnotor.Formularios
                 // The new balance is the document total minus this payment, minus earlier
                 // payments, minus reconciliations. Example: 1000 - 400 - 300 - 100 = 200.
                 txSaldo1 = (total - sumaid - txPanterior1 - intrd).ToString("N");
-                coletras();
 
                 txSaldo.Text = txSaldo1;
                 txTotal.Text = suma;
+                coletras();
 
                 double otop1 = 0.0;
                 otop1 = sumaid + txPanterior1 + intrd;

@@ -177,7 +177,7 @@ namespace Zalnotor.Formularios
                     }
                     else
                     {
-                        if (anaRevanayor == 0) DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValorAbono"].Value = "0.0";
+                        if (anaRevanayor == 0) DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValorAbono"].Value = anaColumna.ToString("N");
                         else DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValorAbono"].Value = nuevares3.ToString("N");
                     }
                 }			
@@ -629,14 +629,12 @@ namespace Zalnotor.Formularios
                 dTOTAL_RECON = Tvalorcol10.ToString("N");
                 dTOTAL_PAN = Tvalorcol9.ToString("N");
 
-                // coletras is called after the totals strings are set and before the text boxes
-                // are written.
-                coletras();
-
                 txSubtotal.Text = dTOTAL_DOC;
                 txSaldo.Text = dTOTAL_SALDO;
                 txDesc.Text = "0.0";
                 txTotal.Text = dTOTAL_ABONO;
+                // coletras reads txTotal, so it runs once the total is written.
+                coletras();
                 txPagosAnteriores.Text = dTOTAL_PAN;
                 txRecon.Text = dTOTAL_RECON;
             }

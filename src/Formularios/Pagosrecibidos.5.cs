@@ -142,12 +142,12 @@ namespace Zalnotor.Formularios
                 dTOTAL_PAN = aTotalScv.ToString("N");
 
                 
-                coletras();
                 txSubtotal.Text = dTOTAL_DOC;
                 txSaldo.Text = dTOTAL_SALDO;
                 // The discount is always shown as zero on this form.
                 txDesc.Text = "0.0";
                 txTotal.Text = dTOTAL_ABONO;
+                coletras();
                 txPagosAnteriores.Text = dTOTAL_PAN;
                 txRecon.Text = dTOTAL_RECON;
             }

@@ -448,10 +448,10 @@ namespace Zalnotor.Formularios
                     {
                         if (SaldoPendiente == 0)
                         {
-                            DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex]!.Cells["CLValorAbono"].Value = "0.0";
-                            DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex]!.Cells["CLAbonoTotal"].Value = SaldoPendiente.ToString("N");
+                            DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex]!.Cells["CLValorAbono"].Value = dValorAbono.ToString("N");
+                            DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex]!.Cells["CLAbonoTotal"].Value = dValorAbono.ToString("N");
                             DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex].Cells["ClSaldoFactura"].Value = SaldoPendiente.ToString("N");
-                            DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex].Cells["CLValorEstadoCartera"].Value = "Sin Pagar";
+                            DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex].Cells["CLValorEstadoCartera"].Value = "Pagado Total";
                         }
                         else
                         {

@@ -77,13 +77,13 @@ namespace Zalnotor.Formularios
                     }
                     else
                     {
-                        // A zero balance clears the typed payment and sets "Sin Pagar".
+                        // A zero balance keeps the typed payment, which pays the document in full.
                         if (valornumerosaldo == 0)
                         {
-                            DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRValorAbono"].Value = "0.0";
-                            DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRAbonoTotal"].Value = valornumerosaldo.ToString("N");
+                            DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRValorAbono"].Value = valornumeroabono.ToString("N");
+                            DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRAbonoTotal"].Value = valornumeroabono.ToString("N");
                             DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRSaldoFactura"].Value = valornumerosaldo.ToString("N");
-                            DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRValorEstadoCartera"].Value = "Sin Pagar";
+                            DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRValorEstadoCartera"].Value = "Pagado Total";
                         }
                         else
                         {
