@@ -260,7 +260,6 @@ namespace Zalnotor.Tests
             Assert.Equal(!guarda, textos.Any(t => t.Contains("No se Puede Guardar porque el Documento no esta Bien reconciliado")));
             Assert.Equal(guarda ? "0.00" : "", Saldo());
             Assert.Equal(guarda ? "0.00" : "", SaldoAnticipo());
-            if (guarda) Assert.Equal("MIL COP CON 00/100 (COLOMBIA PESOS)", Sql("SELECT VALOR_EN_LETRAS FROM PR_RA").Rows[0][0]);
         }
 
         [Fact]

@@ -44,11 +44,6 @@ namespace Zalnotor.Formularios
                     txRecon.Text = "0";
                     txSaldo.Text = "0";
                     txTotal.Text = "0";
-                    txSubtotal1.Text = "0";
-                    txDesc1.Text = "0";
-                    txPagosAnteriores1.Text = "0";
-                    txRecon1.Text = "0";
-                    txSaldo1.Text = "0";
                     txTotal1.Text = "0";
                     TXreconTotal.Text = "0";
 

@@ -222,12 +222,12 @@ namespace Zalnotor.Formularios
                 dTOTAL_SALDO = (total - valabonofinal).ToString("N");
                 dTOTAL_RECON = recfinal.ToString("N");
                 dTOTAL_PAN = abonosfinal.ToString("N");
+                coletras();
                 txSubtotal.Text = dTOTAL_DOC;
                 txSaldo.Text = dTOTAL_SALDO;
                 // The discount is always reset to zero on this form.
                 txDesc.Text = "0.0";
                 txTotal.Text = dTOTAL_ABONO;
-                coletras();
                 txPagosAnteriores.Text = dTOTAL_PAN;
                 txRecon.Text = dTOTAL_RECON;
 
