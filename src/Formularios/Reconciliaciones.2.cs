@@ -44,6 +44,8 @@ namespace Zalnotor.Formularios
                     txRecon.Text = "0";
                     txSaldo.Text = "0";
                     txTotal.Text = "0";
+                    txTotal1.Text = "0";
+                    TXreconTotal.Text = "0";
 
                     BSdocumento.Clear();
                     DGDocumento.DataSource = BSdocumento;
