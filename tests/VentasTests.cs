@@ -339,6 +339,63 @@ namespace Zalnotor.Tests
             shell2.Close();
         }
 
+        [Fact]
+        public void LasColumnasDeLineaSiguenLosTextosQueEscribePermisosModulos()
+        {
+            // The texts PermisosModulos saves for the line columns ("Todos los Permisos" gives "Visible y Editable").
+            const string permiso = "UPDATE modulospermisos SET CLReferencia = '{0}', CLCantidad = '{1}', CLPeso = '{2}' WHERE Nombre = 'FACTURA DE VENTA' AND USUARIO = 'sistemas'";
+            db.Update(string.Format(permiso, "Visible y Editable", "Visible y No editable", "NO"));
+            try
+            {
+                var (shell, form) = Abrir("FACTURA DE VENTA");
+                NuevoConTercero(form, "900100200");
+                Ayuda.SinErrores();
+                var columnas = Ayuda.Campo<DataGridView>(form, "DGDocumento").Columns;
+                Assert.True(columnas["CLReferencia"].Visible && !columnas["CLReferencia"].ReadOnly);
+                Assert.True(columnas["CLCantidad"].Visible && columnas["CLCantidad"].ReadOnly);
+                Assert.False(columnas["CLPeso"].Visible);
+                shell.Close();
+            }
+            finally
+            {
+                db.Update(string.Format(permiso, "SI", "SI", "SI"));
+            }
+        }
+
+        [Fact]
+        public void UnaNotaCreditoVinculadaAUnaFacturaSeGuardaYLlegaPorSftp()
+        {
+            var (shell, factura) = Abrir("FACTURA DE VENTA");
+            string idfv = GuardarFactura(factura, new List<string>());
+            string numfv = Valor("SELECT CONSECUTIVO_INTERNO FROM MK_FV WHERE ID_con = '" + idfv + "'");
+            shell.Close();
+
+            var (shell2, nota) = Abrir("NOTAS CREDITO");
+            NuevoConTercero(nota, "900100200");
+            Ayuda.Campo<TabControl>(nota, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(nota, "tabPage3");
+            Ayuda.Clic(nota, "BtActVincular");
+            var vinculables = Ayuda.Campo<DataGridView>(nota, "dataGvincuHist");
+            vinculables.CurrentCell = vinculables.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CONSECUTIVO_INTERNO"].Value.ToString() == numfv).Cells["NITCC"];
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(nota, "BtIArrastrarVincular"));
+            Ayuda.Campo<TabControl>(nota, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(nota, "tabPage1");
+            // The motive is picked from the combo's list: 1, return of part of the goods.
+            var motivo = Ayuda.Campo<ComboBox>(nota, "cbTipoNCND");
+            Ayuda.Responder(() => motivo.SelectedIndex = motivo.Items.IndexOf("1"));
+            var desde = DateTime.UtcNow.AddSeconds(-2);
+            mensajes = Ayuda.Responder(() => Ayuda.Clic(nota, "BtGuardar"));
+            Ayuda.SinErrores();
+            string num = Valor("SELECT NUMERO_SISTEMAS FROM MK_NC WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
+            Assert.Contains(mensajes, m => m.Contains("ingresado NOTAS CREDITO Numero " + num));
+            Assert.Equal("1", Valor("SELECT TABLA_VINCULADO FROM MK_NC WHERE NUMERO_SISTEMAS = '" + num + "'"));
+            using (var sftp = new Renci.SshNet.SftpClient("127.0.0.1", 2222, "zalnotorftp", "zalnotorftp"))
+            {
+                sftp.Connect();
+                Assert.True(sftp.GetLastWriteTimeUtc("/envio/notacre/" + num + ".txt") >= desde);
+                Assert.Contains("NitReceptor=900100200", sftp.ReadAllText("/envio/notacre/" + num + ".txt"));
+            }
+            shell2.Close();
+        }
+
         /// <summary>Runs accion, typing numero into the supplier-document dialog it opens.</summary>
         static List<string> ConDocumentoProveedor(Action accion, string numero)
         {

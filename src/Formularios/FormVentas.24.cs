@@ -74,7 +74,13 @@ namespace Zalnotor.Formularios
             this.cbTipoNCND.Font = new Font("Tahoma", 6.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)0));
             this.cbTipoNCND.FormattingEnabled = true;
             this.cbTipoNCND.Items.AddRange(new object[] {
-            "No Definido"});
+            "No Definido",
+            "1",
+            "2",
+            "3",
+            "4",
+            "5",
+            "6"});
             this.cbTipoNCND.Location = new Point(436, 171);
             this.cbTipoNCND.Name = "cbTipoNCND";
             this.cbTipoNCND.Size = new Size(205, 19);

@@ -504,7 +504,11 @@ namespace Zalnotor.Formularios
                 foreach (DataGridViewColumn columna in DGDocumento.Columns)
                 {
                     if (MTpermisos.Columns.Contains(columna.Name))
-                        columna.Visible = Permiso(fila, columna.Name);
+                    {
+                        // PermisosModulos writes "Visible y Editable" / "Visible y No editable" for some line columns.
+                        columna.Visible = Permiso(fila, columna.Name) || fila[columna.Name].ToString().StartsWith("Visible y");
+                        if (fila[columna.Name].ToString() == "Visible y No editable") columna.ReadOnly = true;
+                    }
                 }
             }
         }
