@@ -313,6 +313,18 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        /// <summary>Copies the lines of the linkable document with that internal number (tab "Vinculados").</summary>
+        static void Vincular(FormVentas form, string numero)
+        {
+            var pestanas = Ayuda.Campo<TabControl>(form, "tabControl1");
+            pestanas.SelectedTab = Ayuda.Campo<TabPage>(form, "tabPage3");
+            Ayuda.Clic(form, "BtActVincular");
+            var vinculables = Ayuda.Campo<DataGridView>(form, "dataGvincuHist");
+            vinculables.CurrentCell = vinculables.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CONSECUTIVO_INTERNO"].Value.ToString() == numero).Cells["NITCC"];
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtIArrastrarVincular"));
+            pestanas.SelectedTab = Ayuda.Campo<TabPage>(form, "tabPage1");
+        }
+
         [Fact]
         public void UnPedidoCopiaLasLineasDeLaCotizacionVinculada()
         {
@@ -323,15 +335,10 @@ namespace Zalnotor.Tests
 
             var (shell2, pedido) = Abrir("ORDEN DE PEDIDO");
             NuevoConTercero(pedido, "900100200");
-            Ayuda.Campo<TabControl>(pedido, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(pedido, "tabPage3");
-            Ayuda.Clic(pedido, "BtActVincular");
-            var vinculables = Ayuda.Campo<DataGridView>(pedido, "dataGvincuHist");
-            vinculables.CurrentCell = vinculables.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CONSECUTIVO_INTERNO"].Value.ToString() == numcot).Cells["NITCC"];
-            var mensajes = Ayuda.Responder(() => Ayuda.Clic(pedido, "BtIArrastrarVincular"));
+            Vincular(pedido, numcot);
             Ayuda.SinErrores();
             Assert.Equal(2, Ayuda.Campo<DataGridView>(pedido, "DGDocumento").Rows.Count);
-            Ayuda.Campo<TabControl>(pedido, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(pedido, "tabPage1");
-            mensajes = Ayuda.Responder(() => Ayuda.Clic(pedido, "BtGuardar"));
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(pedido, "BtGuardar"));
             Ayuda.SinErrores();
             string idop = Valor("SELECT ID_con FROM MK_OP WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
             // Each copied line keeps the quote it came from.
@@ -372,17 +379,12 @@ namespace Zalnotor.Tests
 
             var (shell2, nota) = Abrir("NOTAS CREDITO");
             NuevoConTercero(nota, "900100200");
-            Ayuda.Campo<TabControl>(nota, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(nota, "tabPage3");
-            Ayuda.Clic(nota, "BtActVincular");
-            var vinculables = Ayuda.Campo<DataGridView>(nota, "dataGvincuHist");
-            vinculables.CurrentCell = vinculables.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CONSECUTIVO_INTERNO"].Value.ToString() == numfv).Cells["NITCC"];
-            var mensajes = Ayuda.Responder(() => Ayuda.Clic(nota, "BtIArrastrarVincular"));
-            Ayuda.Campo<TabControl>(nota, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(nota, "tabPage1");
+            Vincular(nota, numfv);
             // The motive is picked from the combo's list: 1, return of part of the goods.
             var motivo = Ayuda.Campo<ComboBox>(nota, "cbTipoNCND");
             Ayuda.Responder(() => motivo.SelectedIndex = motivo.Items.IndexOf("1"));
             var desde = DateTime.UtcNow.AddSeconds(-2);
-            mensajes = Ayuda.Responder(() => Ayuda.Clic(nota, "BtGuardar"));
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(nota, "BtGuardar"));
             Ayuda.SinErrores();
             string num = Valor("SELECT NUMERO_SISTEMAS FROM MK_NC WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
             Assert.Contains(mensajes, m => m.Contains("ingresado NOTAS CREDITO Numero " + num));
@@ -393,6 +395,32 @@ namespace Zalnotor.Tests
                 Assert.True(sftp.GetLastWriteTimeUtc("/envio/notacre/" + num + ".txt") >= desde);
                 Assert.Contains("NitReceptor=900100200", sftp.ReadAllText("/envio/notacre/" + num + ".txt"));
             }
+            shell2.Close();
+        }
+
+        [Fact]
+        public void UnaSegundaEntradaDeMercanciasOfreceSoloLoQueFaltaDeLaOrden()
+        {
+            var (shell, orden) = Abrir("ORDEN DE COMPRA");
+            NuevoConTercero(orden, "900100200");
+            AgregarLinea(orden, "ART-1", "6");
+            AgregarLinea(orden, "ART-2", "3");
+            Ayuda.Responder(() => Ayuda.Clic(orden, "BtGuardar"));
+            string numoc = Valor("SELECT CONSECUTIVO_INTERNO FROM MK_OC WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
+            shell.Close();
+
+            // A first receipt takes 4 of the 6 and the 3.
+            var (shell2, entrada) = Abrir("ENTRADA DE MERCANCIAS");
+            NuevoConTercero(entrada, "900100200");
+            Vincular(entrada, numoc);
+            var lineas = Ayuda.Campo<DataGridView>(entrada, "DGDocumento");
+            Escribir(entrada, lineas.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CLReferencia"].Value.ToString() == "ART-1").Index, "CLCantidad", "4");
+            Ayuda.Responder(() => Ayuda.Clic(entrada, "BtGuardar"));
+            // The second one offers what is still pending: 2 and 0.
+            Ayuda.Responder(() => NuevoConTercero(entrada, "900100200"));
+            Vincular(entrada, numoc);
+            Ayuda.SinErrores();
+            Assert.Equal("ART-1:2.00,ART-2:0.00", string.Join(",", lineas.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CLReferencia"].Value + ":" + r.Cells["CLCantidad"].Value).OrderBy(x => x)));
             shell2.Close();
         }
 

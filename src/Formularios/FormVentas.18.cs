@@ -332,7 +332,7 @@ namespace Zalnotor.Formularios
             else if (InfotablaDoc[0, 0].Contains("ENTRADA DE MERCANCIAS"))
             {
 
-                qry_CantPendientes = " SELECT ifnull(sum(replace(CANTIDAD,',','')),0) AS 'can_ANT' FROM MK_OC_DET WHERE ID_REL = '" + MySqlHelper.EscapeString(DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["RLIDrelacion"].Value.ToString()) + "' and COPIA_TABLA = '" + MySqlHelper.EscapeString(DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["RLTablaDet"].Value.ToString()) + "' AND  ESTADO = '' ";
+                qry_CantPendientes = " SELECT ifnull(sum(replace(CANTIDAD,',','')),0) AS 'can_ANT' FROM MK_EM_DET WHERE ID_REL = '" + MySqlHelper.EscapeString(DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["RLIDrelacion"].Value.ToString()) + "' and COPIA_TABLA = '" + MySqlHelper.EscapeString(DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["RLTablaDet"].Value.ToString()) + "' AND  ESTADO = '' ";
 
             }
 
