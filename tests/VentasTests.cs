@@ -309,6 +309,20 @@ namespace Zalnotor.Tests
                 Ayuda.Responder(() => Ayuda.Clic(form, "ToolDonwloadFacElec"));
                 Ayuda.SinErrores();
                 Assert.StartsWith("%PDF", Encoding.ASCII.GetString(Convert.FromBase64String(Valor("SELECT ClPDF FROM FAC_ARCHIVOS WHERE NUMERO_SISTEMAS = '" + num + "'"))));
+                // "Imprimir" and the history's "Descargar PDF" each write that stored PDF into the download folder.
+                string carpeta = VariableSystem.Instance().dirDescargas.Replace("\\", "/"), nombre = num.Replace("-", "");
+                Func<int> pdfs = () => System.IO.Directory.GetFiles(carpeta, nombre + "*.pdf").Count(f => System.IO.Path.GetFileName(f) == nombre + ".pdf" || System.IO.Path.GetFileName(f).StartsWith(nombre + "("));
+                // (Nothing here opens a .pdf, so the shell's open that follows the written file fails.)
+                Action<string> pulsar = boton => { try { Ayuda.Clic(form, boton); } catch (System.ComponentModel.Win32Exception) { } };
+                int antes = pdfs();
+                pulsar("BtImprimir");
+                Ayuda.Campo<TabControl>(form, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(form, "tabPage2");
+                Ayuda.Clic(form, "BtActHist");
+                var historial = Ayuda.Campo<DataGridView>(form, "dataGHisto");
+                historial.CurrentCell = historial.Rows.Cast<DataGridViewRow>().First(r => r.Cells["NUMERO_SISTEMAS"].Value.ToString() == num).Cells["NITCC"];
+                pulsar("button8");
+                Ayuda.SinErrores();
+                Assert.Equal(antes + 2, pdfs());
             }
             shell.Close();
         }

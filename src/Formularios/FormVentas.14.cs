@@ -679,28 +679,7 @@ namespace Zalnotor.Formularios
                             // With a default printer it prints straight to that printer; otherwise
                             // it builds the report with true and calls Print with an empty printer
                             // name.
-                            if (GetDefaultPrinter(dp, ref size))
-                            {
-                                ReporteDirectoMK.ReportPersonali rpx = new ReporteDirectoMK.ReportPersonali(
-                                    false,
-                                    atf, //doc formulario
-                                    atabla, //Tabla
-                                    aciid //Consecutivo interno
-                                    );
-
-                                rpx.PrintByPrinter(dp.ToString().Trim(), textBox1.Text);
-                            }
-                            else
-                            {
-                                ReporteDirectoMK.ReportPersonali rpx = new ReporteDirectoMK.ReportPersonali(
-                                    true,
-                                    atf, //doc formulario
-                                    atabla, //Tabla
-                                    aciid //Consecutivo interno
-                                    );
-
-                                rpx.Print("", textBox1.Text);
-                            }
+                            ImprimirReportPersonali(GetDefaultPrinter(dp, ref size), dp.ToString().Trim(), atf, atabla, aciid);
                         }
                         else
                         {
@@ -711,28 +690,7 @@ namespace Zalnotor.Formularios
                     {
                         StringBuilder dp = new StringBuilder(256);
                         int size = dp.Capacity;
-                        if (GetDefaultPrinter(dp, ref size))
-                        {
-                            ReporteDirectoMK.ReportPersonali rp = new ReporteDirectoMK.ReportPersonali(
-                            false,
-                            atf, //doc formulario
-                            atabla, //Tabla
-                            aciid //Consecutivo interno
-                            );
-
-                            rp.PrintByPrinter(dp.ToString().Trim(), textBox1.Text);
-                        }
-                        else
-                        {
-                            ReporteDirectoMK.ReportPersonali rp = new ReporteDirectoMK.ReportPersonali(
-                            true,
-                            atf, //doc formulario
-                            atabla, //Tabla
-                            aciid //Consecutivo interno
-                            );
-
-                            rp.Print("", textBox1.Text);
-                        }
+                        ImprimirReportPersonali(GetDefaultPrinter(dp, ref size), dp.ToString().Trim(), atf, atabla, aciid);
                     }
                 }
             }

@@ -331,18 +331,7 @@ namespace Zalnotor.Formularios
                         var dObjeto = new StringBuilder(256);
                         var size1 = dObjeto.Capacity;
                         // GetDefaultPrinter fills dObjeto and receives its capacity by ref.
-                        if (GetDefaultPrinter(dObjeto, ref size1)) //si obtiene una impresora predefinida
-                        {
-                            var rp = new ReportPersonali(false, FormImp, TableDoc_Imp, consInter);
-                            // A default printer exists, so the report goes straight to it.
-                            rp.PrintByPrinter(dObjeto.ToString().Trim(), textBox1.Text);
-                        }
-                        else {
-                            // No default printer exists, so the report is built with true and sent
-                            // without a printer name.
-                            var rp = new ReportPersonali(true, FormImp, TableDoc_Imp, consInter);
-                            rp.Print("", textBox1.Text);
-                        }
+                        ImprimirReportPersonali(GetDefaultPrinter(dObjeto, ref size1), dObjeto.ToString().Trim(), FormImp, TableDoc_Imp, consInter);
                     }
                     else {
                         // Only documents accepted by the DIAN or printed on paper can be printed
@@ -353,16 +342,27 @@ namespace Zalnotor.Formularios
                 else {
                     var dObjeto = new StringBuilder(256);
                     var size1 = dObjeto.Capacity;
-                    if (GetDefaultPrinter(dObjeto, ref size1)) //si obtiene una impresora predefinida
-                    {
-                        var rp = new ReportPersonali(false, FormImp, TableDoc_Imp, consInter);
-                        rp.PrintByPrinter(dObjeto.ToString().Trim(), textBox1.Text);
-                    }
-                    else {
-                        var rp = new ReportPersonali(true, FormImp, TableDoc_Imp, consInter);
-                        rp.Print("", textBox1.Text);
-                    }
+                    ImprimirReportPersonali(GetDefaultPrinter(dObjeto, ref size1), dObjeto.ToString().Trim(), FormImp, TableDoc_Imp, consInter);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Prints the document through the WPF window ReportPersonali. In a method of its own, so
+        /// that its callers' other branches (the stored PDFs) run where WPF can't be loaded (Mono).
+        /// </summary>
+        private void ImprimirReportPersonali(bool hayImpresora, string impresora, string FormImp, string TableDoc_Imp, string consInter) {
+            if (hayImpresora) //si obtiene una impresora predefinida
+            {
+                var rp = new ReportPersonali(false, FormImp, TableDoc_Imp, consInter);
+                // A default printer exists, so the report goes straight to it.
+                rp.PrintByPrinter(impresora, textBox1.Text);
+            }
+            else {
+                // No default printer exists, so the report is built with true and sent
+                // without a printer name.
+                var rp = new ReportPersonali(true, FormImp, TableDoc_Imp, consInter);
+                rp.Print("", textBox1.Text);
             }
         }
 
