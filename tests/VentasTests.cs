@@ -309,8 +309,34 @@ namespace Zalnotor.Tests
                 Ayuda.Responder(() => Ayuda.Clic(form, "ToolDonwloadFacElec"));
                 Ayuda.SinErrores();
                 Assert.StartsWith("%PDF", Encoding.ASCII.GetString(Convert.FromBase64String(Valor("SELECT ClPDF FROM FAC_ARCHIVOS WHERE NUMERO_SISTEMAS = '" + num + "'"))));
+                // "Imprimir" and the history's "Descargar PDF" each write that stored PDF into the download folder.
+                string carpeta = VariableSystem.Instance().dirDescargas.Replace("\\", "/"), nombre = num.Replace("-", "");
+                Func<int> pdfs = () => System.IO.Directory.GetFiles(carpeta, nombre + "*.pdf").Count(f => System.IO.Path.GetFileName(f) == nombre + ".pdf" || System.IO.Path.GetFileName(f).StartsWith(nombre + "("));
+                // (Nothing here opens a .pdf, so the shell's open that follows the written file fails.)
+                Action<string> pulsar = boton => { try { Ayuda.Clic(form, boton); } catch (System.ComponentModel.Win32Exception) { } };
+                int antes = pdfs();
+                pulsar("BtImprimir");
+                Ayuda.Campo<TabControl>(form, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(form, "tabPage2");
+                Ayuda.Clic(form, "BtActHist");
+                var historial = Ayuda.Campo<DataGridView>(form, "dataGHisto");
+                historial.CurrentCell = historial.Rows.Cast<DataGridViewRow>().First(r => r.Cells["NUMERO_SISTEMAS"].Value.ToString() == num).Cells["NITCC"];
+                pulsar("button8");
+                Ayuda.SinErrores();
+                Assert.Equal(antes + 2, pdfs());
             }
             shell.Close();
+        }
+
+        /// <summary>Copies the lines of the linkable document with that internal number (tab "Vinculados").</summary>
+        static void Vincular(FormVentas form, string numero)
+        {
+            var pestanas = Ayuda.Campo<TabControl>(form, "tabControl1");
+            pestanas.SelectedTab = Ayuda.Campo<TabPage>(form, "tabPage3");
+            Ayuda.Clic(form, "BtActVincular");
+            var vinculables = Ayuda.Campo<DataGridView>(form, "dataGvincuHist");
+            vinculables.CurrentCell = vinculables.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CONSECUTIVO_INTERNO"].Value.ToString() == numero).Cells["NITCC"];
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtIArrastrarVincular"));
+            pestanas.SelectedTab = Ayuda.Campo<TabPage>(form, "tabPage1");
         }
 
         [Fact]
@@ -323,19 +349,92 @@ namespace Zalnotor.Tests
 
             var (shell2, pedido) = Abrir("ORDEN DE PEDIDO");
             NuevoConTercero(pedido, "900100200");
-            Ayuda.Campo<TabControl>(pedido, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(pedido, "tabPage3");
-            Ayuda.Clic(pedido, "BtActVincular");
-            var vinculables = Ayuda.Campo<DataGridView>(pedido, "dataGvincuHist");
-            vinculables.CurrentCell = vinculables.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CONSECUTIVO_INTERNO"].Value.ToString() == numcot).Cells["NITCC"];
-            var mensajes = Ayuda.Responder(() => Ayuda.Clic(pedido, "BtIArrastrarVincular"));
+            Vincular(pedido, numcot);
             Ayuda.SinErrores();
             Assert.Equal(2, Ayuda.Campo<DataGridView>(pedido, "DGDocumento").Rows.Count);
-            Ayuda.Campo<TabControl>(pedido, "tabControl1").SelectedTab = Ayuda.Campo<TabPage>(pedido, "tabPage1");
-            mensajes = Ayuda.Responder(() => Ayuda.Clic(pedido, "BtGuardar"));
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(pedido, "BtGuardar"));
             Ayuda.SinErrores();
             string idop = Valor("SELECT ID_con FROM MK_OP WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
             // Each copied line keeps the quote it came from.
             Assert.Equal("ART-1:2.00:MK_COT:" + numcot + ",ART-2:4.00:MK_COT:" + numcot, Valor("SELECT GROUP_CONCAT(CONCAT(CODIGO, ':', CANTIDAD, ':', COPIA_TABLA, ':', COPIA_NUM_INT) ORDER BY CODIGO) FROM MK_OP_DET WHERE ID_con = '" + idop + "'"));
+            shell2.Close();
+        }
+
+        [Fact]
+        public void LasColumnasDeLineaSiguenLosTextosQueEscribePermisosModulos()
+        {
+            // The texts PermisosModulos saves for the line columns ("Todos los Permisos" gives "Visible y Editable").
+            const string permiso = "UPDATE modulospermisos SET CLReferencia = '{0}', CLCantidad = '{1}', CLPeso = '{2}' WHERE Nombre = 'FACTURA DE VENTA' AND USUARIO = 'sistemas'";
+            db.Update(string.Format(permiso, "Visible y Editable", "Visible y No editable", "NO"));
+            try
+            {
+                var (shell, form) = Abrir("FACTURA DE VENTA");
+                NuevoConTercero(form, "900100200");
+                Ayuda.SinErrores();
+                var columnas = Ayuda.Campo<DataGridView>(form, "DGDocumento").Columns;
+                Assert.True(columnas["CLReferencia"].Visible && !columnas["CLReferencia"].ReadOnly);
+                Assert.True(columnas["CLCantidad"].Visible && columnas["CLCantidad"].ReadOnly);
+                Assert.False(columnas["CLPeso"].Visible);
+                shell.Close();
+            }
+            finally
+            {
+                db.Update(string.Format(permiso, "SI", "SI", "SI"));
+            }
+        }
+
+        [Fact]
+        public void UnaNotaCreditoVinculadaAUnaFacturaSeGuardaYLlegaPorSftp()
+        {
+            var (shell, factura) = Abrir("FACTURA DE VENTA");
+            string idfv = GuardarFactura(factura, new List<string>());
+            string numfv = Valor("SELECT CONSECUTIVO_INTERNO FROM MK_FV WHERE ID_con = '" + idfv + "'");
+            shell.Close();
+
+            var (shell2, nota) = Abrir("NOTAS CREDITO");
+            NuevoConTercero(nota, "900100200");
+            Vincular(nota, numfv);
+            // The motive is picked from the combo's list: 1, return of part of the goods.
+            var motivo = Ayuda.Campo<ComboBox>(nota, "cbTipoNCND");
+            Ayuda.Responder(() => motivo.SelectedIndex = motivo.Items.IndexOf("1"));
+            var desde = DateTime.UtcNow.AddSeconds(-2);
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(nota, "BtGuardar"));
+            Ayuda.SinErrores();
+            string num = Valor("SELECT NUMERO_SISTEMAS FROM MK_NC WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
+            Assert.Contains(mensajes, m => m.Contains("ingresado NOTAS CREDITO Numero " + num));
+            Assert.Equal("1", Valor("SELECT TABLA_VINCULADO FROM MK_NC WHERE NUMERO_SISTEMAS = '" + num + "'"));
+            using (var sftp = new Renci.SshNet.SftpClient("127.0.0.1", 2222, "zalnotorftp", "zalnotorftp"))
+            {
+                sftp.Connect();
+                Assert.True(sftp.GetLastWriteTimeUtc("/envio/notacre/" + num + ".txt") >= desde);
+                Assert.Contains("NitReceptor=900100200", sftp.ReadAllText("/envio/notacre/" + num + ".txt"));
+            }
+            shell2.Close();
+        }
+
+        [Fact]
+        public void UnaSegundaEntradaDeMercanciasOfreceSoloLoQueFaltaDeLaOrden()
+        {
+            var (shell, orden) = Abrir("ORDEN DE COMPRA");
+            NuevoConTercero(orden, "900100200");
+            AgregarLinea(orden, "ART-1", "6");
+            AgregarLinea(orden, "ART-2", "3");
+            Ayuda.Responder(() => Ayuda.Clic(orden, "BtGuardar"));
+            string numoc = Valor("SELECT CONSECUTIVO_INTERNO FROM MK_OC WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
+            shell.Close();
+
+            // A first receipt takes 4 of the 6 and the 3.
+            var (shell2, entrada) = Abrir("ENTRADA DE MERCANCIAS");
+            NuevoConTercero(entrada, "900100200");
+            Vincular(entrada, numoc);
+            var lineas = Ayuda.Campo<DataGridView>(entrada, "DGDocumento");
+            Escribir(entrada, lineas.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CLReferencia"].Value.ToString() == "ART-1").Index, "CLCantidad", "4");
+            Ayuda.Responder(() => Ayuda.Clic(entrada, "BtGuardar"));
+            // The second one offers what is still pending: 2 and 0.
+            Ayuda.Responder(() => NuevoConTercero(entrada, "900100200"));
+            Vincular(entrada, numoc);
+            Ayuda.SinErrores();
+            Assert.Equal("ART-1:2.00,ART-2:0.00", string.Join(",", lineas.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CLReferencia"].Value + ":" + r.Cells["CLCantidad"].Value).OrderBy(x => x)));
             shell2.Close();
         }
 
