@@ -92,18 +92,21 @@ CREATE TABLE TB_CUENTAS_TESORERIA (
   REF VARCHAR(150) DEFAULT '',
   CUENTA VARCHAR(150) DEFAULT ''
 );
-INSERT INTO TB_CUENTAS_TESORERIA (REF, CUENTA) VALUES ('CAJA PRINCIPAL', '110505'), ('BANCO CUENTA CORRIENTE', '111005');
+INSERT INTO TB_CUENTAS_TESORERIA (REF, CUENTA) VALUES ('CAJA PRINCIPAL', '11050501'), ('BANCO CUENTA CORRIENTE', '11100501');
 
--- Accounts the treasury journal uses besides cash/banks (110505/111005) and customers (130505).
+-- Accounts the treasury journal uses besides cash/banks (11050501/11100501) and customers (13050501).
 INSERT INTO PUC (CUENTA, NOMBRE, NOMBRE_NIFF, NATURALEZA) VALUES
   ('1330', 'ANTICIPOS Y AVANCES', 'ANTICIPOS Y AVANCES', 'DEBITO'),
   ('133005', 'A PROVEEDORES', 'ANTICIPOS A PROVEEDORES', 'DEBITO'),
+  ('13300501', 'A PROVEEDORES', 'ANTICIPOS A PROVEEDORES', 'DEBITO'),
   ('22', 'PROVEEDORES', 'PROVEEDORES', 'CREDITO'),
   ('2205', 'NACIONALES', 'PROVEEDORES NACIONALES', 'CREDITO'),
   ('220505', 'PROVEEDORES NACIONALES', 'PROVEEDORES NACIONALES', 'CREDITO'),
+  ('22050501', 'PROVEEDORES NACIONALES', 'PROVEEDORES NACIONALES', 'CREDITO'),
   ('28', 'OTROS PASIVOS', 'OTROS PASIVOS', 'CREDITO'),
   ('2805', 'ANTICIPOS Y AVANCES RECIBIDOS', 'ANTICIPOS RECIBIDOS', 'CREDITO'),
-  ('280505', 'DE CLIENTES', 'ANTICIPOS DE CLIENTES', 'CREDITO');
+  ('280505', 'DE CLIENTES', 'ANTICIPOS DE CLIENTES', 'CREDITO'),
+  ('28050501', 'DE CLIENTES', 'ANTICIPOS DE CLIENTES', 'CREDITO');
 
 -- The sales invoice a payment received settles: FormVentas (issue 5) owns MK_FV and its document
 -- type; these statements only add what is missing when db/05_ventas.sql has not created them.
@@ -137,7 +140,7 @@ END //
 
 -- Cash or bank account of a payment line. OP_BANCOS holds the REF of the payment type chosen
 -- (TablaContenidosDetalles of the method: 'CAJA PRINCIPAL', 'BANCO CUENTA CORRIENTE'); its account
--- is in TB_CUENTAS_TESORERIA; an account number typed there is taken as is; cash (110505) otherwise.
+-- is in TB_CUENTAS_TESORERIA; an account number typed there is taken as is; cash (11050501) otherwise.
 CREATE FUNCTION TESORERIA_CUENTA_BANCO(p_banco VARCHAR(150)) RETURNS VARCHAR(150) READS SQL DATA
 BEGIN
   DECLARE v_cuenta VARCHAR(150) DEFAULT NULL;
@@ -145,18 +148,18 @@ BEGIN
   IF v_cuenta IS NULL THEN
     SELECT CUENTA INTO v_cuenta FROM TB_CUENTAS_TESORERIA WHERE REF = p_banco LIMIT 1;
   END IF;
-  RETURN IFNULL(v_cuenta, '110505');
+  RETURN IFNULL(v_cuenta, '11050501');
 END //
 
--- Account of the paid or reconciled document: advances received 280505, advances paid 133005,
--- supplier side (PE_ tables and documents with METODO_CARTERA 'Pagos Efectuados') 220505, else
--- customers 130505.
+-- Account of the paid or reconciled document: advances received 28050501, advances paid 13300501,
+-- supplier side (PE_ tables and documents with METODO_CARTERA 'Pagos Efectuados') 22050501, else
+-- customers 13050501.
 CREATE FUNCTION TESORERIA_CUENTA_DOC(p_tabla VARCHAR(150), p_lado VARCHAR(10)) RETURNS VARCHAR(150) READS SQL DATA
 BEGIN
-  IF p_tabla IN ('PR_ANT_C', 'PE_ANT_C') THEN RETURN '280505'; END IF;
-  IF p_tabla = 'PE_ANT_P' THEN RETURN '133005'; END IF;
-  IF p_lado = 'PE' THEN RETURN '220505'; END IF;
-  RETURN '130505';
+  IF p_tabla IN ('PR_ANT_C', 'PE_ANT_C') THEN RETURN '28050501'; END IF;
+  IF p_tabla = 'PE_ANT_P' THEN RETURN '13300501'; END IF;
+  IF p_lado = 'PE' THEN RETURN '22050501'; END IF;
+  RETURN '13050501';
 END //
 
 -- One journal line into <p_tabla>_RD.
