@@ -248,6 +248,9 @@ namespace Zalnotor.Tests
             try
             {
                 Ayuda.Campo<TextBox>(f, "txClienteRef").Text = "13050501";
+                // The seeded postings of other documents use 13050501 too: only the test's type.
+                var docs = Ayuda.Campo<CheckedListBox>(f, "CHLdoc");
+                for (int i = 0; i < docs.Items.Count; i++) docs.SetItemChecked(i, docs.Items[i].ToString() == Documento);
                 DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31");
                 Assert.Equal(new[] { "1,190.00", "690.00" }, t.Rows.Cast<DataRow>().Select(r => r["Saldo_Total"].ToString()));
                 DataGridViewRow total = Ayuda.Campo<DataGridView>(f, "DGTotales").Rows[0];

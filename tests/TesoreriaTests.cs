@@ -103,7 +103,7 @@ namespace Zalnotor.Tests
             Assert.Equal("400.00", pago["TOTAL"]);
             Assert.Equal("RC-1", pago["NUMERO_SISTEMAS"]);
             var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PR_PR_RD ORDER BY CRE_DEB DESC");
-            Assert.Equal(new[] { "110505 D 400.00", "130505 C 400.00" },
+            Assert.Equal(new[] { "11050501 D 400.00", "13050501 C 400.00" },
                 rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
             shell.Close();
         }
@@ -198,7 +198,7 @@ namespace Zalnotor.Tests
             Assert.Contains(textos, t => t.Contains("ingresado ANTICIPOS CLIENTES"));
             Assert.Equal(new object[] { "250", "250.00" }, Sql("SELECT OP_VALORDOC, OP_VALORABONO FROM PR_ANT_C_DET").Rows[0].ItemArray);
             var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PR_ANT_C_RD ORDER BY CRE_DEB DESC");
-            Assert.Equal(new[] { "110505 D 250.00", "280505 C 250.00" },
+            Assert.Equal(new[] { "11050501 D 250.00", "28050501 C 250.00" },
                 rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
             shell.Close();
         }

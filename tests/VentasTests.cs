@@ -372,7 +372,7 @@ namespace Zalnotor.Tests
             Assert.Equal(int.Parse(antes) + 1, int.Parse(Valor("SELECT COUNT(*) FROM MK_FP")));
             string idcon = Valor("SELECT ID_con FROM MK_FP WHERE FAC_PROVEE = '" + numero + "'");
             // 10 x average cost 600; the payable is credited, cost and VAT debited, withholding credited.
-            Assert.Equal("220505:C:6,990.00,143505:D:6,000.00", Valor("SELECT GROUP_CONCAT(CONCAT(CUENTA_CONTABLE, ':', CRE_DEB, ':', VALOR) ORDER BY CUENTA_CONTABLE DESC) FROM MK_FP_RD WHERE IDCON = '" + idcon + "' AND COLECCION IN ('TOTAL', 'SUBTOTAL')"));
+            Assert.Equal("22050501:C:6,990.00,14350501:D:6,000.00", Valor("SELECT GROUP_CONCAT(CONCAT(CUENTA_CONTABLE, ':', CRE_DEB, ':', VALOR) ORDER BY CUENTA_CONTABLE DESC) FROM MK_FP_RD WHERE IDCON = '" + idcon + "' AND COLECCION IN ('TOTAL', 'SUBTOTAL')"));
             Assert.Equal("7140|7140", Valor("SELECT CONCAT_WS('|', SUM(IF(CRE_DEB = 'D', REPLACE(VALOR, ',', ''), 0)), SUM(IF(CRE_DEB = 'C', REPLACE(VALOR, ',', ''), 0))) FROM MK_FP_RD WHERE IDCON = '" + idcon + "'"));
 
             // The same supplier number can't be used twice (Nuevo first asks to drop the shown document).
