@@ -104,7 +104,7 @@ namespace Zalnotor.Tests
             Assert.Equal("RC-1", pago["NUMERO_SISTEMAS"]);
             Assert.Equal("CUATROCIENTOS COP CON 00/100 (COLOMBIA PESOS)", pago["VALOR_EN_LETRAS"]);
             var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PR_PR_RD ORDER BY CRE_DEB DESC");
-            Assert.Equal(new[] { "110505 D 400.00", "130505 C 400.00" },
+            Assert.Equal(new[] { "11050501 D 400.00", "13050501 C 400.00" },
                 rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
             shell.Close();
         }
@@ -200,7 +200,7 @@ namespace Zalnotor.Tests
             Assert.Equal(new object[] { "250", "250.00" }, Sql("SELECT OP_VALORDOC, OP_VALORABONO FROM PR_ANT_C_DET").Rows[0].ItemArray);
             Assert.Equal("DOSCIENTOS CINCUENTA COP CON 00/100 (COLOMBIA PESOS)", Sql("SELECT VALOR_EN_LETRAS FROM PR_ANT_C").Rows[0][0]);
             var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PR_ANT_C_RD ORDER BY CRE_DEB DESC");
-            Assert.Equal(new[] { "110505 D 250.00", "280505 C 250.00" },
+            Assert.Equal(new[] { "11050501 D 250.00", "28050501 C 250.00" },
                 rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
             shell.Close();
         }
