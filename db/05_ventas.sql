@@ -215,13 +215,14 @@ DELIMITER ;
 -- COT cotizacion, OP orden de pedido, FV factura de venta, NC/ND notas credito/debito, SM salidas,
 -- EM entradas, OC orden de compra, FP factura proveedor, AI ajustes; the others are the tables
 -- FormVentas' link and stock queries name directly (DG documento general, DM despachos, ODC orden
--- de carga, NDV devoluciones, DE documento equivalente, CG causacion de gastos).
+-- de carga, NDV devoluciones, DE documento equivalente, CG causacion de gastos, ODP and SP which
+-- FACTURA DE VENTA's linked documents list with the quotes and orders).
 CALL CREAR_TABLAS_MK('COT'); CALL CREAR_TABLAS_MK('OP'); CALL CREAR_TABLAS_MK('FV');
 CALL CREAR_TABLAS_MK('NC'); CALL CREAR_TABLAS_MK('ND'); CALL CREAR_TABLAS_MK('SM');
 CALL CREAR_TABLAS_MK('EM'); CALL CREAR_TABLAS_MK('OC'); CALL CREAR_TABLAS_MK('FP');
 CALL CREAR_TABLAS_MK('AI'); CALL CREAR_TABLAS_MK('DG'); CALL CREAR_TABLAS_MK('DM');
 CALL CREAR_TABLAS_MK('ODC'); CALL CREAR_TABLAS_MK('NDV'); CALL CREAR_TABLAS_MK('DE');
-CALL CREAR_TABLAS_MK('CG');
+CALL CREAR_TABLAS_MK('CG'); CALL CREAR_TABLAS_MK('ODP'); CALL CREAR_TABLAS_MK('SP');
 
 -- ---------------------------------------------------------------- document types
 -- Column positions: see 00_core.sql and Enumeraciones_eldarel.ifPara_Cual. METODO_INVENTARIO is
@@ -249,6 +250,10 @@ INSERT INTO TablaConsecutivosSistemas (NombreTabla,SUFIJO,NUMERO,NUMERO_LIMITE,H
 ('NOTAS CREDITO','NC',1,999999,'SI'), ('NOTAS DEBITO','ND',1,999999,'SI'), ('SALIDAS DE MERCANCIA','SM',1,999999,'SI'),
 ('AJUSTES DE INVENTARIO','AI',1,999999,'SI'), ('ORDEN DE COMPRA','OC',1,999999,'SI'), ('ENTRADA DE MERCANCIAS','EM',1,999999,'SI'),
 ('FACTURA PROVEEDOR','FP',1,999999,'SI');
+-- How ReportPersonali prints each series: the default layout of version 1.
+UPDATE TablaConsecutivosSistemas SET TIPO_VISTA = 'Por Defecto', NOMBRE_REPORT = 'ReportMK', VersionImpresion = 'Version 1'
+  WHERE NombreTabla IN ('COTIZACION','ORDEN DE PEDIDO','FACTURA DE VENTA','NOTAS CREDITO','NOTAS DEBITO','SALIDAS DE MERCANCIA',
+  'AJUSTES DE INVENTARIO','ORDEN DE COMPRA','ENTRADA DE MERCANCIAS','FACTURA PROVEEDOR');
 
 -- Types core's modulos list lacks: one modulos row and the ERP user's permission row each.
 INSERT INTO modulos (Nombre, MODULO) VALUES

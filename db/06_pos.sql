@@ -94,9 +94,11 @@ CREATE TABLE IF NOT EXISTS TerRIG (ID INT AUTO_INCREMENT PRIMARY KEY, FC DATETIM
 
 -- The counter customer the POS types start with. LISTAS_DE_PRECIO holds the price list's ID.
 INSERT INTO Terceros (FC, TS, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, ESTADO, PROVEEDOR, CLIENTES, USUARIO_SISTEMA,
-  FC_ACTUALIZACION, LISTAS_DE_PRECIO, TIPO_LISTA, CONDICIONES_DE_PAGO, COMENTARIOS) VALUES
+  FC_ACTUALIZACION, LISTAS_DE_PRECIO, TIPO_LISTA, CONDICIONES_DE_PAGO, TIPO_DOC, REGIMEN_TRIBUTARIO, NACIONALIDAD, TIPO_PERSONA,
+  CORREO1, DEPTO, CIUDAD, COMENTARIOS) VALUES
   (NOW(), 'Cliente', '333333333333', 'CLIENTE MOSTRADOR POS', '', '000000900', 'COLOMBIA PESOS COP', 'Activo', 'NO', 'SI', 'sistemas',
-   NOW(), '1', 'Estatica', 'Contado', '');
+   NOW(), '1', 'Estatica', 'Contado', 'Cedula de ciudadania', 'No responsable de IVA', 'Colombiana', 'Persona Natural',
+   'facturacion@zalnotor.co', 'BOGOTA D.C.', 'BOGOTA D.C.', '');
 
 -- The two POS types (modulos/modulospermisos rows are in 00_core.sql).
 INSERT INTO FormulariosDetalles (FORMULARIO, NOMBRE, REFERENCIA, INVENTARIOS, METODO_INVENTARIO, CARTERA, METODO_CARTERA,
@@ -110,6 +112,9 @@ INSERT INTO FormulariosDetalles (FORMULARIO, NOMBRE, REFERENCIA, INVENTARIOS, ME
 INSERT INTO TablaConsecutivosSistemas (NombreTabla, SUFIJO, NUMERO, NUMERO_LIMITE, HABILITADO) VALUES
   ('DOCUMENTO GENERAL POS', 'POS', 1, 999999999, 'SI'),
   ('NOTAS CREDITO POS', 'NCP', 1, 999999999, 'SI');
+-- The POS sale prints as a receipt (ReportPersonali, version 1).
+UPDATE TablaConsecutivosSistemas SET TIPO_VISTA = 'Tirilla', NOMBRE_REPORT = 'TirillaPOS', VersionImpresion = 'Version 1'
+  WHERE NombreTabla = 'DOCUMENTO GENERAL POS';
 
 -- SPLIT_STR(text, delimiter, n): the n-th piece of text split at delimiter ('' past the end).
 DELIMITER //

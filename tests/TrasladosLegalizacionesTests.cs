@@ -129,7 +129,7 @@ namespace Zalnotor.Tests
         }
 
         [Theory]
-        [InlineData(typeof(Legalizaciones), "Legalizaciones", "LG", "LEG_LG", "LEGALIZACIONES")]
+        [InlineData(typeof(Legalizaciones), "Legalizaciones", "LG", "LEG_LEG", "LEGALIZACIONES")]
         [InlineData(typeof(Novedades_Nomina), "Novedades de Nómina", "NN", "NOV_NN", "NOVEDADES NOMINA")]
         public void LegalizacionGuardaDosLineasYSuRegistroDiario(Type tipo, string nodo, string serie, string tabla, string documento)
         {
@@ -169,13 +169,13 @@ namespace Zalnotor.Tests
         public void UnaLegalizacionEnCeroNoSeGuarda()
         {
             var (shell, form) = Ayuda.AbrirDesdeMenu<Legalizaciones>("Legalizaciones");
-            int antes = Filas("SELECT COUNT(*) FROM LEG_LG");
+            int antes = Filas("SELECT COUNT(*) FROM LEG_LEG");
             Encabezado(form, "LG");
             LineaGasto(form, "0", "0", "0");
             var textos = Guardar(form);
             Ayuda.SinErrores();
             Assert.Contains(textos, t => t.Contains("No se puede Guaradar con Valor Cero"));
-            Assert.Equal(antes, Filas("SELECT COUNT(*) FROM LEG_LG"));
+            Assert.Equal(antes, Filas("SELECT COUNT(*) FROM LEG_LEG"));
             shell.Close();
         }
 
@@ -234,7 +234,7 @@ namespace Zalnotor.Tests
         /// the selected document.</summary>
         [Theory]
         [InlineData(typeof(DepositosTraslados), "Depósitos y Traslados", "DTC", "TF_DTC", "CLNitcc")]
-        [InlineData(typeof(Legalizaciones), "Legalizaciones", "LG", "LEG_LG", "ClNITCC")]
+        [InlineData(typeof(Legalizaciones), "Legalizaciones", "LG", "LEG_LEG", "ClNITCC")]
         public void ElHistorialAbreElDocumentoGuardadoEnSuFormulario(Type tipo, string nodo, string serie, string tabla, string columnaNit)
         {
             var (ventana, form) = Abrir(tipo, nodo);
@@ -298,13 +298,13 @@ namespace Zalnotor.Tests
             LineaGasto(form, "300", "0", "0");
             LineaGasto(form, "200", "0", "0");
             Guardar(form);
-            string ci = UltimoDocumento("LEG_LG");
+            string ci = UltimoDocumento("LEG_LEG");
             Ayuda.Clic(form, "BtModificar");
             Celda(form, 1, "CLClase", "SUELDOS");
             var textos = Guardar(form);
             Ayuda.SinErrores();
             Assert.Contains(textos, t => t.Contains("Modificado LEGALIZACIONES"));
-            var det = Sql("SELECT OP_CLASECON FROM LEG_LG_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
+            var det = Sql("SELECT OP_CLASECON FROM LEG_LEG_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
             Assert.Equal(new[] { "GASTOS DE VIAJE", "SUELDOS" }, det.Rows.Cast<DataRow>().Select(r => (string)r[0]));
             shell.Close();
         }

@@ -374,7 +374,7 @@ namespace Zalnotor.Formularios
             BtActHist = new System.Windows.Forms.Button();
             paBtHist = new System.Windows.Forms.Panel();
             laBtHist = new System.Windows.Forms.Label();
-            dataGHisto = new System.Windows.Forms.DataGridView();
+            dataGHisto = new Zalnotor.Formularios.DataGridViewEnlazado();
             BinNavHist = new System.Windows.Forms.BindingNavigator(components);
             toolStripLabel4 = new System.Windows.Forms.ToolStripLabel();
             toolStripButton1 = new System.Windows.Forms.ToolStripButton();
@@ -396,7 +396,7 @@ namespace Zalnotor.Formularios
             BtActVincular = new System.Windows.Forms.Button();
             paBtvincular = new System.Windows.Forms.Panel();
             laBtVincu = new System.Windows.Forms.Label();
-            dataGvincuHist = new System.Windows.Forms.DataGridView();
+            dataGvincuHist = new Zalnotor.Formularios.DataGridViewEnlazado();
             BinNavVinhist = new System.Windows.Forms.BindingNavigator(components);
             toolStripLabel5 = new System.Windows.Forms.ToolStripLabel();
             toolStripButton5 = new System.Windows.Forms.ToolStripButton();
@@ -1814,7 +1814,7 @@ namespace Zalnotor.Formularios
         private System.Windows.Forms.Button BtActHist;
         private System.Windows.Forms.Panel paBtHist;
         private System.Windows.Forms.Label laBtHist;
-        private System.Windows.Forms.DataGridView dataGHisto;
+        private Zalnotor.Formularios.DataGridViewEnlazado dataGHisto;
         private System.Windows.Forms.BindingNavigator BinNavHist;
         private System.Windows.Forms.ToolStripLabel toolStripLabel4;
         private System.Windows.Forms.ToolStripButton toolStripButton1;
@@ -1836,7 +1836,7 @@ namespace Zalnotor.Formularios
         private System.Windows.Forms.Button BtActVincular;
         private System.Windows.Forms.Panel paBtvincular;
         private System.Windows.Forms.Label laBtVincu;
-        private System.Windows.Forms.DataGridView dataGvincuHist;
+        private Zalnotor.Formularios.DataGridViewEnlazado dataGvincuHist;
         private System.Windows.Forms.BindingNavigator BinNavVinhist;
         private System.Windows.Forms.ToolStripLabel toolStripLabel5;
         private System.Windows.Forms.ToolStripButton toolStripButton5;
