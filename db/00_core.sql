@@ -475,9 +475,9 @@ INSERT INTO Terceros (FC, TS, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, ESTADO,
 
 INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, DESCRIPCION2, NUMERO_DE_REF, TIPO_CLASE, INVENTARIAR,
   VENTAS, COMPRAS, ESTADODOCU, GRUPO1, LINEA1, IMPUESTOS, CLASE_CONTABILIDAD, USUARIO, LISTA1, AVGPRICE, LASTPRICE) VALUES
-  (NOW(), 'Articulos', 'ART001', 'ARTICULO DE PRUEBA', '', '000000001', 'Articulo', 'SI', 'SI', 'SI', 'Activo', 'GENERAL', 'GENERAL',
+  (NOW(), 'Articulos', 'ART001', 'ARTICULO DE PRUEBA', '', '000000001', 'Nivel de Clase', 'SI', 'SI', 'SI', 'Activo', 'GENERAL', 'GENERAL',
    'IVA19', 'MERCANCIAS', 'sistemas', '10000', '6000', '6000'),
-  (NOW(), 'Servicios', 'SERV001', 'SERVICIO DE PRUEBA', '', '000000002', 'Servicio', 'NO', 'SI', 'SI', 'Activo', 'GENERAL', 'GENERAL',
+  (NOW(), 'Servicios', 'SERV001', 'SERVICIO DE PRUEBA', '', '000000002', 'Nivel de Clase', 'NO', 'SI', 'SI', 'Activo', 'GENERAL', 'GENERAL',
    'IVA19', 'MERCANCIAS', 'sistemas', '50000', '0', '0');
 
 -- Open periods: the current year, every document type open.

@@ -256,7 +256,7 @@ namespace Zalnotor.Tests
             var mensajes = Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             Assert.Contains(mensajes, m => m.Contains("Dato Modificado"));
-            Assert.Equal("Articulos", Valor("SELECT TA FROM ARTICULOS WHERE CODIGO_ARTICULO = 'ART001'"));
+            Assert.Equal("Articulos|Nivel de Clase", Valor("SELECT CONCAT(TA, '|', TIPO_CLASE) FROM ARTICULOS WHERE CODIGO_ARTICULO = 'ART001'"));
             shell.Close();
         }
     }
