@@ -464,7 +464,11 @@ INSERT INTO RIG (FC, TIPO_CODIGO, CODIGO_RETENCION, ESTADO_ACTIVO, DESCRIPCION, 
   (NOW(), 'Impuestos', 'IVA19', 'Activo', 'IVA 19%', 'Ventas', '2000-01-01 00:00:00', '2099-12-31 23:59:59',
    'SubTotal', 'No Definido', '19', '100', 'Impuestos', '0', 'NO', '240801', '240801', '240801', '240801', 'SI', 'SI', '000000001', '01-IVA'),
   (NOW(), 'Retenciones', 'RTF25', 'Activo', 'RETENCION EN LA FUENTE 2.5%', 'Ventas', '2000-01-01 00:00:00', '2099-12-31 23:59:59',
-   'SubTotal', 'SubTotal', '2.5', '100', 'Retenciones', '0', 'NO', '135515', '135515', '135515', '135515', 'SI', 'SI', '000000002', '06-ReteRenta');
+   'SubTotal', 'No Definido', '2.5', '100', 'Retenciones', '0', 'NO', '135515', '135515', '135515', '135515', 'SI', 'SI', '000000002', '06-ReteRenta');
+
+-- RTF25 is charged on the document's subtotal (FormVentas applies a customer's withholding whose
+-- CODIGO_APLICAR is 'SubTotal' to txSubtotal).
+UPDATE RIG SET CODIGO_APLICAR = 'SubTotal' WHERE CODIGO_RETENCION = 'RTF25';
 
 INSERT INTO Terceros (FC, TS, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, ESTADO, PROVEEDOR, CLIENTES, USUARIO_SISTEMA,
   FC_ACTUALIZACION, PAIS, DEPTO, CIUDAD, COD_PAIS, COD_DEPTO, COD_CIUDAD, LISTAS_DE_PRECIO, TIPO_LISTA,
