@@ -130,6 +130,8 @@ namespace Zalnotor.Tests
         {
             var (shell, f) = AsientoGuardado();
             string original = NumeroGuardado("900100");
+            Ayuda.Clic(f, "BtArrastarHist");
+            Ayuda.Campo<TabControl>(f, "tabControl1").SelectedIndex = 1;
             Ayuda.Clic(f, "btCopiar");
             Assert.Equal(2, Ayuda.Campo<DataGridView>(f, "DGDocumento").RowCount);
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));

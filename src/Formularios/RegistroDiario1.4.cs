@@ -240,6 +240,13 @@ namespace Zalnotor.Formularios
                 }
 
             }
+            else
+            {
+                // A copy takes its lines only from the copy branch below, so the radios a
+                // previous view left ticked are cleared before the view branches run.
+                this.RDBInfoGuarda.Checked = false;
+                this.RDBInfoPrev.Checked = false;
+            }
 
             #region coalumnas lectura
 
@@ -570,9 +577,8 @@ namespace Zalnotor.Formularios
                 this.adiconarDG(queryTextBox1);
             }
 
-            // The copy branch runs whether or not the radio buttons were checked. The view
-            // branches above have already added lines by now, because the radio buttons are
-            // cleared only further down in this same block.
+            // The copy branch runs with both radio buttons cleared at the top, so the view
+            // branches above have added no lines.
             if (this.copiaroArrastrar == true)
             {
                 if (this._Formulario != "REGISTRO DIARIO CONTABILIDAD")
