@@ -97,6 +97,11 @@ namespace Zalnotor.Tests
             Assert.Equal("11050501", lineas.Rows[0]["CUENTA_CONTABLE"]);
             Assert.Equal(1000m, Convert.ToDecimal(lineas.Rows[1]["VALOR"]));
             Assert.Equal("CONT_RD", lineas.Rows[1]["NOMBRE_TABLA"]);
+
+            Ayuda.Clic(f, "BtModificar");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal("2", Consulta("SELECT COUNT(*) FROM CONT_RD").Rows[0][0].ToString());
             shell.Close();
         }
 

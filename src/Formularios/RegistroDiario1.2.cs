@@ -717,6 +717,10 @@ namespace Zalnotor.Formularios
                 this.BtGuardar.Enabled = false;
                 this.BtNuevo.Enabled = true;
                 this.BtModificar.Enabled = true;
+                // The saved entry is loaded back as the history's "Ver" does, so its lines carry
+                // their stored ID and number and a later Modificar updates them.
+                this._consecutivo_interno = nUMERO_INTERNO;
+                this.ejecutardentrotimer();
             }
             else
             {
