@@ -277,6 +277,35 @@ namespace Zalnotor.Tests
             shell4.Close();
         }
 
+        /// <summary>A saved permission is reopened from the history grid by a double click, and
+        /// Modificar then saves it; "NO" on Modificar turns Guardar to "No Definido".</summary>
+        [Fact]
+        public void UnPermisoGuardadoSeReabreDesdeElHistorialYSeModifica()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<PermisosModulos>("Permisos de Modulos");
+            C<ToolStripComboBox>(f, "tscbUser").Text = "sistemas";
+            C<ToolStripComboBox>(f, "tscbform").Text = "TODOS";
+            Ayuda.Clic(f, "btActualizar");
+            var g = C<DataGridView>(f, "DGhistorial");
+            var fila = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Nombre"].Value) == "ORDEN DE CARGA");
+            g.CurrentCell = fila.Cells["Nombre"];
+            Ayuda.Llamar(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, fila.Index));
+            Ayuda.SinErrores();
+            Assert.Equal("ORDEN DE CARGA", C<ComboBox>(f, "cbFormulario").Text);
+
+            Ayuda.Clic(f, "BtModificar");
+            Assert.True(C<Button>(f, "BtGuardar").Enabled);
+            C<ComboBox>(f, "cbModificar").SelectedItem = "NO";
+            Assert.Equal("No Definido", C<ComboBox>(f, "cbGuardar").Text);
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            var filas = Consulta("SELECT cbModificar, cbGuardar FROM modulospermisos WHERE Nombre = 'ORDEN DE CARGA' AND USUARIO = 'sistemas'");
+            Assert.Equal("NO", filas.Rows[0]["cbModificar"]);
+            Assert.Equal("No Definido", filas.Rows[0]["cbGuardar"]);
+            Reponer("ORDEN DE CARGA");
+            shell.Close();
+        }
+
         /// <summary>The permissions screen saves every flag of a row: it goes back to the seeded full access.</summary>
         static void Reponer(string formulario)
         {

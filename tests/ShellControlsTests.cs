@@ -93,6 +93,9 @@ namespace Zalnotor.Tests
             Assert.NotEqual(rellenoAzul, usuario.FillColor);
             Assert.Equal(usuario.FillColor, clave.FillColor);
             Assert.NotNull(clave.LeftIcon);
+
+            var textos = Ayuda.Responder(() => sidebar.MenuButton.PerformClick());
+            Assert.Contains(textos, t => t.Contains("Click en botón menú"));
             Ayuda.SinErrores();
             shell.Close();
         }

@@ -314,6 +314,7 @@ namespace Zalnotor.Formularios
             this.cbEsp.Size = new System.Drawing.Size(160, 21);
             this.cbEsp.Name = "cbEsp";
             this.cbEsp.Items.AddRange(new object[] { "SI", "NO", "No Definido" });
+            this.cbEsp.SelectedIndexChanged += new System.EventHandler(this.cbsncontabilidad_SelectedIndexChanged);
             // 
             // textBox9
             // 
@@ -340,6 +341,7 @@ namespace Zalnotor.Formularios
             this.cbRD.Size = new System.Drawing.Size(160, 21);
             this.cbRD.Name = "cbRD";
             this.cbRD.Items.AddRange(new object[] { "SI", "NO", "No Definido" });
+            this.cbRD.SelectedIndexChanged += new System.EventHandler(this.cbsncartera_SelectedIndexChanged);
             // 
             // textBox7
             // 
@@ -366,6 +368,7 @@ namespace Zalnotor.Formularios
             this.cbModificar.Size = new System.Drawing.Size(160, 21);
             this.cbModificar.Name = "cbModificar";
             this.cbModificar.Items.AddRange(new object[] { "SI", "NO", "No Definido" });
+            this.cbModificar.SelectedIndexChanged += new System.EventHandler(this.cbsnInvemtarios_SelectedIndexChanged);
             // 
             // textBox4
             // 
@@ -397,6 +400,7 @@ namespace Zalnotor.Formularios
             this.cbAsesorAsig.Size = new System.Drawing.Size(160, 21);
             this.cbAsesorAsig.Name = "cbAsesorAsig";
             this.cbAsesorAsig.Items.AddRange(new object[] { "SI", "NO", "No Definido" });
+            this.cbAsesorAsig.SelectedIndexChanged += new System.EventHandler(this.cbsnComportamiento_SelectedIndexChanged);
             // 
             // textBox11
             // 
@@ -1264,6 +1268,9 @@ namespace Zalnotor.Formularios
             this.DGhistorial.Location = new System.Drawing.Point(6, 6);
             this.DGhistorial.Size = new System.Drawing.Size(700, 220);
             this.DGhistorial.Name = "DGhistorial";
+            this.DGhistorial.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView2_CellClick);
+            this.DGhistorial.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView2_CellDoubleClick);
+            this.DGhistorial.Click += new System.EventHandler(this.dataGridView2_Click);
             // 
             // panel1
             // 

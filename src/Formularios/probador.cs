@@ -85,6 +85,9 @@ namespace Zalnotor.Formularios
             {
                 MessageBox.Show("Seleccionaste: " + e.Node.Text);
             };
+            sidebar.MenuButtonClick += Sidebar_MenuButtonClick;
+            sidebar.ModulesTabClick += Sidebar_ModulesTabClick;
+            sidebar.DragRelateTabClick += Sidebar_DragRelateTabClick;
             Controls.Add(sidebar);
         }
         private void Sidebar_MenuNodeClicked(object sender, TreeNodeMouseClickEventArgs e)
