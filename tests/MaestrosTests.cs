@@ -123,9 +123,11 @@ namespace Zalnotor.Tests
 
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
             C<TextBox>(f, "txNombre").Text = "SOCIO MODIFICADO";
+            C<CheckBox>(f, "CHKeps").Checked = true;
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             Assert.Equal("SOCIO MODIFICADO", Valor($"SELECT NOMBRES FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
+            Assert.False(C<CheckBox>(f, "CHKPension").Checked);
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
             Assert.Equal("contrato del socio", AdjuntarYAbrir(f, "contrato del socio"));
             Assert.Equal(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("contrato del socio")),
@@ -141,6 +143,8 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.Equal("SOCIO MODIFICADO", C<TextBox>(f, "txNombre").Text);
             Assert.Equal(refe, C<TextBox>(f, "txNumRef").Text);
+            Assert.True(C<CheckBox>(f, "CHKeps").Checked);
+            Assert.False(C<CheckBox>(f, "CHKPension").Checked);
             shell.Close();
         }
 

@@ -155,7 +155,7 @@ namespace Zalnotor.Formularios
                             if (para_arl == "SI") CHKarl.Checked = true; else CHKarl.Checked = false;
                             if (para_caja == "SI") CHKCaja.Checked = true; else CHKCaja.Checked = false;
                             if (para_pension == "SI") CHKPension.Checked = true; else CHKPension.Checked = false;
-                            if (para_eps == "SI") CHKPension.Checked = true; else CHKPension.Checked = false;
+                            if (para_eps == "SI") CHKeps.Checked = true; else CHKeps.Checked = false;
                             
                             // InfotablaListasPrecio holds price-list IDs in row 0 and display
                             // names in row 1. The loop assumes it has at least 12 columns. When

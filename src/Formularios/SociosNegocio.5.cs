@@ -162,7 +162,7 @@ namespace Zalnotor.Formularios
             if (para_arl == "SI") CHKarl.Checked = true; else CHKarl.Checked = false;
             if (para_caja == "SI") CHKCaja.Checked = true; else CHKCaja.Checked = false;
             if (para_pension == "SI") CHKPension.Checked = true; else CHKPension.Checked = false;
-            if (para_eps == "SI") CHKPension.Checked = true; else CHKPension.Checked = false;
+            if (para_eps == "SI") CHKeps.Checked = true; else CHKeps.Checked = false;
 
             // "No Definido" means no price list, so no lookup is made.
             if (lista_precioID != "No Definido")
