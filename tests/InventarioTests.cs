@@ -73,6 +73,27 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void LosFiltrosDeGrupoYAlmacenDelInformeDeInventarioLleganALaConsulta()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<InformeInventario>("Informe de Inventario");
+            Marcar(Ayuda.Campo<CheckedListBox>(form, "CHLdoc"), "ENTRADA DE MERCANCIAS");
+            Ayuda.Campo<TextBox>(form, "txClienteRef").Text = "INV-";
+            Ayuda.Campo<ComboBox>(form, "CbGrupos").Text = "Grupo 1";
+            Application.DoEvents();
+            Marcar(Ayuda.Campo<CheckedListBox>(form, "CHLgrupos"), "FERRETERIA");
+            Ayuda.Clic(form, "BtEjecutar");
+            Ayuda.SinErrores();
+            Assert.Single(Filas(form, "CODIGO_ARTICULO", "INV-1"));
+            Assert.Empty(Filas(form, "CODIGO_ARTICULO", "INV-2"));
+            // The entry is in PRINCIPAL only.
+            Marcar(Ayuda.Campo<CheckedListBox>(form, "CHLalmacenes"), "SECUNDARIO");
+            Ayuda.Clic(form, "BtEjecutar");
+            Ayuda.SinErrores();
+            Assert.Empty(Filas(form, "CODIGO_ARTICULO", "INV-1"));
+            shell.Close();
+        }
+
+        [Fact]
         public void ElInventarioPorAlmacenCuentaElTrasladoFueraDeUnoYDentroDelOtro()
         {
             var (shell, form) = Ayuda.AbrirDesdeMenu<InformeInventarioAlmacen>("Inventario por Almacen");

@@ -538,7 +538,7 @@ namespace Zalnotor.Formularios
                 }
                 // The column name comes from the Lineas combo (LINEA1..3). If no line level is
                 // chosen it is empty, so this clause relies on Cargar_Lineas having set it.
-                queryLineasA = " and Q." + combolineas + " regexp '" + selectedLinea + "' ";
+                queryLineasA = " and T1." + combolineas + " regexp '" + selectedLinea + "' ";
             }
             else
             {
@@ -557,7 +557,7 @@ namespace Zalnotor.Formularios
                         selectedGrupos = selectedGrupos + CHLgrupos.CheckedItems[i].ToString() + "|";
                 }
                 // Same as above, for the column chosen in the Grupos combo (GRUPO1..3).
-                queryGruposA = " and Q." + comboGrupos + " regexp '" + selectedGrupos + "' ";
+                queryGruposA = " and T1." + comboGrupos + " regexp '" + selectedGrupos + "' ";
             }
             else
             {
@@ -574,7 +574,7 @@ namespace Zalnotor.Formularios
                     else
                         queryAlmacen = queryAlmacen + CHLalmacenes.CheckedItems[i].ToString() + "|";
                 }
-                querycentro = " and T1.BE regexp '" + queryAlmacen + "' ";
+                querycentro = " and T0.BE regexp '" + queryAlmacen + "' ";
             }
             else
             {
@@ -662,7 +662,7 @@ namespace Zalnotor.Formularios
                                  "\r\n                                                FROM " + NomTabla + "_DET T0 " +
                                  "\r\n                                                INNER JOIN " + NomTabla + " TA     ON TA.CONSECUTIVO_INTERNO = T0.CONSECUTIVO_INTERNO " +
                                  "\r\n                                                INNER JOIN ARTICULOS T1 ON T0.CODIGO = T1.CODIGO_ARTICULO " +
-                                 "\r\n                                                WHERE T1.CODIGO_ARTICULO LIKE '%" + MySqlHelper.EscapeString(txClienteRef.Text) + "%' AND T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + MySqlHelper.EscapeString(formulario) + "' and T1.INVENTARIAR = 'SI' and TA.DOC_INVENTARIOS = 'SI'  " + FechasConf + "  GROUP BY T0.ID" +
+                                 "\r\n                                                WHERE T1.CODIGO_ARTICULO LIKE '%" + MySqlHelper.EscapeString(txClienteRef.Text) + "%' AND T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + MySqlHelper.EscapeString(formulario) + "' and T1.INVENTARIAR = 'SI' and TA.DOC_INVENTARIOS = 'SI'  " + FechasConf + querycentro + queryLineasA + queryGruposA + "  GROUP BY T0.ID" +
                                 "\r\n" +
                                 "                                                ;";
                         }
