@@ -171,6 +171,19 @@ namespace Zalnotor.Tests
 
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
             C<TextBox>(f, "txDes1").Text = "TORNILLO MODIFICADO";
+            // A recipe line: the code typed into a new row is looked up, "+" prepares the row.
+            // Mono's grid does not commit its placeholder row, so the row is added to the grid's
+            // table as typing into that row does.
+            var receta = C<DataGridView>(f, "DGDocumento");
+            Mostrar(receta);
+            receta.AllowUserToAddRows = false;
+            var lineas = (DataTable)((BindingSource)receta.DataSource).DataSource;
+            lineas.Rows.Add(lineas.NewRow());
+            receta.CurrentCell = receta.Rows[0].Cells["CLReferencia"];
+            receta.CurrentCell.Value = "ART001";
+            Ayuda.Llamar(f, "DGDocumento_CellEndEdit", receta, new DataGridViewCellEventArgs(receta.CurrentCell.ColumnIndex, 0));
+            Ayuda.Clic(f, "ToStripMasDocumento");
+            receta.CurrentRow.Cells["CLCantidad"].Value = "2";
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             Assert.Equal("TORNILLO MODIFICADO", Valor($"SELECT DESCRIPCION1 FROM ARTICULOS WHERE NUMERO_DE_REF = '{refe}'"));
@@ -190,6 +203,9 @@ namespace Zalnotor.Tests
             Assert.Equal("TORNILLO MODIFICADO", C<TextBox>(f, "txDes1").Text);
             Assert.Equal(refe, C<TextBox>(f, "txNumRef").Text);
             Assert.True(C<CheckBox>(f, "CHBinventariar").Checked);
+            // The reloaded recipe (the table the grid shows).
+            var linea = Assert.Single(((DataTable)((BindingSource)receta.DataSource).DataSource).Rows.Cast<DataRow>());
+            Assert.Equal(new[] { "ART001", "ARTICULO DE PRUEBA", "2" }, new[] { "CODIGO", "DESCRIPCION", "CANTIDAD" }.Select(c => Convert.ToString(linea[c])));
             shell.Close();
         }
         [Fact]

@@ -559,6 +559,42 @@ namespace Zalnotor.Formularios
             }
         }
 
+        // Recipe-line columns of DGDocumento and the ARTICULOS_REC_DET columns
+        // ConfigurarColumnasDGDocumento binds them to.
+        static readonly string[,] ColumnasReceta = {
+            { "CLRef_Producto", "REFERENCIA" }, { "CLReferencia", "CODIGO" }, { "CLdescripcion", "DESCRIPCION" }, { "CLBodegaEntrada", "BE" }, { "CLBodMovimiento", "BS" },
+            { "CLCantidad", "CANTIDAD" }, { "CLListasPrecio", "LISTA" }, { "CLprecioUnisin", "PRICE_SIR" }, { "CLprecioUniscon", "PRICE_CIR" }, { "CLtotalSin", "TOTAL_SIR" },
+            { "CLtotalCon", "TOTAL_CIR" }, { "CLImpuestos", "IMPUESTOS" }, { "CLretenciones", "RETENCIONES" }, { "CLclaseContable", "CLASE_CON" }, { "ClTipoClase", "TIPO_CLASE" },
+            { "CLStockAlmacen", "STOCK_B" }, { "CLStockTotal", "STOCK_T" }, { "CLComBodega", "COMP_BODEGA" }, { "CLComTotal", "COMP_TOTAL" }, { "CLDisponibleBodega", "DIS_BODEGA" },
+            { "CLDisponibleTotal", "DIS_TOTAL" }, { "CLPrecioCostoAVG", "PC_PROMEDIO" }, { "CLTotalCostoAVG", "TOTAL_PC" }, { "CLPrecioCostoLAST", "ULTIMO_PC" }, { "CLSUMCostoLAST", "TOTAL_UPC" },
+            { "CLPuntos", "PUNTOS" }, { "CLTotalPuntos", "TOTAL_PUNTOS" }, { "CLComision", "COMISION" }, { "CLPeso", "PESO" }, { "CLpesoTotal", "PESO_TOTAL" },
+            { "CLDimensiones", "DIMENSIONES" }, { "CLCajas", "CAJAS" }, { "CLEmbalaje", "EMBALAJE" }, { "CLLotesAlmacenamiento", "L_ALMACENAMIENTO" }, { "CLMedidasTotal", "MEDIDA_TOTAL" },
+            { "CLinfoCabecera", "ENCABEZADO" }, { "CLinfoCuerpo", "CUERPO" }, { "CLEncabezadoImp", "ENC_IMP" }, { "CLCuerpoImp", "CUP_IMP" }, { "CLEncabezadoRet", "ENC_RET" },
+            { "CLCuerpoRet", "CUP_RET" }, { "CLValorImpuesto", "VALOR_IMPUESTO" }, { "CLvalorRete", "VALOR_RETENCIONES" }, { "CLimpleImp", "CASILLA_IMP" }, { "CLimpleRet", "CASILLA_RET" },
+            { "CLTablaDet", "COPIA_TABLA" }, { "CLnumInt", "COPIA_NUM_INT" }, { "CLformularioCopia", "COPIA_FORMULARIO" }, { "CLConcatCopia", "COPIA_TOTAL" } };
+
+        /// <summary>Writes the recipe lines of DGDocumento to ARTICULOS_REC_DET under the item's
+        /// NUMERO_DE_REF, where arrastrarcontenido reads them back: the item's stored lines are
+        /// replaced by the grid's rows, less those marked "Eliminar".</summary>
+        private void GuardarReceta()
+        {
+            EjecutarConParametros("DELETE FROM ARTICULOS_REC_DET WHERE CONSECUTIVO_INTERNO = @CONSECUTIVO_INTERNO", new Dictionary<string, string> { { "@CONSECUTIVO_INTERNO", txNumRef.Text } });
+            string columnas = "", parametros = "";
+            for (int c = 0; c < ColumnasReceta.GetLength(0); c++)
+            {
+                columnas += ", " + ColumnasReceta[c, 1];
+                parametros += ", @" + ColumnasReceta[c, 1];
+            }
+            foreach (DataGridViewRow fila in DGDocumento.Rows)
+            {
+                if (fila.IsNewRow || Convert.ToString(fila.Cells["CLMeotodoEjecucion"].Value) == "Eliminar") continue;
+                var valores = new Dictionary<string, string> { { "@CONSECUTIVO_INTERNO", txNumRef.Text } };
+                for (int c = 0; c < ColumnasReceta.GetLength(0); c++)
+                    valores.Add("@" + ColumnasReceta[c, 1], Convert.ToString(fila.Cells[ColumnasReceta[c, 0]].Value));
+                EjecutarConParametros("INSERT INTO ARTICULOS_REC_DET (FC, CONSECUTIVO_INTERNO" + columnas + ") VALUES (NOW(), @CONSECUTIVO_INTERNO" + parametros + ")", valores);
+            }
+        }
+
         private void insertarTabla()
         {
             string sql = "INSERT INTO ARTICULOS (FC, USUARIO, TA, CODIGO_ARTICULO, DESCRIPCION1, DESCRIPCION2, LASTPRICE, MINPRICE, AVGPRICE, NUMERO_DE_REF, TIPO_CLASE, NUMERO_DE_SISTEMA, EXISTENCIASN, INVENTARIAR, VENTAS, COMPRAS, ESTADODOCU, GRUPO1, GRUPO2, GRUPO3, LARGO, ANCHO_ESPESOR, ALTURA, VOLUMEN, PESO, SISTEMA_METRICO, MINIMOS, MAXIMOS, CANTREORDEN, LINEA1, LINEA2, LINEA3, COMENTARIOS, CB, RFID, NUMCATALOGO, PROVEEDOR, CDO_PROVEEDOR, REF_PROVEEDOR, IMPUESTOS, RETENCIONES, CONSECUTIVO_SISTEMAS, CLASE_CONTABILIDAD, LISTA1, LISTA2, LISTA3, LISTA4, LISTA5, LISTA6, LISTA7, LISTA8, LISTA9, LISTA10, LISTA11, LISTA12, Porcent01, Porcent02, Porcent03, Porcent04, Porcent05, Porcent06, Porcent07, Porcent08, Porcent09, Porcent10, Porcent11, Porcent12) VALUES (NOW(), @USUARIO, @TA, @CODIGO_ARTICULO, @DESCRIPCION1, @DESCRIPCION2, @LASTPRICE, @MINPRICE, @AVGPRICE, (SELECT CONCAT(REPEAT('0',9 - LENGTH(IFNULL(MAX(T2.ID),0)+1)),IFNULL(MAX(T2.ID),0)+1) FROM ARTICULOS T2), @TIPO_CLASE, @NUMERO_DE_SISTEMA, @EXISTENCIASN, @INVENTARIAR, @VENTAS, @COMPRAS, @ESTADODOCU, @GRUPO1, @GRUPO2, @GRUPO3, @LARGO, @ANCHO_ESPESOR, @ALTURA, @VOLUMEN, @PESO, @SISTEMA_METRICO, @MINIMOS, @MAXIMOS, @CANTREORDEN, @LINEA1, @LINEA2, @LINEA3, @COMENTARIOS, @CB, @RFID, @NUMCATALOGO, @PROVEEDOR, @CDO_PROVEEDOR, @REF_PROVEEDOR, @IMPUESTOS, @RETENCIONES, @CONSECUTIVO_SISTEMAS, @CLASE_CONTABILIDAD, @LISTA1, @LISTA2, @LISTA3, @LISTA4, @LISTA5, @LISTA6, @LISTA7, @LISTA8, @LISTA9, @LISTA10, @LISTA11, @LISTA12, @Porcent01, @Porcent02, @Porcent03, @Porcent04, @Porcent05, @Porcent06, @Porcent07, @Porcent08, @Porcent09, @Porcent10, @Porcent11, @Porcent12)";
@@ -567,6 +603,7 @@ namespace Zalnotor.Formularios
             {
                 cargarTabla();
                 cargardatos_nuevo();
+                GuardarReceta();
                 MessageBox.Show("Dato Ingresado");
                 desabilitar_n_usuario();
                 BtModificar.Enabled = true;
@@ -583,6 +620,7 @@ namespace Zalnotor.Formularios
             {
                 cargarTabla();
                 cargardatos_nuevo();
+                GuardarReceta();
                 MessageBox.Show("Dato Modificado");
                 desabilitar_n_usuario();
                 BtNuevo.Enabled = true;
