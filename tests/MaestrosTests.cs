@@ -203,9 +203,8 @@ namespace Zalnotor.Tests
             Assert.Equal("TORNILLO MODIFICADO", C<TextBox>(f, "txDes1").Text);
             Assert.Equal(refe, C<TextBox>(f, "txNumRef").Text);
             Assert.True(C<CheckBox>(f, "CHBinventariar").Checked);
-            // The reloaded recipe (the table the grid shows).
-            var linea = Assert.Single(((DataTable)((BindingSource)receta.DataSource).DataSource).Rows.Cast<DataRow>());
-            Assert.Equal(new[] { "ART001", "ARTICULO DE PRUEBA", "2" }, new[] { "CODIGO", "DESCRIPCION", "CANTIDAD" }.Select(c => Convert.ToString(linea[c])));
+            var linea = Assert.Single(receta.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+            Assert.Equal(new[] { "ART001", "ARTICULO DE PRUEBA", "2" }, new[] { "CLReferencia", "CLdescripcion", "CLCantidad" }.Select(c => Convert.ToString(linea.Cells[c].Value)));
             shell.Close();
         }
         [Fact]

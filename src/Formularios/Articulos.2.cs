@@ -205,6 +205,8 @@ namespace Zalnotor.Formularios
             // the columns, so the grid still binds to a valid empty schema.
             if (dtDetalle != null && dtDetalle.Rows.Count > 0)
             {
+                // Also before binding: Mono's grid binds its columns when the source is set.
+                ConfigurarColumnasDGDocumento();
                 EnlazarDocumento(dtDetalle);
             }
             else

@@ -92,6 +92,8 @@ namespace Zalnotor.Formularios
         private void EnlazarDocumento(DataTable tabla)
         {
             BSdocumento.DataSource = tabla;
+            // Through null, so Mono's grid binds its columns to this table (it keeps the old binding otherwise).
+            DGDocumento.DataSource = null;
             DGDocumento.DataSource = BSdocumento;
             BNdocumento.BindingSource = BSdocumento;
         }
