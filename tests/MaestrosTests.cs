@@ -123,9 +123,11 @@ namespace Zalnotor.Tests
 
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
             C<TextBox>(f, "txNombre").Text = "SOCIO MODIFICADO";
+            C<CheckBox>(f, "CHKeps").Checked = true;
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             Assert.Equal("SOCIO MODIFICADO", Valor($"SELECT NOMBRES FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
+            Assert.False(C<CheckBox>(f, "CHKPension").Checked);
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
             Assert.Equal("contrato del socio", AdjuntarYAbrir(f, "contrato del socio"));
             Assert.Equal(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("contrato del socio")),
@@ -141,6 +143,8 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.Equal("SOCIO MODIFICADO", C<TextBox>(f, "txNombre").Text);
             Assert.Equal(refe, C<TextBox>(f, "txNumRef").Text);
+            Assert.True(C<CheckBox>(f, "CHKeps").Checked);
+            Assert.False(C<CheckBox>(f, "CHKPension").Checked);
             shell.Close();
         }
 
@@ -167,6 +171,19 @@ namespace Zalnotor.Tests
 
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
             C<TextBox>(f, "txDes1").Text = "TORNILLO MODIFICADO";
+            // A recipe line: the code typed into a new row is looked up, "+" prepares the row.
+            // Mono's grid does not commit its placeholder row, so the row is added to the grid's
+            // table as typing into that row does.
+            var receta = C<DataGridView>(f, "DGDocumento");
+            Mostrar(receta);
+            receta.AllowUserToAddRows = false;
+            var lineas = (DataTable)((BindingSource)receta.DataSource).DataSource;
+            lineas.Rows.Add(lineas.NewRow());
+            receta.CurrentCell = receta.Rows[0].Cells["CLReferencia"];
+            receta.CurrentCell.Value = "ART001";
+            Ayuda.Llamar(f, "DGDocumento_CellEndEdit", receta, new DataGridViewCellEventArgs(receta.CurrentCell.ColumnIndex, 0));
+            Ayuda.Clic(f, "ToStripMasDocumento");
+            receta.CurrentRow.Cells["CLCantidad"].Value = "2";
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
             Assert.Equal("TORNILLO MODIFICADO", Valor($"SELECT DESCRIPCION1 FROM ARTICULOS WHERE NUMERO_DE_REF = '{refe}'"));
@@ -186,6 +203,8 @@ namespace Zalnotor.Tests
             Assert.Equal("TORNILLO MODIFICADO", C<TextBox>(f, "txDes1").Text);
             Assert.Equal(refe, C<TextBox>(f, "txNumRef").Text);
             Assert.True(C<CheckBox>(f, "CHBinventariar").Checked);
+            var linea = Assert.Single(receta.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+            Assert.Equal(new[] { "ART001", "ARTICULO DE PRUEBA", "2" }, new[] { "CLReferencia", "CLdescripcion", "CLCantidad" }.Select(c => Convert.ToString(linea.Cells[c].Value)));
             shell.Close();
         }
         [Fact]
@@ -275,6 +294,35 @@ namespace Zalnotor.Tests
             Assert.True(C<Button>(v, "BtNuevo").Visible);
             Reponer("FACTURA DE VENTA");
             shell4.Close();
+        }
+
+        /// <summary>A saved permission is reopened from the history grid by a double click, and
+        /// Modificar then saves it; "NO" on Modificar turns Guardar to "No Definido".</summary>
+        [Fact]
+        public void UnPermisoGuardadoSeReabreDesdeElHistorialYSeModifica()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<PermisosModulos>("Permisos de Modulos");
+            C<ToolStripComboBox>(f, "tscbUser").Text = "sistemas";
+            C<ToolStripComboBox>(f, "tscbform").Text = "TODOS";
+            Ayuda.Clic(f, "btActualizar");
+            var g = C<DataGridView>(f, "DGhistorial");
+            var fila = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Nombre"].Value) == "ORDEN DE CARGA");
+            g.CurrentCell = fila.Cells["Nombre"];
+            Ayuda.Llamar(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, fila.Index));
+            Ayuda.SinErrores();
+            Assert.Equal("ORDEN DE CARGA", C<ComboBox>(f, "cbFormulario").Text);
+
+            Ayuda.Clic(f, "BtModificar");
+            Assert.True(C<Button>(f, "BtGuardar").Enabled);
+            C<ComboBox>(f, "cbModificar").SelectedItem = "NO";
+            Assert.Equal("No Definido", C<ComboBox>(f, "cbGuardar").Text);
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            var filas = Consulta("SELECT cbModificar, cbGuardar FROM modulospermisos WHERE Nombre = 'ORDEN DE CARGA' AND USUARIO = 'sistemas'");
+            Assert.Equal("NO", filas.Rows[0]["cbModificar"]);
+            Assert.Equal("No Definido", filas.Rows[0]["cbGuardar"]);
+            Reponer("ORDEN DE CARGA");
+            shell.Close();
         }
 
         /// <summary>The permissions screen saves every flag of a row: it goes back to the seeded full access.</summary>
