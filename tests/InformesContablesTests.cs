@@ -172,7 +172,9 @@ namespace Zalnotor.Tests
                 var (d, c) = Totales(t);
                 Assert.Equal(total, d);
                 Assert.Equal(total, c);
-                DataRow fila = t.Rows.Cast<DataRow>().First(r => r["CUENTA"].ToString() == cuenta);
+                // Where the report has a row per partner, the test's partner (other tests post to 13050501 too).
+                DataRow fila = t.Rows.Cast<DataRow>().Where(r => r["CUENTA"].ToString() == cuenta)
+                    .OrderBy(r => t.Columns.Contains("NITCC") && r["NITCC"].ToString() == "900100" ? 0 : 1).First();
                 Assert.Equal(debitos, Num(fila[t.Columns.Contains("Debitos") ? "Debitos" : "Debito"]));
                 Assert.Equal(creditos, Num(fila[t.Columns.Contains("Creditos") ? "Creditos" : "Credito"]));
             }
