@@ -76,6 +76,16 @@ namespace Zalnotor.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Types a value into a cell of the form's document grid and ends the edit.</summary>
+        public static void Celda(Form form, int fila, string columna, string valor)
+        {
+            var grid = Campo<DataGridView>(form, "DGDocumento");
+            grid.CurrentCell = grid.Rows[fila].Cells[columna];
+            grid.CurrentCell.Value = valor;
+            Llamar(form, "DGDocumento_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, fila));
+            Application.DoEvents();
+        }
+
         static FieldInfo Buscar(Type tipo, string nombre)
         {
             for (Type t = tipo; t != null; t = t.BaseType)

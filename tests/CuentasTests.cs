@@ -17,15 +17,6 @@ namespace Zalnotor.Tests
     {
         public CuentasTests() { Ayuda.Iniciar(); }
 
-        /// <summary>Types a value into a cell of the document grid and ends the edit.</summary>
-        static void Celda(Form form, int fila, string columna, string valor)
-        {
-            var grid = Ayuda.Campo<DataGridView>(form, "DGDocumento");
-            grid.CurrentCell = grid.Rows[fila].Cells[columna];
-            grid.CurrentCell.Value = valor;
-            Ayuda.Llamar(form, "DGDocumento_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, fila));
-            Application.DoEvents();
-        }
 
         /// <summary>
         /// In the journal, a name typed as account opens the account lookup; the first row it lists
@@ -53,7 +44,7 @@ namespace Zalnotor.Tests
                     if (d.Visible) Ayuda.Clic(d, "btnCancelar");
                 };
                 timer.Start();
-                try { Celda(f, 0, "CLCuenta", "MONEDA NACIONAL"); }
+                try { Ayuda.Celda(f, 0, "CLCuenta", "MONEDA NACIONAL"); }
                 finally { timer.Stop(); timer.Dispose(); }
                 Ayuda.SinErrores();
                 Assert.Equal("11100501", Ayuda.Campo<DataGridView>(f, "DGDocumento").Rows[0].Cells["CLCuenta"].Value);
@@ -76,7 +67,7 @@ namespace Zalnotor.Tests
             Ayuda.Campo<ComboBox>(ib, "CbConseSis").SelectedItem = "IB";
             Ayuda.Clic(ib, "ToStripMasDocumento");
             foreach (var (c, v) in new[] { ("CLe_s", "e"), ("CLCC", "GENERAL"), ("CLValorAbono", "800"), ("CLMetodoPago", "TRANSFERENCIA"), ("CLtipoPago", "BANCOS"), ("CLBancos", "BANCO CUENTA CORRIENTE") })
-                Celda(ib, 0, c, v);
+                Ayuda.Celda(ib, 0, c, v);
             Ayuda.Responder(() => Ayuda.Clic(ib, "BtGuardar"));
             Ayuda.SinErrores();
             s1.Close();

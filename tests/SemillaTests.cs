@@ -129,15 +129,6 @@ namespace Zalnotor.Tests
             Assert.Equal("ART001", linea.Cells["CLReferencia"].Value);
             shell2.Close();
         }
-            /// <summary>Types a value into a line cell of a treasury-style grid and ends the edit.</summary>
-        static void Celda(Form form, int fila, string columna, string valor)
-        {
-            var grid = C<DataGridView>(form, "DGDocumento");
-            grid.CurrentCell = grid.Rows[fila].Cells[columna];
-            grid.CurrentCell.Value = valor;
-            Ayuda.Llamar(form, "DGDocumento_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, fila));
-            Application.DoEvents();
-        }
 
         /// <summary>A legalisation of CLIENTE GENERAL saved through its form is a payable that
         /// Pagos Efectuados offers for payment and Restablecer Cartera lists.</summary>
@@ -153,13 +144,13 @@ namespace Zalnotor.Tests
             serie.SelectedItem = "No Definido";
             serie.SelectedItem = "LG";
             Ayuda.Clic(leg, "ToStripMasDocumento");
-            Celda(leg, 0, "CLref", "VIAJE");
-            Celda(leg, 0, "CLDescripcion", "Tiquetes");
-            Celda(leg, 0, "CLCC", "GENERAL");
-            Celda(leg, 0, "ClNITCC", General);
-            Celda(leg, 0, "CLClase", "GASTOS DE VIAJE");
-            Celda(leg, 0, "CLSubtotal", "300");
-            foreach (string c in new[] { "CLiva", "CLRet", "CLRetica", "CLRetIva" }) Celda(leg, 0, c, "0");
+            Ayuda.Celda(leg, 0, "CLref", "VIAJE");
+            Ayuda.Celda(leg, 0, "CLDescripcion", "Tiquetes");
+            Ayuda.Celda(leg, 0, "CLCC", "GENERAL");
+            Ayuda.Celda(leg, 0, "ClNITCC", General);
+            Ayuda.Celda(leg, 0, "CLClase", "GASTOS DE VIAJE");
+            Ayuda.Celda(leg, 0, "CLSubtotal", "300");
+            foreach (string c in new[] { "CLiva", "CLRet", "CLRetica", "CLRetIva" }) Ayuda.Celda(leg, 0, c, "0");
             Ayuda.Responder(() => Ayuda.Clic(leg, "BtGuardar"));
             Ayuda.SinErrores();
             string ci = Valor("SELECT CONSECUTIVO_INTERNO FROM LEG_LEG ORDER BY ID DESC LIMIT 1");

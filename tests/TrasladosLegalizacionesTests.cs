@@ -21,15 +21,6 @@ namespace Zalnotor.Tests
 
         static DataTable Sql(string consulta) { return Db.Select(consulta); }
 
-        /// <summary>Types a value into a cell of the document grid and ends the edit.</summary>
-        static void Celda(Form form, int fila, string columna, string valor)
-        {
-            var grid = Ayuda.Campo<DataGridView>(form, "DGDocumento");
-            grid.CurrentCell = grid.Rows[fila].Cells[columna];
-            grid.CurrentCell.Value = valor;
-            Ayuda.Llamar(form, "DGDocumento_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, fila));
-            Application.DoEvents();
-        }
 
         /// <summary>Nuevo, partner by NIT + Enter, the document type's series.</summary>
         static void Encabezado(Form form, string serie)
@@ -54,12 +45,12 @@ namespace Zalnotor.Tests
         static void LineaTraslado(Form form, string es, string valor, string metodo, string tipo, string banco)
         {
             int f = NuevaLinea(form);
-            Celda(form, f, "CLe_s", es);
-            Celda(form, f, "CLCC", "GENERAL");
-            Celda(form, f, "CLValorAbono", valor);
-            Celda(form, f, "CLMetodoPago", metodo);
-            Celda(form, f, "CLtipoPago", tipo);
-            Celda(form, f, "CLBancos", banco);
+            Ayuda.Celda(form, f, "CLe_s", es);
+            Ayuda.Celda(form, f, "CLCC", "GENERAL");
+            Ayuda.Celda(form, f, "CLValorAbono", valor);
+            Ayuda.Celda(form, f, "CLMetodoPago", metodo);
+            Ayuda.Celda(form, f, "CLtipoPago", tipo);
+            Ayuda.Celda(form, f, "CLBancos", banco);
         }
 
         static List<string> Guardar(Form form)
@@ -118,16 +109,16 @@ namespace Zalnotor.Tests
         static void LineaGasto(Form form, string subtotal, string iva, string retencion)
         {
             int f = NuevaLinea(form);
-            Celda(form, f, "CLref", "VIAJE-" + subtotal);
-            Celda(form, f, "CLDescripcion", "Tiquetes y hotel");
-            Celda(form, f, "CLCC", "GENERAL");
-            Celda(form, f, "ClNITCC", "222222222222");
-            Celda(form, f, "CLClase", "GASTOS DE VIAJE");
-            Celda(form, f, "CLSubtotal", subtotal);
-            Celda(form, f, "CLiva", iva);
-            Celda(form, f, "CLRet", retencion);
-            Celda(form, f, "CLRetica", "0");
-            Celda(form, f, "CLRetIva", "0");
+            Ayuda.Celda(form, f, "CLref", "VIAJE-" + subtotal);
+            Ayuda.Celda(form, f, "CLDescripcion", "Tiquetes y hotel");
+            Ayuda.Celda(form, f, "CLCC", "GENERAL");
+            Ayuda.Celda(form, f, "ClNITCC", "222222222222");
+            Ayuda.Celda(form, f, "CLClase", "GASTOS DE VIAJE");
+            Ayuda.Celda(form, f, "CLSubtotal", subtotal);
+            Ayuda.Celda(form, f, "CLiva", iva);
+            Ayuda.Celda(form, f, "CLRet", retencion);
+            Ayuda.Celda(form, f, "CLRetica", "0");
+            Ayuda.Celda(form, f, "CLRetIva", "0");
         }
 
         [Theory]
@@ -302,7 +293,7 @@ namespace Zalnotor.Tests
             Guardar(form);
             string ci = UltimoDocumento("LEG_LEG");
             Ayuda.Clic(form, "BtModificar");
-            Celda(form, 1, "CLClase", "SUELDOS");
+            Ayuda.Celda(form, 1, "CLClase", "SUELDOS");
             var textos = Guardar(form);
             Ayuda.SinErrores();
             Assert.Contains(textos, t => t.Contains("Modificado LEGALIZACIONES"));
