@@ -124,6 +124,13 @@ namespace Zalnotor.Tests
         {
             var (shell, form) = PagoPreparado("400");
             Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            TraerYModificar(form);
+            return (shell, form);
+        }
+
+        /// <summary>History tab: Actualizar, the newest document, "Traer"; back on the form, Modificar.</summary>
+        static void TraerYModificar(Form form)
+        {
             var pestanas = Ayuda.Campo<TabControl>(form, "tabControl1");
             pestanas.SelectedIndex = 1;
             Ayuda.Clic(form, "BtActHist");
@@ -132,7 +139,6 @@ namespace Zalnotor.Tests
             Ayuda.Clic(form, "BtArrastarHist");
             pestanas.SelectedIndex = 0;
             Ayuda.Clic(form, "BtModificar");
-            return (shell, form);
         }
 
         [Fact]
@@ -267,14 +273,7 @@ namespace Zalnotor.Tests
         {
             Reconciliar("1000");
             var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
-            var pestanas = Ayuda.Campo<TabControl>(form, "tabControl1");
-            pestanas.SelectedIndex = 1;
-            Ayuda.Clic(form, "BtActHist");
-            var historial = Ayuda.Campo<DataGridView>(form, "dataGHisto");
-            historial.CurrentCell = historial.Rows[0].Cells["CONSECUTIVO_INTERNO"];
-            Ayuda.Clic(form, "BtArrastarHist");
-            pestanas.SelectedIndex = 0;
-            Ayuda.Clic(form, "BtModificar");
+            TraerYModificar(form);
             Ayuda.Campo<TextBox>(form, "txComentarios").Text = "revisada";
             var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
             Ayuda.Clic(form, "BtModificar");
