@@ -293,7 +293,7 @@ namespace Zalnotor.Formularios
             this.label2.Location = new System.Drawing.Point(6, 6);
             this.label2.Size = new System.Drawing.Size(130, 20);
             this.label2.Name = "label2";
-            this.label2.Text = "label2";
+            this.label2.Text = "Centro de Costos";
             // 
             // cbCC
             // 
@@ -421,7 +421,7 @@ namespace Zalnotor.Formularios
             this.laBtForm.Location = new System.Drawing.Point(6, 6);
             this.laBtForm.Size = new System.Drawing.Size(130, 20);
             this.laBtForm.Name = "laBtForm";
-            this.laBtForm.Text = "laBtForm";
+            this.laBtForm.Text = "Botones del Formulario";
             // 
             // groupBox2
             // 
@@ -477,7 +477,7 @@ namespace Zalnotor.Formularios
             this.groupBox1.Location = new System.Drawing.Point(6, 6);
             this.groupBox1.Size = new System.Drawing.Size(120, 46);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Text = "groupBox1";
+            this.groupBox1.Text = "Permisos del Formulario";
             // 
             // tabControl1
             // 
@@ -617,7 +617,7 @@ namespace Zalnotor.Formularios
             this.btau.Location = new System.Drawing.Point(6, 6);
             this.btau.Size = new System.Drawing.Size(110, 25);
             this.btau.Name = "btau";
-            this.btau.Text = "btau";
+            this.btau.Text = "Marcar Todos";
             this.btau.Click += new System.EventHandler(this.btau_Click);
             // 
             // ClTipoClase
@@ -1417,7 +1417,7 @@ namespace Zalnotor.Formularios
             this.btMd2.Location = new System.Drawing.Point(636, 6);
             this.btMd2.Size = new System.Drawing.Size(110, 25);
             this.btMd2.Name = "btMd2";
-            this.btMd2.Text = "btMd2";
+            this.btMd2.Text = "Todos los Permisos";
             this.btMd2.Click += new System.EventHandler(this.btMd2_Click);
             // 
             // btMc2
@@ -1425,7 +1425,7 @@ namespace Zalnotor.Formularios
             this.btMc2.Location = new System.Drawing.Point(752, 6);
             this.btMc2.Size = new System.Drawing.Size(110, 25);
             this.btMc2.Name = "btMc2";
-            this.btMc2.Text = "btMc2";
+            this.btMc2.Text = "Todos los Permisos";
             this.btMc2.Click += new System.EventHandler(this.btMc2_Click);
             // 
             // btMd1
@@ -1433,7 +1433,7 @@ namespace Zalnotor.Formularios
             this.btMd1.Location = new System.Drawing.Point(868, 6);
             this.btMd1.Size = new System.Drawing.Size(110, 25);
             this.btMd1.Name = "btMd1";
-            this.btMd1.Text = "btMd1";
+            this.btMd1.Text = "Todos los Permisos";
             this.btMd1.Click += new System.EventHandler(this.btMd1_Click);
             // 
             // btMc1
@@ -1441,7 +1441,7 @@ namespace Zalnotor.Formularios
             this.btMc1.Location = new System.Drawing.Point(6, 37);
             this.btMc1.Size = new System.Drawing.Size(110, 25);
             this.btMc1.Name = "btMc1";
-            this.btMc1.Text = "btMc1";
+            this.btMc1.Text = "Todos los Permisos";
             this.btMc1.Click += new System.EventHandler(this.btMc1_Click);
             // 
             // progressBar1
@@ -1492,14 +1492,14 @@ namespace Zalnotor.Formularios
             this.tabPage4.Controls.Add(this.BtActivar);
             this.tabPage4.AutoScroll = true;
             this.tabPage4.Name = "tabPage4";
-            this.tabPage4.Text = "tabPage4";
+            this.tabPage4.Text = "Permisos";
             // 
             // BtActivar
             // 
             this.BtActivar.Location = new System.Drawing.Point(6, 6);
             this.BtActivar.Size = new System.Drawing.Size(110, 25);
             this.BtActivar.Name = "BtActivar";
-            this.BtActivar.Text = "BtActivar";
+            this.BtActivar.Text = "Todos los Permisos";
             this.BtActivar.Click += new System.EventHandler(this.BtActivar_Click);
             // 
             // tabPage5
@@ -1701,7 +1701,7 @@ namespace Zalnotor.Formularios
             this.btMd5.Location = new System.Drawing.Point(6, 6);
             this.btMd5.Size = new System.Drawing.Size(110, 25);
             this.btMd5.Name = "btMd5";
-            this.btMd5.Text = "btMd5";
+            this.btMd5.Text = "Todos los Permisos";
             this.btMd5.Click += new System.EventHandler(this.btMd5_Click);
             // 
             // cbModoBuscar
