@@ -137,6 +137,8 @@ namespace Zalnotor.Tests
             string ci = UltimoDocumento(tabla);
             var det = Sql("SELECT OP_SUBTOTAL, OP_TOTAL, OP_CLASECON FROM " + tabla + "_DET WHERE CONSECUTIVO_INTERNO = '" + ci + "' ORDER BY ID");
             Assert.Equal(new[] { "1,165.00", "500.00" }, det.Rows.Cast<DataRow>().Select(r => (string)r["OP_TOTAL"]));
+            var cab = Sql("SELECT ESTADO_CARTERA, CAR_SALDO FROM " + tabla + " WHERE CONSECUTIVO_INTERNO = '" + ci + "'").Rows[0];
+            Assert.Equal(("Sin Pagar", "1,665.00"), ((string)cab["ESTADO_CARTERA"], (string)cab["CAR_SALDO"]));
             JournalBalanceado(tabla, ci, 6);
             shell.Close();
         }

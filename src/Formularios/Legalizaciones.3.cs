@@ -612,6 +612,9 @@ namespace Zalnotor.Formularios
                 // Diary entries are registered after the lines exist, since the procedure receives
                 // the same numbers and ID_con.
                 ELIMINARYLLAMRPROCDIIENTO(aCONSECUTIVO_INTERNO, aCONSECUTIVO_SISTEMAS, aPREFIJO, aNUMERO_SISTEMAS, aLINE_DETALLE, aDOC_FORMULARIO_A);
+                // The form holds this document's numbers (set by buscarIDcon), so its portfolio
+                // state and balance are written now, as Restablecer Cartera would set them.
+                saldosTesoreriaDocFOMR();
                 MessageBox.Show("ingresado " + InfotablaDoc[0, 0] + " Numero " + aNUMERO_SISTEMAS);
                 pasado("ingresado " + InfotablaDoc[0, 0] + " Numero " + aNUMERO_SISTEMAS,false,"","","");
 

@@ -334,6 +334,8 @@ namespace Zalnotor.Formularios
                 // The journal is rebuilt only once the header and every detail row have been
                 // saved.
                 ELIMINARYLLAMRPROCDIIENTO(aCONSECUTIVO_INTERNO, aCONSECUTIVO_SISTEMAS, aPREFIJO, aNUMERO_SISTEMAS, aLINE_DETALLE, aDOC_FORMULARIO_A);
+                // Portfolio state and balance of the saved document, whose numbers the form now holds.
+                saldosTesoreriaDocFOMR();
 
                 MessageBox.Show("ingresado " + InfotablaDoc[0, 0] + " Numero " + aNUMERO_SISTEMAS);
                 pasado("ingresado " + InfotablaDoc[0, 0] + " Numero " + aNUMERO_SISTEMAS, false, "", "", "");
