@@ -259,7 +259,9 @@ namespace Zalnotor.Tests
             C<ComboBox>(f, "cbFormulario").SelectedItem = "MAESTRO DE TERCEROS";
             var usuarios = C<CheckedListBox>(f, "CHLAU");
             usuarios.SetItemChecked(usuarios.Items.IndexOf("sistemas"), true);
+            Assert.Equal("Todos los Permisos", C<Button>(f, "btMc1").Text);
             Pulsar(f, "btMc1");
+            Assert.Equal("Quitar Todos los Permisos", C<Button>(f, "btMc1").Text);
             C<ComboBox>(f, "cbActivo").SelectedItem = "NO";
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
