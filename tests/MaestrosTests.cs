@@ -145,6 +145,17 @@ namespace Zalnotor.Tests
             Assert.Equal(refe, C<TextBox>(f, "txNumRef").Text);
             Assert.True(C<CheckBox>(f, "CHKeps").Checked);
             Assert.False(C<CheckBox>(f, "CHKPension").Checked);
+
+            // A seeded partner (CLIENTE GENERAL) is modified and saved the same way.
+            C<TextBox>(f, "txBusquedaSimple").Text = "222222222222";
+            Pulsar(f, "Buscar");
+            grid.CurrentCell = grid.Rows[0].Cells["NITCC"];
+            Ayuda.Responder(() => Ayuda.Llamar(f, "dataGHisto_CellDoubleClick", grid, null));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            C<TextBox>(f, "txComentarios").Text = "CLIENTE SEMBRADO MODIFICADO";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal("CLIENTE SEMBRADO MODIFICADO", Valor("SELECT COMENTARIOS FROM Terceros WHERE NITCC = '222222222222'"));
             shell.Close();
         }
 
@@ -171,21 +182,22 @@ namespace Zalnotor.Tests
 
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
             C<TextBox>(f, "txDes1").Text = "TORNILLO MODIFICADO";
-            // A recipe line: the code typed into a new row is looked up, "+" prepares the row.
-            // Mono's grid does not commit its placeholder row, so the row is added to the grid's
-            // table as typing into that row does.
+            // Two recipe lines: the code typed into a new row is looked up, "+" prepares the row.
+            // Mono's grid does not commit its placeholder row, so each row is added to the grid's
+            // table as typing into that row does; editing the last row leaves blank rows behind.
             var receta = C<DataGridView>(f, "DGDocumento");
             Mostrar(receta);
-            receta.AllowUserToAddRows = false;
             var lineas = (DataTable)((BindingSource)receta.DataSource).DataSource;
-            lineas.Rows.Add(lineas.NewRow());
-            receta.CurrentCell = receta.Rows[0].Cells["CLReferencia"];
-            receta.CurrentCell.Value = "ART001";
-            Ayuda.Llamar(f, "DGDocumento_CellEndEdit", receta, new DataGridViewCellEventArgs(receta.CurrentCell.ColumnIndex, 0));
-            Ayuda.Clic(f, "ToStripMasDocumento");
-            receta.CurrentRow.Cells["CLCantidad"].Value = "2";
+            foreach (var (i, art) in new[] { (0, "ART001"), (1, "SERV001") })
+            {
+                lineas.Rows.Add(lineas.NewRow());
+                Ayuda.Celda(f, i, "CLReferencia", art);
+                Ayuda.Clic(f, "ToStripMasDocumento");
+                Ayuda.Celda(f, i, "CLCantidad", "2");
+            }
             Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
             Ayuda.SinErrores();
+            Assert.Equal(new[] { "ART001", "SERV001" }, Consulta($"SELECT CODIGO FROM ARTICULOS_REC_DET WHERE CONSECUTIVO_INTERNO = '{refe}' ORDER BY ID").Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])));
             Assert.Equal("TORNILLO MODIFICADO", Valor($"SELECT DESCRIPCION1 FROM ARTICULOS WHERE NUMERO_DE_REF = '{refe}'"));
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
             Assert.Equal("ficha tecnica", AdjuntarYAbrir(f, "ficha tecnica"));
@@ -203,8 +215,10 @@ namespace Zalnotor.Tests
             Assert.Equal("TORNILLO MODIFICADO", C<TextBox>(f, "txDes1").Text);
             Assert.Equal(refe, C<TextBox>(f, "txNumRef").Text);
             Assert.True(C<CheckBox>(f, "CHBinventariar").Checked);
-            var linea = Assert.Single(receta.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
-            Assert.Equal(new[] { "ART001", "ARTICULO DE PRUEBA", "2" }, new[] { "CLReferencia", "CLdescripcion", "CLCantidad" }.Select(c => Convert.ToString(linea.Cells[c].Value)));
+            // The reopened grid may hold Mono's pending blank row besides the saved lines.
+            Assert.Equal(new[] { "ART001|ARTICULO DE PRUEBA|2.000000", "SERV001|SERVICIO DE PRUEBA|2.000000" }, receta.Rows.Cast<DataGridViewRow>()
+                .Where(r => Convert.ToString(r.Cells["CLRef_Producto"].Value) != "")
+                .Select(r => string.Join("|", new[] { "CLReferencia", "CLdescripcion", "CLCantidad" }.Select(c => Convert.ToString(r.Cells[c].Value)))));
             shell.Close();
         }
         [Fact]

@@ -577,7 +577,7 @@ namespace Zalnotor.Formularios
 
         /// <summary>Writes the recipe lines of DGDocumento to ARTICULOS_REC_DET under the item's
         /// NUMERO_DE_REF, where arrastrarcontenido reads them back: the item's stored lines are
-        /// replaced by the grid's rows, less those marked "Eliminar".</summary>
+        /// replaced by the grid's rows, less those marked "Eliminar" and those with no item.</summary>
         private void GuardarReceta()
         {
             EjecutarConParametros("DELETE FROM ARTICULOS_REC_DET WHERE CONSECUTIVO_INTERNO = @CONSECUTIVO_INTERNO", new Dictionary<string, string> { { "@CONSECUTIVO_INTERNO", txNumRef.Text } });
@@ -589,7 +589,8 @@ namespace Zalnotor.Formularios
             }
             foreach (DataGridViewRow fila in DGDocumento.Rows)
             {
-                if (fila.IsNewRow || Convert.ToString(fila.Cells["CLMeotodoEjecucion"].Value) == "Eliminar") continue;
+                // Rows without an item reference are the blank rows Mono's grid leaves after its last row is edited.
+                if (fila.IsNewRow || Convert.ToString(fila.Cells["CLMeotodoEjecucion"].Value) == "Eliminar" || string.IsNullOrWhiteSpace(Convert.ToString(fila.Cells["CLRef_Producto"].Value))) continue;
                 var valores = new Dictionary<string, string> { { "@CONSECUTIVO_INTERNO", txNumRef.Text } };
                 for (int c = 0; c < ColumnasReceta.GetLength(0); c++)
                     valores.Add("@" + ColumnasReceta[c, 1], Convert.ToString(fila.Cells[ColumnasReceta[c, 0]].Value));
