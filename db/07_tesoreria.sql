@@ -151,13 +151,17 @@ BEGIN
   RETURN IFNULL(v_cuenta, '11050501');
 END //
 
--- Account of the paid or reconciled document: advances received 28050501, advances paid 13300501,
--- supplier side (PE_ tables and documents with METODO_CARTERA 'Pagos Efectuados') 22050501, else
--- customers 13050501.
+-- Account of the paid or reconciled document, the one its own journal left its balance on:
+-- advances received 28050501, advances paid 13300501, debit and credit notes 13050501 (their
+-- TOTAL in MK_CUENTAS_DOC), legalisations 23359501 (their PUENTE in CUENTAS DOCUMENTOS,
+-- db/08_tf_leg.sql), supplier side (PE_ tables and documents with METODO_CARTERA 'Pagos
+-- Efectuados') 22050501, else customers 13050501.
 CREATE FUNCTION TESORERIA_CUENTA_DOC(p_tabla VARCHAR(150), p_lado VARCHAR(10)) RETURNS VARCHAR(150) READS SQL DATA
 BEGIN
   IF p_tabla IN ('PR_ANT_C', 'PE_ANT_C') THEN RETURN '28050501'; END IF;
   IF p_tabla = 'PE_ANT_P' THEN RETURN '13300501'; END IF;
+  IF p_tabla IN ('MK_ND', 'MK_NC') THEN RETURN '13050501'; END IF;
+  IF p_tabla = 'LEG_LEG' THEN RETURN '23359501'; END IF;
   IF p_lado = 'PE' THEN RETURN '22050501'; END IF;
   RETURN '13050501';
 END //

@@ -164,8 +164,17 @@ namespace Zalnotor.Tests
             C<RadioButton>(pe, "RDBdocTer").Checked = true;
             Ayuda.Clic(pe, "btActualizar");
             Ayuda.SinErrores();
-            Assert.Contains(C<DataGridView>(pe, "DGDocumento").Rows.Cast<DataGridViewRow>(),
-                r => Convert.ToString(r.Cells["CLNumeroInterno"].Value) == ci && Convert.ToString(r.Cells["CLnombreTabla"].Value) == "LEG_LEG");
+            var fila = C<DataGridView>(pe, "DGDocumento").Rows.Cast<DataGridViewRow>().Single(
+                r => Convert.ToString(r.Cells["CLNumeroInterno"].Value) == ci && Convert.ToString(r.Cells["CLnombreTabla"].Value) == "LEG_LEG").Index;
+            // paid in cash: the payment clears the legalisation's own credit account
+            foreach (var (c, v) in new[] { ("CLMetodoPago", "EFECTIVO"), ("CLtipoPago", "CAJA GENERAL"), ("CLBancos", "CAJA PRINCIPAL"), ("CLValorAbono", "300"), ("CLseleccion", "True") })
+                Ayuda.Celda(pe, fila, c, v);
+            C<ComboBox>(pe, "CBcc").Text = "GENERAL";
+            C<ComboBox>(pe, "CbConseSis").SelectedIndex = -1;
+            C<ComboBox>(pe, "CbConseSis").SelectedItem = "CE";
+            Ayuda.Responder(() => Ayuda.Clic(pe, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal("23359501 D 300.00", Valor("SELECT CONCAT(CUENTA_CONTABLE, ' ', CRE_DEB, ' ', VALOR) FROM PE_PE_RD WHERE CRE_DEB = 'D' ORDER BY ID DESC LIMIT 1"));
             shell2.Close();
 
             var (shell3, rc) = Ayuda.AbrirDesdeMenu<RestablecerCartera>("Restablecer Cartera");

@@ -269,6 +269,36 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void LaReconciliacionDeUnaNotaDebitoAbonaLaCuentaDeClientes()
+        {
+            foreach (string t in new[] { "PE_RND", "PE_RND_DET", "PE_RND_RD" }) Sql("DELETE FROM " + t);
+            foreach (var (t, d, pre, metodo) in new[] { ("MK_ND", "NOTAS DEBITO", "ND", "Pagos Recibidos"), ("MK_FP", "FACTURA PROVEEDOR", "FP", "Pagos Efectuados") })
+            {
+                Sql("DELETE FROM " + t + " WHERE NUMERO_DE_REF = @ref", ("@ref", Ref));
+                Sql("INSERT INTO " + t + " (FC, FCONTABLE, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, " +
+                    "TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, DOC_METODO_CARTERA, ESTADO_CARTERA) VALUES (NOW(), NOW(), @nit, 'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', '', " +
+                    "'TES000001', 1, @pre, CONCAT(@pre, '-1'), '1000', @d, @pre, 'MK', @m, 'Sin Pagar')", ("@nit", Nit), ("@ref", Ref), ("@pre", pre), ("@d", d), ("@m", metodo));
+            }
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Notas Debito");
+            Ayuda.Clic(form, "BtNuevo");
+            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Ayuda.Clic(form, "btActualizar");
+            Editar(form, "DGDocumento", 0, "CLValorAbono", "1000");
+            Editar(form, "DGDocumento", 0, "CLseleccion", true);
+            Editar(form, "DGRelacion", 0, "CRValorAbono", "1000");
+            Editar(form, "DGRelacion", 0, "CRseleccion", true);
+            Elegir(form, "CbConseSis", "RND");
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            // the note's own journal debited 13050501: the reconciliation credits it back
+            var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PE_RND_RD ORDER BY CRE_DEB");
+            Assert.Equal(new[] { "13050501 C 1000.00", "22050501 D 1000.00" },
+                rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
+            shell.Close();
+        }
+
+        [Fact]
         public void UnaReconciliacionTraidaDelHistorialSeModificaYAlAnularDevuelveLosSaldos()
         {
             Reconciliar("1000");
@@ -345,8 +375,8 @@ namespace Zalnotor.Tests
         public void VerFormularioDelHistorialAbreLaReconciliacionGuardada()
         {
             Sql("INSERT INTO PR_RA (FC, FCONTABLE, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CC, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, " +
-                "NUMERO_SISTEMAS, TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA) VALUES (NOW(), NOW(), @nit, 'CLIENTE TESORERIA', @ref, " +
-                "'COLOMBIA PESOS COP', '', 'GENERAL', '000000007', 7, 'RAC', 'RAC-7', '400.00', 'RECONCIALICION ANTICIPOS CLIENTES', 'RA', 'PR')", ("@nit", Nit), ("@ref", Ref));
+                "NUMERO_SISTEMAS, TOTAL, SALDO_PENDIENTE, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA) VALUES (NOW(), NOW(), @nit, 'CLIENTE TESORERIA', @ref, " +
+                "'COLOMBIA PESOS COP', '', 'GENERAL', '000000007', 7, 'RAC', 'RAC-7', '400.00', '100.00', 'RECONCIALICION ANTICIPOS CLIENTES', 'RA', 'PR')", ("@nit", Nit), ("@ref", Ref));
             Sql("INSERT INTO PR_RA_DET (FC, FCONTABLE, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, " +
                 "OP_VALORDOC, OP_VALORABONO, COPIA_TOTAL) VALUES (NOW(), NOW(), '000000007', 'RAC-7', '000000001', 'ACL-1', 'ANTICIPOS CLIENTES', 'PR_ANT_C', '500', '400.00', 'Documento'), " +
                 "(NOW(), NOW(), '000000007', 'RAC-7', 'TES000001', 'FVT-1', 'FACTURA DE VENTA', 'MK_FV', '1000', '400.00', 'Relacion')");
@@ -370,6 +400,9 @@ namespace Zalnotor.Tests
             Assert.Empty(textos);
             Assert.Equal("000000007", Ayuda.Campo<TextBox>(abierta, "txNumInterno").Text);
             Assert.Equal("CLIENTE TESORERIA", Ayuda.Campo<TextBox>(abierta, "txNombre").Text);
+            // the pending balance goes to its box; the caption beside keeps its text
+            Assert.Equal("100.00", Ayuda.Campo<TextBox>(abierta, "txSaldo").Text);
+            Assert.Equal("Pagos anteriores", Ayuda.Campo<TextBox>(abierta, "vtxPendientes").Text);
             shell.Close();
         }
     }

@@ -395,7 +395,7 @@ namespace Zalnotor.Formularios
                     txDesc.Text = (string)ddata.Rows[0]["DESCUENTO_VALOR"];
                     txPagosAnteriores.Text = (string)ddata.Rows[0]["PAGOS_ANTERIORES"];
                     txRecon.Text = (string)ddata.Rows[0]["RECONCILIACIONES"];
-                    vtxPendientes.Text = (string)ddata.Rows[0]["SALDO_PENDIENTE"];
+                    txSaldo.Text = (string)ddata.Rows[0]["SALDO_PENDIENTE"];
                     txTotal.Text = (string)ddata.Rows[0]["TOTAL"];
                 }
                 else
