@@ -231,6 +231,18 @@ namespace Zalnotor.Tests
             Assert.Equal("EMPRESA NOMINA PRUEBA", fila["NOMBRES"]);
             Assert.Equal(arl + "//ARL PRUEBA//R" + arl, fila["ARL"]);
             Assert.Equal(caja + "//CAJA PRUEBA//R" + caja, fila["CAJA"]);
+            // Reopened from the history into a cleared form, modified and saved: the same row changes.
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            C<TabControl>(f, "tabControl1").SelectedIndex = 1;
+            var g = C<DataGridView>(f, "dataGHisto");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["NITCC"].Value) == nit).Cells["NITCC"];
+            Ayuda.Clic(f, "BtVerForm");
+            Assert.Equal("EMPRESA NOMINA PRUEBA", C<TextBox>(f, "txNombre").Text);
+            Ayuda.Clic(f, "BtModificar");
+            C<TextBox>(f, "txRepresentanteLegal").Text = "OTRO REPRESENTANTE";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal("OTRO REPRESENTANTE", Valor($"SELECT RL FROM NominaEmpresas WHERE ID = {fila["ID"]}"));
             shell.Close();
         }
 

@@ -129,6 +129,7 @@ namespace Zalnotor.Formularios
                 }
                 if (bn1 == false && bm1 == true)
                 {
+                    actualizarTabla();
                     cargarTablaHistorialEmpresas();
                 }
             }
@@ -191,6 +192,28 @@ namespace Zalnotor.Formularios
                 desabilitar_n_usuario();
                 BtModificar.Enabled = true;
                 BtGuardar.Enabled = true;
+            }
+            else MessageBox.Show(Mivalor);
+        }
+
+        // The company's row by its ID, with the fields insertarTabla writes. CLAVE_ACCESO keeps its
+        // stored hash when the box still shows it (cargardatos_nuevo loads the hash).
+        private void actualizarTabla()
+        {
+            string Mivalor;
+            using (var con = new MySqlConnection(datosgenerales.valores))
+            using (var cmd = new MySqlCommand("UPDATE NominaEmpresas SET NITCC=@NITCC, NOMBRES=@NOMBRES, PC=@PC, MONEDA=@MONEDA, ESTADO=@ESTADO, SC=@SC, EST_PROCESO=@EST_PROCESO, USUARIO_SISTEMA=@USUARIO, FC_ACTUALIZACION=NOW(), ASESOR_ASIGNADO=@ASESOR, PUNTO_VENTA=@PUNTO_VENTA, RESPONSABLE=@RESPONSABLE, COD_PAIS=@COD_PAIS, COD_DEPTO=@COD_DEPTO, COD_CIUDAD=@COD_CIUDAD, PAIS=@PAIS, DEPTO=@DEPTO, CIUDAD=@CIUDAD, CORREO1=@CORREO1, CORREO2=@CORREO2, MEDIOPUBLICITARIO=@MEDIO, PROYECTO=@PROYECTO, RAMO=@RAMO, WEB1=@WEB1, WEB2=@WEB2, TECNICO=@TECNICO, CLAVE_ACCESO=IF(CLAVE_ACCESO=@CLAVE, CLAVE_ACCESO, MD5(@CLAVE)), UASIGNADO=@UASIGNADO, CLASE=@REF, DIAS_PAGO=@DIAS, DESCUENTO_VALIDO=@DESCUENTO, LIMITE_DE_CREDITO=@LIMITE, RETENCIIONES=@REF, IMPUESTOS=@REF, AUTORRETENCIONES=@REF, ANEXOS=@REF, NOMBRES_COM=@NOMBRES_COM, PRIMER_APELLIDO=@APELLIDO1, SEGUNDO_APELLIDO=@APELLIDO2, REGIMEN_TRIBUTARIO=@REGIMEN, NACIONALIDAD=@NACIONALIDAD, TIPO_PERSONA=@TIPO_PERSONA, COMENTARIOS=@COMENTARIOS, TIPO_DOC=@TIPO_DOC, OFICINA_VIRTUAL=@OFICINA, GRUPO_EMP=@GRUPO_EMP, NOMBRE_EMP=@NOMBRE_EMP, ACTIVIDAD_ECO=@ACTIVIDAD, ARL=@ARL, CAJA=@CAJA, RL=@RL, NRL=@NRL WHERE ID=@ID", con))
+            {
+                var valores = new[] { "@NITCC", txTipoTercero.Text, "@NOMBRES", txNombre.Text, "@PC", txPerContac.Text, "@MONEDA", txMoneda.Text, "@ESTADO", txEstadoDocu.Text, "@SC", cbSC.Text, "@EST_PROCESO", txEstadoProceso.Text, "@USUARIO", datosgenerales.usuario, "@ASESOR", CbComercial.Text, "@PUNTO_VENTA", cbPuntoVenta.Text, "@RESPONSABLE", cbResponsable.Text, "@COD_PAIS", txPais.Text, "@COD_DEPTO", txDepto.Text, "@COD_CIUDAD", txCiudad.Text, "@PAIS", Cbpais.Text, "@DEPTO", cbDepto.Text, "@CIUDAD", cbCiudad.Text, "@CORREO1", txCorreo1.Text, "@CORREO2", txCorreo2.Text, "@MEDIO", CBmedioPublicitario.Text, "@PROYECTO", CBproyecto.Text, "@RAMO", CBRamo.Text, "@WEB1", txWeb1.Text, "@WEB2", txWeb2.Text, "@TECNICO", txTecnico.Text, "@CLAVE", txClaveAcceso.Text, "@UASIGNADO", cbuserOperativo.Text, "@REF", txNumRef.Text, "@DIAS", txDias.Text, "@DESCUENTO", txDescuento.Text, "@LIMITE", txLimiteCredito.Text, "@NOMBRES_COM", txNombreExo.Text, "@APELLIDO1", tx1apellidoExo.Text, "@APELLIDO2", tx2ApellidoExo.Text, "@REGIMEN", cbRegimenTributario.Text, "@NACIONALIDAD", cbNacionalidad.Text, "@TIPO_PERSONA", cbTipoPersona.Text, "@COMENTARIOS", txComentarios.Text, "@TIPO_DOC", CBtipoNITCC.Text, "@OFICINA", cbActiOF.Text, "@GRUPO_EMP", cbGrupoEmpresarial.Text, "@NOMBRE_EMP", txNombreGrupoEmpresarial.Text, "@ACTIVIDAD", TxActEcono.Text, "@ARL", txArl.Text, "@CAJA", txCajaCompensacion.Text, "@RL", txRepresentanteLegal.Text, "@NRL", txNitRrelegal.Text, "@ID", txNumInterno.Text };
+                for (int i = 0; i < valores.Length; i += 2) cmd.Parameters.AddWithValue(valores[i], valores[i + 1] ?? "");
+                try { con.Open(); Mivalor = Convert.ToString(cmd.ExecuteNonQuery()); }
+                catch (MySqlException ex) { Mivalor = "mensaje: " + ex.Number + " " + ex.Message; }
+            }
+            if (Mivalor == "1")
+            {
+                MessageBox.Show("Dato Modificado");
+                desabilitar_n_usuario();
+                BtNuevo.Enabled = true;
             }
             else MessageBox.Show(Mivalor);
         }

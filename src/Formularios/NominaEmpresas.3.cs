@@ -768,6 +768,26 @@ namespace Zalnotor.Formularios
             dataGHisto.DataSource = bindingSource1;
             BinNavHist.BindingSource = bindingSource1;
         }
+        // "Ver En El Formulario" and a double-click on the history grid load the selected company
+        // into the form, locked until Modificar.
+        private void BtVerForm_Click(object sender, EventArgs e)
+        {
+            if (dataGHisto.CurrentRow != null)
+            {
+                bn1 = false; bm1 = false;
+                txNumRef.Text = dataGHisto.CurrentRow.Cells["NUMERO_DE_REF"].Value.ToString();
+                cargardatos_nuevo();
+                cargarTablaRIGAuto();
+                cargarTablaRIGimpuestos();
+                cargarTablaRIGretenciones();
+                cargarTablaTel(false);
+                cargarTablaDir(false);
+                desabilitar_n_usuario();
+                BtNuevo.Enabled = true;
+                BtModificar.Enabled = true;
+                tabControl1.SelectedIndex = 0;
+            }
+        }
 
         private void DGdep_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {

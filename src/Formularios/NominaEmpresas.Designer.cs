@@ -2547,6 +2547,7 @@ namespace Zalnotor.Formularios
             this.BtVerForm.Size = new System.Drawing.Size(163, 35);
             this.BtVerForm.Text = "Ver En El Formulario";
             this.BtVerForm.Name = "BtVerForm";
+            this.BtVerForm.Click += new System.EventHandler(this.BtVerForm_Click);
             // 
             // paBtHist
             // 
@@ -3063,6 +3064,7 @@ namespace Zalnotor.Formularios
             this.dataGHisto.Location = new System.Drawing.Point(0, 0);
             this.dataGHisto.Size = new System.Drawing.Size(1127, 642);
             this.dataGHisto.Name = "dataGHisto";
+            this.dataGHisto.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.BtVerForm_Click);
             // 
             // BinNavHist
             // 
