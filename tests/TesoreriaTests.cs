@@ -240,7 +240,14 @@ namespace Zalnotor.Tests
             Sql("INSERT INTO PR_ANT_C (FC, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, TOTAL, " +
                 "DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, ESTADO_CARTERA) VALUES (NOW(), @nit, 'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', '', '000000001', 1, " +
                 "'ACL', 'ACL-1', '1000', 'ANTICIPOS CLIENTES', 'ANT_C', 'PR', 'Sin Pagar')", ("@nit", Nit), ("@ref", Ref));
-            var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
+            return Reconciliar("Reconciliacion Anticipos Clientes", "RAC", aplicadoFactura);
+        }
+
+        /// <summary>In the reconciliation form of menu entry <paramref name="menu"/>: the customer's first
+        /// document whole (1000) against aplicadoFactura on the first related one, series <paramref name="serie"/>.</summary>
+        static List<string> Reconciliar(string menu, string serie, string aplicadoFactura)
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>(menu);
             Ayuda.Clic(form, "BtNuevo");
             Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
             Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
@@ -249,7 +256,7 @@ namespace Zalnotor.Tests
             Editar(form, "DGDocumento", 0, "CLseleccion", true);
             Editar(form, "DGRelacion", 0, "CRValorAbono", aplicadoFactura);
             Editar(form, "DGRelacion", 0, "CRseleccion", true);
-            Elegir(form, "CbConseSis", "RAC");
+            Elegir(form, "CbConseSis", serie);
             var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
             Ayuda.SinErrores();
             shell.Close();
@@ -279,23 +286,11 @@ namespace Zalnotor.Tests
                     "TOTAL, DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, DOC_METODO_CARTERA, ESTADO_CARTERA) VALUES (NOW(), NOW(), @nit, 'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', '', " +
                     "'TES000001', 1, @pre, CONCAT(@pre, '-1'), '1000', @d, @pre, 'MK', @m, 'Sin Pagar')", ("@nit", Nit), ("@ref", Ref), ("@pre", pre), ("@d", d), ("@m", metodo));
             }
-            var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Notas Debito");
-            Ayuda.Clic(form, "BtNuevo");
-            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
-            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
-            Ayuda.Clic(form, "btActualizar");
-            Editar(form, "DGDocumento", 0, "CLValorAbono", "1000");
-            Editar(form, "DGDocumento", 0, "CLseleccion", true);
-            Editar(form, "DGRelacion", 0, "CRValorAbono", "1000");
-            Editar(form, "DGRelacion", 0, "CRseleccion", true);
-            Elegir(form, "CbConseSis", "RND");
-            Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
-            Ayuda.SinErrores();
+            Reconciliar("Reconciliacion Notas Debito", "RND", "1000");
             // the note's own journal debited 13050501: the reconciliation credits it back
             var rd = Sql("SELECT CUENTA_CONTABLE, CRE_DEB, VALOR FROM PE_RND_RD ORDER BY CRE_DEB");
             Assert.Equal(new[] { "13050501 C 1000.00", "22050501 D 1000.00" },
                 rd.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
-            shell.Close();
         }
 
         [Fact]

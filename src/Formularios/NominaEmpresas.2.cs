@@ -182,12 +182,7 @@ namespace Zalnotor.Formularios
              {
                 preparardep();
                 cargarTablaHistorialEmpresas();
-                cargardatos_nuevo();
-                cargarTablaRIGAuto();
-                cargarTablaRIGimpuestos();
-                 cargarTablaRIGretenciones();
-                cargarTablaTel(false);
-                cargarTablaDir(false);
+                cargarEmpresa();
                MessageBox.Show("Dato Ingresado");
                 desabilitar_n_usuario();
                 BtModificar.Enabled = true;

@@ -768,6 +768,16 @@ namespace Zalnotor.Formularios
             dataGHisto.DataSource = bindingSource1;
             BinNavHist.BindingSource = bindingSource1;
         }
+        // The company of txNumRef into the form, with its accounting, tax, withholding, phone and address grids.
+        private void cargarEmpresa()
+        {
+            cargardatos_nuevo();
+            cargarTablaRIGAuto();
+            cargarTablaRIGimpuestos();
+            cargarTablaRIGretenciones();
+            cargarTablaTel(false);
+            cargarTablaDir(false);
+        }
         // "Ver En El Formulario" and a double-click on the history grid load the selected company
         // into the form, locked until Modificar.
         private void BtVerForm_Click(object sender, EventArgs e)
@@ -776,12 +786,7 @@ namespace Zalnotor.Formularios
             {
                 bn1 = false; bm1 = false;
                 txNumRef.Text = dataGHisto.CurrentRow.Cells["NUMERO_DE_REF"].Value.ToString();
-                cargardatos_nuevo();
-                cargarTablaRIGAuto();
-                cargarTablaRIGimpuestos();
-                cargarTablaRIGretenciones();
-                cargarTablaTel(false);
-                cargarTablaDir(false);
+                cargarEmpresa();
                 desabilitar_n_usuario();
                 BtNuevo.Enabled = true;
                 BtModificar.Enabled = true;
