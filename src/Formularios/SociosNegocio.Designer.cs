@@ -585,7 +585,7 @@ namespace Zalnotor.Formularios
             this.tabPage1.Size = new System.Drawing.Size(1308, 733);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Text = "tabPage1";
+            this.tabPage1.Text = "Documento";
             // 
             // splitContainer1
             // 
@@ -606,7 +606,7 @@ namespace Zalnotor.Formularios
             this.tabPage2.Size = new System.Drawing.Size(1308, 733);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Text = "tabPage2";
+            this.tabPage2.Text = "Busqueda";
             // 
             // splitContainer8
             // 
@@ -668,106 +668,118 @@ namespace Zalnotor.Formularios
             this.splitContainer6.Location = new System.Drawing.Point(0, 0);
             this.splitContainer6.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer6.Size = new System.Drawing.Size(843, 727);
-            this.splitContainer6.SplitterDistance = 222;
+            this.splitContainer6.SplitterDistance = 190;
             this.splitContainer6.Panel1.AutoScroll = true;
             this.splitContainer6.Name = "splitContainer6";
+            this.splitContainer6.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             // 
             // cbSC
             // 
-            this.cbSC.Location = new System.Drawing.Point(474, 708);
-            this.cbSC.Size = new System.Drawing.Size(160, 21);
+            this.cbSC.Location = new System.Drawing.Point(149, 124);
+            this.cbSC.Size = new System.Drawing.Size(217, 21);
             this.cbSC.Name = "cbSC";
             // 
             // vtxListas
             // 
-            this.vtxListas.Location = new System.Drawing.Point(640, 708);
-            this.vtxListas.Size = new System.Drawing.Size(160, 20);
+            this.vtxListas.Location = new System.Drawing.Point(6, 124);
+            this.vtxListas.Size = new System.Drawing.Size(141, 20);
             this.vtxListas.Name = "vtxListas";
+            this.vtxListas.ReadOnly = true;
+            this.vtxListas.Text = "SC";
             // 
             // txEstadoDocu
             // 
-            this.txEstadoDocu.Location = new System.Drawing.Point(124, 89);
-            this.txEstadoDocu.Size = new System.Drawing.Size(125, 18);
+            this.txEstadoDocu.Location = new System.Drawing.Point(146, 17);
+            this.txEstadoDocu.Size = new System.Drawing.Size(120, 20);
             this.txEstadoDocu.Name = "txEstadoDocu";
             // 
             // BtConSis
             // 
-            this.BtConSis.Location = new System.Drawing.Point(806, 708);
-            this.BtConSis.Size = new System.Drawing.Size(110, 25);
+            this.BtConSis.Location = new System.Drawing.Point(583, 20);
+            this.BtConSis.Size = new System.Drawing.Size(25, 21);
             this.BtConSis.Name = "BtConSis";
-            this.BtConSis.Text = "BtConSis";
+            this.BtConSis.Text = "...";
             // 
             // laConsSis
             // 
-            this.laConsSis.Location = new System.Drawing.Point(620, 5);
+            this.laConsSis.Location = new System.Drawing.Point(380, 3);
             this.laConsSis.Name = "laConsSis";
-            this.laConsSis.Text = "laConsSis";
+            this.laConsSis.Size = new System.Drawing.Size(150, 17);
+            this.laConsSis.Text = "Consecutivo Sistema";
             // 
             // CbConseSis
             // 
-            this.CbConseSis.Location = new System.Drawing.Point(620, 20);
-            this.CbConseSis.Size = new System.Drawing.Size(80, 21);
+            this.CbConseSis.Location = new System.Drawing.Point(380, 20);
+            this.CbConseSis.Size = new System.Drawing.Size(96, 21);
             this.CbConseSis.Name = "CbConseSis";
             // 
             // txTipoTercero
             // 
-            this.txTipoTercero.Location = new System.Drawing.Point(6, 739);
-            this.txTipoTercero.Size = new System.Drawing.Size(160, 20);
+            this.txTipoTercero.Location = new System.Drawing.Point(149, 20);
+            this.txTipoTercero.Size = new System.Drawing.Size(217, 20);
             this.txTipoTercero.Name = "txTipoTercero";
             // 
             // txNumSis
             // 
-            this.txNumSis.Location = new System.Drawing.Point(702, 20);
-            this.txNumSis.Size = new System.Drawing.Size(78, 20);
+            this.txNumSis.Location = new System.Drawing.Point(478, 20);
+            this.txNumSis.Size = new System.Drawing.Size(103, 20);
             this.txNumSis.Name = "txNumSis";
             // 
             // txNombre
             // 
-            this.txNombre.Location = new System.Drawing.Point(172, 739);
-            this.txNombre.Size = new System.Drawing.Size(160, 20);
+            this.txNombre.Location = new System.Drawing.Point(149, 44);
+            this.txNombre.Size = new System.Drawing.Size(217, 20);
             this.txNombre.Name = "txNombre";
             // 
             // vtxMoneda
             // 
-            this.vtxMoneda.Location = new System.Drawing.Point(338, 739);
-            this.vtxMoneda.Size = new System.Drawing.Size(160, 20);
+            this.vtxMoneda.Location = new System.Drawing.Point(6, 84);
+            this.vtxMoneda.Size = new System.Drawing.Size(141, 20);
             this.vtxMoneda.Name = "vtxMoneda";
+            this.vtxMoneda.ReadOnly = true;
+            this.vtxMoneda.Text = "Moneda";
             // 
             // txPerContac
             // 
-            this.txPerContac.Location = new System.Drawing.Point(504, 739);
-            this.txPerContac.Size = new System.Drawing.Size(160, 20);
+            this.txPerContac.Location = new System.Drawing.Point(149, 64);
+            this.txPerContac.Size = new System.Drawing.Size(217, 20);
             this.txPerContac.Name = "txPerContac";
             // 
             // vtxNumRef
             // 
-            this.vtxNumRef.Location = new System.Drawing.Point(6, 161);
+            this.vtxNumRef.Location = new System.Drawing.Point(6, 104);
             this.vtxNumRef.Size = new System.Drawing.Size(141, 20);
             this.vtxNumRef.Name = "vtxNumRef";
+            this.vtxNumRef.ReadOnly = true;
+            this.vtxNumRef.Text = "Numero de ref";
             // 
             // txNumRef
             // 
-            this.txNumRef.Location = new System.Drawing.Point(149, 162);
+            this.txNumRef.Location = new System.Drawing.Point(149, 104);
             this.txNumRef.Size = new System.Drawing.Size(217, 20);
             this.txNumRef.Name = "txNumRef";
             // 
             // vtxPercontac
             // 
-            this.vtxPercontac.Location = new System.Drawing.Point(670, 739);
-            this.vtxPercontac.Size = new System.Drawing.Size(160, 20);
+            this.vtxPercontac.Location = new System.Drawing.Point(6, 64);
+            this.vtxPercontac.Size = new System.Drawing.Size(141, 20);
             this.vtxPercontac.Name = "vtxPercontac";
+            this.vtxPercontac.ReadOnly = true;
+            this.vtxPercontac.Text = "Persona de Contacto";
             // 
             // txMoneda
             // 
-            this.txMoneda.Location = new System.Drawing.Point(6, 765);
-            this.txMoneda.Size = new System.Drawing.Size(160, 20);
+            this.txMoneda.Location = new System.Drawing.Point(149, 84);
+            this.txMoneda.Size = new System.Drawing.Size(217, 20);
             this.txMoneda.Name = "txMoneda";
             // 
             // vtxNombre
             // 
-            this.vtxNombre.Location = new System.Drawing.Point(172, 765);
-            this.vtxNombre.Size = new System.Drawing.Size(160, 20);
+            this.vtxNombre.Location = new System.Drawing.Point(6, 44);
+            this.vtxNombre.Size = new System.Drawing.Size(141, 20);
             this.vtxNombre.Name = "vtxNombre";
+            this.vtxNombre.ReadOnly = true;
+            this.vtxNombre.Text = "Nombre";
             // 
             // splitContainer7
             // 
@@ -800,7 +812,7 @@ namespace Zalnotor.Formularios
             this.tabGeneral.Controls.Add(this.groupBox9);
             this.tabGeneral.AutoScroll = true;
             this.tabGeneral.Name = "tabGeneral";
-            this.tabGeneral.Text = "tabGeneral";
+            this.tabGeneral.Text = "General";
             // 
             // splitContainer3
             // 
@@ -923,10 +935,10 @@ namespace Zalnotor.Formularios
             // 
             // laBtForm
             // 
-            this.laBtForm.Location = new System.Drawing.Point(3, 5);
-            this.laBtForm.Size = new System.Drawing.Size(146, 16);
+            this.laBtForm.Location = new System.Drawing.Point(3, 2);
+            this.laBtForm.Size = new System.Drawing.Size(74, 28);
             this.laBtForm.Name = "laBtForm";
-            this.laBtForm.Text = "laBtForm";
+            this.laBtForm.Text = "Botones del Formulario";
             // 
             // paBtFinciA
             // 
@@ -944,42 +956,42 @@ namespace Zalnotor.Formularios
             // 
             // laBtVFinc
             // 
-            this.laBtVFinc.Location = new System.Drawing.Point(6, 6);
-            this.laBtVFinc.Size = new System.Drawing.Size(130, 20);
+            this.laBtVFinc.Location = new System.Drawing.Point(3, 3);
+            this.laBtVFinc.Size = new System.Drawing.Size(76, 30);
             this.laBtVFinc.Name = "laBtVFinc";
-            this.laBtVFinc.Text = "laBtVFinc";
+            this.laBtVFinc.Text = "Vista Financiera";
             // 
             // txComentarios
             // 
-            this.txComentarios.Location = new System.Drawing.Point(6, 18);
-            this.txComentarios.Size = new System.Drawing.Size(150, 20);
+            this.txComentarios.Location = new System.Drawing.Point(8, 16);
+            this.txComentarios.Size = new System.Drawing.Size(684, 20);
             this.txComentarios.Name = "txComentarios";
             // 
             // CbComercial
             // 
-            this.CbComercial.Location = new System.Drawing.Point(142, 6);
-            this.CbComercial.Size = new System.Drawing.Size(160, 21);
+            this.CbComercial.Location = new System.Drawing.Point(3, 118);
+            this.CbComercial.Size = new System.Drawing.Size(76, 21);
             this.CbComercial.Name = "CbComercial";
             // 
             // laAsesor
             // 
-            this.laAsesor.Location = new System.Drawing.Point(308, 6);
-            this.laAsesor.Size = new System.Drawing.Size(130, 20);
+            this.laAsesor.Location = new System.Drawing.Point(3, 88);
+            this.laAsesor.Size = new System.Drawing.Size(76, 30);
             this.laAsesor.Name = "laAsesor";
-            this.laAsesor.Text = "laAsesor";
+            this.laAsesor.Text = "Asesor Asignado";
             // 
             // txUsuario
             // 
-            this.txUsuario.Location = new System.Drawing.Point(444, 6);
-            this.txUsuario.Size = new System.Drawing.Size(160, 20);
+            this.txUsuario.Location = new System.Drawing.Point(3, 64);
+            this.txUsuario.Size = new System.Drawing.Size(76, 20);
             this.txUsuario.Name = "txUsuario";
             // 
             // lausuario
             // 
-            this.lausuario.Location = new System.Drawing.Point(610, 6);
-            this.lausuario.Size = new System.Drawing.Size(130, 20);
+            this.lausuario.Location = new System.Drawing.Point(3, 34);
+            this.lausuario.Size = new System.Drawing.Size(76, 30);
             this.lausuario.Name = "lausuario";
-            this.lausuario.Text = "lausuario";
+            this.lausuario.Text = "Usuario Sistema";
             // 
             // paCampos
             // 
@@ -996,7 +1008,7 @@ namespace Zalnotor.Formularios
             this.label6.Location = new System.Drawing.Point(3, 5);
             this.label6.Size = new System.Drawing.Size(177, 16);
             this.label6.Name = "label6";
-            this.label6.Text = "label6";
+            this.label6.Text = "Campos Definidos x Usuario";
             // 
             // paVinculados
             // 
@@ -1015,7 +1027,7 @@ namespace Zalnotor.Formularios
             this.label5.Location = new System.Drawing.Point(3, 5);
             this.label5.Size = new System.Drawing.Size(52, 16);
             this.label5.Name = "label5";
-            this.label5.Text = "label5";
+            this.label5.Text = "Imagen";
             // 
             // BtImprimirHist
             // 
@@ -1027,10 +1039,10 @@ namespace Zalnotor.Formularios
             // 
             // BtExphis
             // 
-            this.BtExphis.Location = new System.Drawing.Point(142, 27);
-            this.BtExphis.Size = new System.Drawing.Size(110, 25);
+            this.BtExphis.Location = new System.Drawing.Point(3, 26);
+            this.BtExphis.Size = new System.Drawing.Size(62, 22);
             this.BtExphis.Name = "BtExphis";
-            this.BtExphis.Text = "BtExphis";
+            this.BtExphis.Text = "Exportar";
             // 
             // Buscar
             // 
@@ -1043,10 +1055,10 @@ namespace Zalnotor.Formularios
             // 
             // BtVistaBusqueda
             // 
-            this.BtVistaBusqueda.Location = new System.Drawing.Point(258, 27);
-            this.BtVistaBusqueda.Size = new System.Drawing.Size(110, 25);
+            this.BtVistaBusqueda.Location = new System.Drawing.Point(67, 26);
+            this.BtVistaBusqueda.Size = new System.Drawing.Size(172, 22);
             this.BtVistaBusqueda.Name = "BtVistaBusqueda";
-            this.BtVistaBusqueda.Text = "BtVistaBusqueda";
+            this.BtVistaBusqueda.Text = "Cambiar busqueda (Avanzada)";
             // 
             // BtVerForm
             // 
@@ -1067,7 +1079,7 @@ namespace Zalnotor.Formularios
             this.paBtHist.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paBtHist.Dock = System.Windows.Forms.DockStyle.Top;
             this.paBtHist.Location = new System.Drawing.Point(0, 0);
-            this.paBtHist.Size = new System.Drawing.Size(163, 37);
+            this.paBtHist.Size = new System.Drawing.Size(163, 60);
             this.paBtHist.AutoScroll = true;
             this.paBtHist.Name = "paBtHist";
             // 
@@ -1076,18 +1088,20 @@ namespace Zalnotor.Formularios
             this.laBtHist.Location = new System.Drawing.Point(3, 5);
             this.laBtHist.Size = new System.Drawing.Size(131, 16);
             this.laBtHist.Name = "laBtHist";
-            this.laBtHist.Text = "laBtHist";
+            this.laBtHist.Text = "Botones del Historial";
             // 
             // vtxestpro
             // 
-            this.vtxestpro.Location = new System.Drawing.Point(142, 27);
-            this.vtxestpro.Size = new System.Drawing.Size(160, 20);
+            this.vtxestpro.Location = new System.Drawing.Point(3, 30);
+            this.vtxestpro.Size = new System.Drawing.Size(117, 20);
             this.vtxestpro.Name = "vtxestpro";
+            this.vtxestpro.ReadOnly = true;
+            this.vtxestpro.Text = "Estado del Proceso";
             // 
             // txEstadoProceso
             // 
-            this.txEstadoProceso.Location = new System.Drawing.Point(308, 27);
-            this.txEstadoProceso.Size = new System.Drawing.Size(160, 20);
+            this.txEstadoProceso.Location = new System.Drawing.Point(122, 30);
+            this.txEstadoProceso.Size = new System.Drawing.Size(164, 20);
             this.txEstadoProceso.Name = "txEstadoProceso";
             // 
             // ToStripADsDocumento
@@ -1103,27 +1117,27 @@ namespace Zalnotor.Formularios
             // CLNum
             // 
             this.CLNum.Name = "CLNum";
-            this.CLNum.HeaderText = "CLNum";
+            this.CLNum.HeaderText = "Id";
             // 
             // CLTipo
             // 
             this.CLTipo.Name = "CLTipo";
-            this.CLTipo.HeaderText = "CLTipo";
+            this.CLTipo.HeaderText = "Tipo";
             // 
             // CLLabel
             // 
             this.CLLabel.Name = "CLLabel";
-            this.CLLabel.HeaderText = "CLLabel";
+            this.CLLabel.HeaderText = "Descripcion";
             // 
             // CLResutado
             // 
             this.CLResutado.Name = "CLResutado";
-            this.CLResutado.HeaderText = "CLResutado";
+            this.CLResutado.HeaderText = "Resultado";
             // 
             // CLControl
             // 
             this.CLControl.Name = "CLControl";
-            this.CLControl.HeaderText = "CLControl";
+            this.CLControl.HeaderText = "Control";
             // 
             // binNavCampos
             // 
@@ -1140,19 +1154,22 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripLabel1.Size = new System.Drawing.Size(35, 22);
             this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Text = "toolStripLabel1";
+            this.toolStripLabel1.ToolTipText = "Número total de elementos";
+            this.toolStripLabel1.Text = "of {0}";
             // 
             // ToStripInicioCampos
             // 
             this.ToStripInicioCampos.Size = new System.Drawing.Size(23, 22);
             this.ToStripInicioCampos.Name = "ToStripInicioCampos";
-            this.ToStripInicioCampos.Text = "ToStripInicioCampos";
+            this.ToStripInicioCampos.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ToStripInicioCampos.Text = "Mover primero";
             // 
             // ToStripAtCampos
             // 
             this.ToStripAtCampos.Size = new System.Drawing.Size(23, 22);
             this.ToStripAtCampos.Name = "ToStripAtCampos";
-            this.ToStripAtCampos.Text = "ToStripAtCampos";
+            this.ToStripAtCampos.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ToStripAtCampos.Text = "Mover anterior";
             // 
             // toolStripSeparator1
             // 
@@ -1163,6 +1180,7 @@ namespace Zalnotor.Formularios
             // 
             this.toolStriptxcampos.Size = new System.Drawing.Size(50, 23);
             this.toolStriptxcampos.Name = "toolStriptxcampos";
+            this.toolStriptxcampos.ToolTipText = "Posición actual";
             // 
             // toolStripSeparator2
             // 
@@ -1173,13 +1191,15 @@ namespace Zalnotor.Formularios
             // 
             this.ToStripAdCampos.Size = new System.Drawing.Size(23, 22);
             this.ToStripAdCampos.Name = "ToStripAdCampos";
-            this.ToStripAdCampos.Text = "ToStripAdCampos";
+            this.ToStripAdCampos.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ToStripAdCampos.Text = "Mover siguiente";
             // 
             // ToStripFinalCampos
             // 
             this.ToStripFinalCampos.Size = new System.Drawing.Size(23, 22);
             this.ToStripFinalCampos.Name = "ToStripFinalCampos";
-            this.ToStripFinalCampos.Text = "ToStripFinalCampos";
+            this.ToStripFinalCampos.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ToStripFinalCampos.Text = "Mover último";
             // 
             // toolStripSeparator3
             // 
@@ -1206,10 +1226,10 @@ namespace Zalnotor.Formularios
             // 
             // Btcartera
             // 
-            this.Btcartera.Location = new System.Drawing.Point(474, 27);
-            this.Btcartera.Size = new System.Drawing.Size(110, 25);
+            this.Btcartera.Location = new System.Drawing.Point(300, 28);
+            this.Btcartera.Size = new System.Drawing.Size(100, 24);
             this.Btcartera.Name = "Btcartera";
-            this.Btcartera.Text = "Btcartera";
+            this.Btcartera.Text = "Cartera";
             // 
             // guardarEsteDocParaEnviarloAAutorizacionToolStripMenuItem
             // 
@@ -1231,17 +1251,17 @@ namespace Zalnotor.Formularios
             // 
             // Btniff
             // 
-            this.Btniff.Location = new System.Drawing.Point(590, 27);
-            this.Btniff.Size = new System.Drawing.Size(110, 25);
+            this.Btniff.Location = new System.Drawing.Point(404, 28);
+            this.Btniff.Size = new System.Drawing.Size(100, 24);
             this.Btniff.Name = "Btniff";
-            this.Btniff.Text = "Btniff";
+            this.Btniff.Text = "NIIF";
             // 
             // BtContable
             // 
-            this.BtContable.Location = new System.Drawing.Point(706, 27);
-            this.BtContable.Size = new System.Drawing.Size(110, 25);
+            this.BtContable.Location = new System.Drawing.Point(508, 28);
+            this.BtContable.Size = new System.Drawing.Size(120, 24);
             this.BtContable.Name = "BtContable";
-            this.BtContable.Text = "BtContable";
+            this.BtContable.Text = "Registro Contable";
             // 
             // panel2
             // 
@@ -1257,47 +1277,49 @@ namespace Zalnotor.Formularios
             // 
             // radioButton2
             // 
-            this.radioButton2.Location = new System.Drawing.Point(65, 21);
-            this.radioButton2.Size = new System.Drawing.Size(32, 17);
+            this.radioButton2.Location = new System.Drawing.Point(32, 21);
+            this.radioButton2.Size = new System.Drawing.Size(26, 17);
             this.radioButton2.Name = "radioButton2";
-            this.radioButton2.Text = "radioButton2";
+            this.radioButton2.Text = "S";
             // 
             // radioButton1
             // 
-            this.radioButton1.Location = new System.Drawing.Point(65, 1);
-            this.radioButton1.Size = new System.Drawing.Size(32, 17);
+            this.radioButton1.Location = new System.Drawing.Point(32, 1);
+            this.radioButton1.Size = new System.Drawing.Size(26, 17);
             this.radioButton1.Name = "radioButton1";
-            this.radioButton1.Text = "radioButton1";
+            this.radioButton1.Text = "C";
             // 
             // Btadela
             // 
             this.Btadela.Dock = System.Windows.Forms.DockStyle.Right;
             this.Btadela.Location = new System.Drawing.Point(106, 0);
-            this.Btadela.Size = new System.Drawing.Size(48, 40);
+            this.Btadela.Size = new System.Drawing.Size(26, 40);
             this.Btadela.Name = "Btadela";
-            this.Btadela.Text = "Btadela";
+            this.Btadela.Text = ">";
             // 
             // Btatras
             // 
             this.Btatras.Dock = System.Windows.Forms.DockStyle.Left;
             this.Btatras.Location = new System.Drawing.Point(0, 0);
-            this.Btatras.Size = new System.Drawing.Size(51, 40);
+            this.Btatras.Size = new System.Drawing.Size(26, 40);
             this.Btatras.Name = "Btatras";
-            this.Btatras.Text = "Btatras";
+            this.Btatras.Text = "<";
             // 
             // groupBox2
             // 
             this.groupBox2.Location = new System.Drawing.Point(6, 355);
             this.groupBox2.Size = new System.Drawing.Size(790, 80);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Text = "groupBox2";
+            this.groupBox2.Visible = false;
+            this.groupBox2.Text = "";
             // 
             // groupBox1
             // 
             this.groupBox1.Location = new System.Drawing.Point(6, 441);
             this.groupBox1.Size = new System.Drawing.Size(790, 80);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Text = "groupBox1";
+            this.groupBox1.Visible = false;
+            this.groupBox1.Text = "";
             // 
             // tabAtributos
             // 
@@ -1307,21 +1329,21 @@ namespace Zalnotor.Formularios
             this.tabAtributos.Controls.Add(this.splitConHIst);
             this.tabAtributos.AutoScroll = true;
             this.tabAtributos.Name = "tabAtributos";
-            this.tabAtributos.Text = "tabAtributos";
+            this.tabAtributos.Text = "Atributos";
             // 
             // tabPage5
             // 
             this.tabPage5.AutoScroll = true;
             this.tabPage5.Name = "tabPage5";
-            this.tabPage5.Text = "tabPage5";
+            this.tabPage5.Text = "Compras";
             // 
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.txComentarios);
-            this.groupBox4.Location = new System.Drawing.Point(6, 209);
-            this.groupBox4.Size = new System.Drawing.Size(172, 54);
+            this.groupBox4.Location = new System.Drawing.Point(6, 110);
+            this.groupBox4.Size = new System.Drawing.Size(700, 44);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Text = "groupBox4";
+            this.groupBox4.Text = "Comentarios";
             // 
             // groupBox3
             // 
@@ -1330,15 +1352,15 @@ namespace Zalnotor.Formularios
             this.groupBox3.Controls.Add(this.btAgregarTel);
             this.groupBox3.Controls.Add(this.txIngresoTel);
             this.groupBox3.Controls.Add(this.cbClaseTel);
-            this.groupBox3.Location = new System.Drawing.Point(6, 269);
-            this.groupBox3.Size = new System.Drawing.Size(790, 80);
+            this.groupBox3.Location = new System.Drawing.Point(6, 158);
+            this.groupBox3.Size = new System.Drawing.Size(700, 150);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Text = "groupBox3";
+            this.groupBox3.Text = "Punto de Venta y Telefonos";
             // 
             // cbPuntoVenta
             // 
-            this.cbPuntoVenta.Location = new System.Drawing.Point(6, 6);
-            this.cbPuntoVenta.Size = new System.Drawing.Size(160, 21);
+            this.cbPuntoVenta.Location = new System.Drawing.Point(8, 18);
+            this.cbPuntoVenta.Size = new System.Drawing.Size(200, 21);
             this.cbPuntoVenta.Name = "cbPuntoVenta";
             // 
             // label3
@@ -1346,36 +1368,37 @@ namespace Zalnotor.Formularios
             this.label3.Location = new System.Drawing.Point(132, 18);
             this.label3.Size = new System.Drawing.Size(120, 18);
             this.label3.Name = "label3";
-            this.label3.Text = "label3";
+            this.label3.Visible = false;
+            this.label3.Text = "";
             // 
             // DGTel
             // 
             this.DGTel.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGTel.AllowUserToAddRows = false;
-            this.DGTel.Location = new System.Drawing.Point(172, 6);
-            this.DGTel.Size = new System.Drawing.Size(700, 220);
+            this.DGTel.Location = new System.Drawing.Point(8, 44);
+            this.DGTel.Size = new System.Drawing.Size(684, 100);
             this.DGTel.Name = "DGTel";
             this.DGTel.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGTel_CellClick);
             // 
             // btAgregarTel
             // 
-            this.btAgregarTel.Location = new System.Drawing.Point(6, 232);
-            this.btAgregarTel.Size = new System.Drawing.Size(110, 25);
+            this.btAgregarTel.Location = new System.Drawing.Point(522, 17);
+            this.btAgregarTel.Size = new System.Drawing.Size(30, 23);
             this.btAgregarTel.Name = "btAgregarTel";
-            this.btAgregarTel.Text = "btAgregarTel";
+            this.btAgregarTel.Text = "+";
             this.btAgregarTel.Click += new System.EventHandler(this.btAgregarTel_Click);
             // 
             // txIngresoTel
             // 
-            this.txIngresoTel.Location = new System.Drawing.Point(122, 232);
-            this.txIngresoTel.Size = new System.Drawing.Size(160, 20);
+            this.txIngresoTel.Location = new System.Drawing.Point(220, 18);
+            this.txIngresoTel.Size = new System.Drawing.Size(150, 20);
             this.txIngresoTel.Name = "txIngresoTel";
             this.txIngresoTel.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txIngresoTel_KeyUp);
             // 
             // cbClaseTel
             // 
-            this.cbClaseTel.Location = new System.Drawing.Point(288, 232);
-            this.cbClaseTel.Size = new System.Drawing.Size(160, 21);
+            this.cbClaseTel.Location = new System.Drawing.Point(376, 18);
+            this.cbClaseTel.Size = new System.Drawing.Size(140, 21);
             this.cbClaseTel.Name = "cbClaseTel";
             this.cbClaseTel.SelectedIndexChanged += new System.EventHandler(this.cbClaseTel_SelectedIndexChanged);
             // 
@@ -1387,27 +1410,27 @@ namespace Zalnotor.Formularios
             this.tabFinanzas.Controls.Add(this.label15);
             this.tabFinanzas.AutoScroll = true;
             this.tabFinanzas.Name = "tabFinanzas";
-            this.tabFinanzas.Text = "tabFinanzas";
+            this.tabFinanzas.Text = "Finanzas";
             // 
             // txSalVentas
             // 
-            this.txSalVentas.Location = new System.Drawing.Point(164, 319);
-            this.txSalVentas.Size = new System.Drawing.Size(160, 20);
+            this.txSalVentas.Location = new System.Drawing.Point(106, 8);
+            this.txSalVentas.Size = new System.Drawing.Size(150, 20);
             this.txSalVentas.Name = "txSalVentas";
             // 
             // btSalVentas
             // 
-            this.btSalVentas.Location = new System.Drawing.Point(330, 319);
-            this.btSalVentas.Size = new System.Drawing.Size(110, 25);
+            this.btSalVentas.Location = new System.Drawing.Point(8, 7);
+            this.btSalVentas.Size = new System.Drawing.Size(95, 23);
             this.btSalVentas.Name = "btSalVentas";
-            this.btSalVentas.Text = "btSalVentas";
+            this.btSalVentas.Text = "Saldo Ventas";
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(446, 319);
-            this.label15.Size = new System.Drawing.Size(130, 20);
+            this.label15.Location = new System.Drawing.Point(8, 37);
+            this.label15.Size = new System.Drawing.Size(90, 17);
             this.label15.Name = "label15";
-            this.label15.Text = "label15";
+            this.label15.Text = "Tipo de Lista";
             // 
             // groupBox16
             // 
@@ -1427,76 +1450,76 @@ namespace Zalnotor.Formularios
             this.groupBox16.Controls.Add(this.txIngresoDir);
             this.groupBox16.Controls.Add(this.cbClaseDir);
             this.groupBox16.Controls.Add(this.btDeftel);
-            this.groupBox16.Location = new System.Drawing.Point(423, 72);
-            this.groupBox16.Size = new System.Drawing.Size(385, 110);
+            this.groupBox16.Location = new System.Drawing.Point(380, 68);
+            this.groupBox16.Size = new System.Drawing.Size(330, 118);
             this.groupBox16.Name = "groupBox16";
-            this.groupBox16.Text = "groupBox16";
+            this.groupBox16.Text = "Definicion";
             // 
             // RDinactivo
             // 
-            this.RDinactivo.Location = new System.Drawing.Point(62, 90);
-            this.RDinactivo.Size = new System.Drawing.Size(57, 15);
+            this.RDinactivo.Location = new System.Drawing.Point(72, 18);
+            this.RDinactivo.Size = new System.Drawing.Size(70, 18);
             this.RDinactivo.Name = "RDinactivo";
             this.RDinactivo.Text = "Inactivo";
             this.RDinactivo.CheckedChanged += new System.EventHandler(this.RDinactivo_CheckedChanged);
             // 
             // RDactivo
             // 
-            this.RDactivo.Location = new System.Drawing.Point(8, 90);
-            this.RDactivo.Size = new System.Drawing.Size(50, 15);
+            this.RDactivo.Location = new System.Drawing.Point(8, 18);
+            this.RDactivo.Size = new System.Drawing.Size(60, 18);
             this.RDactivo.Name = "RDactivo";
             this.RDactivo.Text = "Activo";
             this.RDactivo.CheckedChanged += new System.EventHandler(this.RDactivo_CheckedChanged);
             // 
             // CHBcrm
             // 
-            this.CHBcrm.Location = new System.Drawing.Point(444, 113);
-            this.CHBcrm.Size = new System.Drawing.Size(160, 20);
+            this.CHBcrm.Location = new System.Drawing.Point(182, 42);
+            this.CHBcrm.Size = new System.Drawing.Size(60, 18);
             this.CHBcrm.Name = "CHBcrm";
-            this.CHBcrm.Text = "CHBcrm";
+            this.CHBcrm.Text = "CRM";
             this.CHBcrm.CheckedChanged += new System.EventHandler(this.CHBcrm_CheckedChanged);
             // 
             // CHBcliente
             // 
-            this.CHBcliente.Location = new System.Drawing.Point(610, 113);
-            this.CHBcliente.Size = new System.Drawing.Size(160, 20);
+            this.CHBcliente.Location = new System.Drawing.Point(100, 42);
+            this.CHBcliente.Size = new System.Drawing.Size(80, 18);
             this.CHBcliente.Name = "CHBcliente";
-            this.CHBcliente.Text = "CHBcliente";
+            this.CHBcliente.Text = "Cliente";
             this.CHBcliente.CheckedChanged += new System.EventHandler(this.CHBcliente_CheckedChanged);
             // 
             // CHBproveedor
             // 
-            this.CHBproveedor.Location = new System.Drawing.Point(776, 113);
-            this.CHBproveedor.Size = new System.Drawing.Size(160, 20);
+            this.CHBproveedor.Location = new System.Drawing.Point(8, 42);
+            this.CHBproveedor.Size = new System.Drawing.Size(90, 18);
             this.CHBproveedor.Name = "CHBproveedor";
-            this.CHBproveedor.Text = "CHBproveedor";
+            this.CHBproveedor.Text = "Proveedor";
             this.CHBproveedor.CheckedChanged += new System.EventHandler(this.CHBproveedor_CheckedChanged);
             // 
             // txSalCompras
             // 
-            this.txSalCompras.Location = new System.Drawing.Point(6, 139);
-            this.txSalCompras.Size = new System.Drawing.Size(160, 20);
+            this.txSalCompras.Location = new System.Drawing.Point(110, 91);
+            this.txSalCompras.Size = new System.Drawing.Size(156, 20);
             this.txSalCompras.Name = "txSalCompras";
             this.txSalCompras.TextChanged += new System.EventHandler(this.txSalCompras_TextChanged);
             // 
             // BtSalCompras
             // 
-            this.BtSalCompras.Location = new System.Drawing.Point(172, 139);
-            this.BtSalCompras.Size = new System.Drawing.Size(110, 25);
+            this.BtSalCompras.Location = new System.Drawing.Point(8, 90);
+            this.BtSalCompras.Size = new System.Drawing.Size(100, 23);
             this.BtSalCompras.Name = "BtSalCompras";
-            this.BtSalCompras.Text = "BtSalCompras";
+            this.BtSalCompras.Text = "Saldo Compras";
             // 
             // laConseInt
             // 
-            this.laConseInt.Location = new System.Drawing.Point(288, 139);
-            this.laConseInt.Size = new System.Drawing.Size(130, 20);
+            this.laConseInt.Location = new System.Drawing.Point(8, 66);
+            this.laConseInt.Size = new System.Drawing.Size(82, 17);
             this.laConseInt.Name = "laConseInt";
-            this.laConseInt.Text = "laConseInt";
+            this.laConseInt.Text = "Responsable";
             // 
             // cbResponsable
             // 
-            this.cbResponsable.Location = new System.Drawing.Point(424, 139);
-            this.cbResponsable.Size = new System.Drawing.Size(160, 21);
+            this.cbResponsable.Location = new System.Drawing.Point(92, 65);
+            this.cbResponsable.Size = new System.Drawing.Size(174, 21);
             this.cbResponsable.Name = "cbResponsable";
             // 
             // label7
@@ -1504,14 +1527,14 @@ namespace Zalnotor.Formularios
             this.label7.Location = new System.Drawing.Point(6, 538);
             this.label7.Size = new System.Drawing.Size(120, 18);
             this.label7.Name = "label7";
-            this.label7.Text = "label7";
+            this.label7.Text = "";
             // 
             // btDefDir
             // 
             this.btDefDir.Location = new System.Drawing.Point(590, 139);
             this.btDefDir.Size = new System.Drawing.Size(110, 25);
             this.btDefDir.Name = "btDefDir";
-            this.btDefDir.Text = "btDefDir";
+            this.btDefDir.Text = "Nueva Direccion";
             this.btDefDir.Click += new System.EventHandler(this.btDefDir_Click);
             // 
             // DGDir
@@ -1528,7 +1551,7 @@ namespace Zalnotor.Formularios
             this.btAgregarDir.Location = new System.Drawing.Point(712, 170);
             this.btAgregarDir.Size = new System.Drawing.Size(110, 25);
             this.btAgregarDir.Name = "btAgregarDir";
-            this.btAgregarDir.Text = "btAgregarDir";
+            this.btAgregarDir.Text = "+";
             this.btAgregarDir.Click += new System.EventHandler(this.btAgregarDir_Click);
             // 
             // txIngresoDir
@@ -1548,7 +1571,7 @@ namespace Zalnotor.Formularios
             this.btDeftel.Location = new System.Drawing.Point(338, 396);
             this.btDeftel.Size = new System.Drawing.Size(110, 25);
             this.btDeftel.Name = "btDeftel";
-            this.btDeftel.Text = "btDeftel";
+            this.btDeftel.Text = "Nuevo Telefono";
             this.btDeftel.Click += new System.EventHandler(this.btDeftel_Click);
             // 
             // groupBox6
@@ -1560,55 +1583,57 @@ namespace Zalnotor.Formularios
             this.groupBox6.Controls.Add(this.label21);
             this.groupBox6.Controls.Add(this.txTecnico);
             this.groupBox6.Location = new System.Drawing.Point(6, 844);
-            this.groupBox6.Size = new System.Drawing.Size(990, 71);
+            this.groupBox6.Size = new System.Drawing.Size(990, 44);
             this.groupBox6.Name = "groupBox6";
-            this.groupBox6.Text = "groupBox6";
+            this.groupBox6.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.groupBox6.Text = "Usuario Operativo, Clave de Acceso y Tecnico";
             // 
             // textBox9
             // 
             this.textBox9.Location = new System.Drawing.Point(258, 18);
             this.textBox9.Size = new System.Drawing.Size(150, 20);
             this.textBox9.Name = "textBox9";
+            this.textBox9.Visible = false;
             // 
             // btUserOpera
             // 
-            this.btUserOpera.Location = new System.Drawing.Point(6, 6);
-            this.btUserOpera.Size = new System.Drawing.Size(110, 25);
+            this.btUserOpera.Location = new System.Drawing.Point(118, 14);
+            this.btUserOpera.Size = new System.Drawing.Size(25, 23);
             this.btUserOpera.Name = "btUserOpera";
-            this.btUserOpera.Text = "btUserOpera";
+            this.btUserOpera.Text = "...";
             this.btUserOpera.Click += new System.EventHandler(this.btUserOpera_Click);
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(122, 6);
-            this.label17.Size = new System.Drawing.Size(130, 20);
+            this.label17.Location = new System.Drawing.Point(155, 17);
+            this.label17.Size = new System.Drawing.Size(100, 17);
             this.label17.Name = "label17";
-            this.label17.Text = "label17";
+            this.label17.Text = "Clave de Acceso";
             // 
             // txClaveAcceso
             // 
-            this.txClaveAcceso.Location = new System.Drawing.Point(258, 6);
+            this.txClaveAcceso.Location = new System.Drawing.Point(257, 16);
             this.txClaveAcceso.Size = new System.Drawing.Size(160, 20);
             this.txClaveAcceso.Name = "txClaveAcceso";
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(424, 6);
-            this.label20.Size = new System.Drawing.Size(130, 20);
+            this.label20.Location = new System.Drawing.Point(6, 17);
+            this.label20.Size = new System.Drawing.Size(110, 17);
             this.label20.Name = "label20";
-            this.label20.Text = "label20";
+            this.label20.Text = "Usuario Operativo";
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(560, 6);
-            this.label21.Size = new System.Drawing.Size(130, 20);
+            this.label21.Location = new System.Drawing.Point(429, 17);
+            this.label21.Size = new System.Drawing.Size(50, 17);
             this.label21.Name = "label21";
-            this.label21.Text = "label21";
+            this.label21.Text = "Tecnico";
             // 
             // txTecnico
             // 
-            this.txTecnico.Location = new System.Drawing.Point(696, 6);
-            this.txTecnico.Size = new System.Drawing.Size(160, 20);
+            this.txTecnico.Location = new System.Drawing.Point(481, 16);
+            this.txTecnico.Size = new System.Drawing.Size(200, 20);
             this.txTecnico.Name = "txTecnico";
             // 
             // groupBox5
@@ -1630,53 +1655,54 @@ namespace Zalnotor.Formularios
             this.groupBox5.Controls.Add(this.label11);
             this.groupBox5.Controls.Add(this.txCorreo1);
             this.groupBox5.Location = new System.Drawing.Point(6, 6);
-            this.groupBox5.Size = new System.Drawing.Size(790, 376);
+            this.groupBox5.Size = new System.Drawing.Size(790, 90);
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Text = "groupBox5";
+            this.groupBox5.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.groupBox5.Text = "Correo, Web, Ramo, Proyecto y Medio Publicitario";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(424, 331);
-            this.label14.Size = new System.Drawing.Size(130, 20);
+            this.label14.Location = new System.Drawing.Point(376, 39);
+            this.label14.Size = new System.Drawing.Size(80, 17);
             this.label14.Name = "label14";
-            this.label14.Text = "label14";
+            this.label14.Text = "Web 1 / Web 2";
             // 
             // txWeb2
             // 
-            this.txWeb2.Location = new System.Drawing.Point(560, 331);
-            this.txWeb2.Size = new System.Drawing.Size(160, 20);
+            this.txWeb2.Location = new System.Drawing.Point(585, 38);
+            this.txWeb2.Size = new System.Drawing.Size(123, 20);
             this.txWeb2.Name = "txWeb2";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(726, 331);
-            this.label13.Size = new System.Drawing.Size(130, 20);
+            this.label13.Location = new System.Drawing.Point(191, 39);
+            this.label13.Size = new System.Drawing.Size(52, 17);
             this.label13.Name = "label13";
-            this.label13.Text = "label13";
+            this.label13.Text = "Correo 2";
             // 
             // txWeb1
             // 
-            this.txWeb1.Location = new System.Drawing.Point(6, 362);
-            this.txWeb1.Size = new System.Drawing.Size(160, 20);
+            this.txWeb1.Location = new System.Drawing.Point(458, 38);
+            this.txWeb1.Size = new System.Drawing.Size(123, 20);
             this.txWeb1.Name = "txWeb1";
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(172, 362);
-            this.label12.Size = new System.Drawing.Size(130, 20);
+            this.label12.Location = new System.Drawing.Point(6, 39);
+            this.label12.Size = new System.Drawing.Size(52, 17);
             this.label12.Name = "label12";
-            this.label12.Text = "label12";
+            this.label12.Text = "Correo 1";
             // 
             // txCorreo2
             // 
-            this.txCorreo2.Location = new System.Drawing.Point(308, 362);
-            this.txCorreo2.Size = new System.Drawing.Size(160, 20);
+            this.txCorreo2.Location = new System.Drawing.Point(245, 38);
+            this.txCorreo2.Size = new System.Drawing.Size(125, 20);
             this.txCorreo2.Name = "txCorreo2";
             // 
             // CBRamo
             // 
-            this.CBRamo.Location = new System.Drawing.Point(474, 362);
-            this.CBRamo.Size = new System.Drawing.Size(160, 21);
+            this.CBRamo.Location = new System.Drawing.Point(48, 62);
+            this.CBRamo.Size = new System.Drawing.Size(150, 21);
             this.CBRamo.Name = "CBRamo";
             // 
             // label8
@@ -1684,53 +1710,54 @@ namespace Zalnotor.Formularios
             this.label8.Location = new System.Drawing.Point(6, 18);
             this.label8.Size = new System.Drawing.Size(120, 18);
             this.label8.Name = "label8";
-            this.label8.Text = "label8";
+            this.label8.Visible = false;
+            this.label8.Text = "";
             // 
             // CBproyecto
             // 
-            this.CBproyecto.Location = new System.Drawing.Point(640, 362);
-            this.CBproyecto.Size = new System.Drawing.Size(160, 21);
+            this.CBproyecto.Location = new System.Drawing.Point(260, 62);
+            this.CBproyecto.Size = new System.Drawing.Size(150, 21);
             this.CBproyecto.Name = "CBproyecto";
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(806, 362);
-            this.label9.Size = new System.Drawing.Size(130, 20);
+            this.label9.Location = new System.Drawing.Point(6, 63);
+            this.label9.Size = new System.Drawing.Size(40, 17);
             this.label9.Name = "label9";
-            this.label9.Text = "label9";
+            this.label9.Text = "Ramo";
             // 
             // CBmedioPublicitario
             // 
-            this.CBmedioPublicitario.Location = new System.Drawing.Point(6, 389);
-            this.CBmedioPublicitario.Size = new System.Drawing.Size(160, 21);
+            this.CBmedioPublicitario.Location = new System.Drawing.Point(527, 62);
+            this.CBmedioPublicitario.Size = new System.Drawing.Size(181, 21);
             this.CBmedioPublicitario.Name = "CBmedioPublicitario";
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(172, 389);
-            this.label10.Size = new System.Drawing.Size(130, 20);
+            this.label10.Location = new System.Drawing.Point(206, 63);
+            this.label10.Size = new System.Drawing.Size(52, 17);
             this.label10.Name = "label10";
-            this.label10.Text = "label10";
+            this.label10.Text = "Proyecto";
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(308, 389);
-            this.label11.Size = new System.Drawing.Size(130, 20);
+            this.label11.Location = new System.Drawing.Point(420, 63);
+            this.label11.Size = new System.Drawing.Size(105, 17);
             this.label11.Name = "label11";
-            this.label11.Text = "label11";
+            this.label11.Text = "Medio Publicitario";
             // 
             // txCorreo1
             // 
-            this.txCorreo1.Location = new System.Drawing.Point(444, 389);
-            this.txCorreo1.Size = new System.Drawing.Size(160, 20);
+            this.txCorreo1.Location = new System.Drawing.Point(60, 38);
+            this.txCorreo1.Size = new System.Drawing.Size(125, 20);
             this.txCorreo1.Name = "txCorreo1";
             // 
             // lbTipoLista
             // 
-            this.lbTipoLista.Location = new System.Drawing.Point(41, 5);
-            this.lbTipoLista.Size = new System.Drawing.Size(73, 13);
+            this.lbTipoLista.Location = new System.Drawing.Point(6, 3);
+            this.lbTipoLista.Size = new System.Drawing.Size(140, 17);
             this.lbTipoLista.Name = "lbTipoLista";
-            this.lbTipoLista.Text = "lbTipoLista";
+            this.lbTipoLista.Text = "Ter/Emp/Con";
             // 
             // cbTipoLista
             // 
@@ -1751,93 +1778,94 @@ namespace Zalnotor.Formularios
             this.groupBox7.Controls.Add(this.label25);
             this.groupBox7.Controls.Add(this.label26);
             this.groupBox7.Location = new System.Drawing.Point(6, 6);
-            this.groupBox7.Size = new System.Drawing.Size(790, 84);
+            this.groupBox7.Size = new System.Drawing.Size(700, 48);
             this.groupBox7.Name = "groupBox7";
-            this.groupBox7.Text = "groupBox7";
+            this.groupBox7.Text = "Credito, Descuento y Listas de Precio";
             // 
             // txLimiteCredito
             // 
-            this.txLimiteCredito.Location = new System.Drawing.Point(172, 44);
-            this.txLimiteCredito.Size = new System.Drawing.Size(160, 20);
+            this.txLimiteCredito.Location = new System.Drawing.Point(105, 18);
+            this.txLimiteCredito.Size = new System.Drawing.Size(110, 20);
             this.txLimiteCredito.Name = "txLimiteCredito";
             this.txLimiteCredito.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txLimiteCredito_KeyPress);
             this.txLimiteCredito.Leave += new System.EventHandler(this.txLimiteCredito_Leave);
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(338, 44);
-            this.label22.Size = new System.Drawing.Size(130, 20);
+            this.label22.Location = new System.Drawing.Point(8, 19);
+            this.label22.Size = new System.Drawing.Size(95, 17);
             this.label22.Name = "label22";
-            this.label22.Text = "label22";
+            this.label22.Text = "Limite de Credito";
             // 
             // txDescuento
             // 
-            this.txDescuento.Location = new System.Drawing.Point(474, 44);
-            this.txDescuento.Size = new System.Drawing.Size(160, 20);
+            this.txDescuento.Location = new System.Drawing.Point(287, 18);
+            this.txDescuento.Size = new System.Drawing.Size(90, 20);
             this.txDescuento.Name = "txDescuento";
             this.txDescuento.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txDescuento_KeyPress);
             this.txDescuento.Leave += new System.EventHandler(this.txDescuento_Leave);
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(640, 44);
-            this.label24.Size = new System.Drawing.Size(130, 20);
+            this.label24.Location = new System.Drawing.Point(225, 19);
+            this.label24.Size = new System.Drawing.Size(60, 17);
             this.label24.Name = "label24";
-            this.label24.Text = "label24";
+            this.label24.Text = "Descuento";
             // 
             // CBlistasPrecio
             // 
-            this.CBlistasPrecio.Location = new System.Drawing.Point(6, 70);
-            this.CBlistasPrecio.Size = new System.Drawing.Size(160, 21);
+            this.CBlistasPrecio.Location = new System.Drawing.Point(482, 18);
+            this.CBlistasPrecio.Size = new System.Drawing.Size(208, 21);
             this.CBlistasPrecio.Name = "CBlistasPrecio";
             this.CBlistasPrecio.SelectedIndexChanged += new System.EventHandler(this.CBlistasPrecio_SelectedIndexChanged);
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(172, 70);
-            this.label25.Size = new System.Drawing.Size(130, 20);
+            this.label25.Location = new System.Drawing.Point(390, 19);
+            this.label25.Size = new System.Drawing.Size(90, 17);
             this.label25.Name = "label25";
-            this.label25.Text = "label25";
+            this.label25.Text = "Listas de Precio";
             // 
             // label26
             // 
             this.label26.Location = new System.Drawing.Point(308, 70);
             this.label26.Size = new System.Drawing.Size(130, 20);
             this.label26.Name = "label26";
-            this.label26.Text = "label26";
+            this.label26.Visible = false;
+            this.label26.Text = "";
             // 
             // groupBox10
             // 
             this.groupBox10.Controls.Add(this.btMenoAdi);
             this.groupBox10.Controls.Add(this.DGGastosAdicionales);
             this.groupBox10.Controls.Add(this.btAgreGadi);
-            this.groupBox10.Location = new System.Drawing.Point(6, 1267);
-            this.groupBox10.Size = new System.Drawing.Size(920, 297);
+            this.groupBox10.Location = new System.Drawing.Point(6, 312);
+            this.groupBox10.Size = new System.Drawing.Size(700, 150);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.Text = "Auto-Retenciones";
             // 
             // btMenoAdi
             // 
-            this.btMenoAdi.Location = new System.Drawing.Point(6, 6);
-            this.btMenoAdi.Size = new System.Drawing.Size(110, 25);
+            this.btMenoAdi.Location = new System.Drawing.Point(88, 18);
+            this.btMenoAdi.Size = new System.Drawing.Size(75, 23);
             this.btMenoAdi.Name = "btMenoAdi";
-            this.btMenoAdi.Text = "btMenoAdi";
+            this.btMenoAdi.Text = "Eliminar";
             this.btMenoAdi.Click += new System.EventHandler(this.btMenoAdi_Click);
             // 
             // DGGastosAdicionales
             // 
             this.DGGastosAdicionales.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGGastosAdicionales.AllowUserToAddRows = false;
-            this.DGGastosAdicionales.Location = new System.Drawing.Point(122, 6);
-            this.DGGastosAdicionales.Size = new System.Drawing.Size(700, 220);
+            this.DGGastosAdicionales.Location = new System.Drawing.Point(8, 45);
+            this.DGGastosAdicionales.Size = new System.Drawing.Size(684, 98);
             this.DGGastosAdicionales.Name = "DGGastosAdicionales";
             // 
             // btAgreGadi
             // 
-            this.btAgreGadi.Location = new System.Drawing.Point(6, 232);
-            this.btAgreGadi.Size = new System.Drawing.Size(110, 25);
+            this.btAgreGadi.Location = new System.Drawing.Point(8, 18);
+            this.btAgreGadi.Size = new System.Drawing.Size(75, 23);
             this.btAgreGadi.Name = "btAgreGadi";
-            this.btAgreGadi.Text = "btAgreGadi";
+            this.btAgreGadi.Text = "Agregar";
             this.btAgreGadi.Click += new System.EventHandler(this.btAgreGadi_Click);
             // 
             // groupBox9
@@ -1845,33 +1873,33 @@ namespace Zalnotor.Formularios
             this.groupBox9.Controls.Add(this.btMenoImp);
             this.groupBox9.Controls.Add(this.DGImpuestos);
             this.groupBox9.Controls.Add(this.btAgreImp);
-            this.groupBox9.Location = new System.Drawing.Point(6, 1570);
-            this.groupBox9.Size = new System.Drawing.Size(920, 297);
+            this.groupBox9.Location = new System.Drawing.Point(6, 466);
+            this.groupBox9.Size = new System.Drawing.Size(700, 150);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.Text = "Impuestos";
             // 
             // btMenoImp
             // 
-            this.btMenoImp.Location = new System.Drawing.Point(6, 6);
-            this.btMenoImp.Size = new System.Drawing.Size(110, 25);
+            this.btMenoImp.Location = new System.Drawing.Point(88, 18);
+            this.btMenoImp.Size = new System.Drawing.Size(75, 23);
             this.btMenoImp.Name = "btMenoImp";
-            this.btMenoImp.Text = "btMenoImp";
+            this.btMenoImp.Text = "Eliminar";
             this.btMenoImp.Click += new System.EventHandler(this.btMenoImp_Click);
             // 
             // DGImpuestos
             // 
             this.DGImpuestos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGImpuestos.AllowUserToAddRows = false;
-            this.DGImpuestos.Location = new System.Drawing.Point(122, 6);
-            this.DGImpuestos.Size = new System.Drawing.Size(700, 220);
+            this.DGImpuestos.Location = new System.Drawing.Point(8, 45);
+            this.DGImpuestos.Size = new System.Drawing.Size(684, 98);
             this.DGImpuestos.Name = "DGImpuestos";
             // 
             // btAgreImp
             // 
-            this.btAgreImp.Location = new System.Drawing.Point(6, 232);
-            this.btAgreImp.Size = new System.Drawing.Size(110, 25);
+            this.btAgreImp.Location = new System.Drawing.Point(8, 18);
+            this.btAgreImp.Size = new System.Drawing.Size(75, 23);
             this.btAgreImp.Name = "btAgreImp";
-            this.btAgreImp.Text = "btAgreImp";
+            this.btAgreImp.Text = "Agregar";
             this.btAgreImp.Click += new System.EventHandler(this.btAgreImp_Click);
             // 
             // groupBox8
@@ -1890,33 +1918,33 @@ namespace Zalnotor.Formularios
             this.groupBox8.Controls.Add(this.DGRetenciones);
             this.groupBox8.Controls.Add(this.btAgreRte);
             this.groupBox8.Controls.Add(this.button13);
-            this.groupBox8.Location = new System.Drawing.Point(6, 6);
-            this.groupBox8.Size = new System.Drawing.Size(790, 314);
+            this.groupBox8.Location = new System.Drawing.Point(6, 266);
+            this.groupBox8.Size = new System.Drawing.Size(700, 160);
             this.groupBox8.Name = "groupBox8";
-            this.groupBox8.Text = "groupBox8";
+            this.groupBox8.Text = "Retenciones";
             // 
             // btMenoRte
             // 
-            this.btMenoRte.Location = new System.Drawing.Point(6, 304);
-            this.btMenoRte.Size = new System.Drawing.Size(110, 25);
+            this.btMenoRte.Location = new System.Drawing.Point(88, 18);
+            this.btMenoRte.Size = new System.Drawing.Size(75, 23);
             this.btMenoRte.Name = "btMenoRte";
-            this.btMenoRte.Text = "btMenoRte";
+            this.btMenoRte.Text = "Eliminar";
             this.btMenoRte.Click += new System.EventHandler(this.btMenoRte_Click);
             // 
             // DGRetenciones
             // 
             this.DGRetenciones.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGRetenciones.AllowUserToAddRows = false;
-            this.DGRetenciones.Location = new System.Drawing.Point(122, 304);
-            this.DGRetenciones.Size = new System.Drawing.Size(700, 220);
+            this.DGRetenciones.Location = new System.Drawing.Point(8, 45);
+            this.DGRetenciones.Size = new System.Drawing.Size(684, 108);
             this.DGRetenciones.Name = "DGRetenciones";
             // 
             // btAgreRte
             // 
-            this.btAgreRte.Location = new System.Drawing.Point(6, 530);
-            this.btAgreRte.Size = new System.Drawing.Size(110, 25);
+            this.btAgreRte.Location = new System.Drawing.Point(8, 18);
+            this.btAgreRte.Size = new System.Drawing.Size(75, 23);
             this.btAgreRte.Name = "btAgreRte";
-            this.btAgreRte.Text = "btAgreRte";
+            this.btAgreRte.Text = "Agregar";
             this.btAgreRte.Click += new System.EventHandler(this.btAgreRte_Click);
             // 
             // button13
@@ -1924,7 +1952,8 @@ namespace Zalnotor.Formularios
             this.button13.Location = new System.Drawing.Point(122, 530);
             this.button13.Size = new System.Drawing.Size(110, 25);
             this.button13.Name = "button13";
-            this.button13.Text = "button13";
+            this.button13.Visible = false;
+            this.button13.Text = "";
             // 
             // pictureBox1
             // 
@@ -1938,8 +1967,8 @@ namespace Zalnotor.Formularios
             this.splitConHIst.Panel1.Controls.Add(this.dataGHisto);
             this.splitConHIst.Panel2Collapsed = true;
             this.splitConHIst.Panel1.AutoScroll = true;
-            this.splitConHIst.Location = new System.Drawing.Point(6, 1300);
-            this.splitConHIst.Size = new System.Drawing.Size(120, 40);
+            this.splitConHIst.Location = new System.Drawing.Point(6, 488);
+            this.splitConHIst.Size = new System.Drawing.Size(700, 200);
             this.splitConHIst.Name = "splitConHIst";
             // 
             // dataGHisto
@@ -1969,19 +1998,22 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripLabel4.Size = new System.Drawing.Size(35, 22);
             this.toolStripLabel4.Name = "toolStripLabel4";
-            this.toolStripLabel4.Text = "toolStripLabel4";
+            this.toolStripLabel4.ToolTipText = "Número total de elementos";
+            this.toolStripLabel4.Text = "of {0}";
             // 
             // toolStripButton1
             // 
             this.toolStripButton1.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Text = "toolStripButton1";
+            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton1.Text = "Mover primero";
             // 
             // toolStripButton2
             // 
             this.toolStripButton2.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Text = "toolStripButton2";
+            this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton2.Text = "Mover anterior";
             // 
             // toolStripSeparator16
             // 
@@ -1992,6 +2024,7 @@ namespace Zalnotor.Formularios
             // 
             this.toolStriptxHisto.Size = new System.Drawing.Size(50, 23);
             this.toolStriptxHisto.Name = "toolStriptxHisto";
+            this.toolStriptxHisto.ToolTipText = "Posición actual";
             // 
             // toolStripSeparator17
             // 
@@ -2002,13 +2035,15 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripButton3.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripButton3.Text = "toolStripButton3";
+            this.toolStripButton3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton3.Text = "Mover siguiente";
             // 
             // toolStripButton4
             // 
             this.toolStripButton4.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton4.Name = "toolStripButton4";
-            this.toolStripButton4.Text = "toolStripButton4";
+            this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton4.Text = "Mover último";
             // 
             // toolStripSeparator18
             // 
@@ -2059,7 +2094,7 @@ namespace Zalnotor.Formularios
             this.BtBuscar.Location = new System.Drawing.Point(6, 6);
             this.BtBuscar.Size = new System.Drawing.Size(110, 25);
             this.BtBuscar.Name = "BtBuscar";
-            this.BtBuscar.Text = "BtBuscar";
+            this.BtBuscar.Text = "Buscar";
             this.BtBuscar.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtBuscar.Click += new System.EventHandler(this.BtBuscar_Click);
             // 
@@ -2087,52 +2122,52 @@ namespace Zalnotor.Formularios
             this.groupBox11.Controls.Add(this.label23);
             this.groupBox11.Controls.Add(this.Cbpais);
             this.groupBox11.Controls.Add(this.label28);
-            this.groupBox11.Location = new System.Drawing.Point(6, 96);
-            this.groupBox11.Size = new System.Drawing.Size(790, 107);
+            this.groupBox11.Location = new System.Drawing.Point(6, 58);
+            this.groupBox11.Size = new System.Drawing.Size(700, 48);
             this.groupBox11.Name = "groupBox11";
-            this.groupBox11.Text = "groupBox11";
+            this.groupBox11.Text = "Pais, Departamento y Ciudad";
             // 
             // cbCiudad
             // 
-            this.cbCiudad.Location = new System.Drawing.Point(308, 44);
-            this.cbCiudad.Size = new System.Drawing.Size(160, 21);
+            this.cbCiudad.Location = new System.Drawing.Point(509, 18);
+            this.cbCiudad.Size = new System.Drawing.Size(181, 21);
             this.cbCiudad.Name = "cbCiudad";
             this.cbCiudad.SelectedIndexChanged += new System.EventHandler(this.cbCiudad_SelectedIndexChanged);
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(474, 44);
-            this.label18.Size = new System.Drawing.Size(130, 20);
+            this.label18.Location = new System.Drawing.Point(462, 19);
+            this.label18.Size = new System.Drawing.Size(45, 17);
             this.label18.Name = "label18";
-            this.label18.Text = "label18";
+            this.label18.Text = "Ciudad";
             // 
             // cbDepto
             // 
-            this.cbDepto.Location = new System.Drawing.Point(610, 44);
-            this.cbDepto.Size = new System.Drawing.Size(160, 21);
+            this.cbDepto.Location = new System.Drawing.Point(290, 18);
+            this.cbDepto.Size = new System.Drawing.Size(162, 21);
             this.cbDepto.Name = "cbDepto";
             this.cbDepto.SelectedIndexChanged += new System.EventHandler(this.cbDepto_SelectedIndexChanged);
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(776, 44);
-            this.label23.Size = new System.Drawing.Size(130, 20);
+            this.label23.Location = new System.Drawing.Point(203, 19);
+            this.label23.Size = new System.Drawing.Size(85, 17);
             this.label23.Name = "label23";
-            this.label23.Text = "label23";
+            this.label23.Text = "Departamento";
             // 
             // Cbpais
             // 
-            this.Cbpais.Location = new System.Drawing.Point(6, 71);
-            this.Cbpais.Size = new System.Drawing.Size(160, 21);
+            this.Cbpais.Location = new System.Drawing.Point(45, 18);
+            this.Cbpais.Size = new System.Drawing.Size(150, 21);
             this.Cbpais.Name = "Cbpais";
             this.Cbpais.SelectedIndexChanged += new System.EventHandler(this.Cbpais_SelectedIndexChanged);
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(172, 71);
-            this.label28.Size = new System.Drawing.Size(130, 20);
+            this.label28.Location = new System.Drawing.Point(8, 19);
+            this.label28.Size = new System.Drawing.Size(35, 17);
             this.label28.Name = "label28";
-            this.label28.Text = "label28";
+            this.label28.Text = "Pais";
             // 
             // tabAnexos
             // 
@@ -2141,7 +2176,7 @@ namespace Zalnotor.Formularios
             this.tabAnexos.Controls.Add(this.BNRetenciones);
             this.tabAnexos.AutoScroll = true;
             this.tabAnexos.Name = "tabAnexos";
-            this.tabAnexos.Text = "tabAnexos";
+            this.tabAnexos.Text = "Retenciones e Impuestos";
             // 
             // BNArre
             // 
@@ -2155,27 +2190,32 @@ namespace Zalnotor.Formularios
             // toolStripButton11
             // 
             this.toolStripButton11.Name = "toolStripButton11";
-            this.toolStripButton11.Text = "toolStripButton11";
+            this.toolStripButton11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton11.Text = "Agregar nuevo";
             // 
             // toolStripLabel3
             // 
             this.toolStripLabel3.Name = "toolStripLabel3";
-            this.toolStripLabel3.Text = "toolStripLabel3";
+            this.toolStripLabel3.ToolTipText = "Número total de elementos";
+            this.toolStripLabel3.Text = "of {0}";
             // 
             // toolStripButton12
             // 
             this.toolStripButton12.Name = "toolStripButton12";
-            this.toolStripButton12.Text = "toolStripButton12";
+            this.toolStripButton12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton12.Text = "Eliminar";
             // 
             // toolStripButton13
             // 
             this.toolStripButton13.Name = "toolStripButton13";
-            this.toolStripButton13.Text = "toolStripButton13";
+            this.toolStripButton13.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton13.Text = "Mover primero";
             // 
             // toolStripButton14
             // 
             this.toolStripButton14.Name = "toolStripButton14";
-            this.toolStripButton14.Text = "toolStripButton14";
+            this.toolStripButton14.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton14.Text = "Mover anterior";
             // 
             // toolStripSeparator9
             // 
@@ -2184,6 +2224,7 @@ namespace Zalnotor.Formularios
             // toolStripTextBox2
             // 
             this.toolStripTextBox2.Name = "toolStripTextBox2";
+            this.toolStripTextBox2.ToolTipText = "Posición actual";
             // 
             // toolStripSeparator10
             // 
@@ -2192,12 +2233,14 @@ namespace Zalnotor.Formularios
             // toolStripButton15
             // 
             this.toolStripButton15.Name = "toolStripButton15";
-            this.toolStripButton15.Text = "toolStripButton15";
+            this.toolStripButton15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton15.Text = "Mover siguiente";
             // 
             // toolStripButton16
             // 
             this.toolStripButton16.Name = "toolStripButton16";
-            this.toolStripButton16.Text = "toolStripButton16";
+            this.toolStripButton16.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton16.Text = "Mover último";
             // 
             // toolStripSeparator11
             // 
@@ -2215,27 +2258,32 @@ namespace Zalnotor.Formularios
             // toolStripButton5
             // 
             this.toolStripButton5.Name = "toolStripButton5";
-            this.toolStripButton5.Text = "toolStripButton5";
+            this.toolStripButton5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton5.Text = "Agregar nuevo";
             // 
             // toolStripLabel2
             // 
             this.toolStripLabel2.Name = "toolStripLabel2";
-            this.toolStripLabel2.Text = "toolStripLabel2";
+            this.toolStripLabel2.ToolTipText = "Número total de elementos";
+            this.toolStripLabel2.Text = "of {0}";
             // 
             // toolStripButton6
             // 
             this.toolStripButton6.Name = "toolStripButton6";
-            this.toolStripButton6.Text = "toolStripButton6";
+            this.toolStripButton6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton6.Text = "Eliminar";
             // 
             // toolStripButton7
             // 
             this.toolStripButton7.Name = "toolStripButton7";
-            this.toolStripButton7.Text = "toolStripButton7";
+            this.toolStripButton7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton7.Text = "Mover primero";
             // 
             // toolStripButton8
             // 
             this.toolStripButton8.Name = "toolStripButton8";
-            this.toolStripButton8.Text = "toolStripButton8";
+            this.toolStripButton8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton8.Text = "Mover anterior";
             // 
             // toolStripSeparator6
             // 
@@ -2244,6 +2292,7 @@ namespace Zalnotor.Formularios
             // toolStripTextBox1
             // 
             this.toolStripTextBox1.Name = "toolStripTextBox1";
+            this.toolStripTextBox1.ToolTipText = "Posición actual";
             // 
             // toolStripSeparator7
             // 
@@ -2252,12 +2301,14 @@ namespace Zalnotor.Formularios
             // toolStripButton9
             // 
             this.toolStripButton9.Name = "toolStripButton9";
-            this.toolStripButton9.Text = "toolStripButton9";
+            this.toolStripButton9.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton9.Text = "Mover siguiente";
             // 
             // toolStripButton10
             // 
             this.toolStripButton10.Name = "toolStripButton10";
-            this.toolStripButton10.Text = "toolStripButton10";
+            this.toolStripButton10.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton10.Text = "Mover último";
             // 
             // toolStripSeparator8
             // 
@@ -2275,27 +2326,32 @@ namespace Zalnotor.Formularios
             // bindingNavigatorAddNewItem
             // 
             this.bindingNavigatorAddNewItem.Name = "bindingNavigatorAddNewItem";
-            this.bindingNavigatorAddNewItem.Text = "bindingNavigatorAddNewItem";
+            this.bindingNavigatorAddNewItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorAddNewItem.Text = "Agregar nuevo";
             // 
             // bindingNavigatorCountItem
             // 
             this.bindingNavigatorCountItem.Name = "bindingNavigatorCountItem";
-            this.bindingNavigatorCountItem.Text = "bindingNavigatorCountItem";
+            this.bindingNavigatorCountItem.ToolTipText = "Número total de elementos";
+            this.bindingNavigatorCountItem.Text = "of {0}";
             // 
             // bindingNavigatorDeleteItem
             // 
             this.bindingNavigatorDeleteItem.Name = "bindingNavigatorDeleteItem";
-            this.bindingNavigatorDeleteItem.Text = "bindingNavigatorDeleteItem";
+            this.bindingNavigatorDeleteItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorDeleteItem.Text = "Eliminar";
             // 
             // bindingNavigatorMoveFirstItem
             // 
             this.bindingNavigatorMoveFirstItem.Name = "bindingNavigatorMoveFirstItem";
-            this.bindingNavigatorMoveFirstItem.Text = "bindingNavigatorMoveFirstItem";
+            this.bindingNavigatorMoveFirstItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMoveFirstItem.Text = "Mover primero";
             // 
             // bindingNavigatorMovePreviousItem
             // 
             this.bindingNavigatorMovePreviousItem.Name = "bindingNavigatorMovePreviousItem";
-            this.bindingNavigatorMovePreviousItem.Text = "bindingNavigatorMovePreviousItem";
+            this.bindingNavigatorMovePreviousItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMovePreviousItem.Text = "Mover anterior";
             // 
             // bindingNavigatorSeparator
             // 
@@ -2304,6 +2360,7 @@ namespace Zalnotor.Formularios
             // bindingNavigatorPositionItem
             // 
             this.bindingNavigatorPositionItem.Name = "bindingNavigatorPositionItem";
+            this.bindingNavigatorPositionItem.ToolTipText = "Posición actual";
             // 
             // bindingNavigatorSeparator1
             // 
@@ -2312,12 +2369,14 @@ namespace Zalnotor.Formularios
             // bindingNavigatorMoveNextItem
             // 
             this.bindingNavigatorMoveNextItem.Name = "bindingNavigatorMoveNextItem";
-            this.bindingNavigatorMoveNextItem.Text = "bindingNavigatorMoveNextItem";
+            this.bindingNavigatorMoveNextItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMoveNextItem.Text = "Mover siguiente";
             // 
             // bindingNavigatorMoveLastItem
             // 
             this.bindingNavigatorMoveLastItem.Name = "bindingNavigatorMoveLastItem";
-            this.bindingNavigatorMoveLastItem.Text = "bindingNavigatorMoveLastItem";
+            this.bindingNavigatorMoveLastItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMoveLastItem.Text = "Mover último";
             // 
             // bindingNavigatorSeparator2
             // 
@@ -2346,147 +2405,157 @@ namespace Zalnotor.Formularios
             this.groupBox13.Controls.Add(this.cbTipoPersona);
             this.groupBox13.Controls.Add(this.BNDir);
             this.groupBox13.Controls.Add(this.BNTel);
-            this.groupBox13.Location = new System.Drawing.Point(6, 326);
-            this.groupBox13.Size = new System.Drawing.Size(790, 81);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
+            this.groupBox13.Size = new System.Drawing.Size(700, 256);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.Text = "Atributos del Tercero";
             // 
             // CHKlistClase
             // 
-            this.CHKlistClase.Location = new System.Drawing.Point(6, 6);
-            this.CHKlistClase.Size = new System.Drawing.Size(200, 100);
+            this.CHKlistClase.Location = new System.Drawing.Point(140, 118);
+            this.CHKlistClase.Size = new System.Drawing.Size(300, 80);
             this.CHKlistClase.Name = "CHKlistClase";
             this.CHKlistClase.SelectedIndexChanged += new System.EventHandler(this.CHKlistClase_SelectedIndexChanged);
             // 
             // cbNacionalidad
             // 
-            this.cbNacionalidad.Location = new System.Drawing.Point(212, 6);
-            this.cbNacionalidad.Size = new System.Drawing.Size(160, 21);
+            this.cbNacionalidad.Location = new System.Drawing.Point(504, 42);
+            this.cbNacionalidad.Size = new System.Drawing.Size(188, 21);
             this.cbNacionalidad.Name = "cbNacionalidad";
             // 
             // cbRegimenTributario
             // 
-            this.cbRegimenTributario.Location = new System.Drawing.Point(378, 6);
-            this.cbRegimenTributario.Size = new System.Drawing.Size(160, 21);
+            this.cbRegimenTributario.Location = new System.Drawing.Point(140, 42);
+            this.cbRegimenTributario.Size = new System.Drawing.Size(180, 21);
             this.cbRegimenTributario.Name = "cbRegimenTributario";
             // 
             // textBox41
             // 
-            this.textBox41.Location = new System.Drawing.Point(544, 6);
-            this.textBox41.Size = new System.Drawing.Size(160, 20);
+            this.textBox41.Location = new System.Drawing.Point(8, 18);
+            this.textBox41.Size = new System.Drawing.Size(240, 20);
             this.textBox41.Name = "textBox41";
+            this.textBox41.ReadOnly = true;
+            this.textBox41.Text = "Nombres / Primer / Segundo Apellido";
             // 
             // txNombreExo
             // 
-            this.txNombreExo.Location = new System.Drawing.Point(710, 6);
-            this.txNombreExo.Size = new System.Drawing.Size(160, 20);
+            this.txNombreExo.Location = new System.Drawing.Point(250, 18);
+            this.txNombreExo.Size = new System.Drawing.Size(146, 20);
             this.txNombreExo.Name = "txNombreExo";
             // 
             // textBox44
             // 
-            this.textBox44.Location = new System.Drawing.Point(6, 112);
-            this.textBox44.Size = new System.Drawing.Size(160, 20);
+            this.textBox44.Location = new System.Drawing.Point(8, 66);
+            this.textBox44.Size = new System.Drawing.Size(130, 20);
             this.textBox44.Name = "textBox44";
+            this.textBox44.ReadOnly = true;
+            this.textBox44.Text = "Tipo de Persona";
             // 
             // tx1apellidoExo
             // 
-            this.tx1apellidoExo.Location = new System.Drawing.Point(172, 112);
-            this.tx1apellidoExo.Size = new System.Drawing.Size(160, 20);
+            this.tx1apellidoExo.Location = new System.Drawing.Point(398, 18);
+            this.tx1apellidoExo.Size = new System.Drawing.Size(146, 20);
             this.tx1apellidoExo.Name = "tx1apellidoExo";
             // 
             // textBox46
             // 
-            this.textBox46.Location = new System.Drawing.Point(338, 112);
-            this.textBox46.Size = new System.Drawing.Size(160, 20);
+            this.textBox46.Location = new System.Drawing.Point(330, 66);
+            this.textBox46.Size = new System.Drawing.Size(172, 20);
             this.textBox46.Name = "textBox46";
+            this.textBox46.ReadOnly = true;
+            this.textBox46.Text = "Condiciones / Dias de Pago";
             // 
             // tx2ApellidoExo
             // 
-            this.tx2ApellidoExo.Location = new System.Drawing.Point(504, 112);
-            this.tx2ApellidoExo.Size = new System.Drawing.Size(160, 20);
+            this.tx2ApellidoExo.Location = new System.Drawing.Point(546, 18);
+            this.tx2ApellidoExo.Size = new System.Drawing.Size(146, 20);
             this.tx2ApellidoExo.Name = "tx2ApellidoExo";
             // 
             // textBox48
             // 
-            this.textBox48.Location = new System.Drawing.Point(670, 112);
-            this.textBox48.Size = new System.Drawing.Size(160, 20);
+            this.textBox48.Location = new System.Drawing.Point(8, 42);
+            this.textBox48.Size = new System.Drawing.Size(130, 20);
             this.textBox48.Name = "textBox48";
+            this.textBox48.ReadOnly = true;
+            this.textBox48.Text = "Regimen Tributario";
             // 
             // textBox50
             // 
-            this.textBox50.Location = new System.Drawing.Point(6, 138);
-            this.textBox50.Size = new System.Drawing.Size(160, 20);
+            this.textBox50.Location = new System.Drawing.Point(330, 42);
+            this.textBox50.Size = new System.Drawing.Size(172, 20);
             this.textBox50.Name = "textBox50";
+            this.textBox50.ReadOnly = true;
+            this.textBox50.Text = "Nacionalidad";
             // 
             // RBDinamica
             // 
-            this.RBDinamica.Location = new System.Drawing.Point(172, 138);
-            this.RBDinamica.Size = new System.Drawing.Size(130, 20);
+            this.RBDinamica.Location = new System.Drawing.Point(140, 92);
+            this.RBDinamica.Size = new System.Drawing.Size(90, 20);
             this.RBDinamica.Name = "RBDinamica";
             this.RBDinamica.Text = "Dinamica";
             this.RBDinamica.CheckedChanged += new System.EventHandler(this.RBDinamica_CheckedChanged);
             // 
             // RBestaticas
             // 
-            this.RBestaticas.Location = new System.Drawing.Point(308, 138);
-            this.RBestaticas.Size = new System.Drawing.Size(130, 20);
+            this.RBestaticas.Location = new System.Drawing.Point(232, 92);
+            this.RBestaticas.Size = new System.Drawing.Size(90, 20);
             this.RBestaticas.Name = "RBestaticas";
             this.RBestaticas.Text = "Estatica";
             this.RBestaticas.CheckedChanged += new System.EventHandler(this.RBestaticas_CheckedChanged);
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(444, 138);
-            this.label29.Size = new System.Drawing.Size(130, 20);
+            this.label29.Location = new System.Drawing.Point(8, 93);
+            this.label29.Size = new System.Drawing.Size(130, 17);
             this.label29.Name = "label29";
-            this.label29.Text = "label29";
+            this.label29.Text = "Tipo de Lista";
             // 
             // btNumInterneo
             // 
-            this.btNumInterneo.Location = new System.Drawing.Point(580, 138);
-            this.btNumInterneo.Size = new System.Drawing.Size(110, 25);
+            this.btNumInterneo.Location = new System.Drawing.Point(330, 90);
+            this.btNumInterneo.Size = new System.Drawing.Size(150, 24);
             this.btNumInterneo.Name = "btNumInterneo";
-            this.btNumInterneo.Text = "btNumInterneo";
+            this.btNumInterneo.Text = "Cargar Consecutivo";
             this.btNumInterneo.Click += new System.EventHandler(this.btNumInterneo_Click);
             // 
             // txNumInterno
             // 
-            this.txNumInterno.Location = new System.Drawing.Point(518, 47);
-            this.txNumInterno.Size = new System.Drawing.Size(259, 18);
+            this.txNumInterno.Location = new System.Drawing.Point(448, 44);
+            this.txNumInterno.Size = new System.Drawing.Size(260, 20);
             this.txNumInterno.Name = "txNumInterno";
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(444, 51);
-            this.label30.Size = new System.Drawing.Size(54, 11);
+            this.label30.Location = new System.Drawing.Point(380, 45);
+            this.label30.Size = new System.Drawing.Size(66, 17);
             this.label30.Name = "label30";
-            this.label30.Text = "label30";
+            this.label30.Text = "Numero_ID";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(696, 138);
-            this.label31.Size = new System.Drawing.Size(130, 20);
+            this.label31.Location = new System.Drawing.Point(8, 119);
+            this.label31.Size = new System.Drawing.Size(130, 17);
             this.label31.Name = "label31";
-            this.label31.Text = "label31";
+            this.label31.Text = "Clases";
             // 
             // txDias
             // 
-            this.txDias.Location = new System.Drawing.Point(6, 169);
-            this.txDias.Size = new System.Drawing.Size(160, 20);
+            this.txDias.Location = new System.Drawing.Point(626, 66);
+            this.txDias.Size = new System.Drawing.Size(66, 20);
             this.txDias.Name = "txDias";
             this.txDias.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txDias_KeyPress);
             this.txDias.Leave += new System.EventHandler(this.txDias_Leave);
             // 
             // CBcondicionesPago
             // 
-            this.CBcondicionesPago.Location = new System.Drawing.Point(172, 169);
-            this.CBcondicionesPago.Size = new System.Drawing.Size(160, 21);
+            this.CBcondicionesPago.Location = new System.Drawing.Point(504, 66);
+            this.CBcondicionesPago.Size = new System.Drawing.Size(120, 21);
             this.CBcondicionesPago.Name = "CBcondicionesPago";
             // 
             // cbTipoPersona
             // 
-            this.cbTipoPersona.Location = new System.Drawing.Point(338, 169);
-            this.cbTipoPersona.Size = new System.Drawing.Size(160, 21);
+            this.cbTipoPersona.Location = new System.Drawing.Point(140, 66);
+            this.cbTipoPersona.Size = new System.Drawing.Size(180, 21);
             this.cbTipoPersona.Name = "cbTipoPersona";
             // 
             // textBox2
@@ -2494,11 +2563,12 @@ namespace Zalnotor.Formularios
             this.textBox2.Location = new System.Drawing.Point(112, 18);
             this.textBox2.Size = new System.Drawing.Size(150, 20);
             this.textBox2.Name = "textBox2";
+            this.textBox2.Visible = false;
             // 
             // BNDir
             // 
             this.BNDir.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton23, this.toolStripLabel6, this.toolStripButton24, this.toolStripButton25, this.toolStripButton26, this.toolStripSeparator15, this.toolStripTextBox4, this.toolStripSeparator21, this.toolStripButton27, this.toolStripButton28, this.toolStripSeparator22 });
-            this.BNDir.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNDir.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.BNDir.AddNewItem = null;
             this.BNDir.CountItem = null;
             this.BNDir.DeleteItem = null;
@@ -2507,27 +2577,32 @@ namespace Zalnotor.Formularios
             // toolStripButton23
             // 
             this.toolStripButton23.Name = "toolStripButton23";
-            this.toolStripButton23.Text = "toolStripButton23";
+            this.toolStripButton23.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton23.Text = "Agregar nuevo";
             // 
             // toolStripLabel6
             // 
             this.toolStripLabel6.Name = "toolStripLabel6";
-            this.toolStripLabel6.Text = "toolStripLabel6";
+            this.toolStripLabel6.ToolTipText = "Número total de elementos";
+            this.toolStripLabel6.Text = "of {0}";
             // 
             // toolStripButton24
             // 
             this.toolStripButton24.Name = "toolStripButton24";
-            this.toolStripButton24.Text = "toolStripButton24";
+            this.toolStripButton24.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton24.Text = "Eliminar";
             // 
             // toolStripButton25
             // 
             this.toolStripButton25.Name = "toolStripButton25";
-            this.toolStripButton25.Text = "toolStripButton25";
+            this.toolStripButton25.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton25.Text = "Mover primero";
             // 
             // toolStripButton26
             // 
             this.toolStripButton26.Name = "toolStripButton26";
-            this.toolStripButton26.Text = "toolStripButton26";
+            this.toolStripButton26.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton26.Text = "Mover anterior";
             // 
             // toolStripSeparator15
             // 
@@ -2536,6 +2611,7 @@ namespace Zalnotor.Formularios
             // toolStripTextBox4
             // 
             this.toolStripTextBox4.Name = "toolStripTextBox4";
+            this.toolStripTextBox4.ToolTipText = "Posición actual";
             // 
             // toolStripSeparator21
             // 
@@ -2544,12 +2620,14 @@ namespace Zalnotor.Formularios
             // toolStripButton27
             // 
             this.toolStripButton27.Name = "toolStripButton27";
-            this.toolStripButton27.Text = "toolStripButton27";
+            this.toolStripButton27.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton27.Text = "Mover siguiente";
             // 
             // toolStripButton28
             // 
             this.toolStripButton28.Name = "toolStripButton28";
-            this.toolStripButton28.Text = "toolStripButton28";
+            this.toolStripButton28.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton28.Text = "Mover último";
             // 
             // toolStripSeparator22
             // 
@@ -2558,7 +2636,7 @@ namespace Zalnotor.Formularios
             // BNTel
             // 
             this.BNTel.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton17, this.toolStripLabel5, this.toolStripButton18, this.toolStripButton19, this.toolStripButton20, this.toolStripSeparator12, this.toolStripTextBox3, this.toolStripSeparator13, this.toolStripButton21, this.toolStripButton22, this.toolStripSeparator14 });
-            this.BNTel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNTel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.BNTel.AddNewItem = null;
             this.BNTel.CountItem = null;
             this.BNTel.DeleteItem = null;
@@ -2567,27 +2645,32 @@ namespace Zalnotor.Formularios
             // toolStripButton17
             // 
             this.toolStripButton17.Name = "toolStripButton17";
-            this.toolStripButton17.Text = "toolStripButton17";
+            this.toolStripButton17.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton17.Text = "Agregar nuevo";
             // 
             // toolStripLabel5
             // 
             this.toolStripLabel5.Name = "toolStripLabel5";
-            this.toolStripLabel5.Text = "toolStripLabel5";
+            this.toolStripLabel5.ToolTipText = "Número total de elementos";
+            this.toolStripLabel5.Text = "of {0}";
             // 
             // toolStripButton18
             // 
             this.toolStripButton18.Name = "toolStripButton18";
-            this.toolStripButton18.Text = "toolStripButton18";
+            this.toolStripButton18.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton18.Text = "Eliminar";
             // 
             // toolStripButton19
             // 
             this.toolStripButton19.Name = "toolStripButton19";
-            this.toolStripButton19.Text = "toolStripButton19";
+            this.toolStripButton19.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton19.Text = "Mover primero";
             // 
             // toolStripButton20
             // 
             this.toolStripButton20.Name = "toolStripButton20";
-            this.toolStripButton20.Text = "toolStripButton20";
+            this.toolStripButton20.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton20.Text = "Mover anterior";
             // 
             // toolStripSeparator12
             // 
@@ -2596,6 +2679,7 @@ namespace Zalnotor.Formularios
             // toolStripTextBox3
             // 
             this.toolStripTextBox3.Name = "toolStripTextBox3";
+            this.toolStripTextBox3.ToolTipText = "Posición actual";
             // 
             // toolStripSeparator13
             // 
@@ -2604,12 +2688,14 @@ namespace Zalnotor.Formularios
             // toolStripButton21
             // 
             this.toolStripButton21.Name = "toolStripButton21";
-            this.toolStripButton21.Text = "toolStripButton21";
+            this.toolStripButton21.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton21.Text = "Mover siguiente";
             // 
             // toolStripButton22
             // 
             this.toolStripButton22.Name = "toolStripButton22";
-            this.toolStripButton22.Text = "toolStripButton22";
+            this.toolStripButton22.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton22.Text = "Mover último";
             // 
             // toolStripSeparator14
             // 
@@ -2619,9 +2705,9 @@ namespace Zalnotor.Formularios
             // 
             this.panel3.Controls.Add(this.paSimple);
             this.panel3.Controls.Add(this.paAvanza);
-            this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel3.Location = new System.Drawing.Point(0, 0);
-            this.panel3.Size = new System.Drawing.Size(1127, 73);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.None;
+            this.panel3.Location = new System.Drawing.Point(6, 432);
+            this.panel3.Size = new System.Drawing.Size(700, 52);
             this.panel3.AutoScroll = true;
             this.panel3.Name = "panel3";
             // 
@@ -2719,375 +2805,430 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.btUsuario);
             this.panel8.Controls.Add(this.BtEliminar);
             this.panel8.Location = new System.Drawing.Point(6, 6);
-            this.panel8.Size = new System.Drawing.Size(770, 385);
+            this.panel8.Size = new System.Drawing.Size(700, 342);
             this.panel8.AutoScroll = true;
             this.panel8.Name = "panel8";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(6, 1084);
-            this.label19.Size = new System.Drawing.Size(130, 20);
+            this.label19.Location = new System.Drawing.Point(4, 291);
+            this.label19.Size = new System.Drawing.Size(160, 17);
             this.label19.Name = "label19";
-            this.label19.Text = "label19";
+            this.label19.Text = "Nombre Sistema";
             // 
             // radioButton5
             // 
             this.radioButton5.Location = new System.Drawing.Point(142, 1084);
             this.radioButton5.Size = new System.Drawing.Size(130, 20);
             this.radioButton5.Name = "radioButton5";
-            this.radioButton5.Text = "radioButton5";
+            this.radioButton5.Visible = false;
+            this.radioButton5.Text = "";
             // 
             // radioButton6
             // 
             this.radioButton6.Location = new System.Drawing.Point(278, 1084);
             this.radioButton6.Size = new System.Drawing.Size(130, 20);
             this.radioButton6.Name = "radioButton6";
-            this.radioButton6.Text = "radioButton6";
+            this.radioButton6.Visible = false;
+            this.radioButton6.Text = "";
             // 
             // textBox37
             // 
             this.textBox37.Location = new System.Drawing.Point(414, 1084);
             this.textBox37.Size = new System.Drawing.Size(160, 20);
             this.textBox37.Name = "textBox37";
+            this.textBox37.Visible = false;
             // 
             // checkBox29
             // 
             this.checkBox29.Location = new System.Drawing.Point(580, 1084);
             this.checkBox29.Size = new System.Drawing.Size(160, 20);
             this.checkBox29.Name = "checkBox29";
-            this.checkBox29.Text = "checkBox29";
+            this.checkBox29.Visible = false;
+            this.checkBox29.Text = "";
             // 
             // textBox36
             // 
             this.textBox36.Location = new System.Drawing.Point(6, 1110);
             this.textBox36.Size = new System.Drawing.Size(160, 20);
             this.textBox36.Name = "textBox36";
+            this.textBox36.Visible = false;
             // 
             // checkBox28
             // 
             this.checkBox28.Location = new System.Drawing.Point(172, 1110);
             this.checkBox28.Size = new System.Drawing.Size(160, 20);
             this.checkBox28.Name = "checkBox28";
-            this.checkBox28.Text = "checkBox28";
+            this.checkBox28.Visible = false;
+            this.checkBox28.Text = "";
             // 
             // textBox35
             // 
             this.textBox35.Location = new System.Drawing.Point(338, 1110);
             this.textBox35.Size = new System.Drawing.Size(160, 20);
             this.textBox35.Name = "textBox35";
+            this.textBox35.Visible = false;
             // 
             // checkBox27
             // 
             this.checkBox27.Location = new System.Drawing.Point(504, 1110);
             this.checkBox27.Size = new System.Drawing.Size(160, 20);
             this.checkBox27.Name = "checkBox27";
-            this.checkBox27.Text = "checkBox27";
+            this.checkBox27.Visible = false;
+            this.checkBox27.Text = "";
             // 
             // textBox34
             // 
             this.textBox34.Location = new System.Drawing.Point(162, 122);
             this.textBox34.Size = new System.Drawing.Size(150, 20);
             this.textBox34.Name = "textBox34";
+            this.textBox34.Visible = false;
             // 
             // checkBox26
             // 
             this.checkBox26.Location = new System.Drawing.Point(670, 1110);
             this.checkBox26.Size = new System.Drawing.Size(160, 20);
             this.checkBox26.Name = "checkBox26";
-            this.checkBox26.Text = "checkBox26";
+            this.checkBox26.Visible = false;
+            this.checkBox26.Text = "";
             // 
             // checkBox9
             // 
             this.checkBox9.Location = new System.Drawing.Point(6, 1136);
             this.checkBox9.Size = new System.Drawing.Size(160, 20);
             this.checkBox9.Name = "checkBox9";
-            this.checkBox9.Text = "checkBox9";
+            this.checkBox9.Visible = false;
+            this.checkBox9.Text = "";
             // 
             // checkedListBox1
             // 
             this.checkedListBox1.Location = new System.Drawing.Point(172, 1136);
             this.checkedListBox1.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox1.Name = "checkedListBox1";
+            this.checkedListBox1.Visible = false;
             // 
             // checkBox30
             // 
             this.checkBox30.Location = new System.Drawing.Point(378, 1136);
             this.checkBox30.Size = new System.Drawing.Size(160, 20);
             this.checkBox30.Name = "checkBox30";
-            this.checkBox30.Text = "checkBox30";
+            this.checkBox30.Visible = false;
+            this.checkBox30.Text = "";
             // 
             // checkedListBox5
             // 
             this.checkedListBox5.Location = new System.Drawing.Point(544, 1136);
             this.checkedListBox5.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox5.Name = "checkedListBox5";
+            this.checkedListBox5.Visible = false;
             // 
             // checkBox25
             // 
             this.checkBox25.Location = new System.Drawing.Point(6, 1242);
             this.checkBox25.Size = new System.Drawing.Size(160, 20);
             this.checkBox25.Name = "checkBox25";
-            this.checkBox25.Text = "checkBox25";
+            this.checkBox25.Visible = false;
+            this.checkBox25.Text = "";
             // 
             // checkedListBox4
             // 
             this.checkedListBox4.Location = new System.Drawing.Point(172, 1242);
             this.checkedListBox4.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox4.Name = "checkedListBox4";
+            this.checkedListBox4.Visible = false;
             // 
             // checkBox24
             // 
             this.checkBox24.Location = new System.Drawing.Point(378, 1242);
             this.checkBox24.Size = new System.Drawing.Size(160, 20);
             this.checkBox24.Name = "checkBox24";
-            this.checkBox24.Text = "checkBox24";
+            this.checkBox24.Visible = false;
+            this.checkBox24.Text = "";
             // 
             // checkedListBox3
             // 
             this.checkedListBox3.Location = new System.Drawing.Point(544, 1242);
             this.checkedListBox3.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox3.Name = "checkedListBox3";
+            this.checkedListBox3.Visible = false;
             // 
             // checkBox23
             // 
             this.checkBox23.Location = new System.Drawing.Point(6, 1348);
             this.checkBox23.Size = new System.Drawing.Size(160, 20);
             this.checkBox23.Name = "checkBox23";
-            this.checkBox23.Text = "checkBox23";
+            this.checkBox23.Visible = false;
+            this.checkBox23.Text = "";
             // 
             // checkedListBox2
             // 
             this.checkedListBox2.Location = new System.Drawing.Point(172, 1348);
             this.checkedListBox2.Size = new System.Drawing.Size(200, 100);
             this.checkedListBox2.Name = "checkedListBox2";
+            this.checkedListBox2.Visible = false;
             // 
             // textBox33
             // 
             this.textBox33.Location = new System.Drawing.Point(378, 1348);
             this.textBox33.Size = new System.Drawing.Size(160, 20);
             this.textBox33.Name = "textBox33";
+            this.textBox33.Visible = false;
             // 
             // checkBox22
             // 
             this.checkBox22.Location = new System.Drawing.Point(544, 1348);
             this.checkBox22.Size = new System.Drawing.Size(160, 20);
             this.checkBox22.Name = "checkBox22";
-            this.checkBox22.Text = "checkBox22";
+            this.checkBox22.Visible = false;
+            this.checkBox22.Text = "";
             // 
             // textBox32
             // 
             this.textBox32.Location = new System.Drawing.Point(710, 1348);
             this.textBox32.Size = new System.Drawing.Size(160, 20);
             this.textBox32.Name = "textBox32";
+            this.textBox32.Visible = false;
             // 
             // checkBox21
             // 
             this.checkBox21.Location = new System.Drawing.Point(6, 1454);
             this.checkBox21.Size = new System.Drawing.Size(160, 20);
             this.checkBox21.Name = "checkBox21";
-            this.checkBox21.Text = "checkBox21";
+            this.checkBox21.Visible = false;
+            this.checkBox21.Text = "";
             // 
             // textBox31
             // 
             this.textBox31.Location = new System.Drawing.Point(172, 1454);
             this.textBox31.Size = new System.Drawing.Size(160, 20);
             this.textBox31.Name = "textBox31";
+            this.textBox31.Visible = false;
             // 
             // checkBox20
             // 
             this.checkBox20.Location = new System.Drawing.Point(338, 1454);
             this.checkBox20.Size = new System.Drawing.Size(160, 20);
             this.checkBox20.Name = "checkBox20";
-            this.checkBox20.Text = "checkBox20";
+            this.checkBox20.Visible = false;
+            this.checkBox20.Text = "";
             // 
             // textBox30
             // 
             this.textBox30.Location = new System.Drawing.Point(504, 1454);
             this.textBox30.Size = new System.Drawing.Size(160, 20);
             this.textBox30.Name = "textBox30";
+            this.textBox30.Visible = false;
             // 
             // checkBox19
             // 
             this.checkBox19.Location = new System.Drawing.Point(670, 1454);
             this.checkBox19.Size = new System.Drawing.Size(160, 20);
             this.checkBox19.Name = "checkBox19";
-            this.checkBox19.Text = "checkBox19";
+            this.checkBox19.Visible = false;
+            this.checkBox19.Text = "";
             // 
             // comboBox15
             // 
             this.comboBox15.Location = new System.Drawing.Point(6, 1480);
             this.comboBox15.Size = new System.Drawing.Size(160, 21);
             this.comboBox15.Name = "comboBox15";
+            this.comboBox15.Visible = false;
             // 
             // checkBox18
             // 
             this.checkBox18.Location = new System.Drawing.Point(172, 1480);
             this.checkBox18.Size = new System.Drawing.Size(160, 20);
             this.checkBox18.Name = "checkBox18";
-            this.checkBox18.Text = "checkBox18";
+            this.checkBox18.Visible = false;
+            this.checkBox18.Text = "";
             // 
             // comboBox14
             // 
             this.comboBox14.Location = new System.Drawing.Point(338, 1480);
             this.comboBox14.Size = new System.Drawing.Size(160, 21);
             this.comboBox14.Name = "comboBox14";
+            this.comboBox14.Visible = false;
             // 
             // checkBox17
             // 
             this.checkBox17.Location = new System.Drawing.Point(504, 1480);
             this.checkBox17.Size = new System.Drawing.Size(160, 20);
             this.checkBox17.Name = "checkBox17";
-            this.checkBox17.Text = "checkBox17";
+            this.checkBox17.Visible = false;
+            this.checkBox17.Text = "";
             // 
             // comboBox13
             // 
             this.comboBox13.Location = new System.Drawing.Point(670, 1480);
             this.comboBox13.Size = new System.Drawing.Size(160, 21);
             this.comboBox13.Name = "comboBox13";
+            this.comboBox13.Visible = false;
             // 
             // checkBox16
             // 
             this.checkBox16.Location = new System.Drawing.Point(6, 1507);
             this.checkBox16.Size = new System.Drawing.Size(160, 20);
             this.checkBox16.Name = "checkBox16";
-            this.checkBox16.Text = "checkBox16";
+            this.checkBox16.Visible = false;
+            this.checkBox16.Text = "";
             // 
             // textBox28
             // 
             this.textBox28.Location = new System.Drawing.Point(172, 1507);
             this.textBox28.Size = new System.Drawing.Size(160, 20);
             this.textBox28.Name = "textBox28";
+            this.textBox28.Visible = false;
             // 
             // checkBox15
             // 
             this.checkBox15.Location = new System.Drawing.Point(338, 1507);
             this.checkBox15.Size = new System.Drawing.Size(160, 20);
             this.checkBox15.Name = "checkBox15";
-            this.checkBox15.Text = "checkBox15";
+            this.checkBox15.Visible = false;
+            this.checkBox15.Text = "";
             // 
             // textBox27
             // 
             this.textBox27.Location = new System.Drawing.Point(162, 148);
             this.textBox27.Size = new System.Drawing.Size(150, 20);
             this.textBox27.Name = "textBox27";
+            this.textBox27.Visible = false;
             // 
             // checkBox14
             // 
             this.checkBox14.Location = new System.Drawing.Point(504, 1507);
             this.checkBox14.Size = new System.Drawing.Size(160, 20);
             this.checkBox14.Name = "checkBox14";
-            this.checkBox14.Text = "checkBox14";
+            this.checkBox14.Visible = false;
+            this.checkBox14.Text = "";
             // 
             // textBox26
             // 
             this.textBox26.Location = new System.Drawing.Point(670, 1507);
             this.textBox26.Size = new System.Drawing.Size(160, 20);
             this.textBox26.Name = "textBox26";
+            this.textBox26.Visible = false;
             // 
             // checkBox13
             // 
             this.checkBox13.Location = new System.Drawing.Point(6, 1533);
             this.checkBox13.Size = new System.Drawing.Size(160, 20);
             this.checkBox13.Name = "checkBox13";
-            this.checkBox13.Text = "checkBox13";
+            this.checkBox13.Visible = false;
+            this.checkBox13.Text = "";
             // 
             // textBox25
             // 
             this.textBox25.Location = new System.Drawing.Point(630, 122);
             this.textBox25.Size = new System.Drawing.Size(150, 20);
             this.textBox25.Name = "textBox25";
+            this.textBox25.Visible = false;
             // 
             // checkBox12
             // 
             this.checkBox12.Location = new System.Drawing.Point(172, 1533);
             this.checkBox12.Size = new System.Drawing.Size(160, 20);
             this.checkBox12.Name = "checkBox12";
-            this.checkBox12.Text = "checkBox12";
+            this.checkBox12.Visible = false;
+            this.checkBox12.Text = "";
             // 
             // textBox24
             // 
             this.textBox24.Location = new System.Drawing.Point(338, 1533);
             this.textBox24.Size = new System.Drawing.Size(160, 20);
             this.textBox24.Name = "textBox24";
+            this.textBox24.Visible = false;
             // 
             // checkBox11
             // 
             this.checkBox11.Location = new System.Drawing.Point(504, 1533);
             this.checkBox11.Size = new System.Drawing.Size(160, 20);
             this.checkBox11.Name = "checkBox11";
-            this.checkBox11.Text = "checkBox11";
+            this.checkBox11.Visible = false;
+            this.checkBox11.Text = "";
             // 
             // textBox23
             // 
             this.textBox23.Location = new System.Drawing.Point(670, 1533);
             this.textBox23.Size = new System.Drawing.Size(160, 20);
             this.textBox23.Name = "textBox23";
+            this.textBox23.Visible = false;
             // 
             // checkBox10
             // 
             this.checkBox10.Location = new System.Drawing.Point(6, 1559);
             this.checkBox10.Size = new System.Drawing.Size(160, 20);
             this.checkBox10.Name = "checkBox10";
-            this.checkBox10.Text = "checkBox10";
+            this.checkBox10.Visible = false;
+            this.checkBox10.Text = "";
             // 
             // textBox22
             // 
             this.textBox22.Location = new System.Drawing.Point(172, 1559);
             this.textBox22.Size = new System.Drawing.Size(160, 20);
             this.textBox22.Name = "textBox22";
+            this.textBox22.Visible = false;
             // 
             // checkBox8
             // 
             this.checkBox8.Location = new System.Drawing.Point(338, 1559);
             this.checkBox8.Size = new System.Drawing.Size(160, 20);
             this.checkBox8.Name = "checkBox8";
-            this.checkBox8.Text = "checkBox8";
+            this.checkBox8.Visible = false;
+            this.checkBox8.Text = "";
             // 
             // checkBox7
             // 
             this.checkBox7.Location = new System.Drawing.Point(504, 1559);
             this.checkBox7.Size = new System.Drawing.Size(160, 20);
             this.checkBox7.Name = "checkBox7";
-            this.checkBox7.Text = "checkBox7";
+            this.checkBox7.Visible = false;
+            this.checkBox7.Text = "";
             // 
             // textBox20
             // 
             this.textBox20.Location = new System.Drawing.Point(318, 200);
             this.textBox20.Size = new System.Drawing.Size(150, 20);
             this.textBox20.Name = "textBox20";
+            this.textBox20.Visible = false;
             // 
             // checkBox6
             // 
             this.checkBox6.Location = new System.Drawing.Point(670, 1559);
             this.checkBox6.Size = new System.Drawing.Size(160, 20);
             this.checkBox6.Name = "checkBox6";
-            this.checkBox6.Text = "checkBox6";
+            this.checkBox6.Visible = false;
+            this.checkBox6.Text = "";
             // 
             // textBox19
             // 
             this.textBox19.Location = new System.Drawing.Point(6, 1585);
             this.textBox19.Size = new System.Drawing.Size(160, 20);
             this.textBox19.Name = "textBox19";
+            this.textBox19.Visible = false;
             // 
             // textBox15
             // 
             this.textBox15.Location = new System.Drawing.Point(6, 200);
             this.textBox15.Size = new System.Drawing.Size(150, 20);
             this.textBox15.Name = "textBox15";
+            this.textBox15.Visible = false;
             // 
             // checkBox5
             // 
             this.checkBox5.Location = new System.Drawing.Point(172, 1585);
             this.checkBox5.Size = new System.Drawing.Size(160, 20);
             this.checkBox5.Name = "checkBox5";
-            this.checkBox5.Text = "checkBox5";
+            this.checkBox5.Visible = false;
+            this.checkBox5.Text = "";
             // 
             // checkBox4
             // 
             this.checkBox4.Location = new System.Drawing.Point(338, 1585);
             this.checkBox4.Size = new System.Drawing.Size(160, 20);
             this.checkBox4.Name = "checkBox4";
-            this.checkBox4.Text = "checkBox4";
+            this.checkBox4.Visible = false;
+            this.checkBox4.Text = "";
             // 
             // bindingNavigator1
             // 
@@ -3102,31 +3243,36 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripButton29.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton29.Name = "toolStripButton29";
-            this.toolStripButton29.Text = "toolStripButton29";
+            this.toolStripButton29.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton29.Text = "Agregar nuevo";
             // 
             // toolStripLabel7
             // 
             this.toolStripLabel7.Size = new System.Drawing.Size(35, 22);
             this.toolStripLabel7.Name = "toolStripLabel7";
-            this.toolStripLabel7.Text = "toolStripLabel7";
+            this.toolStripLabel7.ToolTipText = "Número total de elementos";
+            this.toolStripLabel7.Text = "of {0}";
             // 
             // toolStripButton30
             // 
             this.toolStripButton30.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton30.Name = "toolStripButton30";
-            this.toolStripButton30.Text = "toolStripButton30";
+            this.toolStripButton30.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton30.Text = "Eliminar";
             // 
             // toolStripButton31
             // 
             this.toolStripButton31.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton31.Name = "toolStripButton31";
-            this.toolStripButton31.Text = "toolStripButton31";
+            this.toolStripButton31.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton31.Text = "Mover primero";
             // 
             // toolStripButton32
             // 
             this.toolStripButton32.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton32.Name = "toolStripButton32";
-            this.toolStripButton32.Text = "toolStripButton32";
+            this.toolStripButton32.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton32.Text = "Mover anterior";
             // 
             // toolStripSeparator23
             // 
@@ -3137,6 +3283,7 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripTextBox5.Size = new System.Drawing.Size(50, 23);
             this.toolStripTextBox5.Name = "toolStripTextBox5";
+            this.toolStripTextBox5.ToolTipText = "Posición actual";
             // 
             // toolStripSeparator24
             // 
@@ -3147,13 +3294,15 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripButton33.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton33.Name = "toolStripButton33";
-            this.toolStripButton33.Text = "toolStripButton33";
+            this.toolStripButton33.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton33.Text = "Mover siguiente";
             // 
             // toolStripButton34
             // 
             this.toolStripButton34.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton34.Name = "toolStripButton34";
-            this.toolStripButton34.Text = "toolStripButton34";
+            this.toolStripButton34.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton34.Text = "Mover último";
             // 
             // toolStripSeparator25
             // 
@@ -3162,31 +3311,33 @@ namespace Zalnotor.Formularios
             // 
             // btmenoDir
             // 
-            this.btmenoDir.Location = new System.Drawing.Point(504, 1585);
-            this.btmenoDir.Size = new System.Drawing.Size(110, 25);
+            this.btmenoDir.Location = new System.Drawing.Point(264, 314);
+            this.btmenoDir.Size = new System.Drawing.Size(130, 23);
             this.btmenoDir.Name = "btmenoDir";
-            this.btmenoDir.Text = "btmenoDir";
+            this.btmenoDir.Text = "Eliminar Direccion";
             this.btmenoDir.Click += new System.EventHandler(this.btmenoDir_Click);
             // 
             // btmenoTEl
             // 
-            this.btmenoTEl.Location = new System.Drawing.Point(620, 1585);
-            this.btmenoTEl.Size = new System.Drawing.Size(110, 25);
+            this.btmenoTEl.Location = new System.Drawing.Point(130, 314);
+            this.btmenoTEl.Size = new System.Drawing.Size(130, 23);
             this.btmenoTEl.Name = "btmenoTEl";
-            this.btmenoTEl.Text = "btmenoTEl";
+            this.btmenoTEl.Text = "Eliminar Telefono";
             this.btmenoTEl.Click += new System.EventHandler(this.btmenoTEl_Click);
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(736, 1585);
-            this.label33.Size = new System.Drawing.Size(130, 20);
+            this.label33.Location = new System.Drawing.Point(4, 267);
+            this.label33.Size = new System.Drawing.Size(160, 17);
             this.label33.Name = "label33";
-            this.label33.Text = "label33";
+            this.label33.Text = "Codigo Pais / Depto / Ciudad";
             // 
             // toolStripTextBox6
             // 
-            this.toolStripTextBox6.Size = new System.Drawing.Size(200, 25);
+            this.toolStripTextBox6.Size = new System.Drawing.Size(235, 25);
             this.toolStripTextBox6.Name = "toolStripTextBox6";
+            this.toolStripTextBox6.ReadOnly = true;
+            this.toolStripTextBox6.Text = "Cantidad de registros a Mostrar";
             // 
             // tsTXnum
             // 
@@ -3199,87 +3350,93 @@ namespace Zalnotor.Formularios
             // 
             // txCiudad
             // 
-            this.txCiudad.Location = new System.Drawing.Point(6, 1616);
-            this.txCiudad.Size = new System.Drawing.Size(160, 20);
+            this.txCiudad.Location = new System.Drawing.Point(330, 266);
+            this.txCiudad.Size = new System.Drawing.Size(80, 20);
             this.txCiudad.Name = "txCiudad";
             // 
             // txDepto
             // 
-            this.txDepto.Location = new System.Drawing.Point(172, 1616);
-            this.txDepto.Size = new System.Drawing.Size(160, 20);
+            this.txDepto.Location = new System.Drawing.Point(248, 266);
+            this.txDepto.Size = new System.Drawing.Size(80, 20);
             this.txDepto.Name = "txDepto";
             // 
             // txPais
             // 
-            this.txPais.Location = new System.Drawing.Point(338, 1616);
-            this.txPais.Size = new System.Drawing.Size(160, 20);
+            this.txPais.Location = new System.Drawing.Point(166, 266);
+            this.txPais.Size = new System.Drawing.Size(80, 20);
             this.txPais.Name = "txPais";
             // 
             // txnameid
             // 
             this.txnameid.Location = new System.Drawing.Point(3, 6);
-            this.txnameid.Size = new System.Drawing.Size(157, 18);
+            this.txnameid.Size = new System.Drawing.Size(157, 20);
             this.txnameid.Name = "txnameid";
+            this.txnameid.ReadOnly = true;
+            this.txnameid.Text = "ID";
             // 
             // txID
             // 
-            this.txID.Location = new System.Drawing.Point(3, 24);
-            this.txID.Size = new System.Drawing.Size(157, 18);
+            this.txID.Location = new System.Drawing.Point(3, 27);
+            this.txID.Size = new System.Drawing.Size(157, 20);
             this.txID.Name = "txID";
             // 
             // textBox4
             // 
-            this.textBox4.Location = new System.Drawing.Point(3, 42);
-            this.textBox4.Size = new System.Drawing.Size(157, 18);
+            this.textBox4.Location = new System.Drawing.Point(3, 48);
+            this.textBox4.Size = new System.Drawing.Size(157, 20);
             this.textBox4.Name = "textBox4";
+            this.textBox4.ReadOnly = true;
+            this.textBox4.Text = "Nombre";
             // 
             // txRete
             // 
-            this.txRete.Location = new System.Drawing.Point(3, 60);
-            this.txRete.Size = new System.Drawing.Size(157, 18);
+            this.txRete.Location = new System.Drawing.Point(3, 69);
+            this.txRete.Size = new System.Drawing.Size(157, 20);
             this.txRete.Name = "txRete";
             // 
             // txNombreUsuario
             // 
-            this.txNombreUsuario.Location = new System.Drawing.Point(504, 1616);
+            this.txNombreUsuario.Location = new System.Drawing.Point(166, 290);
             this.txNombreUsuario.Size = new System.Drawing.Size(160, 20);
             this.txNombreUsuario.Name = "txNombreUsuario";
             // 
             // txDinEst
             // 
-            this.txDinEst.Location = new System.Drawing.Point(670, 1616);
-            this.txDinEst.Size = new System.Drawing.Size(160, 20);
+            this.txDinEst.Location = new System.Drawing.Point(412, 290);
+            this.txDinEst.Size = new System.Drawing.Size(120, 20);
             this.txDinEst.Name = "txDinEst";
             // 
             // textBox3
             // 
-            this.textBox3.Location = new System.Drawing.Point(3, 78);
-            this.textBox3.Size = new System.Drawing.Size(157, 18);
+            this.textBox3.Location = new System.Drawing.Point(3, 90);
+            this.textBox3.Size = new System.Drawing.Size(157, 20);
             this.textBox3.Name = "textBox3";
+            this.textBox3.ReadOnly = true;
+            this.textBox3.Text = "NIT/CC/CE";
             // 
             // txNITCC
             // 
-            this.txNITCC.Location = new System.Drawing.Point(3, 96);
-            this.txNITCC.Size = new System.Drawing.Size(157, 18);
+            this.txNITCC.Location = new System.Drawing.Point(3, 111);
+            this.txNITCC.Size = new System.Drawing.Size(157, 20);
             this.txNITCC.Name = "txNITCC";
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(196, 5);
-            this.label1.Size = new System.Drawing.Size(113, 13);
+            this.label1.Location = new System.Drawing.Point(149, 3);
+            this.label1.Size = new System.Drawing.Size(217, 17);
             this.label1.Name = "label1";
-            this.label1.Text = "label1";
+            this.label1.Text = "NIT/CC/CE";
             // 
             // textBox1
             // 
-            this.textBox1.Location = new System.Drawing.Point(8, 20);
-            this.textBox1.Size = new System.Drawing.Size(822, 30);
+            this.textBox1.Location = new System.Drawing.Point(133, 14);
+            this.textBox1.Size = new System.Drawing.Size(575, 20);
             this.textBox1.Name = "textBox1";
             // 
             // tooltel
             // 
             this.tooltel.Name = "tooltel";
-            this.tooltel.Text = "tooltel";
+            this.tooltel.Text = "";
             // 
             // BStel
             // 
@@ -3287,29 +3444,29 @@ namespace Zalnotor.Formularios
             // tooldir
             // 
             this.tooldir.Name = "tooldir";
-            this.tooldir.Text = "tooldir";
+            this.tooldir.Text = "";
             // 
             // lbIDtel
             // 
-            this.lbIDtel.Location = new System.Drawing.Point(6, 1642);
-            this.lbIDtel.Size = new System.Drawing.Size(130, 20);
+            this.lbIDtel.Location = new System.Drawing.Point(4, 317);
+            this.lbIDtel.Size = new System.Drawing.Size(60, 17);
             this.lbIDtel.Name = "lbIDtel";
-            this.lbIDtel.Text = "lbIDtel";
+            this.lbIDtel.Text = "";
             // 
             // lbIDdir
             // 
-            this.lbIDdir.Location = new System.Drawing.Point(142, 1642);
-            this.lbIDdir.Size = new System.Drawing.Size(130, 20);
+            this.lbIDdir.Location = new System.Drawing.Point(66, 317);
+            this.lbIDdir.Size = new System.Drawing.Size(60, 17);
             this.lbIDdir.Name = "lbIDdir";
-            this.lbIDdir.Text = "lbIDdir";
+            this.lbIDdir.Text = "";
             // 
             // BSdir
             // 
             // 
             // RBDmanual
             // 
-            this.RBDmanual.Location = new System.Drawing.Point(278, 1642);
-            this.RBDmanual.Size = new System.Drawing.Size(130, 20);
+            this.RBDmanual.Location = new System.Drawing.Point(340, 290);
+            this.RBDmanual.Size = new System.Drawing.Size(70, 20);
             this.RBDmanual.Name = "RBDmanual";
             this.RBDmanual.Text = "Manual";
             this.RBDmanual.CheckedChanged += new System.EventHandler(this.RBDmanual_CheckedChanged);
@@ -3325,10 +3482,10 @@ namespace Zalnotor.Formularios
             // 
             // btUsuario
             // 
-            this.btUsuario.Location = new System.Drawing.Point(414, 1642);
-            this.btUsuario.Size = new System.Drawing.Size(110, 25);
+            this.btUsuario.Location = new System.Drawing.Point(398, 314);
+            this.btUsuario.Size = new System.Drawing.Size(130, 23);
             this.btUsuario.Name = "btUsuario";
-            this.btUsuario.Text = "btUsuario";
+            this.btUsuario.Text = "Buscar Usuario";
             this.btUsuario.Click += new System.EventHandler(this.btUsuario_Click);
             // 
             // button1
@@ -3341,10 +3498,10 @@ namespace Zalnotor.Formularios
             // 
             // BtEliminar
             // 
-            this.BtEliminar.Location = new System.Drawing.Point(530, 1642);
-            this.BtEliminar.Size = new System.Drawing.Size(110, 25);
+            this.BtEliminar.Location = new System.Drawing.Point(532, 314);
+            this.BtEliminar.Size = new System.Drawing.Size(130, 23);
             this.BtEliminar.Name = "BtEliminar";
-            this.BtEliminar.Text = "BtEliminar";
+            this.BtEliminar.Text = "Eliminar";
             this.BtEliminar.Click += new System.EventHandler(this.BtEliminar_Click);
             // 
             // txBusquedaSimple
@@ -3374,83 +3531,83 @@ namespace Zalnotor.Formularios
             this.panel9.Controls.Add(this.cbGrupoEmpresarial);
             this.panel9.Controls.Add(this.label16);
             this.panel9.Controls.Add(this.txNombreGrupoEmpresarial);
-            this.panel9.Location = new System.Drawing.Point(6, 6);
-            this.panel9.Size = new System.Drawing.Size(750, 363);
+            this.panel9.Location = new System.Drawing.Point(0, 27);
+            this.panel9.Size = new System.Drawing.Size(700, 234);
             this.panel9.AutoScroll = true;
             this.panel9.Name = "panel9";
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(6, 610);
-            this.label27.Size = new System.Drawing.Size(130, 20);
+            this.label27.Location = new System.Drawing.Point(4, 183);
+            this.label27.Size = new System.Drawing.Size(110, 17);
             this.label27.Name = "label27";
-            this.label27.Text = "label27";
+            this.label27.Text = "Usuario Asignado";
             // 
             // cbuserOperativo
             // 
-            this.cbuserOperativo.Location = new System.Drawing.Point(142, 610);
-            this.cbuserOperativo.Size = new System.Drawing.Size(160, 21);
+            this.cbuserOperativo.Location = new System.Drawing.Point(116, 182);
+            this.cbuserOperativo.Size = new System.Drawing.Size(180, 21);
             this.cbuserOperativo.Name = "cbuserOperativo";
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(6, 7);
-            this.label2.Size = new System.Drawing.Size(93, 11);
+            this.label2.Location = new System.Drawing.Point(6, 15);
+            this.label2.Size = new System.Drawing.Size(125, 17);
             this.label2.Name = "label2";
-            this.label2.Text = "label2";
+            this.label2.Text = "Mensajes de Sistema";
             // 
             // CBtipoNITCC
             // 
-            this.CBtipoNITCC.Location = new System.Drawing.Point(308, 610);
-            this.CBtipoNITCC.Size = new System.Drawing.Size(160, 21);
+            this.CBtipoNITCC.Location = new System.Drawing.Point(430, 182);
+            this.CBtipoNITCC.Size = new System.Drawing.Size(158, 21);
             this.CBtipoNITCC.Name = "CBtipoNITCC";
             // 
             // btMoneda
             // 
-            this.btMoneda.Location = new System.Drawing.Point(474, 610);
-            this.btMoneda.Size = new System.Drawing.Size(110, 25);
+            this.btMoneda.Location = new System.Drawing.Point(592, 181);
+            this.btMoneda.Size = new System.Drawing.Size(100, 23);
             this.btMoneda.Name = "btMoneda";
-            this.btMoneda.Text = "btMoneda";
+            this.btMoneda.Text = "Buscar Moneda";
             this.btMoneda.Click += new System.EventHandler(this.btMoneda_Click);
             // 
             // btEmpresa
             // 
-            this.btEmpresa.Location = new System.Drawing.Point(590, 610);
-            this.btEmpresa.Size = new System.Drawing.Size(110, 25);
+            this.btEmpresa.Location = new System.Drawing.Point(268, 207);
+            this.btEmpresa.Size = new System.Drawing.Size(28, 22);
             this.btEmpresa.Name = "btEmpresa";
-            this.btEmpresa.Text = "btEmpresa";
+            this.btEmpresa.Text = "...";
             this.btEmpresa.Click += new System.EventHandler(this.btEmpresa_Click_1);
             // 
             // txEmpresa
             // 
-            this.txEmpresa.Location = new System.Drawing.Point(706, 610);
-            this.txEmpresa.Size = new System.Drawing.Size(160, 20);
+            this.txEmpresa.Location = new System.Drawing.Point(116, 208);
+            this.txEmpresa.Size = new System.Drawing.Size(150, 20);
             this.txEmpresa.Name = "txEmpresa";
             // 
             // vtxEmpresa
             // 
-            this.vtxEmpresa.Location = new System.Drawing.Point(6, 641);
-            this.vtxEmpresa.Size = new System.Drawing.Size(130, 20);
+            this.vtxEmpresa.Location = new System.Drawing.Point(4, 209);
+            this.vtxEmpresa.Size = new System.Drawing.Size(110, 17);
             this.vtxEmpresa.Name = "vtxEmpresa";
-            this.vtxEmpresa.Text = "vtxEmpresa";
+            this.vtxEmpresa.Text = "Empresa";
             // 
             // cbGrupoEmpresarial
             // 
-            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(142, 641);
-            this.cbGrupoEmpresarial.Size = new System.Drawing.Size(160, 21);
+            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(418, 208);
+            this.cbGrupoEmpresarial.Size = new System.Drawing.Size(130, 21);
             this.cbGrupoEmpresarial.Name = "cbGrupoEmpresarial";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(308, 641);
-            this.label16.Size = new System.Drawing.Size(130, 20);
+            this.label16.Location = new System.Drawing.Point(306, 209);
+            this.label16.Size = new System.Drawing.Size(110, 17);
             this.label16.Name = "label16";
-            this.label16.Text = "label16";
+            this.label16.Text = "Grupo Empresarial";
             // 
             // txNombreGrupoEmpresarial
             // 
-            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(444, 641);
-            this.txNombreGrupoEmpresarial.Size = new System.Drawing.Size(160, 20);
+            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(550, 208);
+            this.txNombreGrupoEmpresarial.Size = new System.Drawing.Size(142, 20);
             this.txNombreGrupoEmpresarial.Name = "txNombreGrupoEmpresarial";
             // 
             // label4
@@ -3458,7 +3615,8 @@ namespace Zalnotor.Formularios
             this.label4.Location = new System.Drawing.Point(474, 18);
             this.label4.Size = new System.Drawing.Size(120, 18);
             this.label4.Name = "label4";
-            this.label4.Text = "label4";
+            this.label4.Visible = false;
+            this.label4.Text = "";
             // 
             // tabPage3
             // 
@@ -3477,59 +3635,63 @@ namespace Zalnotor.Formularios
             this.tabPage3.Controls.Add(this.groupBox14);
             this.tabPage3.AutoScroll = true;
             this.tabPage3.Name = "tabPage3";
-            this.tabPage3.Text = "tabPage3";
+            this.tabPage3.Text = "Anexos";
             // 
             // btAgregard
             // 
             this.btAgregard.Location = new System.Drawing.Point(6, 1191);
             this.btAgregard.Size = new System.Drawing.Size(110, 25);
             this.btAgregard.Name = "btAgregard";
-            this.btAgregard.Text = "btAgregard";
+            this.btAgregard.Visible = false;
+            this.btAgregard.Text = "";
             // 
             // btDirSn
             // 
             this.btDirSn.Location = new System.Drawing.Point(122, 1191);
             this.btDirSn.Size = new System.Drawing.Size(110, 25);
             this.btDirSn.Name = "btDirSn";
-            this.btDirSn.Text = "btDirSn";
+            this.btDirSn.Visible = false;
+            this.btDirSn.Text = "";
             // 
             // txDirectrorio
             // 
             this.txDirectrorio.Location = new System.Drawing.Point(238, 1191);
             this.txDirectrorio.Size = new System.Drawing.Size(160, 20);
             this.txDirectrorio.Name = "txDirectrorio";
+            this.txDirectrorio.Visible = false;
             // 
             // cbpropiedadesDir
             // 
             this.cbpropiedadesDir.Location = new System.Drawing.Point(404, 1191);
             this.cbpropiedadesDir.Size = new System.Drawing.Size(160, 21);
             this.cbpropiedadesDir.Name = "cbpropiedadesDir";
+            this.cbpropiedadesDir.Visible = false;
             // 
             // cbActiOF
             // 
-            this.cbActiOF.Location = new System.Drawing.Point(570, 1191);
-            this.cbActiOF.Size = new System.Drawing.Size(160, 21);
+            this.cbActiOF.Location = new System.Drawing.Point(110, 438);
+            this.cbActiOF.Size = new System.Drawing.Size(170, 21);
             this.cbActiOF.Name = "cbActiOF";
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(736, 1191);
-            this.label35.Size = new System.Drawing.Size(130, 20);
+            this.label35.Location = new System.Drawing.Point(8, 439);
+            this.label35.Size = new System.Drawing.Size(100, 17);
             this.label35.Name = "label35";
-            this.label35.Text = "label35";
+            this.label35.Text = "Oficina Virtual";
             // 
             // txActividadEconomica
             // 
-            this.txActividadEconomica.Location = new System.Drawing.Point(6, 1222);
-            this.txActividadEconomica.Size = new System.Drawing.Size(160, 20);
+            this.txActividadEconomica.Location = new System.Drawing.Point(402, 438);
+            this.txActividadEconomica.Size = new System.Drawing.Size(200, 20);
             this.txActividadEconomica.Name = "txActividadEconomica";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(172, 1222);
-            this.label34.Size = new System.Drawing.Size(130, 20);
+            this.label34.Location = new System.Drawing.Point(290, 439);
+            this.label34.Size = new System.Drawing.Size(110, 17);
             this.label34.Name = "label34";
-            this.label34.Text = "label34";
+            this.label34.Text = "Actividad Economica";
             // 
             // DGDirectorios
             // 
@@ -3538,6 +3700,7 @@ namespace Zalnotor.Formularios
             this.DGDirectorios.Location = new System.Drawing.Point(6, 1248);
             this.DGDirectorios.Size = new System.Drawing.Size(700, 220);
             this.DGDirectorios.Name = "DGDirectorios";
+            this.DGDirectorios.Visible = false;
             // 
             // bnDirectorio
             // 
@@ -3547,31 +3710,37 @@ namespace Zalnotor.Formularios
             this.bnDirectorio.CountItem = null;
             this.bnDirectorio.DeleteItem = null;
             this.bnDirectorio.Name = "bnDirectorio";
+            this.bnDirectorio.Visible = false;
             // 
             // toolStripButton41
             // 
             this.toolStripButton41.Name = "toolStripButton41";
-            this.toolStripButton41.Text = "toolStripButton41";
+            this.toolStripButton41.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton41.Text = "Agregar nuevo";
             // 
             // toolStripLabel10
             // 
             this.toolStripLabel10.Name = "toolStripLabel10";
-            this.toolStripLabel10.Text = "toolStripLabel10";
+            this.toolStripLabel10.ToolTipText = "Número total de elementos";
+            this.toolStripLabel10.Text = "of {0}";
             // 
             // toolStripButton42
             // 
             this.toolStripButton42.Name = "toolStripButton42";
-            this.toolStripButton42.Text = "toolStripButton42";
+            this.toolStripButton42.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton42.Text = "Eliminar";
             // 
             // toolStripButton43
             // 
             this.toolStripButton43.Name = "toolStripButton43";
-            this.toolStripButton43.Text = "toolStripButton43";
+            this.toolStripButton43.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton43.Text = "Mover primero";
             // 
             // toolStripButton44
             // 
             this.toolStripButton44.Name = "toolStripButton44";
-            this.toolStripButton44.Text = "toolStripButton44";
+            this.toolStripButton44.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton44.Text = "Mover anterior";
             // 
             // toolStripSeparator29
             // 
@@ -3580,6 +3749,7 @@ namespace Zalnotor.Formularios
             // toolStripTextBox8
             // 
             this.toolStripTextBox8.Name = "toolStripTextBox8";
+            this.toolStripTextBox8.ToolTipText = "Posición actual";
             // 
             // toolStripSeparator30
             // 
@@ -3588,12 +3758,14 @@ namespace Zalnotor.Formularios
             // toolStripButton45
             // 
             this.toolStripButton45.Name = "toolStripButton45";
-            this.toolStripButton45.Text = "toolStripButton45";
+            this.toolStripButton45.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton45.Text = "Mover siguiente";
             // 
             // toolStripButton46
             // 
             this.toolStripButton46.Name = "toolStripButton46";
-            this.toolStripButton46.Text = "toolStripButton46";
+            this.toolStripButton46.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton46.Text = "Mover último";
             // 
             // toolStripSeparator31
             // 
@@ -3602,7 +3774,7 @@ namespace Zalnotor.Formularios
             // toolStripLabel11
             // 
             this.toolStripLabel11.Name = "toolStripLabel11";
-            this.toolStripLabel11.Text = "toolStripLabel11";
+            this.toolStripLabel11.Text = "Directorio";
             // 
             // groupBox14
             // 
@@ -3613,41 +3785,41 @@ namespace Zalnotor.Formularios
             this.groupBox14.Controls.Add(this.textBox6);
             this.groupBox14.Controls.Add(this.txNomina);
             this.groupBox14.Controls.Add(this.label32);
-            this.groupBox14.Location = new System.Drawing.Point(6, 1474);
-            this.groupBox14.Size = new System.Drawing.Size(920, 92);
+            this.groupBox14.Location = new System.Drawing.Point(6, 362);
+            this.groupBox14.Size = new System.Drawing.Size(700, 70);
             this.groupBox14.Name = "groupBox14";
-            this.groupBox14.Text = "groupBox14";
+            this.groupBox14.Text = "EPS, Caja, ARL, Pension y Nomina";
             // 
             // CHKeps
             // 
-            this.CHKeps.Location = new System.Drawing.Point(6, 6);
-            this.CHKeps.Size = new System.Drawing.Size(160, 20);
+            this.CHKeps.Location = new System.Drawing.Point(8, 18);
+            this.CHKeps.Size = new System.Drawing.Size(70, 18);
             this.CHKeps.Name = "CHKeps";
-            this.CHKeps.Text = "CHKeps";
+            this.CHKeps.Text = "EPS";
             this.CHKeps.CheckedChanged += new System.EventHandler(this.CHKeps_CheckedChanged);
             // 
             // CHKCaja
             // 
-            this.CHKCaja.Location = new System.Drawing.Point(172, 6);
-            this.CHKCaja.Size = new System.Drawing.Size(160, 20);
+            this.CHKCaja.Location = new System.Drawing.Point(84, 18);
+            this.CHKCaja.Size = new System.Drawing.Size(70, 18);
             this.CHKCaja.Name = "CHKCaja";
-            this.CHKCaja.Text = "CHKCaja";
+            this.CHKCaja.Text = "Caja";
             this.CHKCaja.CheckedChanged += new System.EventHandler(this.CHKCaja_CheckedChanged);
             // 
             // CHKarl
             // 
-            this.CHKarl.Location = new System.Drawing.Point(338, 6);
-            this.CHKarl.Size = new System.Drawing.Size(160, 20);
+            this.CHKarl.Location = new System.Drawing.Point(160, 18);
+            this.CHKarl.Size = new System.Drawing.Size(70, 18);
             this.CHKarl.Name = "CHKarl";
-            this.CHKarl.Text = "CHKarl";
+            this.CHKarl.Text = "ARL";
             this.CHKarl.CheckedChanged += new System.EventHandler(this.CHKarl_CheckedChanged);
             // 
             // CHKPension
             // 
-            this.CHKPension.Location = new System.Drawing.Point(504, 6);
-            this.CHKPension.Size = new System.Drawing.Size(160, 20);
+            this.CHKPension.Location = new System.Drawing.Point(236, 18);
+            this.CHKPension.Size = new System.Drawing.Size(80, 18);
             this.CHKPension.Name = "CHKPension";
-            this.CHKPension.Text = "CHKPension";
+            this.CHKPension.Text = "Pension";
             this.CHKPension.CheckedChanged += new System.EventHandler(this.CHKPension_CheckedChanged);
             // 
             // textBox5
@@ -3655,46 +3827,50 @@ namespace Zalnotor.Formularios
             this.textBox5.Location = new System.Drawing.Point(162, 18);
             this.textBox5.Size = new System.Drawing.Size(150, 20);
             this.textBox5.Name = "textBox5";
+            this.textBox5.Visible = false;
             // 
             // textBox6
             // 
             this.textBox6.Location = new System.Drawing.Point(670, 6);
             this.textBox6.Size = new System.Drawing.Size(160, 20);
             this.textBox6.Name = "textBox6";
+            this.textBox6.Visible = false;
             // 
             // textBox7
             // 
             this.textBox7.Location = new System.Drawing.Point(6, 96);
             this.textBox7.Size = new System.Drawing.Size(150, 20);
             this.textBox7.Name = "textBox7";
+            this.textBox7.Visible = false;
             // 
             // textBox8
             // 
             this.textBox8.Location = new System.Drawing.Point(630, 226);
             this.textBox8.Size = new System.Drawing.Size(150, 20);
             this.textBox8.Name = "textBox8";
+            this.textBox8.Visible = false;
             // 
             // txNomina
             // 
-            this.txNomina.Location = new System.Drawing.Point(6, 32);
-            this.txNomina.Size = new System.Drawing.Size(160, 20);
+            this.txNomina.Location = new System.Drawing.Point(70, 42);
+            this.txNomina.Size = new System.Drawing.Size(150, 20);
             this.txNomina.Name = "txNomina";
             this.txNomina.TextChanged += new System.EventHandler(this.txNomina_TextChanged);
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(172, 32);
-            this.label32.Size = new System.Drawing.Size(130, 20);
+            this.label32.Location = new System.Drawing.Point(8, 43);
+            this.label32.Size = new System.Drawing.Size(60, 17);
             this.label32.Name = "label32";
-            this.label32.Text = "label32";
+            this.label32.Text = "Nomina";
             // 
             // splitContainer5
             // 
             this.splitContainer5.Panel1.Controls.Add(this.panel8);
             this.splitContainer5.Panel2Collapsed = true;
-            this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer5.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer5.Size = new System.Drawing.Size(790, 407);
+            this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Top;
+            this.splitContainer5.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer5.Size = new System.Drawing.Size(790, 356);
             this.splitContainer5.Panel1.AutoScroll = true;
             this.splitContainer5.Name = "splitContainer5";
             // 
@@ -3705,28 +3881,31 @@ namespace Zalnotor.Formularios
             this.panel6.Size = new System.Drawing.Size(790, 575);
             this.panel6.AutoScroll = true;
             this.panel6.Name = "panel6";
+            this.panel6.Visible = false;
             // 
             // panel10
             // 
             this.panel10.Controls.Add(this.RBDinamicaArt);
-            this.panel10.Location = new System.Drawing.Point(6, 31);
-            this.panel10.Size = new System.Drawing.Size(790, 282);
+            this.panel10.Location = new System.Drawing.Point(100, 34);
+            this.panel10.Size = new System.Drawing.Size(200, 26);
             this.panel10.AutoScroll = true;
             this.panel10.Name = "panel10";
             // 
             // BtAdjuntarAceptar
             // 
-            this.BtAdjuntarAceptar.Location = new System.Drawing.Point(6, 31);
-            this.BtAdjuntarAceptar.Size = new System.Drawing.Size(100, 24);
-            this.BtAdjuntarAceptar.Text = "BtAdjuntarAceptar";
+            this.BtAdjuntarAceptar.Location = new System.Drawing.Point(596, 30);
+            this.BtAdjuntarAceptar.Size = new System.Drawing.Size(96, 23);
+            this.BtAdjuntarAceptar.Text = "Adjuntar";
             this.BtAdjuntarAceptar.Name = "BtAdjuntarAceptar";
             this.BtAdjuntarAceptar.Click += new System.EventHandler(this.BtAdjuntarAceptar_Click);
             // 
             // lbTextNameFile
             // 
-            this.lbTextNameFile.Location = new System.Drawing.Point(112, 31);
-            this.lbTextNameFile.Size = new System.Drawing.Size(150, 20);
+            this.lbTextNameFile.Location = new System.Drawing.Point(108, 31);
+            this.lbTextNameFile.Size = new System.Drawing.Size(100, 20);
             this.lbTextNameFile.Name = "lbTextNameFile";
+            this.lbTextNameFile.ReadOnly = true;
+            this.lbTextNameFile.Text = "Archivo";
             // 
             // BNhistAnex
             // 
@@ -3741,17 +3920,20 @@ namespace Zalnotor.Formularios
             // toolStripLabel8
             // 
             this.toolStripLabel8.Name = "toolStripLabel8";
-            this.toolStripLabel8.Text = "toolStripLabel8";
+            this.toolStripLabel8.ToolTipText = "Número total de elementos";
+            this.toolStripLabel8.Text = "of {0}";
             // 
             // toolStripButton35
             // 
             this.toolStripButton35.Name = "toolStripButton35";
-            this.toolStripButton35.Text = "toolStripButton35";
+            this.toolStripButton35.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton35.Text = "Mover primero";
             // 
             // toolStripButton36
             // 
             this.toolStripButton36.Name = "toolStripButton36";
-            this.toolStripButton36.Text = "toolStripButton36";
+            this.toolStripButton36.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton36.Text = "Mover anterior";
             // 
             // toolStripSeparator26
             // 
@@ -3760,6 +3942,7 @@ namespace Zalnotor.Formularios
             // toolStripTextBox7
             // 
             this.toolStripTextBox7.Name = "toolStripTextBox7";
+            this.toolStripTextBox7.ToolTipText = "Posición actual";
             // 
             // toolStripSeparator27
             // 
@@ -3768,12 +3951,14 @@ namespace Zalnotor.Formularios
             // toolStripButton37
             // 
             this.toolStripButton37.Name = "toolStripButton37";
-            this.toolStripButton37.Text = "toolStripButton37";
+            this.toolStripButton37.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton37.Text = "Mover siguiente";
             // 
             // toolStripButton38
             // 
             this.toolStripButton38.Name = "toolStripButton38";
-            this.toolStripButton38.Text = "toolStripButton38";
+            this.toolStripButton38.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton38.Text = "Mover último";
             // 
             // toolStripSeparator28
             // 
@@ -3790,6 +3975,9 @@ namespace Zalnotor.Formularios
             // toolStripTextBox9
             // 
             this.toolStripTextBox9.Name = "toolStripTextBox9";
+            this.toolStripTextBox9.ReadOnly = true;
+            this.toolStripTextBox9.Text = "Cantidad de registros a Mostrar";
+            this.toolStripTextBox9.Size = new System.Drawing.Size(235, 25);
             // 
             // toCanMaxAnexos
             // 
@@ -3799,41 +3987,43 @@ namespace Zalnotor.Formularios
             // btActualizar
             // 
             this.btActualizar.Name = "btActualizar";
-            this.btActualizar.Text = "btActualizar";
+            this.btActualizar.Text = "Actualizar";
             this.btActualizar.Click += new System.EventHandler(this.btActualizar_Click);
             // 
             // lbtextDireccionPC
             // 
-            this.lbtextDireccionPC.Location = new System.Drawing.Point(268, 31);
-            this.lbtextDireccionPC.Size = new System.Drawing.Size(150, 20);
+            this.lbtextDireccionPC.Location = new System.Drawing.Point(306, 182);
+            this.lbtextDireccionPC.Size = new System.Drawing.Size(122, 20);
             this.lbtextDireccionPC.Name = "lbtextDireccionPC";
+            this.lbtextDireccionPC.ReadOnly = true;
+            this.lbtextDireccionPC.Text = "Tipo de Documento";
             // 
             // txPath
             // 
-            this.txPath.Location = new System.Drawing.Point(424, 31);
-            this.txPath.Size = new System.Drawing.Size(150, 20);
+            this.txPath.Location = new System.Drawing.Point(392, 31);
+            this.txPath.Size = new System.Drawing.Size(200, 20);
             this.txPath.Name = "txPath";
             // 
             // BtAdjuntar
             // 
-            this.BtAdjuntar.Location = new System.Drawing.Point(580, 31);
-            this.BtAdjuntar.Size = new System.Drawing.Size(100, 24);
-            this.BtAdjuntar.Text = "BtAdjuntar";
+            this.BtAdjuntar.Location = new System.Drawing.Point(4, 30);
+            this.BtAdjuntar.Size = new System.Drawing.Size(100, 23);
+            this.BtAdjuntar.Text = "Buscar Archivo";
             this.BtAdjuntar.Name = "BtAdjuntar";
             this.BtAdjuntar.Click += new System.EventHandler(this.BtAdjuntar_Click);
             // 
             // txNombreArchivo
             // 
-            this.txNombreArchivo.Location = new System.Drawing.Point(6, 61);
-            this.txNombreArchivo.Size = new System.Drawing.Size(150, 20);
+            this.txNombreArchivo.Location = new System.Drawing.Point(210, 31);
+            this.txNombreArchivo.Size = new System.Drawing.Size(180, 20);
             this.txNombreArchivo.Name = "txNombreArchivo";
             // 
             // DGhistAnexos
             // 
             this.DGhistAnexos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGhistAnexos.AllowUserToAddRows = false;
-            this.DGhistAnexos.Location = new System.Drawing.Point(6, 87);
-            this.DGhistAnexos.Size = new System.Drawing.Size(760, 260);
+            this.DGhistAnexos.Location = new System.Drawing.Point(4, 56);
+            this.DGhistAnexos.Size = new System.Drawing.Size(688, 120);
             this.DGhistAnexos.Name = "DGhistAnexos";
             this.DGhistAnexos.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGhistAnexos_CellDoubleClick);
             this.DGhistAnexos.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DGhistAnexos_KeyUp);
@@ -3843,8 +4033,8 @@ namespace Zalnotor.Formularios
             // 
             // RBDinamicaArt
             // 
-            this.RBDinamicaArt.Location = new System.Drawing.Point(6, 6);
-            this.RBDinamicaArt.Size = new System.Drawing.Size(130, 20);
+            this.RBDinamicaArt.Location = new System.Drawing.Point(2, 3);
+            this.RBDinamicaArt.Size = new System.Drawing.Size(180, 20);
             this.RBDinamicaArt.Name = "RBDinamicaArt";
             this.RBDinamicaArt.Text = "Dinamica x Articulos";
             this.RBDinamicaArt.CheckedChanged += new System.EventHandler(this.RBDinamicaArt_CheckedChanged);
