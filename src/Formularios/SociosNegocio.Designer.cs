@@ -838,11 +838,13 @@ namespace Zalnotor.Formularios
             this.splitContainer4.Panel1.Controls.Add(this.Buscar);
             this.splitContainer4.Panel1.Controls.Add(this.BtVerForm);
             this.splitContainer4.Panel1.Controls.Add(this.paBtHist);
-            this.splitContainer4.Panel2Collapsed = true;
+            this.splitContainer4.Panel2.Controls.Add(this.splitConHIst);
+            this.splitContainer4.Panel2.Controls.Add(this.panel3);
             this.splitContainer4.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer4.Location = new System.Drawing.Point(3, 3);
             this.splitContainer4.Size = new System.Drawing.Size(1302, 727);
+            this.splitContainer4.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer4.SplitterDistance = 167;
             this.splitContainer4.Panel1.AutoScroll = true;
             this.splitContainer4.Name = "splitContainer4";
@@ -1079,7 +1081,7 @@ namespace Zalnotor.Formularios
             this.paBtHist.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paBtHist.Dock = System.Windows.Forms.DockStyle.Top;
             this.paBtHist.Location = new System.Drawing.Point(0, 0);
-            this.paBtHist.Size = new System.Drawing.Size(163, 60);
+            this.paBtHist.Size = new System.Drawing.Size(163, 154);
             this.paBtHist.AutoScroll = true;
             this.paBtHist.Name = "paBtHist";
             // 
@@ -1092,16 +1094,16 @@ namespace Zalnotor.Formularios
             // 
             // vtxestpro
             // 
-            this.vtxestpro.Location = new System.Drawing.Point(3, 30);
-            this.vtxestpro.Size = new System.Drawing.Size(117, 20);
+            this.vtxestpro.Location = new System.Drawing.Point(3, 26);
+            this.vtxestpro.Size = new System.Drawing.Size(130, 20);
             this.vtxestpro.Name = "vtxestpro";
             this.vtxestpro.ReadOnly = true;
             this.vtxestpro.Text = "Estado del Proceso";
             // 
             // txEstadoProceso
             // 
-            this.txEstadoProceso.Location = new System.Drawing.Point(122, 30);
-            this.txEstadoProceso.Size = new System.Drawing.Size(164, 20);
+            this.txEstadoProceso.Location = new System.Drawing.Point(3, 47);
+            this.txEstadoProceso.Size = new System.Drawing.Size(130, 20);
             this.txEstadoProceso.Name = "txEstadoProceso";
             // 
             // ToStripADsDocumento
@@ -1226,8 +1228,8 @@ namespace Zalnotor.Formularios
             // 
             // Btcartera
             // 
-            this.Btcartera.Location = new System.Drawing.Point(300, 28);
-            this.Btcartera.Size = new System.Drawing.Size(100, 24);
+            this.Btcartera.Location = new System.Drawing.Point(3, 70);
+            this.Btcartera.Size = new System.Drawing.Size(130, 24);
             this.Btcartera.Name = "Btcartera";
             this.Btcartera.Text = "Cartera";
             // 
@@ -1251,15 +1253,15 @@ namespace Zalnotor.Formularios
             // 
             // Btniff
             // 
-            this.Btniff.Location = new System.Drawing.Point(404, 28);
-            this.Btniff.Size = new System.Drawing.Size(100, 24);
+            this.Btniff.Location = new System.Drawing.Point(3, 96);
+            this.Btniff.Size = new System.Drawing.Size(130, 24);
             this.Btniff.Name = "Btniff";
             this.Btniff.Text = "NIIF";
             // 
             // BtContable
             // 
-            this.BtContable.Location = new System.Drawing.Point(508, 28);
-            this.BtContable.Size = new System.Drawing.Size(120, 24);
+            this.BtContable.Location = new System.Drawing.Point(3, 122);
+            this.BtContable.Size = new System.Drawing.Size(130, 24);
             this.BtContable.Name = "BtContable";
             this.BtContable.Text = "Registro Contable";
             // 
@@ -1323,10 +1325,8 @@ namespace Zalnotor.Formularios
             // 
             // tabAtributos
             // 
-            this.tabAtributos.Controls.Add(this.panel3);
             this.tabAtributos.Controls.Add(this.groupBox8);
             this.tabAtributos.Controls.Add(this.groupBox13);
-            this.tabAtributos.Controls.Add(this.splitConHIst);
             this.tabAtributos.AutoScroll = true;
             this.tabAtributos.Name = "tabAtributos";
             this.tabAtributos.Text = "Atributos";
@@ -1967,8 +1967,9 @@ namespace Zalnotor.Formularios
             this.splitConHIst.Panel1.Controls.Add(this.dataGHisto);
             this.splitConHIst.Panel2Collapsed = true;
             this.splitConHIst.Panel1.AutoScroll = true;
-            this.splitConHIst.Location = new System.Drawing.Point(6, 488);
-            this.splitConHIst.Size = new System.Drawing.Size(700, 200);
+            this.splitConHIst.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitConHIst.Location = new System.Drawing.Point(0, 50);
+            this.splitConHIst.Size = new System.Drawing.Size(1127, 673);
             this.splitConHIst.Name = "splitConHIst";
             // 
             // dataGHisto
@@ -1984,13 +1985,18 @@ namespace Zalnotor.Formularios
             // 
             // BinNavHist
             // 
-            this.BinNavHist.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripLabel4, this.toolStripButton1, this.toolStripButton2, this.toolStripSeparator16, this.toolStriptxHisto, this.toolStripSeparator17, this.toolStripButton3, this.toolStripButton4, this.toolStripSeparator18, this.toolStripSeparator19, this.toolStripSeparator20 });
+            this.BinNavHist.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton1, this.toolStripButton2, this.toolStripSeparator16, this.toolStriptxHisto, this.toolStripLabel4, this.toolStripSeparator17, this.toolStripButton3, this.toolStripButton4, this.toolStripSeparator18, this.toolStripSeparator19, this.toolStripSeparator20 });
             this.BinNavHist.Dock = System.Windows.Forms.DockStyle.Top;
             this.BinNavHist.AddNewItem = null;
-            this.BinNavHist.CountItem = null;
+            this.BinNavHist.CountItem = this.toolStripLabel4;
             this.BinNavHist.DeleteItem = null;
+            this.BinNavHist.MoveFirstItem = this.toolStripButton1;
+            this.BinNavHist.MoveLastItem = this.toolStripButton4;
+            this.BinNavHist.MoveNextItem = this.toolStripButton3;
+            this.BinNavHist.MovePreviousItem = this.toolStripButton2;
+            this.BinNavHist.PositionItem = this.toolStriptxHisto;
             this.BinNavHist.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.BinNavHist.Location = new System.Drawing.Point(0, 44);
+            this.BinNavHist.Location = new System.Drawing.Point(0, 20);
             this.BinNavHist.Size = new System.Drawing.Size(1123, 25);
             this.BinNavHist.Name = "BinNavHist";
             // 
@@ -2024,6 +2030,7 @@ namespace Zalnotor.Formularios
             // 
             this.toolStriptxHisto.Size = new System.Drawing.Size(50, 23);
             this.toolStriptxHisto.Name = "toolStriptxHisto";
+            this.toolStriptxHisto.AccessibleName = "Posición";
             this.toolStriptxHisto.ToolTipText = "Posición actual";
             // 
             // toolStripSeparator17
@@ -2705,9 +2712,9 @@ namespace Zalnotor.Formularios
             // 
             this.panel3.Controls.Add(this.paSimple);
             this.panel3.Controls.Add(this.paAvanza);
-            this.panel3.Dock = System.Windows.Forms.DockStyle.None;
-            this.panel3.Location = new System.Drawing.Point(6, 432);
-            this.panel3.Size = new System.Drawing.Size(700, 52);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel3.Location = new System.Drawing.Point(0, 0);
+            this.panel3.Size = new System.Drawing.Size(1127, 50);
             this.panel3.AutoScroll = true;
             this.panel3.Name = "panel3";
             // 
@@ -2718,7 +2725,7 @@ namespace Zalnotor.Formularios
             this.paSimple.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paSimple.Dock = System.Windows.Forms.DockStyle.Fill;
             this.paSimple.Location = new System.Drawing.Point(0, 0);
-            this.paSimple.Size = new System.Drawing.Size(1127, 73);
+            this.paSimple.Size = new System.Drawing.Size(1127, 50);
             this.paSimple.AutoScroll = true;
             this.paSimple.Name = "paSimple";
             // 
@@ -3369,7 +3376,7 @@ namespace Zalnotor.Formularios
             // txnameid
             // 
             this.txnameid.Location = new System.Drawing.Point(3, 6);
-            this.txnameid.Size = new System.Drawing.Size(157, 20);
+            this.txnameid.Size = new System.Drawing.Size(130, 20);
             this.txnameid.Name = "txnameid";
             this.txnameid.ReadOnly = true;
             this.txnameid.Text = "ID";
@@ -3377,13 +3384,13 @@ namespace Zalnotor.Formularios
             // txID
             // 
             this.txID.Location = new System.Drawing.Point(3, 27);
-            this.txID.Size = new System.Drawing.Size(157, 20);
+            this.txID.Size = new System.Drawing.Size(130, 20);
             this.txID.Name = "txID";
             // 
             // textBox4
             // 
             this.textBox4.Location = new System.Drawing.Point(3, 48);
-            this.textBox4.Size = new System.Drawing.Size(157, 20);
+            this.textBox4.Size = new System.Drawing.Size(130, 20);
             this.textBox4.Name = "textBox4";
             this.textBox4.ReadOnly = true;
             this.textBox4.Text = "Nombre";
@@ -3391,7 +3398,7 @@ namespace Zalnotor.Formularios
             // txRete
             // 
             this.txRete.Location = new System.Drawing.Point(3, 69);
-            this.txRete.Size = new System.Drawing.Size(157, 20);
+            this.txRete.Size = new System.Drawing.Size(130, 20);
             this.txRete.Name = "txRete";
             // 
             // txNombreUsuario
@@ -3409,7 +3416,7 @@ namespace Zalnotor.Formularios
             // textBox3
             // 
             this.textBox3.Location = new System.Drawing.Point(3, 90);
-            this.textBox3.Size = new System.Drawing.Size(157, 20);
+            this.textBox3.Size = new System.Drawing.Size(130, 20);
             this.textBox3.Name = "textBox3";
             this.textBox3.ReadOnly = true;
             this.textBox3.Text = "NIT/CC/CE";
@@ -3417,7 +3424,7 @@ namespace Zalnotor.Formularios
             // txNITCC
             // 
             this.txNITCC.Location = new System.Drawing.Point(3, 111);
-            this.txNITCC.Size = new System.Drawing.Size(157, 20);
+            this.txNITCC.Size = new System.Drawing.Size(130, 20);
             this.txNITCC.Name = "txNITCC";
             // 
             // label1
