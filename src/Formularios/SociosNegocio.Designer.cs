@@ -1309,11 +1309,19 @@ namespace Zalnotor.Formularios
             // 
             // groupBox2
             // 
-            this.groupBox2.Location = new System.Drawing.Point(6, 355);
-            this.groupBox2.Size = new System.Drawing.Size(790, 80);
+            this.groupBox2.Controls.Add(this.label8);
+            this.groupBox2.Controls.Add(this.txIngresoDir);
+            this.groupBox2.Controls.Add(this.label7);
+            this.groupBox2.Controls.Add(this.cbClaseDir);
+            this.groupBox2.Controls.Add(this.btAgregarDir);
+            this.groupBox2.Controls.Add(this.BNDir);
+            this.groupBox2.Controls.Add(this.btDefDir);
+            this.groupBox2.Controls.Add(this.btmenoDir);
+            this.groupBox2.Controls.Add(this.DGDir);
+            this.groupBox2.Location = new System.Drawing.Point(6, 342);
+            this.groupBox2.Size = new System.Drawing.Size(700, 180);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Visible = false;
-            this.groupBox2.Text = "";
+            this.groupBox2.Text = "Direcciones";
             // 
             // groupBox1
             // 
@@ -1352,37 +1360,42 @@ namespace Zalnotor.Formularios
             this.groupBox3.Controls.Add(this.btAgregarTel);
             this.groupBox3.Controls.Add(this.txIngresoTel);
             this.groupBox3.Controls.Add(this.cbClaseTel);
+            this.groupBox3.Controls.Add(this.label3);
+            this.groupBox3.Controls.Add(this.label26);
+            this.groupBox3.Controls.Add(this.label4);
+            this.groupBox3.Controls.Add(this.BNTel);
+            this.groupBox3.Controls.Add(this.btDeftel);
+            this.groupBox3.Controls.Add(this.btmenoTEl);
             this.groupBox3.Location = new System.Drawing.Point(6, 158);
-            this.groupBox3.Size = new System.Drawing.Size(700, 150);
+            this.groupBox3.Size = new System.Drawing.Size(700, 180);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Text = "Punto de Venta y Telefonos";
             // 
             // cbPuntoVenta
             // 
-            this.cbPuntoVenta.Location = new System.Drawing.Point(8, 18);
-            this.cbPuntoVenta.Size = new System.Drawing.Size(200, 21);
+            this.cbPuntoVenta.Location = new System.Drawing.Point(98, 18);
+            this.cbPuntoVenta.Size = new System.Drawing.Size(160, 21);
             this.cbPuntoVenta.Name = "cbPuntoVenta";
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(132, 18);
-            this.label3.Size = new System.Drawing.Size(120, 18);
+            this.label3.Location = new System.Drawing.Point(8, 19);
+            this.label3.Size = new System.Drawing.Size(88, 17);
             this.label3.Name = "label3";
-            this.label3.Visible = false;
-            this.label3.Text = "";
+            this.label3.Text = "Punto de Venta";
             // 
             // DGTel
             // 
             this.DGTel.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGTel.AllowUserToAddRows = false;
-            this.DGTel.Location = new System.Drawing.Point(8, 44);
+            this.DGTel.Location = new System.Drawing.Point(8, 74);
             this.DGTel.Size = new System.Drawing.Size(684, 100);
             this.DGTel.Name = "DGTel";
             this.DGTel.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGTel_CellClick);
             // 
             // btAgregarTel
             // 
-            this.btAgregarTel.Location = new System.Drawing.Point(522, 17);
+            this.btAgregarTel.Location = new System.Drawing.Point(621, 17);
             this.btAgregarTel.Size = new System.Drawing.Size(30, 23);
             this.btAgregarTel.Name = "btAgregarTel";
             this.btAgregarTel.Text = "+";
@@ -1390,15 +1403,15 @@ namespace Zalnotor.Formularios
             // 
             // txIngresoTel
             // 
-            this.txIngresoTel.Location = new System.Drawing.Point(220, 18);
-            this.txIngresoTel.Size = new System.Drawing.Size(150, 20);
+            this.txIngresoTel.Location = new System.Drawing.Point(323, 18);
+            this.txIngresoTel.Size = new System.Drawing.Size(130, 20);
             this.txIngresoTel.Name = "txIngresoTel";
             this.txIngresoTel.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txIngresoTel_KeyUp);
             // 
             // cbClaseTel
             // 
-            this.cbClaseTel.Location = new System.Drawing.Point(376, 18);
-            this.cbClaseTel.Size = new System.Drawing.Size(140, 21);
+            this.cbClaseTel.Location = new System.Drawing.Point(495, 18);
+            this.cbClaseTel.Size = new System.Drawing.Size(120, 21);
             this.cbClaseTel.Name = "cbClaseTel";
             this.cbClaseTel.SelectedIndexChanged += new System.EventHandler(this.cbClaseTel_SelectedIndexChanged);
             // 
@@ -1444,12 +1457,6 @@ namespace Zalnotor.Formularios
             this.groupBox16.Controls.Add(this.BtSalCompras);
             this.groupBox16.Controls.Add(this.laConseInt);
             this.groupBox16.Controls.Add(this.cbResponsable);
-            this.groupBox16.Controls.Add(this.btDefDir);
-            this.groupBox16.Controls.Add(this.DGDir);
-            this.groupBox16.Controls.Add(this.btAgregarDir);
-            this.groupBox16.Controls.Add(this.txIngresoDir);
-            this.groupBox16.Controls.Add(this.cbClaseDir);
-            this.groupBox16.Controls.Add(this.btDeftel);
             this.groupBox16.Location = new System.Drawing.Point(380, 68);
             this.groupBox16.Size = new System.Drawing.Size(330, 118);
             this.groupBox16.Name = "groupBox16";
@@ -1524,15 +1531,15 @@ namespace Zalnotor.Formularios
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(6, 538);
-            this.label7.Size = new System.Drawing.Size(120, 18);
+            this.label7.Location = new System.Drawing.Point(461, 19);
+            this.label7.Size = new System.Drawing.Size(32, 17);
             this.label7.Name = "label7";
-            this.label7.Text = "";
+            this.label7.Text = "Tipo";
             // 
             // btDefDir
             // 
-            this.btDefDir.Location = new System.Drawing.Point(590, 139);
-            this.btDefDir.Size = new System.Drawing.Size(110, 25);
+            this.btDefDir.Location = new System.Drawing.Point(456, 45);
+            this.btDefDir.Size = new System.Drawing.Size(110, 23);
             this.btDefDir.Name = "btDefDir";
             this.btDefDir.Text = "Nueva Direccion";
             this.btDefDir.Click += new System.EventHandler(this.btDefDir_Click);
@@ -1541,35 +1548,35 @@ namespace Zalnotor.Formularios
             // 
             this.DGDir.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGDir.AllowUserToAddRows = false;
-            this.DGDir.Location = new System.Drawing.Point(6, 170);
-            this.DGDir.Size = new System.Drawing.Size(700, 220);
+            this.DGDir.Location = new System.Drawing.Point(8, 74);
+            this.DGDir.Size = new System.Drawing.Size(684, 100);
             this.DGDir.Name = "DGDir";
             this.DGDir.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGDir_CellClick);
             // 
             // btAgregarDir
             // 
-            this.btAgregarDir.Location = new System.Drawing.Point(712, 170);
-            this.btAgregarDir.Size = new System.Drawing.Size(110, 25);
+            this.btAgregarDir.Location = new System.Drawing.Point(621, 17);
+            this.btAgregarDir.Size = new System.Drawing.Size(30, 23);
             this.btAgregarDir.Name = "btAgregarDir";
             this.btAgregarDir.Text = "+";
             this.btAgregarDir.Click += new System.EventHandler(this.btAgregarDir_Click);
             // 
             // txIngresoDir
             // 
-            this.txIngresoDir.Location = new System.Drawing.Point(6, 396);
-            this.txIngresoDir.Size = new System.Drawing.Size(160, 20);
+            this.txIngresoDir.Location = new System.Drawing.Point(98, 18);
+            this.txIngresoDir.Size = new System.Drawing.Size(355, 20);
             this.txIngresoDir.Name = "txIngresoDir";
             // 
             // cbClaseDir
             // 
-            this.cbClaseDir.Location = new System.Drawing.Point(172, 396);
-            this.cbClaseDir.Size = new System.Drawing.Size(160, 21);
+            this.cbClaseDir.Location = new System.Drawing.Point(495, 18);
+            this.cbClaseDir.Size = new System.Drawing.Size(120, 21);
             this.cbClaseDir.Name = "cbClaseDir";
             // 
             // btDeftel
             // 
-            this.btDeftel.Location = new System.Drawing.Point(338, 396);
-            this.btDeftel.Size = new System.Drawing.Size(110, 25);
+            this.btDeftel.Location = new System.Drawing.Point(456, 45);
+            this.btDeftel.Size = new System.Drawing.Size(110, 23);
             this.btDeftel.Name = "btDeftel";
             this.btDeftel.Text = "Nuevo Telefono";
             this.btDeftel.Click += new System.EventHandler(this.btDeftel_Click);
@@ -1707,11 +1714,10 @@ namespace Zalnotor.Formularios
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(6, 18);
-            this.label8.Size = new System.Drawing.Size(120, 18);
+            this.label8.Location = new System.Drawing.Point(8, 19);
+            this.label8.Size = new System.Drawing.Size(88, 17);
             this.label8.Name = "label8";
-            this.label8.Visible = false;
-            this.label8.Text = "";
+            this.label8.Text = "Direccion";
             // 
             // CBproyecto
             // 
@@ -1776,7 +1782,6 @@ namespace Zalnotor.Formularios
             this.groupBox7.Controls.Add(this.label24);
             this.groupBox7.Controls.Add(this.CBlistasPrecio);
             this.groupBox7.Controls.Add(this.label25);
-            this.groupBox7.Controls.Add(this.label26);
             this.groupBox7.Location = new System.Drawing.Point(6, 6);
             this.groupBox7.Size = new System.Drawing.Size(700, 48);
             this.groupBox7.Name = "groupBox7";
@@ -1828,18 +1833,17 @@ namespace Zalnotor.Formularios
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(308, 70);
-            this.label26.Size = new System.Drawing.Size(130, 20);
+            this.label26.Location = new System.Drawing.Point(266, 19);
+            this.label26.Size = new System.Drawing.Size(55, 17);
             this.label26.Name = "label26";
-            this.label26.Visible = false;
-            this.label26.Text = "";
+            this.label26.Text = "Telefono";
             // 
             // groupBox10
             // 
             this.groupBox10.Controls.Add(this.btMenoAdi);
             this.groupBox10.Controls.Add(this.DGGastosAdicionales);
             this.groupBox10.Controls.Add(this.btAgreGadi);
-            this.groupBox10.Location = new System.Drawing.Point(6, 312);
+            this.groupBox10.Location = new System.Drawing.Point(6, 526);
             this.groupBox10.Size = new System.Drawing.Size(700, 150);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Text = "Auto-Retenciones";
@@ -1873,7 +1877,7 @@ namespace Zalnotor.Formularios
             this.groupBox9.Controls.Add(this.btMenoImp);
             this.groupBox9.Controls.Add(this.DGImpuestos);
             this.groupBox9.Controls.Add(this.btAgreImp);
-            this.groupBox9.Location = new System.Drawing.Point(6, 466);
+            this.groupBox9.Location = new System.Drawing.Point(6, 680);
             this.groupBox9.Size = new System.Drawing.Size(700, 150);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Text = "Impuestos";
@@ -1904,8 +1908,6 @@ namespace Zalnotor.Formularios
             // 
             // groupBox8
             // 
-            this.groupBox8.Controls.Add(this.label8);
-            this.groupBox8.Controls.Add(this.label3);
             this.groupBox8.Controls.Add(this.textBox9);
             this.groupBox8.Controls.Add(this.textBox7);
             this.groupBox8.Controls.Add(this.textBox34);
@@ -2122,7 +2124,6 @@ namespace Zalnotor.Formularios
             // groupBox11
             // 
             this.groupBox11.Controls.Add(this.textBox5);
-            this.groupBox11.Controls.Add(this.label4);
             this.groupBox11.Controls.Add(this.cbCiudad);
             this.groupBox11.Controls.Add(this.label18);
             this.groupBox11.Controls.Add(this.cbDepto);
@@ -2410,8 +2411,6 @@ namespace Zalnotor.Formularios
             this.groupBox13.Controls.Add(this.txDias);
             this.groupBox13.Controls.Add(this.CBcondicionesPago);
             this.groupBox13.Controls.Add(this.cbTipoPersona);
-            this.groupBox13.Controls.Add(this.BNDir);
-            this.groupBox13.Controls.Add(this.BNTel);
             this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Size = new System.Drawing.Size(700, 256);
             this.groupBox13.Name = "groupBox13";
@@ -2575,7 +2574,9 @@ namespace Zalnotor.Formularios
             // BNDir
             // 
             this.BNDir.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton23, this.toolStripLabel6, this.toolStripButton24, this.toolStripButton25, this.toolStripButton26, this.toolStripSeparator15, this.toolStripTextBox4, this.toolStripSeparator21, this.toolStripButton27, this.toolStripButton28, this.toolStripSeparator22 });
-            this.BNDir.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.BNDir.Dock = System.Windows.Forms.DockStyle.None;
+            this.BNDir.Location = new System.Drawing.Point(8, 44);
+            this.BNDir.Size = new System.Drawing.Size(260, 25);
             this.BNDir.AddNewItem = null;
             this.BNDir.CountItem = null;
             this.BNDir.DeleteItem = null;
@@ -2643,7 +2644,9 @@ namespace Zalnotor.Formularios
             // BNTel
             // 
             this.BNTel.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton17, this.toolStripLabel5, this.toolStripButton18, this.toolStripButton19, this.toolStripButton20, this.toolStripSeparator12, this.toolStripTextBox3, this.toolStripSeparator13, this.toolStripButton21, this.toolStripButton22, this.toolStripSeparator14 });
-            this.BNTel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.BNTel.Dock = System.Windows.Forms.DockStyle.None;
+            this.BNTel.Location = new System.Drawing.Point(8, 44);
+            this.BNTel.Size = new System.Drawing.Size(260, 25);
             this.BNTel.AddNewItem = null;
             this.BNTel.CountItem = null;
             this.BNTel.DeleteItem = null;
@@ -2798,8 +2801,6 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.checkBox5);
             this.panel8.Controls.Add(this.checkBox4);
             this.panel8.Controls.Add(this.bindingNavigator1);
-            this.panel8.Controls.Add(this.btmenoDir);
-            this.panel8.Controls.Add(this.btmenoTEl);
             this.panel8.Controls.Add(this.label33);
             this.panel8.Controls.Add(this.txCiudad);
             this.panel8.Controls.Add(this.txDepto);
@@ -3318,16 +3319,16 @@ namespace Zalnotor.Formularios
             // 
             // btmenoDir
             // 
-            this.btmenoDir.Location = new System.Drawing.Point(264, 314);
-            this.btmenoDir.Size = new System.Drawing.Size(130, 23);
+            this.btmenoDir.Location = new System.Drawing.Point(572, 45);
+            this.btmenoDir.Size = new System.Drawing.Size(120, 23);
             this.btmenoDir.Name = "btmenoDir";
             this.btmenoDir.Text = "Eliminar Direccion";
             this.btmenoDir.Click += new System.EventHandler(this.btmenoDir_Click);
             // 
             // btmenoTEl
             // 
-            this.btmenoTEl.Location = new System.Drawing.Point(130, 314);
-            this.btmenoTEl.Size = new System.Drawing.Size(130, 23);
+            this.btmenoTEl.Location = new System.Drawing.Point(572, 45);
+            this.btmenoTEl.Size = new System.Drawing.Size(120, 23);
             this.btmenoTEl.Name = "btmenoTEl";
             this.btmenoTEl.Text = "Eliminar Telefono";
             this.btmenoTEl.Click += new System.EventHandler(this.btmenoTEl_Click);
@@ -3619,11 +3620,10 @@ namespace Zalnotor.Formularios
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(474, 18);
-            this.label4.Size = new System.Drawing.Size(120, 18);
+            this.label4.Location = new System.Drawing.Point(461, 19);
+            this.label4.Size = new System.Drawing.Size(32, 17);
             this.label4.Name = "label4";
-            this.label4.Visible = false;
-            this.label4.Text = "";
+            this.label4.Text = "Tipo";
             // 
             // tabPage3
             // 
@@ -3883,7 +3883,6 @@ namespace Zalnotor.Formularios
             // 
             // panel6
             // 
-            this.panel6.Controls.Add(this.label7);
             this.panel6.Location = new System.Drawing.Point(6, 6);
             this.panel6.Size = new System.Drawing.Size(790, 575);
             this.panel6.AutoScroll = true;
