@@ -655,7 +655,7 @@ namespace Zalnotor.Formularios
             this.tabPage1.Size = new System.Drawing.Size(1308, 733);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Text = "tabPage1";
+            this.tabPage1.Text = "Documento";
             // 
             // splitContainer1
             // 
@@ -683,16 +683,16 @@ namespace Zalnotor.Formularios
             this.splitContainer8.Location = new System.Drawing.Point(0, 0);
             this.splitContainer8.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer8.Size = new System.Drawing.Size(154, 723);
-            this.splitContainer8.SplitterDistance = 419;
+            this.splitContainer8.SplitterDistance = 500;
             this.splitContainer8.Panel1.AutoScroll = true;
             this.splitContainer8.Name = "splitContainer8";
             // 
             // BtBuscar
             // 
-            this.BtBuscar.Location = new System.Drawing.Point(6, 6);
-            this.BtBuscar.Size = new System.Drawing.Size(110, 25);
+            this.BtBuscar.Location = new System.Drawing.Point(0, 0);
+            this.BtBuscar.Size = new System.Drawing.Size(154, 35);
             this.BtBuscar.Name = "BtBuscar";
-            this.BtBuscar.Text = "BtBuscar";
+            this.BtBuscar.Text = "Buscar";
             this.BtBuscar.Dock = System.Windows.Forms.DockStyle.Top;
             // 
             // panel4
@@ -759,44 +759,44 @@ namespace Zalnotor.Formularios
             this.paBtFormul.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paBtFormul.Dock = System.Windows.Forms.DockStyle.Top;
             this.paBtFormul.Location = new System.Drawing.Point(0, 0);
-            this.paBtFormul.Size = new System.Drawing.Size(154, 37);
+            this.paBtFormul.Size = new System.Drawing.Size(154, 130);
             this.paBtFormul.AutoScroll = true;
             this.paBtFormul.Name = "paBtFormul";
             // 
             // laBtForm
             // 
-            this.laBtForm.Location = new System.Drawing.Point(3, 5);
-            this.laBtForm.Size = new System.Drawing.Size(146, 16);
+            this.laBtForm.Location = new System.Drawing.Point(3, 2);
+            this.laBtForm.Size = new System.Drawing.Size(76, 30);
             this.laBtForm.Name = "laBtForm";
-            this.laBtForm.Text = "laBtForm";
+            this.laBtForm.Text = "Botones del Formulario";
             // 
             // BtEliminar
             // 
-            this.BtEliminar.Location = new System.Drawing.Point(142, 27);
-            this.BtEliminar.Size = new System.Drawing.Size(110, 25);
+            this.BtEliminar.Location = new System.Drawing.Point(0, 34);
+            this.BtEliminar.Size = new System.Drawing.Size(78, 22);
             this.BtEliminar.Name = "BtEliminar";
-            this.BtEliminar.Text = "BtEliminar";
+            this.BtEliminar.Text = "Eliminar";
             // 
             // Btniff
             // 
-            this.Btniff.Location = new System.Drawing.Point(258, 27);
-            this.Btniff.Size = new System.Drawing.Size(110, 25);
+            this.Btniff.Location = new System.Drawing.Point(0, 56);
+            this.Btniff.Size = new System.Drawing.Size(78, 22);
             this.Btniff.Name = "Btniff";
-            this.Btniff.Text = "Btniff";
+            this.Btniff.Text = "NIIF";
             // 
             // BtContable
             // 
-            this.BtContable.Location = new System.Drawing.Point(374, 27);
-            this.BtContable.Size = new System.Drawing.Size(110, 25);
+            this.BtContable.Location = new System.Drawing.Point(0, 78);
+            this.BtContable.Size = new System.Drawing.Size(78, 22);
             this.BtContable.Name = "BtContable";
-            this.BtContable.Text = "BtContable";
+            this.BtContable.Text = "Contable";
             // 
             // Btcartera
             // 
-            this.Btcartera.Location = new System.Drawing.Point(490, 27);
-            this.Btcartera.Size = new System.Drawing.Size(110, 25);
+            this.Btcartera.Location = new System.Drawing.Point(0, 100);
+            this.Btcartera.Size = new System.Drawing.Size(78, 22);
             this.Btcartera.Name = "Btcartera";
-            this.Btcartera.Text = "Btcartera";
+            this.Btcartera.Text = "Cartera";
             // 
             // paBtFinciA
             // 
@@ -810,10 +810,10 @@ namespace Zalnotor.Formularios
             // 
             // laBtVFinc
             // 
-            this.laBtVFinc.Location = new System.Drawing.Point(6, 6);
-            this.laBtVFinc.Size = new System.Drawing.Size(130, 20);
+            this.laBtVFinc.Location = new System.Drawing.Point(3, 3);
+            this.laBtVFinc.Size = new System.Drawing.Size(76, 30);
             this.laBtVFinc.Name = "laBtVFinc";
-            this.laBtVFinc.Text = "laBtVFinc";
+            this.laBtVFinc.Text = "Vista Financiera";
             // 
             // splitContainer2
             // 
@@ -837,6 +837,17 @@ namespace Zalnotor.Formularios
             this.splitContainer6.Panel1.Controls.Add(this.groupBox16);
             this.splitContainer6.Panel1.Controls.Add(this.btMoneda);
             this.splitContainer6.Panel1.Controls.Add(this.btNumInterneo);
+            this.splitContainer6.Panel1.Controls.Add(this.txTipoTercero);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxNombre);
+            this.splitContainer6.Panel1.Controls.Add(this.txNombre);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxPercontac);
+            this.splitContainer6.Panel1.Controls.Add(this.txPerContac);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxMoneda);
+            this.splitContainer6.Panel1.Controls.Add(this.txMoneda);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxestpro);
+            this.splitContainer6.Panel1.Controls.Add(this.txEstadoProceso);
+            this.splitContainer6.Panel1.Controls.Add(this.vtxListas);
+            this.splitContainer6.Panel1.Controls.Add(this.cbSC);
             this.splitContainer6.Panel2.Controls.Add(this.splitContainer7);
             this.splitContainer6.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.splitContainer6.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -849,151 +860,157 @@ namespace Zalnotor.Formularios
             // 
             // btMoneda
             // 
-            this.btMoneda.Location = new System.Drawing.Point(6, 446);
-            this.btMoneda.Size = new System.Drawing.Size(110, 25);
+            this.btMoneda.Location = new System.Drawing.Point(330, 72);
+            this.btMoneda.Size = new System.Drawing.Size(30, 22);
             this.btMoneda.Name = "btMoneda";
-            this.btMoneda.Text = "btMoneda";
+            this.btMoneda.TabIndex = 5;
+            this.btMoneda.Text = "...";
             // 
             // btNumInterneo
             // 
-            this.btNumInterneo.Location = new System.Drawing.Point(122, 446);
-            this.btNumInterneo.Size = new System.Drawing.Size(110, 25);
+            this.btNumInterneo.Location = new System.Drawing.Point(667, 28);
+            this.btNumInterneo.Size = new System.Drawing.Size(30, 22);
             this.btNumInterneo.Name = "btNumInterneo";
-            this.btNumInterneo.Text = "btNumInterneo";
+            this.btNumInterneo.TabIndex = 10;
+            this.btNumInterneo.Text = "...";
             // 
             // txNumInterno
             // 
-            this.txNumInterno.Location = new System.Drawing.Point(518, 47);
-            this.txNumInterno.Size = new System.Drawing.Size(259, 18);
+            this.txNumInterno.Location = new System.Drawing.Point(487, 28);
+            this.txNumInterno.Size = new System.Drawing.Size(178, 20);
             this.txNumInterno.Name = "txNumInterno";
+            this.txNumInterno.TabIndex = 9;
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(444, 51);
-            this.label30.Size = new System.Drawing.Size(54, 11);
+            this.label30.Location = new System.Drawing.Point(365, 31);
+            this.label30.Size = new System.Drawing.Size(120, 16);
             this.label30.Name = "label30";
-            this.label30.Text = "label30";
+            this.label30.Text = "Numero_ID";
             // 
             // groupBox16
             // 
             this.groupBox16.Controls.Add(this.txEstadoDocu);
             this.groupBox16.Controls.Add(this.RDinactivo);
             this.groupBox16.Controls.Add(this.RDactivo);
-            this.groupBox16.Controls.Add(this.vtxestpro);
-            this.groupBox16.Controls.Add(this.txEstadoProceso);
-            this.groupBox16.Controls.Add(this.cbSC);
-            this.groupBox16.Controls.Add(this.vtxListas);
-            this.groupBox16.Controls.Add(this.txTipoTercero);
-            this.groupBox16.Controls.Add(this.txNombre);
-            this.groupBox16.Controls.Add(this.vtxMoneda);
-            this.groupBox16.Controls.Add(this.txPerContac);
-            this.groupBox16.Controls.Add(this.vtxPercontac);
-            this.groupBox16.Controls.Add(this.txMoneda);
-            this.groupBox16.Controls.Add(this.vtxNombre);
-            this.groupBox16.Location = new System.Drawing.Point(423, 72);
-            this.groupBox16.Size = new System.Drawing.Size(385, 110);
+            this.groupBox16.Location = new System.Drawing.Point(365, 50);
+            this.groupBox16.Size = new System.Drawing.Size(359, 46);
             this.groupBox16.Name = "groupBox16";
-            this.groupBox16.Text = "groupBox16";
+            this.groupBox16.TabIndex = 11;
+            this.groupBox16.Text = "Estado";
             // 
             // RDinactivo
             // 
-            this.RDinactivo.Location = new System.Drawing.Point(62, 90);
-            this.RDinactivo.Size = new System.Drawing.Size(57, 15);
+            this.RDinactivo.Location = new System.Drawing.Point(72, 20);
+            this.RDinactivo.Size = new System.Drawing.Size(70, 17);
             this.RDinactivo.Name = "RDinactivo";
             this.RDinactivo.Text = "Inactivo";
             this.RDinactivo.CheckedChanged += new System.EventHandler(this.RDinactivo_CheckedChanged);
             // 
             // RDactivo
             // 
-            this.RDactivo.Location = new System.Drawing.Point(8, 90);
-            this.RDactivo.Size = new System.Drawing.Size(50, 15);
+            this.RDactivo.Location = new System.Drawing.Point(8, 20);
+            this.RDactivo.Size = new System.Drawing.Size(60, 17);
             this.RDactivo.Name = "RDactivo";
             this.RDactivo.Text = "Activo";
             this.RDactivo.CheckedChanged += new System.EventHandler(this.RDactivo_CheckedChanged);
             // 
             // txEstadoDocu
             // 
-            this.txEstadoDocu.Location = new System.Drawing.Point(124, 89);
-            this.txEstadoDocu.Size = new System.Drawing.Size(125, 18);
+            this.txEstadoDocu.Location = new System.Drawing.Point(148, 18);
+            this.txEstadoDocu.Size = new System.Drawing.Size(200, 20);
             this.txEstadoDocu.Name = "txEstadoDocu";
             // 
             // vtxestpro
             // 
-            this.vtxestpro.Location = new System.Drawing.Point(444, 113);
-            this.vtxestpro.Size = new System.Drawing.Size(160, 20);
+            this.vtxestpro.Location = new System.Drawing.Point(6, 94);
+            this.vtxestpro.Size = new System.Drawing.Size(120, 20);
             this.vtxestpro.Name = "vtxestpro";
+            this.vtxestpro.Text = "Estado del Proceso";
             // 
             // txEstadoProceso
             // 
-            this.txEstadoProceso.Location = new System.Drawing.Point(610, 113);
-            this.txEstadoProceso.Size = new System.Drawing.Size(160, 20);
+            this.txEstadoProceso.Location = new System.Drawing.Point(128, 94);
+            this.txEstadoProceso.Size = new System.Drawing.Size(200, 20);
             this.txEstadoProceso.Name = "txEstadoProceso";
+            this.txEstadoProceso.TabIndex = 6;
             // 
             // cbSC
             // 
-            this.cbSC.Location = new System.Drawing.Point(776, 113);
-            this.cbSC.Size = new System.Drawing.Size(160, 21);
+            this.cbSC.Location = new System.Drawing.Point(128, 116);
+            this.cbSC.Size = new System.Drawing.Size(200, 21);
             this.cbSC.Name = "cbSC";
+            this.cbSC.TabIndex = 7;
             // 
             // vtxListas
             // 
-            this.vtxListas.Location = new System.Drawing.Point(6, 140);
-            this.vtxListas.Size = new System.Drawing.Size(160, 20);
+            this.vtxListas.Location = new System.Drawing.Point(6, 116);
+            this.vtxListas.Size = new System.Drawing.Size(120, 20);
             this.vtxListas.Name = "vtxListas";
+            this.vtxListas.Text = "SC";
             // 
             // txTipoTercero
             // 
-            this.txTipoTercero.Location = new System.Drawing.Point(172, 140);
-            this.txTipoTercero.Size = new System.Drawing.Size(160, 20);
+            this.txTipoTercero.Location = new System.Drawing.Point(128, 6);
+            this.txTipoTercero.Size = new System.Drawing.Size(200, 20);
             this.txTipoTercero.Name = "txTipoTercero";
+            this.txTipoTercero.TabIndex = 1;
             // 
             // txNombre
             // 
-            this.txNombre.Location = new System.Drawing.Point(338, 140);
-            this.txNombre.Size = new System.Drawing.Size(160, 20);
+            this.txNombre.Location = new System.Drawing.Point(128, 28);
+            this.txNombre.Size = new System.Drawing.Size(200, 20);
             this.txNombre.Name = "txNombre";
+            this.txNombre.TabIndex = 2;
             // 
             // vtxMoneda
             // 
-            this.vtxMoneda.Location = new System.Drawing.Point(504, 140);
-            this.vtxMoneda.Size = new System.Drawing.Size(160, 20);
+            this.vtxMoneda.Location = new System.Drawing.Point(6, 72);
+            this.vtxMoneda.Size = new System.Drawing.Size(120, 20);
             this.vtxMoneda.Name = "vtxMoneda";
+            this.vtxMoneda.Text = "Moneda";
             // 
             // txPerContac
             // 
-            this.txPerContac.Location = new System.Drawing.Point(670, 140);
-            this.txPerContac.Size = new System.Drawing.Size(160, 20);
+            this.txPerContac.Location = new System.Drawing.Point(128, 50);
+            this.txPerContac.Size = new System.Drawing.Size(200, 20);
             this.txPerContac.Name = "txPerContac";
+            this.txPerContac.TabIndex = 3;
             // 
             // vtxNumRef
             // 
-            this.vtxNumRef.Location = new System.Drawing.Point(6, 161);
-            this.vtxNumRef.Size = new System.Drawing.Size(141, 20);
+            this.vtxNumRef.Location = new System.Drawing.Point(365, 6);
+            this.vtxNumRef.Size = new System.Drawing.Size(120, 20);
             this.vtxNumRef.Name = "vtxNumRef";
+            this.vtxNumRef.Text = "Numero de ref";
             // 
             // txNumRef
             // 
-            this.txNumRef.Location = new System.Drawing.Point(149, 162);
-            this.txNumRef.Size = new System.Drawing.Size(217, 20);
+            this.txNumRef.Location = new System.Drawing.Point(487, 6);
+            this.txNumRef.Size = new System.Drawing.Size(210, 20);
             this.txNumRef.Name = "txNumRef";
+            this.txNumRef.TabIndex = 8;
             // 
             // vtxPercontac
             // 
-            this.vtxPercontac.Location = new System.Drawing.Point(6, 166);
-            this.vtxPercontac.Size = new System.Drawing.Size(160, 20);
+            this.vtxPercontac.Location = new System.Drawing.Point(6, 50);
+            this.vtxPercontac.Size = new System.Drawing.Size(120, 20);
             this.vtxPercontac.Name = "vtxPercontac";
+            this.vtxPercontac.Text = "Persona de Contacto";
             // 
             // txMoneda
             // 
-            this.txMoneda.Location = new System.Drawing.Point(172, 166);
-            this.txMoneda.Size = new System.Drawing.Size(160, 20);
+            this.txMoneda.Location = new System.Drawing.Point(128, 72);
+            this.txMoneda.Size = new System.Drawing.Size(200, 20);
             this.txMoneda.Name = "txMoneda";
+            this.txMoneda.TabIndex = 4;
             // 
             // vtxNombre
             // 
-            this.vtxNombre.Location = new System.Drawing.Point(338, 166);
-            this.vtxNombre.Size = new System.Drawing.Size(160, 20);
+            this.vtxNombre.Location = new System.Drawing.Point(6, 28);
+            this.vtxNombre.Size = new System.Drawing.Size(120, 20);
             this.vtxNombre.Name = "vtxNombre";
+            this.vtxNombre.Text = "Nombre";
             // 
             // splitContainer7
             // 
@@ -1026,7 +1043,7 @@ namespace Zalnotor.Formularios
             this.tabGeneral.Controls.Add(this.groupBox1);
             this.tabGeneral.AutoScroll = true;
             this.tabGeneral.Name = "tabGeneral";
-            this.tabGeneral.Text = "tabGeneral";
+            this.tabGeneral.Text = "General";
             // 
             // groupBox11
             // 
@@ -1041,83 +1058,83 @@ namespace Zalnotor.Formularios
             this.groupBox11.Controls.Add(this.label23);
             this.groupBox11.Controls.Add(this.Cbpais);
             this.groupBox11.Controls.Add(this.label28);
-            this.groupBox11.Location = new System.Drawing.Point(6, 96);
-            this.groupBox11.Size = new System.Drawing.Size(790, 107);
+            this.groupBox11.Location = new System.Drawing.Point(6, 134);
+            this.groupBox11.Size = new System.Drawing.Size(700, 118);
             this.groupBox11.Name = "groupBox11";
-            this.groupBox11.Text = "groupBox11";
+            this.groupBox11.Text = "Ubicacion";
             // 
             // txCiudad
             // 
-            this.txCiudad.Location = new System.Drawing.Point(308, 44);
-            this.txCiudad.Size = new System.Drawing.Size(160, 20);
+            this.txCiudad.Location = new System.Drawing.Point(332, 88);
+            this.txCiudad.Size = new System.Drawing.Size(100, 20);
             this.txCiudad.Name = "txCiudad";
             // 
             // txDepto
             // 
-            this.txDepto.Location = new System.Drawing.Point(474, 44);
-            this.txDepto.Size = new System.Drawing.Size(160, 20);
+            this.txDepto.Location = new System.Drawing.Point(332, 64);
+            this.txDepto.Size = new System.Drawing.Size(100, 20);
             this.txDepto.Name = "txDepto";
             // 
             // txPais
             // 
-            this.txPais.Location = new System.Drawing.Point(640, 44);
-            this.txPais.Size = new System.Drawing.Size(160, 20);
+            this.txPais.Location = new System.Drawing.Point(332, 40);
+            this.txPais.Size = new System.Drawing.Size(100, 20);
             this.txPais.Name = "txPais";
             // 
             // cbCiudad
             // 
-            this.cbCiudad.Location = new System.Drawing.Point(6, 70);
-            this.cbCiudad.Size = new System.Drawing.Size(160, 21);
+            this.cbCiudad.Location = new System.Drawing.Point(128, 88);
+            this.cbCiudad.Size = new System.Drawing.Size(200, 21);
             this.cbCiudad.Name = "cbCiudad";
             this.cbCiudad.SelectedIndexChanged += new System.EventHandler(this.cbCiudad_SelectedIndexChanged);
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(172, 70);
-            this.label18.Size = new System.Drawing.Size(130, 20);
+            this.label18.Location = new System.Drawing.Point(6, 91);
+            this.label18.Size = new System.Drawing.Size(120, 16);
             this.label18.Name = "label18";
-            this.label18.Text = "label18";
+            this.label18.Text = "Ciudad";
             // 
             // cbDepto
             // 
-            this.cbDepto.Location = new System.Drawing.Point(308, 70);
-            this.cbDepto.Size = new System.Drawing.Size(160, 21);
+            this.cbDepto.Location = new System.Drawing.Point(128, 64);
+            this.cbDepto.Size = new System.Drawing.Size(200, 21);
             this.cbDepto.Name = "cbDepto";
             this.cbDepto.SelectedIndexChanged += new System.EventHandler(this.cbDepto_SelectedIndexChanged);
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(474, 70);
-            this.label23.Size = new System.Drawing.Size(130, 20);
+            this.label23.Location = new System.Drawing.Point(6, 67);
+            this.label23.Size = new System.Drawing.Size(120, 16);
             this.label23.Name = "label23";
-            this.label23.Text = "label23";
+            this.label23.Text = "Departamento";
             // 
             // Cbpais
             // 
-            this.Cbpais.Location = new System.Drawing.Point(610, 70);
-            this.Cbpais.Size = new System.Drawing.Size(160, 21);
+            this.Cbpais.Location = new System.Drawing.Point(128, 40);
+            this.Cbpais.Size = new System.Drawing.Size(200, 21);
             this.Cbpais.Name = "Cbpais";
             this.Cbpais.SelectedIndexChanged += new System.EventHandler(this.Cbpais_SelectedIndexChanged);
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(776, 70);
-            this.label28.Size = new System.Drawing.Size(130, 20);
+            this.label28.Location = new System.Drawing.Point(6, 43);
+            this.label28.Size = new System.Drawing.Size(120, 16);
             this.label28.Name = "label28";
-            this.label28.Text = "label28";
+            this.label28.Text = "Pais";
             // 
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.txComentarios);
-            this.groupBox4.Location = new System.Drawing.Point(6, 209);
-            this.groupBox4.Size = new System.Drawing.Size(172, 54);
+            this.groupBox4.Location = new System.Drawing.Point(6, 258);
+            this.groupBox4.Size = new System.Drawing.Size(700, 46);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Text = "groupBox4";
+            this.groupBox4.Text = "Comentarios";
             // 
             // txComentarios
             // 
-            this.txComentarios.Location = new System.Drawing.Point(6, 18);
-            this.txComentarios.Size = new System.Drawing.Size(150, 20);
+            this.txComentarios.Location = new System.Drawing.Point(6, 16);
+            this.txComentarios.Size = new System.Drawing.Size(688, 20);
             this.txComentarios.Name = "txComentarios";
             // 
             // groupBox3
@@ -1130,86 +1147,88 @@ namespace Zalnotor.Formularios
             this.groupBox3.Controls.Add(this.txUsuario);
             this.groupBox3.Controls.Add(this.CbComercial);
             this.groupBox3.Controls.Add(this.laAsesor);
-            this.groupBox3.Location = new System.Drawing.Point(6, 269);
-            this.groupBox3.Size = new System.Drawing.Size(790, 80);
+            this.groupBox3.Controls.Add(this.label3);
+            this.groupBox3.Controls.Add(this.label8);
+            this.groupBox3.Location = new System.Drawing.Point(6, 310);
+            this.groupBox3.Size = new System.Drawing.Size(700, 96);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Text = "groupBox3";
+            this.groupBox3.Text = "Usuarios y Responsables";
             // 
             // BtBorrarUsersis
             // 
-            this.BtBorrarUsersis.Location = new System.Drawing.Point(6, 6);
-            this.BtBorrarUsersis.Size = new System.Drawing.Size(110, 25);
+            this.BtBorrarUsersis.Location = new System.Drawing.Point(128, 64);
+            this.BtBorrarUsersis.Size = new System.Drawing.Size(110, 24);
             this.BtBorrarUsersis.Name = "BtBorrarUsersis";
-            this.BtBorrarUsersis.Text = "BtBorrarUsersis";
+            this.BtBorrarUsersis.Text = "Borrar Usuario";
             // 
             // btUsuario
             // 
-            this.btUsuario.Location = new System.Drawing.Point(122, 6);
-            this.btUsuario.Size = new System.Drawing.Size(110, 25);
+            this.btUsuario.Location = new System.Drawing.Point(298, 16);
+            this.btUsuario.Size = new System.Drawing.Size(30, 22);
             this.btUsuario.Name = "btUsuario";
-            this.btUsuario.Text = "btUsuario";
+            this.btUsuario.Text = "...";
             // 
             // cbResponsable
             // 
-            this.cbResponsable.Location = new System.Drawing.Point(238, 6);
-            this.cbResponsable.Size = new System.Drawing.Size(160, 21);
+            this.cbResponsable.Location = new System.Drawing.Point(128, 40);
+            this.cbResponsable.Size = new System.Drawing.Size(200, 21);
             this.cbResponsable.Name = "cbResponsable";
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(6, 538);
-            this.label7.Size = new System.Drawing.Size(120, 18);
+            this.label7.Location = new System.Drawing.Point(6, 264);
+            this.label7.Size = new System.Drawing.Size(120, 16);
             this.label7.Name = "label7";
-            this.label7.Text = "label7";
+            this.label7.Text = "Mensajes de Sistema";
             // 
             // cbPuntoVenta
             // 
-            this.cbPuntoVenta.Location = new System.Drawing.Point(404, 6);
-            this.cbPuntoVenta.Size = new System.Drawing.Size(160, 21);
+            this.cbPuntoVenta.Location = new System.Drawing.Point(472, 40);
+            this.cbPuntoVenta.Size = new System.Drawing.Size(200, 21);
             this.cbPuntoVenta.Name = "cbPuntoVenta";
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(132, 18);
-            this.label3.Size = new System.Drawing.Size(120, 18);
+            this.label3.Location = new System.Drawing.Point(6, 43);
+            this.label3.Size = new System.Drawing.Size(120, 16);
             this.label3.Name = "label3";
-            this.label3.Text = "label3";
+            this.label3.Text = "Responsable";
             // 
             // lausuario
             // 
-            this.lausuario.Location = new System.Drawing.Point(570, 6);
-            this.lausuario.Size = new System.Drawing.Size(130, 20);
+            this.lausuario.Location = new System.Drawing.Point(6, 19);
+            this.lausuario.Size = new System.Drawing.Size(120, 16);
             this.lausuario.Name = "lausuario";
-            this.lausuario.Text = "lausuario";
+            this.lausuario.Text = "Usuario Sistema";
             // 
             // txUsuario
             // 
-            this.txUsuario.Location = new System.Drawing.Point(706, 6);
-            this.txUsuario.Size = new System.Drawing.Size(160, 20);
+            this.txUsuario.Location = new System.Drawing.Point(128, 16);
+            this.txUsuario.Size = new System.Drawing.Size(168, 20);
             this.txUsuario.Name = "txUsuario";
             // 
             // CbComercial
             // 
-            this.CbComercial.Location = new System.Drawing.Point(6, 37);
-            this.CbComercial.Size = new System.Drawing.Size(160, 21);
+            this.CbComercial.Location = new System.Drawing.Point(472, 16);
+            this.CbComercial.Size = new System.Drawing.Size(200, 21);
             this.CbComercial.Name = "CbComercial";
             // 
             // laAsesor
             // 
-            this.laAsesor.Location = new System.Drawing.Point(172, 37);
-            this.laAsesor.Size = new System.Drawing.Size(130, 20);
+            this.laAsesor.Location = new System.Drawing.Point(350, 19);
+            this.laAsesor.Size = new System.Drawing.Size(120, 16);
             this.laAsesor.Name = "laAsesor";
-            this.laAsesor.Text = "laAsesor";
+            this.laAsesor.Text = "Asesor Asignado";
             // 
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.BNDir);
             this.groupBox2.Controls.Add(this.DGDir);
             this.groupBox2.Controls.Add(this.lbIDdir);
-            this.groupBox2.Location = new System.Drawing.Point(6, 355);
-            this.groupBox2.Size = new System.Drawing.Size(790, 80);
+            this.groupBox2.Location = new System.Drawing.Point(6, 412);
+            this.groupBox2.Size = new System.Drawing.Size(700, 200);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Text = "groupBox2";
+            this.groupBox2.Text = "Direcciones";
             // 
             // BNDir
             // 
@@ -1223,27 +1242,32 @@ namespace Zalnotor.Formularios
             // toolStripButton23
             // 
             this.toolStripButton23.Name = "toolStripButton23";
-            this.toolStripButton23.Text = "toolStripButton23";
+            this.toolStripButton23.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton23.Text = "Agregar nuevo";
             // 
             // toolStripLabel6
             // 
             this.toolStripLabel6.Name = "toolStripLabel6";
-            this.toolStripLabel6.Text = "toolStripLabel6";
+            this.toolStripLabel6.ToolTipText = "Número total de elementos";
+            this.toolStripLabel6.Text = "of {0}";
             // 
             // toolStripButton24
             // 
             this.toolStripButton24.Name = "toolStripButton24";
-            this.toolStripButton24.Text = "toolStripButton24";
+            this.toolStripButton24.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton24.Text = "Eliminar";
             // 
             // toolStripButton25
             // 
             this.toolStripButton25.Name = "toolStripButton25";
-            this.toolStripButton25.Text = "toolStripButton25";
+            this.toolStripButton25.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton25.Text = "Mover primero";
             // 
             // toolStripButton26
             // 
             this.toolStripButton26.Name = "toolStripButton26";
-            this.toolStripButton26.Text = "toolStripButton26";
+            this.toolStripButton26.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton26.Text = "Mover anterior";
             // 
             // toolStripSeparator15
             // 
@@ -1252,6 +1276,9 @@ namespace Zalnotor.Formularios
             // toolStripTextBox4
             // 
             this.toolStripTextBox4.Name = "toolStripTextBox4";
+            this.toolStripTextBox4.ToolTipText = "Posición actual";
+            this.toolStripTextBox4.Text = "0";
+            this.toolStripTextBox4.AccessibleName = "Posición";
             // 
             // toolStripSeparator21
             // 
@@ -1260,12 +1287,14 @@ namespace Zalnotor.Formularios
             // toolStripButton27
             // 
             this.toolStripButton27.Name = "toolStripButton27";
-            this.toolStripButton27.Text = "toolStripButton27";
+            this.toolStripButton27.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton27.Text = "Mover siguiente";
             // 
             // toolStripButton28
             // 
             this.toolStripButton28.Name = "toolStripButton28";
-            this.toolStripButton28.Text = "toolStripButton28";
+            this.toolStripButton28.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton28.Text = "Mover último";
             // 
             // toolStripSeparator22
             // 
@@ -1274,35 +1303,35 @@ namespace Zalnotor.Formularios
             // tooldir
             // 
             this.tooldir.Name = "tooldir";
-            this.tooldir.Text = "tooldir";
+            this.tooldir.Text = "";
             // 
             // DGDir
             // 
             this.DGDir.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.DGDirNumber, this.DGDirNombre, this.DGDirDireccion, this.DGDirModificar });
             this.DGDir.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGDir.AllowUserToAddRows = false;
-            this.DGDir.Location = new System.Drawing.Point(6, 6);
-            this.DGDir.Size = new System.Drawing.Size(700, 220);
+            this.DGDir.Location = new System.Drawing.Point(6, 45);
+            this.DGDir.Size = new System.Drawing.Size(600, 145);
             this.DGDir.Name = "DGDir";
             this.DGDir.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGDir_CellEndEdit);
             this.DGDir.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.DGDir_RowPostPaint);
             // 
             // lbIDdir
             // 
-            this.lbIDdir.Location = new System.Drawing.Point(712, 6);
-            this.lbIDdir.Size = new System.Drawing.Size(130, 20);
+            this.lbIDdir.Location = new System.Drawing.Point(612, 45);
+            this.lbIDdir.Size = new System.Drawing.Size(80, 16);
             this.lbIDdir.Name = "lbIDdir";
-            this.lbIDdir.Text = "lbIDdir";
+            this.lbIDdir.Text = "";
             // 
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.BNTel);
             this.groupBox1.Controls.Add(this.DGTel);
             this.groupBox1.Controls.Add(this.lbIDtel);
-            this.groupBox1.Location = new System.Drawing.Point(6, 441);
-            this.groupBox1.Size = new System.Drawing.Size(790, 80);
+            this.groupBox1.Location = new System.Drawing.Point(6, 618);
+            this.groupBox1.Size = new System.Drawing.Size(700, 200);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Text = "groupBox1";
+            this.groupBox1.Text = "Telefonos";
             // 
             // BNTel
             // 
@@ -1316,27 +1345,32 @@ namespace Zalnotor.Formularios
             // toolStripButton17
             // 
             this.toolStripButton17.Name = "toolStripButton17";
-            this.toolStripButton17.Text = "toolStripButton17";
+            this.toolStripButton17.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton17.Text = "Agregar nuevo";
             // 
             // toolStripLabel5
             // 
             this.toolStripLabel5.Name = "toolStripLabel5";
-            this.toolStripLabel5.Text = "toolStripLabel5";
+            this.toolStripLabel5.ToolTipText = "Número total de elementos";
+            this.toolStripLabel5.Text = "of {0}";
             // 
             // toolStripButton18
             // 
             this.toolStripButton18.Name = "toolStripButton18";
-            this.toolStripButton18.Text = "toolStripButton18";
+            this.toolStripButton18.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton18.Text = "Eliminar";
             // 
             // toolStripButton19
             // 
             this.toolStripButton19.Name = "toolStripButton19";
-            this.toolStripButton19.Text = "toolStripButton19";
+            this.toolStripButton19.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton19.Text = "Mover primero";
             // 
             // toolStripButton20
             // 
             this.toolStripButton20.Name = "toolStripButton20";
-            this.toolStripButton20.Text = "toolStripButton20";
+            this.toolStripButton20.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton20.Text = "Mover anterior";
             // 
             // toolStripSeparator12
             // 
@@ -1345,6 +1379,9 @@ namespace Zalnotor.Formularios
             // toolStripTextBox3
             // 
             this.toolStripTextBox3.Name = "toolStripTextBox3";
+            this.toolStripTextBox3.ToolTipText = "Posición actual";
+            this.toolStripTextBox3.Text = "0";
+            this.toolStripTextBox3.AccessibleName = "Posición";
             // 
             // toolStripSeparator13
             // 
@@ -1353,12 +1390,14 @@ namespace Zalnotor.Formularios
             // toolStripButton21
             // 
             this.toolStripButton21.Name = "toolStripButton21";
-            this.toolStripButton21.Text = "toolStripButton21";
+            this.toolStripButton21.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton21.Text = "Mover siguiente";
             // 
             // toolStripButton22
             // 
             this.toolStripButton22.Name = "toolStripButton22";
-            this.toolStripButton22.Text = "toolStripButton22";
+            this.toolStripButton22.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton22.Text = "Mover último";
             // 
             // toolStripSeparator14
             // 
@@ -1367,25 +1406,25 @@ namespace Zalnotor.Formularios
             // tooltel
             // 
             this.tooltel.Name = "tooltel";
-            this.tooltel.Text = "tooltel";
+            this.tooltel.Text = "";
             // 
             // DGTel
             // 
             this.DGTel.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.DGTelNumber, this.DGTelNombre, this.DGTelTelefono, this.DGTelModificar });
             this.DGTel.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGTel.AllowUserToAddRows = false;
-            this.DGTel.Location = new System.Drawing.Point(6, 6);
-            this.DGTel.Size = new System.Drawing.Size(700, 220);
+            this.DGTel.Location = new System.Drawing.Point(6, 45);
+            this.DGTel.Size = new System.Drawing.Size(600, 145);
             this.DGTel.Name = "DGTel";
             this.DGTel.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGTel_CellEndEdit);
             this.DGTel.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.DGTel_RowPostPaint);
             // 
             // lbIDtel
             // 
-            this.lbIDtel.Location = new System.Drawing.Point(712, 6);
-            this.lbIDtel.Size = new System.Drawing.Size(130, 20);
+            this.lbIDtel.Location = new System.Drawing.Point(612, 45);
+            this.lbIDtel.Size = new System.Drawing.Size(80, 16);
             this.lbIDtel.Name = "lbIDtel";
-            this.lbIDtel.Text = "lbIDtel";
+            this.lbIDtel.Text = "";
             // 
             // tabAtributos
             // 
@@ -1395,7 +1434,7 @@ namespace Zalnotor.Formularios
             this.tabAtributos.Controls.Add(this.groupBox6);
             this.tabAtributos.AutoScroll = true;
             this.tabAtributos.Name = "tabAtributos";
-            this.tabAtributos.Text = "tabAtributos";
+            this.tabAtributos.Text = "Atributos";
             // 
             // groupBox14
             // 
@@ -1406,56 +1445,56 @@ namespace Zalnotor.Formularios
             this.groupBox14.Controls.Add(this.cbGrupoEmpresarial);
             this.groupBox14.Controls.Add(this.label16);
             this.groupBox14.Controls.Add(this.txNombreGrupoEmpresarial);
-            this.groupBox14.Location = new System.Drawing.Point(6, 1157);
-            this.groupBox14.Size = new System.Drawing.Size(920, 93);
+            this.groupBox14.Location = new System.Drawing.Point(6, 130);
+            this.groupBox14.Size = new System.Drawing.Size(700, 70);
             this.groupBox14.Name = "groupBox14";
-            this.groupBox14.Text = "groupBox14";
+            this.groupBox14.Text = "Afiliaciones y Grupo Empresarial";
             // 
             // CHKPension
             // 
-            this.CHKPension.Location = new System.Drawing.Point(6, 6);
-            this.CHKPension.Size = new System.Drawing.Size(160, 20);
+            this.CHKPension.Location = new System.Drawing.Point(323, 16);
+            this.CHKPension.Size = new System.Drawing.Size(80, 20);
             this.CHKPension.Name = "CHKPension";
-            this.CHKPension.Text = "CHKPension";
+            this.CHKPension.Text = "Pension";
             // 
             // CHKeps
             // 
-            this.CHKeps.Location = new System.Drawing.Point(172, 6);
-            this.CHKeps.Size = new System.Drawing.Size(160, 20);
+            this.CHKeps.Location = new System.Drawing.Point(259, 16);
+            this.CHKeps.Size = new System.Drawing.Size(60, 20);
             this.CHKeps.Name = "CHKeps";
-            this.CHKeps.Text = "CHKeps";
+            this.CHKeps.Text = "EPS";
             // 
             // CHKCaja
             // 
-            this.CHKCaja.Location = new System.Drawing.Point(338, 6);
-            this.CHKCaja.Size = new System.Drawing.Size(160, 20);
+            this.CHKCaja.Location = new System.Drawing.Point(80, 16);
+            this.CHKCaja.Size = new System.Drawing.Size(175, 20);
             this.CHKCaja.Name = "CHKCaja";
-            this.CHKCaja.Text = "CHKCaja";
+            this.CHKCaja.Text = "Caja de Compensacion";
             // 
             // CHKarl
             // 
-            this.CHKarl.Location = new System.Drawing.Point(504, 6);
-            this.CHKarl.Size = new System.Drawing.Size(160, 20);
+            this.CHKarl.Location = new System.Drawing.Point(6, 16);
+            this.CHKarl.Size = new System.Drawing.Size(70, 20);
             this.CHKarl.Name = "CHKarl";
-            this.CHKarl.Text = "CHKarl";
+            this.CHKarl.Text = "ARL";
             // 
             // cbGrupoEmpresarial
             // 
-            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(670, 6);
-            this.cbGrupoEmpresarial.Size = new System.Drawing.Size(160, 21);
+            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(128, 40);
+            this.cbGrupoEmpresarial.Size = new System.Drawing.Size(200, 21);
             this.cbGrupoEmpresarial.Name = "cbGrupoEmpresarial";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(6, 33);
-            this.label16.Size = new System.Drawing.Size(130, 20);
+            this.label16.Location = new System.Drawing.Point(6, 43);
+            this.label16.Size = new System.Drawing.Size(120, 16);
             this.label16.Name = "label16";
-            this.label16.Text = "label16";
+            this.label16.Text = "Grupo Empresarial";
             // 
             // txNombreGrupoEmpresarial
             // 
-            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(142, 33);
-            this.txNombreGrupoEmpresarial.Size = new System.Drawing.Size(160, 20);
+            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(332, 40);
+            this.txNombreGrupoEmpresarial.Size = new System.Drawing.Size(260, 20);
             this.txNombreGrupoEmpresarial.Name = "txNombreGrupoEmpresarial";
             // 
             // groupBox6
@@ -1469,82 +1508,83 @@ namespace Zalnotor.Formularios
             this.groupBox6.Controls.Add(this.label20);
             this.groupBox6.Controls.Add(this.label21);
             this.groupBox6.Controls.Add(this.txTecnico);
-            this.groupBox6.Location = new System.Drawing.Point(6, 1256);
-            this.groupBox6.Size = new System.Drawing.Size(920, 97);
+            this.groupBox6.Location = new System.Drawing.Point(6, 206);
+            this.groupBox6.Size = new System.Drawing.Size(700, 70);
             this.groupBox6.Name = "groupBox6";
-            this.groupBox6.Text = "groupBox6";
+            this.groupBox6.Text = "Oficina Virtual";
             // 
             // cbActiOF
             // 
-            this.cbActiOF.Location = new System.Drawing.Point(6, 6);
-            this.cbActiOF.Size = new System.Drawing.Size(160, 21);
+            this.cbActiOF.Location = new System.Drawing.Point(128, 16);
+            this.cbActiOF.Size = new System.Drawing.Size(200, 21);
             this.cbActiOF.Name = "cbActiOF";
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(172, 6);
-            this.label35.Size = new System.Drawing.Size(130, 20);
+            this.label35.Location = new System.Drawing.Point(6, 19);
+            this.label35.Size = new System.Drawing.Size(120, 16);
             this.label35.Name = "label35";
-            this.label35.Text = "label35";
+            this.label35.Text = "Oficina Virtual";
             // 
             // cbuserOperativo
             // 
-            this.cbuserOperativo.Location = new System.Drawing.Point(308, 6);
-            this.cbuserOperativo.Size = new System.Drawing.Size(160, 21);
+            this.cbuserOperativo.Location = new System.Drawing.Point(472, 16);
+            this.cbuserOperativo.Size = new System.Drawing.Size(168, 21);
             this.cbuserOperativo.Name = "cbuserOperativo";
             // 
             // textBox9
             // 
-            this.textBox9.Location = new System.Drawing.Point(258, 18);
-            this.textBox9.Size = new System.Drawing.Size(150, 20);
+            this.textBox9.Location = new System.Drawing.Point(6, 201);
+            this.textBox9.Size = new System.Drawing.Size(120, 20);
             this.textBox9.Name = "textBox9";
+            this.textBox9.Text = "Campo Usuario 1";
             // 
             // btUserOpera
             // 
-            this.btUserOpera.Location = new System.Drawing.Point(474, 6);
-            this.btUserOpera.Size = new System.Drawing.Size(110, 25);
+            this.btUserOpera.Location = new System.Drawing.Point(642, 16);
+            this.btUserOpera.Size = new System.Drawing.Size(30, 22);
             this.btUserOpera.Name = "btUserOpera";
-            this.btUserOpera.Text = "btUserOpera";
+            this.btUserOpera.Text = "...";
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(590, 6);
-            this.label17.Size = new System.Drawing.Size(130, 20);
+            this.label17.Location = new System.Drawing.Point(350, 19);
+            this.label17.Size = new System.Drawing.Size(120, 16);
             this.label17.Name = "label17";
-            this.label17.Text = "label17";
+            this.label17.Text = "Usuario Asignado";
             // 
             // txClaveAcceso
             // 
-            this.txClaveAcceso.Location = new System.Drawing.Point(726, 6);
-            this.txClaveAcceso.Size = new System.Drawing.Size(160, 20);
+            this.txClaveAcceso.Location = new System.Drawing.Point(128, 40);
+            this.txClaveAcceso.Size = new System.Drawing.Size(200, 20);
             this.txClaveAcceso.Name = "txClaveAcceso";
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(6, 37);
-            this.label20.Size = new System.Drawing.Size(130, 20);
+            this.label20.Location = new System.Drawing.Point(6, 43);
+            this.label20.Size = new System.Drawing.Size(120, 16);
             this.label20.Name = "label20";
-            this.label20.Text = "label20";
+            this.label20.Text = "Clave de Acceso";
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(142, 37);
-            this.label21.Size = new System.Drawing.Size(130, 20);
+            this.label21.Location = new System.Drawing.Point(350, 43);
+            this.label21.Size = new System.Drawing.Size(120, 16);
             this.label21.Name = "label21";
-            this.label21.Text = "label21";
+            this.label21.Text = "Tecnico";
             // 
             // txTecnico
             // 
-            this.txTecnico.Location = new System.Drawing.Point(278, 37);
-            this.txTecnico.Size = new System.Drawing.Size(160, 20);
+            this.txTecnico.Location = new System.Drawing.Point(472, 40);
+            this.txTecnico.Size = new System.Drawing.Size(200, 20);
             this.txTecnico.Name = "txTecnico";
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(474, 18);
-            this.label4.Size = new System.Drawing.Size(120, 18);
+            this.label4.Location = new System.Drawing.Point(332, 19);
+            this.label4.Size = new System.Drawing.Size(100, 16);
             this.label4.Name = "label4";
-            this.label4.Text = "label4";
+            this.label4.Text = "Codigo";
             // 
             // groupBox5
             // 
@@ -1563,99 +1603,99 @@ namespace Zalnotor.Formularios
             this.groupBox5.Controls.Add(this.label11);
             this.groupBox5.Controls.Add(this.txCorreo1);
             this.groupBox5.Location = new System.Drawing.Point(6, 6);
-            this.groupBox5.Size = new System.Drawing.Size(790, 376);
+            this.groupBox5.Size = new System.Drawing.Size(700, 118);
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Text = "groupBox5";
+            this.groupBox5.Text = "Informacion de Contacto";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(142, 24);
-            this.label14.Size = new System.Drawing.Size(130, 20);
+            this.label14.Location = new System.Drawing.Point(350, 43);
+            this.label14.Size = new System.Drawing.Size(120, 16);
             this.label14.Name = "label14";
-            this.label14.Text = "label14";
+            this.label14.Text = "Web 2";
             // 
             // txWeb2
             // 
-            this.txWeb2.Location = new System.Drawing.Point(278, 24);
-            this.txWeb2.Size = new System.Drawing.Size(160, 20);
+            this.txWeb2.Location = new System.Drawing.Point(472, 40);
+            this.txWeb2.Size = new System.Drawing.Size(200, 20);
             this.txWeb2.Name = "txWeb2";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(444, 24);
-            this.label13.Size = new System.Drawing.Size(130, 20);
+            this.label13.Location = new System.Drawing.Point(6, 43);
+            this.label13.Size = new System.Drawing.Size(120, 16);
             this.label13.Name = "label13";
-            this.label13.Text = "label13";
+            this.label13.Text = "Web 1";
             // 
             // txWeb1
             // 
-            this.txWeb1.Location = new System.Drawing.Point(580, 24);
-            this.txWeb1.Size = new System.Drawing.Size(160, 20);
+            this.txWeb1.Location = new System.Drawing.Point(128, 40);
+            this.txWeb1.Size = new System.Drawing.Size(200, 20);
             this.txWeb1.Name = "txWeb1";
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(746, 24);
-            this.label12.Size = new System.Drawing.Size(130, 20);
+            this.label12.Location = new System.Drawing.Point(6, 67);
+            this.label12.Size = new System.Drawing.Size(120, 16);
             this.label12.Name = "label12";
-            this.label12.Text = "label12";
+            this.label12.Text = "Ramo";
             // 
             // txCorreo2
             // 
-            this.txCorreo2.Location = new System.Drawing.Point(6, 50);
-            this.txCorreo2.Size = new System.Drawing.Size(160, 20);
+            this.txCorreo2.Location = new System.Drawing.Point(472, 16);
+            this.txCorreo2.Size = new System.Drawing.Size(200, 20);
             this.txCorreo2.Name = "txCorreo2";
             // 
             // CBRamo
             // 
-            this.CBRamo.Location = new System.Drawing.Point(172, 50);
-            this.CBRamo.Size = new System.Drawing.Size(160, 21);
+            this.CBRamo.Location = new System.Drawing.Point(128, 64);
+            this.CBRamo.Size = new System.Drawing.Size(200, 21);
             this.CBRamo.Name = "CBRamo";
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(6, 18);
-            this.label8.Size = new System.Drawing.Size(120, 18);
+            this.label8.Location = new System.Drawing.Point(350, 43);
+            this.label8.Size = new System.Drawing.Size(120, 16);
             this.label8.Name = "label8";
-            this.label8.Text = "label8";
+            this.label8.Text = "Punto de Venta";
             // 
             // CBproyecto
             // 
-            this.CBproyecto.Location = new System.Drawing.Point(338, 50);
-            this.CBproyecto.Size = new System.Drawing.Size(160, 21);
+            this.CBproyecto.Location = new System.Drawing.Point(472, 64);
+            this.CBproyecto.Size = new System.Drawing.Size(200, 21);
             this.CBproyecto.Name = "CBproyecto";
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(504, 50);
-            this.label9.Size = new System.Drawing.Size(130, 20);
+            this.label9.Location = new System.Drawing.Point(350, 67);
+            this.label9.Size = new System.Drawing.Size(120, 16);
             this.label9.Name = "label9";
-            this.label9.Text = "label9";
+            this.label9.Text = "Proyecto";
             // 
             // CBmedioPublicitario
             // 
-            this.CBmedioPublicitario.Location = new System.Drawing.Point(640, 50);
-            this.CBmedioPublicitario.Size = new System.Drawing.Size(160, 21);
+            this.CBmedioPublicitario.Location = new System.Drawing.Point(128, 88);
+            this.CBmedioPublicitario.Size = new System.Drawing.Size(200, 21);
             this.CBmedioPublicitario.Name = "CBmedioPublicitario";
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(6, 77);
-            this.label10.Size = new System.Drawing.Size(130, 20);
+            this.label10.Location = new System.Drawing.Point(6, 19);
+            this.label10.Size = new System.Drawing.Size(120, 16);
             this.label10.Name = "label10";
-            this.label10.Text = "label10";
+            this.label10.Text = "Correo 1";
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(142, 77);
-            this.label11.Size = new System.Drawing.Size(130, 20);
+            this.label11.Location = new System.Drawing.Point(350, 19);
+            this.label11.Size = new System.Drawing.Size(120, 16);
             this.label11.Name = "label11";
-            this.label11.Text = "label11";
+            this.label11.Text = "Correo 2";
             // 
             // txCorreo1
             // 
-            this.txCorreo1.Location = new System.Drawing.Point(278, 77);
-            this.txCorreo1.Size = new System.Drawing.Size(160, 20);
+            this.txCorreo1.Location = new System.Drawing.Point(128, 16);
+            this.txCorreo1.Size = new System.Drawing.Size(200, 20);
             this.txCorreo1.Name = "txCorreo1";
             // 
             // tabPage5
@@ -1663,7 +1703,7 @@ namespace Zalnotor.Formularios
             this.tabPage5.Controls.Add(this.panel11);
             this.tabPage5.AutoScroll = true;
             this.tabPage5.Name = "tabPage5";
-            this.tabPage5.Text = "tabPage5";
+            this.tabPage5.Text = "Campos de Usuario";
             // 
             // groupBox7
             // 
@@ -1683,95 +1723,95 @@ namespace Zalnotor.Formularios
             this.groupBox7.Controls.Add(this.CBlistasPrecio);
             this.groupBox7.Controls.Add(this.label25);
             this.groupBox7.Location = new System.Drawing.Point(6, 6);
-            this.groupBox7.Size = new System.Drawing.Size(790, 84);
+            this.groupBox7.Size = new System.Drawing.Size(700, 122);
             this.groupBox7.Name = "groupBox7";
-            this.groupBox7.Text = "groupBox7";
+            this.groupBox7.Text = "Condiciones de Pago";
             // 
             // RBDmanual
             // 
-            this.RBDmanual.Location = new System.Drawing.Point(288, 48);
-            this.RBDmanual.Size = new System.Drawing.Size(130, 20);
+            this.RBDmanual.Location = new System.Drawing.Point(282, 66);
+            this.RBDmanual.Size = new System.Drawing.Size(62, 20);
             this.RBDmanual.Name = "RBDmanual";
-            this.RBDmanual.Text = "RBDmanual";
+            this.RBDmanual.Text = "Manual";
             // 
             // txDinEst
             // 
-            this.txDinEst.Location = new System.Drawing.Point(424, 48);
-            this.txDinEst.Size = new System.Drawing.Size(160, 20);
+            this.txDinEst.Location = new System.Drawing.Point(472, 66);
+            this.txDinEst.Size = new System.Drawing.Size(200, 20);
             this.txDinEst.Name = "txDinEst";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(590, 48);
-            this.label31.Size = new System.Drawing.Size(130, 20);
+            this.label31.Location = new System.Drawing.Point(6, 21);
+            this.label31.Size = new System.Drawing.Size(120, 16);
             this.label31.Name = "label31";
-            this.label31.Text = "label31";
+            this.label31.Text = "Dias de Pago";
             // 
             // txDias
             // 
-            this.txDias.Location = new System.Drawing.Point(726, 48);
-            this.txDias.Size = new System.Drawing.Size(160, 20);
+            this.txDias.Location = new System.Drawing.Point(128, 18);
+            this.txDias.Size = new System.Drawing.Size(200, 20);
             this.txDias.Name = "txDias";
             // 
             // RBDinamica
             // 
-            this.RBDinamica.Location = new System.Drawing.Point(6, 79);
-            this.RBDinamica.Size = new System.Drawing.Size(130, 20);
+            this.RBDinamica.Location = new System.Drawing.Point(206, 66);
+            this.RBDinamica.Size = new System.Drawing.Size(76, 20);
             this.RBDinamica.Name = "RBDinamica";
-            this.RBDinamica.Text = "RBDinamica";
+            this.RBDinamica.Text = "Dinamica";
             // 
             // RBestaticas
             // 
-            this.RBestaticas.Location = new System.Drawing.Point(142, 79);
-            this.RBestaticas.Size = new System.Drawing.Size(130, 20);
+            this.RBestaticas.Location = new System.Drawing.Point(128, 66);
+            this.RBestaticas.Size = new System.Drawing.Size(78, 20);
             this.RBestaticas.Name = "RBestaticas";
-            this.RBestaticas.Text = "RBestaticas";
+            this.RBestaticas.Text = "Estaticas";
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(278, 79);
-            this.label29.Size = new System.Drawing.Size(130, 20);
+            this.label29.Location = new System.Drawing.Point(350, 21);
+            this.label29.Size = new System.Drawing.Size(120, 16);
             this.label29.Name = "label29";
-            this.label29.Text = "label29";
+            this.label29.Text = "Limite de Credito";
             // 
             // txLimiteCredito
             // 
-            this.txLimiteCredito.Location = new System.Drawing.Point(414, 79);
-            this.txLimiteCredito.Size = new System.Drawing.Size(160, 20);
+            this.txLimiteCredito.Location = new System.Drawing.Point(472, 18);
+            this.txLimiteCredito.Size = new System.Drawing.Size(200, 20);
             this.txLimiteCredito.Name = "txLimiteCredito";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(580, 79);
-            this.label22.Size = new System.Drawing.Size(130, 20);
+            this.label22.Location = new System.Drawing.Point(6, 45);
+            this.label22.Size = new System.Drawing.Size(120, 16);
             this.label22.Name = "label22";
-            this.label22.Text = "label22";
+            this.label22.Text = "Descuento Valido";
             // 
             // txDescuento
             // 
-            this.txDescuento.Location = new System.Drawing.Point(716, 79);
-            this.txDescuento.Size = new System.Drawing.Size(160, 20);
+            this.txDescuento.Location = new System.Drawing.Point(128, 42);
+            this.txDescuento.Size = new System.Drawing.Size(200, 20);
             this.txDescuento.Name = "txDescuento";
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(6, 105);
-            this.label24.Size = new System.Drawing.Size(130, 20);
+            this.label24.Location = new System.Drawing.Point(350, 45);
+            this.label24.Size = new System.Drawing.Size(120, 16);
             this.label24.Name = "label24";
-            this.label24.Text = "label24";
+            this.label24.Text = "Listas de Precio";
             // 
             // CBlistasPrecio
             // 
-            this.CBlistasPrecio.Location = new System.Drawing.Point(142, 105);
-            this.CBlistasPrecio.Size = new System.Drawing.Size(160, 21);
+            this.CBlistasPrecio.Location = new System.Drawing.Point(472, 42);
+            this.CBlistasPrecio.Size = new System.Drawing.Size(200, 21);
             this.CBlistasPrecio.Name = "CBlistasPrecio";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(308, 105);
-            this.label25.Size = new System.Drawing.Size(130, 20);
+            this.label25.Location = new System.Drawing.Point(350, 69);
+            this.label25.Size = new System.Drawing.Size(120, 16);
             this.label25.Name = "label25";
-            this.label25.Text = "label25";
+            this.label25.Text = "Valor Din/Est";
             // 
             // tabFinanzas
             // 
@@ -1791,79 +1831,85 @@ namespace Zalnotor.Formularios
             this.tabFinanzas.Controls.Add(this.groupBox9);
             this.tabFinanzas.AutoScroll = true;
             this.tabFinanzas.Name = "tabFinanzas";
-            this.tabFinanzas.Text = "tabFinanzas";
+            this.tabFinanzas.Text = "Finanzas";
             // 
             // cbTipoPersona
             // 
-            this.cbTipoPersona.Location = new System.Drawing.Point(132, 319);
-            this.cbTipoPersona.Size = new System.Drawing.Size(160, 21);
+            this.cbTipoPersona.Location = new System.Drawing.Point(128, 6);
+            this.cbTipoPersona.Size = new System.Drawing.Size(200, 21);
             this.cbTipoPersona.Name = "cbTipoPersona";
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(112, 18);
-            this.textBox2.Size = new System.Drawing.Size(150, 20);
+            this.textBox2.Location = new System.Drawing.Point(6, 66);
+            this.textBox2.Size = new System.Drawing.Size(120, 20);
             this.textBox2.Name = "textBox2";
+            this.textBox2.Text = "Tipo de Precio";
             // 
             // cbNacionalidad
             // 
-            this.cbNacionalidad.Location = new System.Drawing.Point(298, 319);
-            this.cbNacionalidad.Size = new System.Drawing.Size(160, 21);
+            this.cbNacionalidad.Location = new System.Drawing.Point(472, 6);
+            this.cbNacionalidad.Size = new System.Drawing.Size(200, 21);
             this.cbNacionalidad.Name = "cbNacionalidad";
             // 
             // cbRegimenTributario
             // 
-            this.cbRegimenTributario.Location = new System.Drawing.Point(464, 319);
-            this.cbRegimenTributario.Size = new System.Drawing.Size(160, 21);
+            this.cbRegimenTributario.Location = new System.Drawing.Point(128, 30);
+            this.cbRegimenTributario.Size = new System.Drawing.Size(200, 21);
             this.cbRegimenTributario.Name = "cbRegimenTributario";
             // 
             // textBox41
             // 
-            this.textBox41.Location = new System.Drawing.Point(630, 319);
-            this.textBox41.Size = new System.Drawing.Size(160, 20);
+            this.textBox41.Location = new System.Drawing.Point(6, 6);
+            this.textBox41.Size = new System.Drawing.Size(120, 20);
             this.textBox41.Name = "textBox41";
+            this.textBox41.Text = "Tipo de Persona";
             // 
             // txNombreExo
             // 
-            this.txNombreExo.Location = new System.Drawing.Point(6, 365);
-            this.txNombreExo.Size = new System.Drawing.Size(160, 20);
+            this.txNombreExo.Location = new System.Drawing.Point(472, 30);
+            this.txNombreExo.Size = new System.Drawing.Size(200, 20);
             this.txNombreExo.Name = "txNombreExo";
             // 
             // textBox44
             // 
-            this.textBox44.Location = new System.Drawing.Point(172, 365);
-            this.textBox44.Size = new System.Drawing.Size(160, 20);
+            this.textBox44.Location = new System.Drawing.Point(350, 6);
+            this.textBox44.Size = new System.Drawing.Size(120, 20);
             this.textBox44.Name = "textBox44";
+            this.textBox44.Text = "Nacionalidad";
             // 
             // tx1apellidoExo
             // 
-            this.tx1apellidoExo.Location = new System.Drawing.Point(338, 365);
-            this.tx1apellidoExo.Size = new System.Drawing.Size(160, 20);
+            this.tx1apellidoExo.Location = new System.Drawing.Point(128, 54);
+            this.tx1apellidoExo.Size = new System.Drawing.Size(98, 20);
             this.tx1apellidoExo.Name = "tx1apellidoExo";
             // 
             // textBox46
             // 
-            this.textBox46.Location = new System.Drawing.Point(504, 365);
-            this.textBox46.Size = new System.Drawing.Size(160, 20);
+            this.textBox46.Location = new System.Drawing.Point(6, 30);
+            this.textBox46.Size = new System.Drawing.Size(120, 20);
             this.textBox46.Name = "textBox46";
+            this.textBox46.Text = "Regimen Tributario";
             // 
             // tx2ApellidoExo
             // 
-            this.tx2ApellidoExo.Location = new System.Drawing.Point(670, 365);
-            this.tx2ApellidoExo.Size = new System.Drawing.Size(160, 20);
+            this.tx2ApellidoExo.Location = new System.Drawing.Point(230, 54);
+            this.tx2ApellidoExo.Size = new System.Drawing.Size(98, 20);
             this.tx2ApellidoExo.Name = "tx2ApellidoExo";
             // 
             // textBox48
             // 
-            this.textBox48.Location = new System.Drawing.Point(6, 391);
-            this.textBox48.Size = new System.Drawing.Size(160, 20);
+            this.textBox48.Location = new System.Drawing.Point(350, 30);
+            this.textBox48.Size = new System.Drawing.Size(120, 20);
             this.textBox48.Name = "textBox48";
+            this.textBox48.Text = "Nombres";
             // 
             // textBox50
             // 
-            this.textBox50.Location = new System.Drawing.Point(172, 391);
-            this.textBox50.Size = new System.Drawing.Size(160, 20);
+            this.textBox50.Location = new System.Drawing.Point(6, 54);
+            this.textBox50.Size = new System.Drawing.Size(120, 20);
             this.textBox50.Name = "textBox50";
+            this.textBox50.Text = "Apellidos";
             // 
             // groupBox10
             // 
@@ -1871,10 +1917,10 @@ namespace Zalnotor.Formularios
             this.groupBox10.Controls.Add(this.btMenoAdi);
             this.groupBox10.Controls.Add(this.DGGastosAdicionales);
             this.groupBox10.Controls.Add(this.btAgreGadi);
-            this.groupBox10.Location = new System.Drawing.Point(6, 417);
-            this.groupBox10.Size = new System.Drawing.Size(920, 322);
+            this.groupBox10.Location = new System.Drawing.Point(6, 84);
+            this.groupBox10.Size = new System.Drawing.Size(700, 230);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.Text = "Autorretenciones";
             // 
             // BNArre
             // 
@@ -1888,27 +1934,32 @@ namespace Zalnotor.Formularios
             // toolStripButton11
             // 
             this.toolStripButton11.Name = "toolStripButton11";
-            this.toolStripButton11.Text = "toolStripButton11";
+            this.toolStripButton11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton11.Text = "Agregar nuevo";
             // 
             // toolStripLabel3
             // 
             this.toolStripLabel3.Name = "toolStripLabel3";
-            this.toolStripLabel3.Text = "toolStripLabel3";
+            this.toolStripLabel3.ToolTipText = "Número total de elementos";
+            this.toolStripLabel3.Text = "of {0}";
             // 
             // toolStripButton12
             // 
             this.toolStripButton12.Name = "toolStripButton12";
-            this.toolStripButton12.Text = "toolStripButton12";
+            this.toolStripButton12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton12.Text = "Eliminar";
             // 
             // toolStripButton13
             // 
             this.toolStripButton13.Name = "toolStripButton13";
-            this.toolStripButton13.Text = "toolStripButton13";
+            this.toolStripButton13.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton13.Text = "Mover primero";
             // 
             // toolStripButton14
             // 
             this.toolStripButton14.Name = "toolStripButton14";
-            this.toolStripButton14.Text = "toolStripButton14";
+            this.toolStripButton14.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton14.Text = "Mover anterior";
             // 
             // toolStripSeparator9
             // 
@@ -1917,6 +1968,9 @@ namespace Zalnotor.Formularios
             // toolStripTextBox2
             // 
             this.toolStripTextBox2.Name = "toolStripTextBox2";
+            this.toolStripTextBox2.ToolTipText = "Posición actual";
+            this.toolStripTextBox2.Text = "0";
+            this.toolStripTextBox2.AccessibleName = "Posición";
             // 
             // toolStripSeparator10
             // 
@@ -1925,12 +1979,14 @@ namespace Zalnotor.Formularios
             // toolStripButton15
             // 
             this.toolStripButton15.Name = "toolStripButton15";
-            this.toolStripButton15.Text = "toolStripButton15";
+            this.toolStripButton15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton15.Text = "Mover siguiente";
             // 
             // toolStripButton16
             // 
             this.toolStripButton16.Name = "toolStripButton16";
-            this.toolStripButton16.Text = "toolStripButton16";
+            this.toolStripButton16.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton16.Text = "Mover último";
             // 
             // toolStripSeparator11
             // 
@@ -1938,25 +1994,25 @@ namespace Zalnotor.Formularios
             // 
             // btMenoAdi
             // 
-            this.btMenoAdi.Location = new System.Drawing.Point(6, 6);
+            this.btMenoAdi.Location = new System.Drawing.Point(572, 74);
             this.btMenoAdi.Size = new System.Drawing.Size(110, 25);
             this.btMenoAdi.Name = "btMenoAdi";
-            this.btMenoAdi.Text = "btMenoAdi";
+            this.btMenoAdi.Text = "Quitar";
             // 
             // DGGastosAdicionales
             // 
             this.DGGastosAdicionales.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGGastosAdicionales.AllowUserToAddRows = false;
-            this.DGGastosAdicionales.Location = new System.Drawing.Point(122, 6);
-            this.DGGastosAdicionales.Size = new System.Drawing.Size(700, 220);
+            this.DGGastosAdicionales.Location = new System.Drawing.Point(6, 45);
+            this.DGGastosAdicionales.Size = new System.Drawing.Size(560, 175);
             this.DGGastosAdicionales.Name = "DGGastosAdicionales";
             // 
             // btAgreGadi
             // 
-            this.btAgreGadi.Location = new System.Drawing.Point(6, 232);
+            this.btAgreGadi.Location = new System.Drawing.Point(572, 45);
             this.btAgreGadi.Size = new System.Drawing.Size(110, 25);
             this.btAgreGadi.Name = "btAgreGadi";
-            this.btAgreGadi.Text = "btAgreGadi";
+            this.btAgreGadi.Text = "Agregar";
             // 
             // groupBox9
             // 
@@ -1964,10 +2020,10 @@ namespace Zalnotor.Formularios
             this.groupBox9.Controls.Add(this.btMenoImp);
             this.groupBox9.Controls.Add(this.DGImpuestos);
             this.groupBox9.Controls.Add(this.btAgreImp);
-            this.groupBox9.Location = new System.Drawing.Point(6, 745);
-            this.groupBox9.Size = new System.Drawing.Size(920, 322);
+            this.groupBox9.Location = new System.Drawing.Point(6, 320);
+            this.groupBox9.Size = new System.Drawing.Size(700, 230);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.Text = "Impuestos";
             // 
             // BNImpuestos
             // 
@@ -1981,27 +2037,32 @@ namespace Zalnotor.Formularios
             // toolStripButton5
             // 
             this.toolStripButton5.Name = "toolStripButton5";
-            this.toolStripButton5.Text = "toolStripButton5";
+            this.toolStripButton5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton5.Text = "Agregar nuevo";
             // 
             // toolStripLabel2
             // 
             this.toolStripLabel2.Name = "toolStripLabel2";
-            this.toolStripLabel2.Text = "toolStripLabel2";
+            this.toolStripLabel2.ToolTipText = "Número total de elementos";
+            this.toolStripLabel2.Text = "of {0}";
             // 
             // toolStripButton6
             // 
             this.toolStripButton6.Name = "toolStripButton6";
-            this.toolStripButton6.Text = "toolStripButton6";
+            this.toolStripButton6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton6.Text = "Eliminar";
             // 
             // toolStripButton7
             // 
             this.toolStripButton7.Name = "toolStripButton7";
-            this.toolStripButton7.Text = "toolStripButton7";
+            this.toolStripButton7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton7.Text = "Mover primero";
             // 
             // toolStripButton8
             // 
             this.toolStripButton8.Name = "toolStripButton8";
-            this.toolStripButton8.Text = "toolStripButton8";
+            this.toolStripButton8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton8.Text = "Mover anterior";
             // 
             // toolStripSeparator6
             // 
@@ -2010,6 +2071,9 @@ namespace Zalnotor.Formularios
             // toolStripTextBox1
             // 
             this.toolStripTextBox1.Name = "toolStripTextBox1";
+            this.toolStripTextBox1.ToolTipText = "Posición actual";
+            this.toolStripTextBox1.Text = "0";
+            this.toolStripTextBox1.AccessibleName = "Posición";
             // 
             // toolStripSeparator7
             // 
@@ -2018,12 +2082,14 @@ namespace Zalnotor.Formularios
             // toolStripButton9
             // 
             this.toolStripButton9.Name = "toolStripButton9";
-            this.toolStripButton9.Text = "toolStripButton9";
+            this.toolStripButton9.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton9.Text = "Mover siguiente";
             // 
             // toolStripButton10
             // 
             this.toolStripButton10.Name = "toolStripButton10";
-            this.toolStripButton10.Text = "toolStripButton10";
+            this.toolStripButton10.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton10.Text = "Mover último";
             // 
             // toolStripSeparator8
             // 
@@ -2031,30 +2097,28 @@ namespace Zalnotor.Formularios
             // 
             // btMenoImp
             // 
-            this.btMenoImp.Location = new System.Drawing.Point(6, 6);
+            this.btMenoImp.Location = new System.Drawing.Point(572, 74);
             this.btMenoImp.Size = new System.Drawing.Size(110, 25);
             this.btMenoImp.Name = "btMenoImp";
-            this.btMenoImp.Text = "btMenoImp";
+            this.btMenoImp.Text = "Quitar";
             // 
             // DGImpuestos
             // 
             this.DGImpuestos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGImpuestos.AllowUserToAddRows = false;
-            this.DGImpuestos.Location = new System.Drawing.Point(122, 6);
-            this.DGImpuestos.Size = new System.Drawing.Size(700, 220);
+            this.DGImpuestos.Location = new System.Drawing.Point(6, 45);
+            this.DGImpuestos.Size = new System.Drawing.Size(560, 175);
             this.DGImpuestos.Name = "DGImpuestos";
             // 
             // btAgreImp
             // 
-            this.btAgreImp.Location = new System.Drawing.Point(6, 232);
+            this.btAgreImp.Location = new System.Drawing.Point(572, 45);
             this.btAgreImp.Size = new System.Drawing.Size(110, 25);
             this.btAgreImp.Name = "btAgreImp";
-            this.btAgreImp.Text = "btAgreImp";
+            this.btAgreImp.Text = "Agregar";
             // 
             // groupBox8
             // 
-            this.groupBox8.Controls.Add(this.label8);
-            this.groupBox8.Controls.Add(this.label3);
             this.groupBox8.Controls.Add(this.textBox9);
             this.groupBox8.Controls.Add(this.textBox7);
             this.groupBox8.Controls.Add(this.textBox14);
@@ -2071,10 +2135,10 @@ namespace Zalnotor.Formularios
             this.groupBox8.Controls.Add(this.btMenoRte);
             this.groupBox8.Controls.Add(this.DGRetenciones);
             this.groupBox8.Controls.Add(this.btAgreRte);
-            this.groupBox8.Location = new System.Drawing.Point(6, 6);
-            this.groupBox8.Size = new System.Drawing.Size(790, 314);
+            this.groupBox8.Location = new System.Drawing.Point(6, 282);
+            this.groupBox8.Size = new System.Drawing.Size(700, 280);
             this.groupBox8.Name = "groupBox8";
-            this.groupBox8.Text = "groupBox8";
+            this.groupBox8.Text = "Retenciones";
             // 
             // BNRetenciones
             // 
@@ -2088,27 +2152,32 @@ namespace Zalnotor.Formularios
             // bindingNavigatorAddNewItem
             // 
             this.bindingNavigatorAddNewItem.Name = "bindingNavigatorAddNewItem";
-            this.bindingNavigatorAddNewItem.Text = "bindingNavigatorAddNewItem";
+            this.bindingNavigatorAddNewItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorAddNewItem.Text = "Agregar nuevo";
             // 
             // bindingNavigatorCountItem
             // 
             this.bindingNavigatorCountItem.Name = "bindingNavigatorCountItem";
-            this.bindingNavigatorCountItem.Text = "bindingNavigatorCountItem";
+            this.bindingNavigatorCountItem.ToolTipText = "Número total de elementos";
+            this.bindingNavigatorCountItem.Text = "of {0}";
             // 
             // bindingNavigatorDeleteItem
             // 
             this.bindingNavigatorDeleteItem.Name = "bindingNavigatorDeleteItem";
-            this.bindingNavigatorDeleteItem.Text = "bindingNavigatorDeleteItem";
+            this.bindingNavigatorDeleteItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorDeleteItem.Text = "Eliminar";
             // 
             // bindingNavigatorMoveFirstItem
             // 
             this.bindingNavigatorMoveFirstItem.Name = "bindingNavigatorMoveFirstItem";
-            this.bindingNavigatorMoveFirstItem.Text = "bindingNavigatorMoveFirstItem";
+            this.bindingNavigatorMoveFirstItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMoveFirstItem.Text = "Mover primero";
             // 
             // bindingNavigatorMovePreviousItem
             // 
             this.bindingNavigatorMovePreviousItem.Name = "bindingNavigatorMovePreviousItem";
-            this.bindingNavigatorMovePreviousItem.Text = "bindingNavigatorMovePreviousItem";
+            this.bindingNavigatorMovePreviousItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMovePreviousItem.Text = "Mover anterior";
             // 
             // bindingNavigatorSeparator
             // 
@@ -2117,6 +2186,9 @@ namespace Zalnotor.Formularios
             // bindingNavigatorPositionItem
             // 
             this.bindingNavigatorPositionItem.Name = "bindingNavigatorPositionItem";
+            this.bindingNavigatorPositionItem.ToolTipText = "Posición actual";
+            this.bindingNavigatorPositionItem.Text = "0";
+            this.bindingNavigatorPositionItem.AccessibleName = "Posición";
             // 
             // bindingNavigatorSeparator1
             // 
@@ -2125,12 +2197,14 @@ namespace Zalnotor.Formularios
             // bindingNavigatorMoveNextItem
             // 
             this.bindingNavigatorMoveNextItem.Name = "bindingNavigatorMoveNextItem";
-            this.bindingNavigatorMoveNextItem.Text = "bindingNavigatorMoveNextItem";
+            this.bindingNavigatorMoveNextItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMoveNextItem.Text = "Mover siguiente";
             // 
             // bindingNavigatorMoveLastItem
             // 
             this.bindingNavigatorMoveLastItem.Name = "bindingNavigatorMoveLastItem";
-            this.bindingNavigatorMoveLastItem.Text = "bindingNavigatorMoveLastItem";
+            this.bindingNavigatorMoveLastItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMoveLastItem.Text = "Mover último";
             // 
             // bindingNavigatorSeparator2
             // 
@@ -2138,25 +2212,25 @@ namespace Zalnotor.Formularios
             // 
             // btMenoRte
             // 
-            this.btMenoRte.Location = new System.Drawing.Point(670, 304);
+            this.btMenoRte.Location = new System.Drawing.Point(572, 74);
             this.btMenoRte.Size = new System.Drawing.Size(110, 25);
             this.btMenoRte.Name = "btMenoRte";
-            this.btMenoRte.Text = "btMenoRte";
+            this.btMenoRte.Text = "Quitar";
             // 
             // DGRetenciones
             // 
             this.DGRetenciones.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGRetenciones.AllowUserToAddRows = false;
-            this.DGRetenciones.Location = new System.Drawing.Point(6, 335);
-            this.DGRetenciones.Size = new System.Drawing.Size(700, 220);
+            this.DGRetenciones.Location = new System.Drawing.Point(6, 45);
+            this.DGRetenciones.Size = new System.Drawing.Size(560, 150);
             this.DGRetenciones.Name = "DGRetenciones";
             // 
             // btAgreRte
             // 
-            this.btAgreRte.Location = new System.Drawing.Point(712, 335);
+            this.btAgreRte.Location = new System.Drawing.Point(572, 45);
             this.btAgreRte.Size = new System.Drawing.Size(110, 25);
             this.btAgreRte.Name = "btAgreRte";
-            this.btAgreRte.Text = "btAgreRte";
+            this.btAgreRte.Text = "Agregar";
             // 
             // tabAnexos
             // 
@@ -2164,7 +2238,7 @@ namespace Zalnotor.Formularios
             this.tabAnexos.Controls.Add(this.groupBox12);
             this.tabAnexos.AutoScroll = true;
             this.tabAnexos.Name = "tabAnexos";
-            this.tabAnexos.Text = "tabAnexos";
+            this.tabAnexos.Text = "Anexos";
             // 
             // groupBox12
             // 
@@ -2177,9 +2251,9 @@ namespace Zalnotor.Formularios
             this.groupBox12.Controls.Add(this.textBox21);
             this.groupBox12.Controls.Add(this.textBox38);
             this.groupBox12.Location = new System.Drawing.Point(6, 6);
-            this.groupBox12.Size = new System.Drawing.Size(920, 322);
+            this.groupBox12.Size = new System.Drawing.Size(700, 244);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.Text = "Adjuntos";
             // 
             // bnnavAdj
             // 
@@ -2193,27 +2267,32 @@ namespace Zalnotor.Formularios
             // toolStripButton35
             // 
             this.toolStripButton35.Name = "toolStripButton35";
-            this.toolStripButton35.Text = "toolStripButton35";
+            this.toolStripButton35.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton35.Text = "Agregar nuevo";
             // 
             // toolStripLabel8
             // 
             this.toolStripLabel8.Name = "toolStripLabel8";
-            this.toolStripLabel8.Text = "toolStripLabel8";
+            this.toolStripLabel8.ToolTipText = "Número total de elementos";
+            this.toolStripLabel8.Text = "of {0}";
             // 
             // toolStripButton36
             // 
             this.toolStripButton36.Name = "toolStripButton36";
-            this.toolStripButton36.Text = "toolStripButton36";
+            this.toolStripButton36.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton36.Text = "Eliminar";
             // 
             // toolStripButton37
             // 
             this.toolStripButton37.Name = "toolStripButton37";
-            this.toolStripButton37.Text = "toolStripButton37";
+            this.toolStripButton37.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton37.Text = "Mover primero";
             // 
             // toolStripButton38
             // 
             this.toolStripButton38.Name = "toolStripButton38";
-            this.toolStripButton38.Text = "toolStripButton38";
+            this.toolStripButton38.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton38.Text = "Mover anterior";
             // 
             // toolStripSeparator26
             // 
@@ -2222,6 +2301,9 @@ namespace Zalnotor.Formularios
             // toolStripTextBox7
             // 
             this.toolStripTextBox7.Name = "toolStripTextBox7";
+            this.toolStripTextBox7.ToolTipText = "Posición actual";
+            this.toolStripTextBox7.Text = "0";
+            this.toolStripTextBox7.AccessibleName = "Posición";
             // 
             // toolStripSeparator27
             // 
@@ -2230,12 +2312,14 @@ namespace Zalnotor.Formularios
             // toolStripButton39
             // 
             this.toolStripButton39.Name = "toolStripButton39";
-            this.toolStripButton39.Text = "toolStripButton39";
+            this.toolStripButton39.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton39.Text = "Mover siguiente";
             // 
             // toolStripButton40
             // 
             this.toolStripButton40.Name = "toolStripButton40";
-            this.toolStripButton40.Text = "toolStripButton40";
+            this.toolStripButton40.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton40.Text = "Mover último";
             // 
             // toolStripSeparator28
             // 
@@ -2244,52 +2328,54 @@ namespace Zalnotor.Formularios
             // toolStripLabel9
             // 
             this.toolStripLabel9.Name = "toolStripLabel9";
-            this.toolStripLabel9.Text = "toolStripLabel9";
+            this.toolStripLabel9.Text = "";
             // 
             // DGadjuntos
             // 
             this.DGadjuntos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGadjuntos.AllowUserToAddRows = false;
-            this.DGadjuntos.Location = new System.Drawing.Point(6, 6);
-            this.DGadjuntos.Size = new System.Drawing.Size(700, 220);
+            this.DGadjuntos.Location = new System.Drawing.Point(6, 45);
+            this.DGadjuntos.Size = new System.Drawing.Size(560, 140);
             this.DGadjuntos.Name = "DGadjuntos";
             // 
             // textBox40
             // 
-            this.textBox40.Location = new System.Drawing.Point(712, 6);
-            this.textBox40.Size = new System.Drawing.Size(160, 20);
+            this.textBox40.Location = new System.Drawing.Point(6, 215);
+            this.textBox40.Size = new System.Drawing.Size(120, 20);
             this.textBox40.Name = "textBox40";
+            this.textBox40.Text = "Descripcion";
             // 
             // textBox39
             // 
-            this.textBox39.Location = new System.Drawing.Point(6, 232);
-            this.textBox39.Size = new System.Drawing.Size(160, 20);
+            this.textBox39.Location = new System.Drawing.Point(6, 191);
+            this.textBox39.Size = new System.Drawing.Size(120, 20);
             this.textBox39.Name = "textBox39";
+            this.textBox39.Text = "Archivo";
             // 
             // btAdjuntar
             // 
-            this.btAdjuntar.Location = new System.Drawing.Point(172, 232);
-            this.btAdjuntar.Size = new System.Drawing.Size(110, 25);
+            this.btAdjuntar.Location = new System.Drawing.Point(432, 190);
+            this.btAdjuntar.Size = new System.Drawing.Size(80, 23);
             this.btAdjuntar.Name = "btAdjuntar";
-            this.btAdjuntar.Text = "btAdjuntar";
+            this.btAdjuntar.Text = "Adjuntar";
             // 
             // btAgregarAdjunto
             // 
-            this.btAgregarAdjunto.Location = new System.Drawing.Point(288, 232);
-            this.btAgregarAdjunto.Size = new System.Drawing.Size(110, 25);
+            this.btAgregarAdjunto.Location = new System.Drawing.Point(516, 190);
+            this.btAgregarAdjunto.Size = new System.Drawing.Size(110, 23);
             this.btAgregarAdjunto.Name = "btAgregarAdjunto";
-            this.btAgregarAdjunto.Text = "btAgregarAdjunto";
+            this.btAgregarAdjunto.Text = "Agregar Adjunto";
             // 
             // textBox21
             // 
-            this.textBox21.Location = new System.Drawing.Point(404, 232);
-            this.textBox21.Size = new System.Drawing.Size(160, 20);
+            this.textBox21.Location = new System.Drawing.Point(128, 191);
+            this.textBox21.Size = new System.Drawing.Size(300, 20);
             this.textBox21.Name = "textBox21";
             // 
             // textBox38
             // 
-            this.textBox38.Location = new System.Drawing.Point(570, 232);
-            this.textBox38.Size = new System.Drawing.Size(160, 20);
+            this.textBox38.Location = new System.Drawing.Point(128, 215);
+            this.textBox38.Size = new System.Drawing.Size(300, 20);
             this.textBox38.Name = "textBox38";
             // 
             // tabPage3
@@ -2302,9 +2388,11 @@ namespace Zalnotor.Formularios
             this.tabPage3.Controls.Add(this.txDirectrorio);
             this.tabPage3.Controls.Add(this.cbpropiedadesDir);
             this.tabPage3.Controls.Add(this.txMenajeDelForm);
+            this.tabPage3.Controls.Add(this.label26);
+            this.tabPage3.Controls.Add(this.label7);
             this.tabPage3.AutoScroll = true;
             this.tabPage3.Name = "tabPage3";
-            this.tabPage3.Text = "tabPage3";
+            this.tabPage3.Text = "Directorio";
             // 
             // bnDirectorio
             // 
@@ -2318,27 +2406,32 @@ namespace Zalnotor.Formularios
             // toolStripButton41
             // 
             this.toolStripButton41.Name = "toolStripButton41";
-            this.toolStripButton41.Text = "toolStripButton41";
+            this.toolStripButton41.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton41.Text = "Agregar nuevo";
             // 
             // toolStripLabel10
             // 
             this.toolStripLabel10.Name = "toolStripLabel10";
-            this.toolStripLabel10.Text = "toolStripLabel10";
+            this.toolStripLabel10.ToolTipText = "Número total de elementos";
+            this.toolStripLabel10.Text = "of {0}";
             // 
             // toolStripButton42
             // 
             this.toolStripButton42.Name = "toolStripButton42";
-            this.toolStripButton42.Text = "toolStripButton42";
+            this.toolStripButton42.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton42.Text = "Eliminar";
             // 
             // toolStripButton43
             // 
             this.toolStripButton43.Name = "toolStripButton43";
-            this.toolStripButton43.Text = "toolStripButton43";
+            this.toolStripButton43.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton43.Text = "Mover primero";
             // 
             // toolStripButton44
             // 
             this.toolStripButton44.Name = "toolStripButton44";
-            this.toolStripButton44.Text = "toolStripButton44";
+            this.toolStripButton44.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton44.Text = "Mover anterior";
             // 
             // toolStripSeparator29
             // 
@@ -2347,6 +2440,9 @@ namespace Zalnotor.Formularios
             // toolStripTextBox8
             // 
             this.toolStripTextBox8.Name = "toolStripTextBox8";
+            this.toolStripTextBox8.ToolTipText = "Posición actual";
+            this.toolStripTextBox8.Text = "0";
+            this.toolStripTextBox8.AccessibleName = "Posición";
             // 
             // toolStripSeparator30
             // 
@@ -2355,12 +2451,14 @@ namespace Zalnotor.Formularios
             // toolStripButton45
             // 
             this.toolStripButton45.Name = "toolStripButton45";
-            this.toolStripButton45.Text = "toolStripButton45";
+            this.toolStripButton45.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton45.Text = "Mover siguiente";
             // 
             // toolStripButton46
             // 
             this.toolStripButton46.Name = "toolStripButton46";
-            this.toolStripButton46.Text = "toolStripButton46";
+            this.toolStripButton46.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton46.Text = "Mover último";
             // 
             // toolStripSeparator31
             // 
@@ -2369,58 +2467,59 @@ namespace Zalnotor.Formularios
             // toolStripLabel11
             // 
             this.toolStripLabel11.Name = "toolStripLabel11";
-            this.toolStripLabel11.Text = "toolStripLabel11";
+            this.toolStripLabel11.Text = "";
             // 
             // DGDirectorios
             // 
             this.DGDirectorios.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGDirectorios.AllowUserToAddRows = false;
-            this.DGDirectorios.Location = new System.Drawing.Point(6, 1417);
-            this.DGDirectorios.Size = new System.Drawing.Size(700, 220);
+            this.DGDirectorios.Location = new System.Drawing.Point(6, 31);
+            this.DGDirectorios.Size = new System.Drawing.Size(560, 200);
             this.DGDirectorios.Name = "DGDirectorios";
             // 
             // btAgregard
             // 
-            this.btAgregard.Location = new System.Drawing.Point(712, 1417);
+            this.btAgregard.Location = new System.Drawing.Point(572, 31);
             this.btAgregard.Size = new System.Drawing.Size(110, 25);
             this.btAgregard.Name = "btAgregard";
-            this.btAgregard.Text = "btAgregard";
+            this.btAgregard.Text = "Agregar";
             // 
             // btDirSn
             // 
-            this.btDirSn.Location = new System.Drawing.Point(828, 1417);
+            this.btDirSn.Location = new System.Drawing.Point(572, 60);
             this.btDirSn.Size = new System.Drawing.Size(110, 25);
             this.btDirSn.Name = "btDirSn";
-            this.btDirSn.Text = "btDirSn";
+            this.btDirSn.Text = "Examinar";
             // 
             // txDirectrorio
             // 
-            this.txDirectrorio.Location = new System.Drawing.Point(6, 1643);
-            this.txDirectrorio.Size = new System.Drawing.Size(160, 20);
+            this.txDirectrorio.Location = new System.Drawing.Point(128, 237);
+            this.txDirectrorio.Size = new System.Drawing.Size(300, 20);
             this.txDirectrorio.Name = "txDirectrorio";
             // 
             // cbpropiedadesDir
             // 
-            this.cbpropiedadesDir.Location = new System.Drawing.Point(172, 1643);
-            this.cbpropiedadesDir.Size = new System.Drawing.Size(160, 21);
+            this.cbpropiedadesDir.Location = new System.Drawing.Point(432, 237);
+            this.cbpropiedadesDir.Size = new System.Drawing.Size(150, 21);
             this.cbpropiedadesDir.Name = "cbpropiedadesDir";
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(196, 5);
-            this.label1.Size = new System.Drawing.Size(113, 13);
+            this.label1.Location = new System.Drawing.Point(6, 9);
+            this.label1.Size = new System.Drawing.Size(120, 16);
             this.label1.Name = "label1";
-            this.label1.Text = "label1";
+            this.label1.Text = "Nit";
             // 
             // txMenajeDelForm
             // 
-            this.txMenajeDelForm.Location = new System.Drawing.Point(338, 1643);
-            this.txMenajeDelForm.Size = new System.Drawing.Size(160, 20);
+            this.txMenajeDelForm.Location = new System.Drawing.Point(128, 261);
+            this.txMenajeDelForm.Size = new System.Drawing.Size(560, 20);
             this.txMenajeDelForm.Name = "txMenajeDelForm";
             // 
             // splitContainer3
             // 
             this.splitContainer3.Panel1.Controls.Add(this.comboBox4);
+            this.splitContainer3.Panel1.Controls.Add(this.label6);
             this.splitContainer3.Panel2.Controls.Add(this.pictureBox1);
             this.splitContainer3.Panel2.Controls.Add(this.paVinculados);
             this.splitContainer3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -2447,7 +2546,7 @@ namespace Zalnotor.Formularios
             this.tabPage2.Size = new System.Drawing.Size(1308, 733);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Text = "tabPage2";
+            this.tabPage2.Text = "Busqueda";
             // 
             // splitContainer4
             // 
@@ -2482,38 +2581,41 @@ namespace Zalnotor.Formularios
             // 
             // textBox3
             // 
-            this.textBox3.Location = new System.Drawing.Point(3, 78);
-            this.textBox3.Size = new System.Drawing.Size(157, 18);
+            this.textBox3.Location = new System.Drawing.Point(3, 94);
+            this.textBox3.Size = new System.Drawing.Size(110, 20);
             this.textBox3.Name = "textBox3";
+            this.textBox3.Text = "NIT/CC";
             // 
             // txNITCC
             // 
-            this.txNITCC.Location = new System.Drawing.Point(3, 96);
-            this.txNITCC.Size = new System.Drawing.Size(157, 18);
+            this.txNITCC.Location = new System.Drawing.Point(3, 114);
+            this.txNITCC.Size = new System.Drawing.Size(110, 20);
             this.txNITCC.Name = "txNITCC";
             // 
             // txnameid
             // 
             this.txnameid.Location = new System.Drawing.Point(3, 6);
-            this.txnameid.Size = new System.Drawing.Size(157, 18);
+            this.txnameid.Size = new System.Drawing.Size(110, 20);
             this.txnameid.Name = "txnameid";
+            this.txnameid.Text = "ID";
             // 
             // txID
             // 
-            this.txID.Location = new System.Drawing.Point(3, 24);
-            this.txID.Size = new System.Drawing.Size(157, 18);
+            this.txID.Location = new System.Drawing.Point(3, 26);
+            this.txID.Size = new System.Drawing.Size(110, 20);
             this.txID.Name = "txID";
             // 
             // textBox4
             // 
-            this.textBox4.Location = new System.Drawing.Point(3, 42);
-            this.textBox4.Size = new System.Drawing.Size(157, 18);
+            this.textBox4.Location = new System.Drawing.Point(3, 50);
+            this.textBox4.Size = new System.Drawing.Size(110, 20);
             this.textBox4.Name = "textBox4";
+            this.textBox4.Text = "Numero de ref";
             // 
             // txRete
             // 
-            this.txRete.Location = new System.Drawing.Point(3, 60);
-            this.txRete.Size = new System.Drawing.Size(157, 18);
+            this.txRete.Location = new System.Drawing.Point(3, 70);
+            this.txRete.Size = new System.Drawing.Size(110, 20);
             this.txRete.Name = "txRete";
             // 
             // BtImprimirHist
@@ -2526,10 +2628,10 @@ namespace Zalnotor.Formularios
             // 
             // BtExphis
             // 
-            this.BtExphis.Location = new System.Drawing.Point(6, 146);
-            this.BtExphis.Size = new System.Drawing.Size(110, 25);
+            this.BtExphis.Location = new System.Drawing.Point(3, 140);
+            this.BtExphis.Size = new System.Drawing.Size(110, 27);
             this.BtExphis.Name = "BtExphis";
-            this.BtExphis.Text = "BtExphis";
+            this.BtExphis.Text = "Exportar Historial";
             // 
             // Buscar
             // 
@@ -2561,10 +2663,10 @@ namespace Zalnotor.Formularios
             // 
             // laBtHist
             // 
-            this.laBtHist.Location = new System.Drawing.Point(3, 5);
-            this.laBtHist.Size = new System.Drawing.Size(131, 16);
+            this.laBtHist.Location = new System.Drawing.Point(3, 2);
+            this.laBtHist.Size = new System.Drawing.Size(110, 30);
             this.laBtHist.Name = "laBtHist";
-            this.laBtHist.Text = "laBtHist";
+            this.laBtHist.Text = "Botones del Historial";
             // 
             // splitConHIst
             // 
@@ -2604,30 +2706,30 @@ namespace Zalnotor.Formularios
             // panel9
             // 
             this.panel9.Controls.Add(this.label27);
-            this.panel9.Location = new System.Drawing.Point(6, 6);
-            this.panel9.Size = new System.Drawing.Size(750, 363);
+            this.panel9.Location = new System.Drawing.Point(0, 0);
+            this.panel9.Size = new System.Drawing.Size(230, 30);
             this.panel9.AutoScroll = true;
             this.panel9.Name = "panel9";
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(6, 6);
-            this.label27.Size = new System.Drawing.Size(130, 20);
+            this.label27.Location = new System.Drawing.Point(3, 7);
+            this.label27.Size = new System.Drawing.Size(220, 16);
             this.label27.Name = "label27";
-            this.label27.Text = "label27";
+            this.label27.Text = "Campos Definidos x Usuario";
             // 
             // paAvanza
             // 
             this.paAvanza.Controls.Add(this.comboBox16);
             this.paAvanza.AutoScroll = true;
-            this.paAvanza.Location = new System.Drawing.Point(164, 375);
-            this.paAvanza.Size = new System.Drawing.Size(182, 43);
+            this.paAvanza.Location = new System.Drawing.Point(232, 0);
+            this.paAvanza.Size = new System.Drawing.Size(210, 30);
             this.paAvanza.Name = "paAvanza";
             // 
             // comboBox16
             // 
-            this.comboBox16.Location = new System.Drawing.Point(6, 6);
-            this.comboBox16.Size = new System.Drawing.Size(160, 21);
+            this.comboBox16.Location = new System.Drawing.Point(3, 4);
+            this.comboBox16.Size = new System.Drawing.Size(200, 21);
             this.comboBox16.Name = "comboBox16";
             // 
             // panel8
@@ -2685,376 +2787,378 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.textBox19);
             this.panel8.Controls.Add(this.checkBox5);
             this.panel8.Controls.Add(this.checkBox4);
-            this.panel8.Location = new System.Drawing.Point(6, 6);
-            this.panel8.Size = new System.Drawing.Size(770, 385);
+            this.panel8.Location = new System.Drawing.Point(0, 0);
+            this.panel8.Size = new System.Drawing.Size(696, 644);
             this.panel8.AutoScroll = true;
             this.panel8.Name = "panel8";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(352, 375);
-            this.label19.Size = new System.Drawing.Size(130, 20);
+            this.label19.Location = new System.Drawing.Point(6, 37);
+            this.label19.Size = new System.Drawing.Size(120, 16);
             this.label19.Name = "label19";
-            this.label19.Text = "label19";
+            this.label19.Text = "Campo Si/No";
             // 
             // radioButton5
             // 
-            this.radioButton5.Location = new System.Drawing.Point(488, 375);
-            this.radioButton5.Size = new System.Drawing.Size(130, 20);
+            this.radioButton5.Location = new System.Drawing.Point(128, 34);
+            this.radioButton5.Size = new System.Drawing.Size(50, 20);
             this.radioButton5.Name = "radioButton5";
-            this.radioButton5.Text = "radioButton5";
+            this.radioButton5.Text = "Si";
             // 
             // radioButton6
             // 
-            this.radioButton6.Location = new System.Drawing.Point(624, 375);
-            this.radioButton6.Size = new System.Drawing.Size(130, 20);
+            this.radioButton6.Location = new System.Drawing.Point(182, 34);
+            this.radioButton6.Size = new System.Drawing.Size(50, 20);
             this.radioButton6.Name = "radioButton6";
-            this.radioButton6.Text = "radioButton6";
+            this.radioButton6.Text = "No";
             // 
             // textBox37
             // 
-            this.textBox37.Location = new System.Drawing.Point(6, 424);
-            this.textBox37.Size = new System.Drawing.Size(160, 20);
+            this.textBox37.Location = new System.Drawing.Point(134, 60);
+            this.textBox37.Size = new System.Drawing.Size(194, 20);
             this.textBox37.Name = "textBox37";
             // 
             // checkBox29
             // 
-            this.checkBox29.Location = new System.Drawing.Point(172, 424);
-            this.checkBox29.Size = new System.Drawing.Size(160, 20);
+            this.checkBox29.Location = new System.Drawing.Point(6, 60);
+            this.checkBox29.Size = new System.Drawing.Size(126, 20);
             this.checkBox29.Name = "checkBox29";
-            this.checkBox29.Text = "checkBox29";
+            this.checkBox29.Text = "Campo Usuario 1";
             // 
             // textBox36
             // 
-            this.textBox36.Location = new System.Drawing.Point(338, 424);
-            this.textBox36.Size = new System.Drawing.Size(160, 20);
+            this.textBox36.Location = new System.Drawing.Point(478, 60);
+            this.textBox36.Size = new System.Drawing.Size(194, 20);
             this.textBox36.Name = "textBox36";
             // 
             // checkBox28
             // 
-            this.checkBox28.Location = new System.Drawing.Point(504, 424);
-            this.checkBox28.Size = new System.Drawing.Size(160, 20);
+            this.checkBox28.Location = new System.Drawing.Point(350, 60);
+            this.checkBox28.Size = new System.Drawing.Size(126, 20);
             this.checkBox28.Name = "checkBox28";
-            this.checkBox28.Text = "checkBox28";
+            this.checkBox28.Text = "Campo Usuario 2";
             // 
             // textBox35
             // 
-            this.textBox35.Location = new System.Drawing.Point(670, 424);
-            this.textBox35.Size = new System.Drawing.Size(160, 20);
+            this.textBox35.Location = new System.Drawing.Point(134, 84);
+            this.textBox35.Size = new System.Drawing.Size(194, 20);
             this.textBox35.Name = "textBox35";
             // 
             // checkBox27
             // 
-            this.checkBox27.Location = new System.Drawing.Point(6, 450);
-            this.checkBox27.Size = new System.Drawing.Size(160, 20);
+            this.checkBox27.Location = new System.Drawing.Point(6, 84);
+            this.checkBox27.Size = new System.Drawing.Size(126, 20);
             this.checkBox27.Name = "checkBox27";
-            this.checkBox27.Text = "checkBox27";
+            this.checkBox27.Text = "Campo Usuario 3";
             // 
             // textBox34
             // 
-            this.textBox34.Location = new System.Drawing.Point(162, 122);
-            this.textBox34.Size = new System.Drawing.Size(150, 20);
+            this.textBox34.Location = new System.Drawing.Point(472, 201);
+            this.textBox34.Size = new System.Drawing.Size(200, 20);
             this.textBox34.Name = "textBox34";
             // 
             // checkBox26
             // 
-            this.checkBox26.Location = new System.Drawing.Point(172, 450);
-            this.checkBox26.Size = new System.Drawing.Size(160, 20);
+            this.checkBox26.Location = new System.Drawing.Point(350, 84);
+            this.checkBox26.Size = new System.Drawing.Size(126, 20);
             this.checkBox26.Name = "checkBox26";
-            this.checkBox26.Text = "checkBox26";
+            this.checkBox26.Text = "Campo Usuario 4";
             // 
             // checkBox9
             // 
-            this.checkBox9.Location = new System.Drawing.Point(338, 450);
-            this.checkBox9.Size = new System.Drawing.Size(160, 20);
+            this.checkBox9.Location = new System.Drawing.Point(6, 188);
+            this.checkBox9.Size = new System.Drawing.Size(126, 20);
             this.checkBox9.Name = "checkBox9";
-            this.checkBox9.Text = "checkBox9";
+            this.checkBox9.Text = "Campo Usuario 5";
             // 
             // checkedListBox1
             // 
-            this.checkedListBox1.Location = new System.Drawing.Point(504, 450);
-            this.checkedListBox1.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox1.Location = new System.Drawing.Point(478, 84);
+            this.checkedListBox1.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox1.Name = "checkedListBox1";
             // 
             // checkBox30
             // 
-            this.checkBox30.Location = new System.Drawing.Point(710, 450);
-            this.checkBox30.Size = new System.Drawing.Size(160, 20);
+            this.checkBox30.Location = new System.Drawing.Point(350, 188);
+            this.checkBox30.Size = new System.Drawing.Size(126, 20);
             this.checkBox30.Name = "checkBox30";
-            this.checkBox30.Text = "checkBox30";
+            this.checkBox30.Text = "Campo Usuario 6";
             // 
             // checkedListBox5
             // 
-            this.checkedListBox5.Location = new System.Drawing.Point(6, 556);
-            this.checkedListBox5.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox5.Location = new System.Drawing.Point(134, 188);
+            this.checkedListBox5.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox5.Name = "checkedListBox5";
             // 
             // checkBox25
             // 
-            this.checkBox25.Location = new System.Drawing.Point(212, 556);
-            this.checkBox25.Size = new System.Drawing.Size(160, 20);
+            this.checkBox25.Location = new System.Drawing.Point(6, 292);
+            this.checkBox25.Size = new System.Drawing.Size(126, 20);
             this.checkBox25.Name = "checkBox25";
-            this.checkBox25.Text = "checkBox25";
+            this.checkBox25.Text = "Campo Usuario 7";
             // 
             // checkedListBox4
             // 
-            this.checkedListBox4.Location = new System.Drawing.Point(378, 556);
-            this.checkedListBox4.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox4.Location = new System.Drawing.Point(478, 188);
+            this.checkedListBox4.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox4.Name = "checkedListBox4";
             // 
             // checkBox24
             // 
-            this.checkBox24.Location = new System.Drawing.Point(584, 556);
-            this.checkBox24.Size = new System.Drawing.Size(160, 20);
+            this.checkBox24.Location = new System.Drawing.Point(350, 292);
+            this.checkBox24.Size = new System.Drawing.Size(126, 20);
             this.checkBox24.Name = "checkBox24";
-            this.checkBox24.Text = "checkBox24";
+            this.checkBox24.Text = "Campo Usuario 8";
             // 
             // checkedListBox3
             // 
-            this.checkedListBox3.Location = new System.Drawing.Point(6, 662);
-            this.checkedListBox3.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox3.Location = new System.Drawing.Point(134, 292);
+            this.checkedListBox3.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox3.Name = "checkedListBox3";
             // 
             // checkBox23
             // 
-            this.checkBox23.Location = new System.Drawing.Point(212, 662);
-            this.checkBox23.Size = new System.Drawing.Size(160, 20);
+            this.checkBox23.Location = new System.Drawing.Point(6, 396);
+            this.checkBox23.Size = new System.Drawing.Size(126, 20);
             this.checkBox23.Name = "checkBox23";
-            this.checkBox23.Text = "checkBox23";
+            this.checkBox23.Text = "Campo Usuario 9";
             // 
             // checkedListBox2
             // 
-            this.checkedListBox2.Location = new System.Drawing.Point(378, 662);
-            this.checkedListBox2.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox2.Location = new System.Drawing.Point(478, 292);
+            this.checkedListBox2.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox2.Name = "checkedListBox2";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(584, 662);
-            this.textBox33.Size = new System.Drawing.Size(160, 20);
+            this.textBox33.Location = new System.Drawing.Point(134, 396);
+            this.textBox33.Size = new System.Drawing.Size(194, 20);
             this.textBox33.Name = "textBox33";
             // 
             // checkBox22
             // 
-            this.checkBox22.Location = new System.Drawing.Point(6, 768);
-            this.checkBox22.Size = new System.Drawing.Size(160, 20);
+            this.checkBox22.Location = new System.Drawing.Point(350, 396);
+            this.checkBox22.Size = new System.Drawing.Size(126, 20);
             this.checkBox22.Name = "checkBox22";
-            this.checkBox22.Text = "checkBox22";
+            this.checkBox22.Text = "Campo Usuario 10";
             // 
             // textBox32
             // 
-            this.textBox32.Location = new System.Drawing.Point(172, 768);
-            this.textBox32.Size = new System.Drawing.Size(160, 20);
+            this.textBox32.Location = new System.Drawing.Point(478, 396);
+            this.textBox32.Size = new System.Drawing.Size(194, 20);
             this.textBox32.Name = "textBox32";
             // 
             // checkBox21
             // 
-            this.checkBox21.Location = new System.Drawing.Point(338, 768);
-            this.checkBox21.Size = new System.Drawing.Size(160, 20);
+            this.checkBox21.Location = new System.Drawing.Point(6, 420);
+            this.checkBox21.Size = new System.Drawing.Size(126, 20);
             this.checkBox21.Name = "checkBox21";
-            this.checkBox21.Text = "checkBox21";
+            this.checkBox21.Text = "Campo Usuario 11";
             // 
             // textBox31
             // 
-            this.textBox31.Location = new System.Drawing.Point(504, 768);
-            this.textBox31.Size = new System.Drawing.Size(160, 20);
+            this.textBox31.Location = new System.Drawing.Point(134, 420);
+            this.textBox31.Size = new System.Drawing.Size(194, 20);
             this.textBox31.Name = "textBox31";
             // 
             // checkBox20
             // 
-            this.checkBox20.Location = new System.Drawing.Point(670, 768);
-            this.checkBox20.Size = new System.Drawing.Size(160, 20);
+            this.checkBox20.Location = new System.Drawing.Point(350, 420);
+            this.checkBox20.Size = new System.Drawing.Size(126, 20);
             this.checkBox20.Name = "checkBox20";
-            this.checkBox20.Text = "checkBox20";
+            this.checkBox20.Text = "Campo Usuario 12";
             // 
             // textBox30
             // 
-            this.textBox30.Location = new System.Drawing.Point(6, 794);
-            this.textBox30.Size = new System.Drawing.Size(160, 20);
+            this.textBox30.Location = new System.Drawing.Point(478, 420);
+            this.textBox30.Size = new System.Drawing.Size(194, 20);
             this.textBox30.Name = "textBox30";
             // 
             // checkBox19
             // 
-            this.checkBox19.Location = new System.Drawing.Point(172, 794);
-            this.checkBox19.Size = new System.Drawing.Size(160, 20);
+            this.checkBox19.Location = new System.Drawing.Point(6, 444);
+            this.checkBox19.Size = new System.Drawing.Size(126, 20);
             this.checkBox19.Name = "checkBox19";
-            this.checkBox19.Text = "checkBox19";
+            this.checkBox19.Text = "Campo Usuario 13";
             // 
             // comboBox15
             // 
-            this.comboBox15.Location = new System.Drawing.Point(338, 794);
-            this.comboBox15.Size = new System.Drawing.Size(160, 21);
+            this.comboBox15.Location = new System.Drawing.Point(134, 444);
+            this.comboBox15.Size = new System.Drawing.Size(194, 21);
             this.comboBox15.Name = "comboBox15";
             // 
             // checkBox18
             // 
-            this.checkBox18.Location = new System.Drawing.Point(504, 794);
-            this.checkBox18.Size = new System.Drawing.Size(160, 20);
+            this.checkBox18.Location = new System.Drawing.Point(350, 444);
+            this.checkBox18.Size = new System.Drawing.Size(126, 20);
             this.checkBox18.Name = "checkBox18";
-            this.checkBox18.Text = "checkBox18";
+            this.checkBox18.Text = "Campo Usuario 14";
             // 
             // comboBox14
             // 
-            this.comboBox14.Location = new System.Drawing.Point(670, 794);
-            this.comboBox14.Size = new System.Drawing.Size(160, 21);
+            this.comboBox14.Location = new System.Drawing.Point(478, 444);
+            this.comboBox14.Size = new System.Drawing.Size(194, 21);
             this.comboBox14.Name = "comboBox14";
             // 
             // checkBox17
             // 
-            this.checkBox17.Location = new System.Drawing.Point(6, 821);
-            this.checkBox17.Size = new System.Drawing.Size(160, 20);
+            this.checkBox17.Location = new System.Drawing.Point(6, 469);
+            this.checkBox17.Size = new System.Drawing.Size(126, 20);
             this.checkBox17.Name = "checkBox17";
-            this.checkBox17.Text = "checkBox17";
+            this.checkBox17.Text = "Campo Usuario 15";
             // 
             // comboBox13
             // 
-            this.comboBox13.Location = new System.Drawing.Point(172, 821);
-            this.comboBox13.Size = new System.Drawing.Size(160, 21);
+            this.comboBox13.Location = new System.Drawing.Point(134, 469);
+            this.comboBox13.Size = new System.Drawing.Size(194, 21);
             this.comboBox13.Name = "comboBox13";
             // 
             // checkBox16
             // 
-            this.checkBox16.Location = new System.Drawing.Point(338, 821);
-            this.checkBox16.Size = new System.Drawing.Size(160, 20);
+            this.checkBox16.Location = new System.Drawing.Point(350, 469);
+            this.checkBox16.Size = new System.Drawing.Size(126, 20);
             this.checkBox16.Name = "checkBox16";
-            this.checkBox16.Text = "checkBox16";
+            this.checkBox16.Text = "Campo Usuario 16";
             // 
             // textBox28
             // 
-            this.textBox28.Location = new System.Drawing.Point(504, 821);
-            this.textBox28.Size = new System.Drawing.Size(160, 20);
+            this.textBox28.Location = new System.Drawing.Point(478, 469);
+            this.textBox28.Size = new System.Drawing.Size(194, 20);
             this.textBox28.Name = "textBox28";
             // 
             // checkBox15
             // 
-            this.checkBox15.Location = new System.Drawing.Point(670, 821);
-            this.checkBox15.Size = new System.Drawing.Size(160, 20);
+            this.checkBox15.Location = new System.Drawing.Point(6, 494);
+            this.checkBox15.Size = new System.Drawing.Size(126, 20);
             this.checkBox15.Name = "checkBox15";
-            this.checkBox15.Text = "checkBox15";
+            this.checkBox15.Text = "Campo Usuario 17";
             // 
             // textBox27
             // 
-            this.textBox27.Location = new System.Drawing.Point(162, 148);
-            this.textBox27.Size = new System.Drawing.Size(150, 20);
+            this.textBox27.Location = new System.Drawing.Point(128, 225);
+            this.textBox27.Size = new System.Drawing.Size(200, 20);
             this.textBox27.Name = "textBox27";
             // 
             // checkBox14
             // 
-            this.checkBox14.Location = new System.Drawing.Point(6, 848);
-            this.checkBox14.Size = new System.Drawing.Size(160, 20);
+            this.checkBox14.Location = new System.Drawing.Point(350, 494);
+            this.checkBox14.Size = new System.Drawing.Size(126, 20);
             this.checkBox14.Name = "checkBox14";
-            this.checkBox14.Text = "checkBox14";
+            this.checkBox14.Text = "Campo Usuario 18";
             // 
             // textBox26
             // 
-            this.textBox26.Location = new System.Drawing.Point(172, 848);
-            this.textBox26.Size = new System.Drawing.Size(160, 20);
+            this.textBox26.Location = new System.Drawing.Point(134, 494);
+            this.textBox26.Size = new System.Drawing.Size(194, 20);
             this.textBox26.Name = "textBox26";
             // 
             // checkBox13
             // 
-            this.checkBox13.Location = new System.Drawing.Point(338, 848);
-            this.checkBox13.Size = new System.Drawing.Size(160, 20);
+            this.checkBox13.Location = new System.Drawing.Point(6, 518);
+            this.checkBox13.Size = new System.Drawing.Size(126, 20);
             this.checkBox13.Name = "checkBox13";
-            this.checkBox13.Text = "checkBox13";
+            this.checkBox13.Text = "Campo Usuario 19";
             // 
             // textBox25
             // 
-            this.textBox25.Location = new System.Drawing.Point(630, 122);
-            this.textBox25.Size = new System.Drawing.Size(150, 20);
+            this.textBox25.Location = new System.Drawing.Point(6, 225);
+            this.textBox25.Size = new System.Drawing.Size(120, 20);
             this.textBox25.Name = "textBox25";
+            this.textBox25.Text = "Campo Usuario 3";
             // 
             // checkBox12
             // 
-            this.checkBox12.Location = new System.Drawing.Point(504, 848);
-            this.checkBox12.Size = new System.Drawing.Size(160, 20);
+            this.checkBox12.Location = new System.Drawing.Point(350, 518);
+            this.checkBox12.Size = new System.Drawing.Size(126, 20);
             this.checkBox12.Name = "checkBox12";
-            this.checkBox12.Text = "checkBox12";
+            this.checkBox12.Text = "Campo Usuario 20";
             // 
             // textBox24
             // 
-            this.textBox24.Location = new System.Drawing.Point(670, 848);
-            this.textBox24.Size = new System.Drawing.Size(160, 20);
+            this.textBox24.Location = new System.Drawing.Point(478, 494);
+            this.textBox24.Size = new System.Drawing.Size(194, 20);
             this.textBox24.Name = "textBox24";
             // 
             // checkBox11
             // 
-            this.checkBox11.Location = new System.Drawing.Point(6, 874);
-            this.checkBox11.Size = new System.Drawing.Size(160, 20);
+            this.checkBox11.Location = new System.Drawing.Point(6, 542);
+            this.checkBox11.Size = new System.Drawing.Size(126, 20);
             this.checkBox11.Name = "checkBox11";
-            this.checkBox11.Text = "checkBox11";
+            this.checkBox11.Text = "Campo Usuario 21";
             // 
             // textBox23
             // 
-            this.textBox23.Location = new System.Drawing.Point(172, 874);
-            this.textBox23.Size = new System.Drawing.Size(160, 20);
+            this.textBox23.Location = new System.Drawing.Point(134, 518);
+            this.textBox23.Size = new System.Drawing.Size(194, 20);
             this.textBox23.Name = "textBox23";
             // 
             // checkBox10
             // 
-            this.checkBox10.Location = new System.Drawing.Point(338, 874);
-            this.checkBox10.Size = new System.Drawing.Size(160, 20);
+            this.checkBox10.Location = new System.Drawing.Point(350, 542);
+            this.checkBox10.Size = new System.Drawing.Size(126, 20);
             this.checkBox10.Name = "checkBox10";
-            this.checkBox10.Text = "checkBox10";
+            this.checkBox10.Text = "Campo Usuario 22";
             // 
             // textBox22
             // 
-            this.textBox22.Location = new System.Drawing.Point(504, 874);
-            this.textBox22.Size = new System.Drawing.Size(160, 20);
+            this.textBox22.Location = new System.Drawing.Point(478, 518);
+            this.textBox22.Size = new System.Drawing.Size(194, 20);
             this.textBox22.Name = "textBox22";
             // 
             // checkBox8
             // 
-            this.checkBox8.Location = new System.Drawing.Point(670, 874);
-            this.checkBox8.Size = new System.Drawing.Size(160, 20);
+            this.checkBox8.Location = new System.Drawing.Point(6, 566);
+            this.checkBox8.Size = new System.Drawing.Size(126, 20);
             this.checkBox8.Name = "checkBox8";
-            this.checkBox8.Text = "checkBox8";
+            this.checkBox8.Text = "Campo Usuario 23";
             // 
             // checkBox7
             // 
-            this.checkBox7.Location = new System.Drawing.Point(6, 900);
-            this.checkBox7.Size = new System.Drawing.Size(160, 20);
+            this.checkBox7.Location = new System.Drawing.Point(350, 566);
+            this.checkBox7.Size = new System.Drawing.Size(126, 20);
             this.checkBox7.Name = "checkBox7";
-            this.checkBox7.Text = "checkBox7";
+            this.checkBox7.Text = "Campo Usuario 24";
             // 
             // textBox20
             // 
-            this.textBox20.Location = new System.Drawing.Point(318, 200);
-            this.textBox20.Size = new System.Drawing.Size(150, 20);
+            this.textBox20.Location = new System.Drawing.Point(128, 249);
+            this.textBox20.Size = new System.Drawing.Size(200, 20);
             this.textBox20.Name = "textBox20";
             // 
             // checkBox6
             // 
-            this.checkBox6.Location = new System.Drawing.Point(172, 900);
-            this.checkBox6.Size = new System.Drawing.Size(160, 20);
+            this.checkBox6.Location = new System.Drawing.Point(6, 590);
+            this.checkBox6.Size = new System.Drawing.Size(126, 20);
             this.checkBox6.Name = "checkBox6";
-            this.checkBox6.Text = "checkBox6";
+            this.checkBox6.Text = "Campo Usuario 25";
             // 
             // textBox19
             // 
-            this.textBox19.Location = new System.Drawing.Point(338, 900);
-            this.textBox19.Size = new System.Drawing.Size(160, 20);
+            this.textBox19.Location = new System.Drawing.Point(134, 542);
+            this.textBox19.Size = new System.Drawing.Size(194, 20);
             this.textBox19.Name = "textBox19";
             // 
             // textBox15
             // 
-            this.textBox15.Location = new System.Drawing.Point(6, 200);
-            this.textBox15.Size = new System.Drawing.Size(150, 20);
+            this.textBox15.Location = new System.Drawing.Point(6, 249);
+            this.textBox15.Size = new System.Drawing.Size(120, 20);
             this.textBox15.Name = "textBox15";
+            this.textBox15.Text = "Campo Usuario 5";
             // 
             // checkBox5
             // 
-            this.checkBox5.Location = new System.Drawing.Point(504, 900);
-            this.checkBox5.Size = new System.Drawing.Size(160, 20);
+            this.checkBox5.Location = new System.Drawing.Point(350, 590);
+            this.checkBox5.Size = new System.Drawing.Size(126, 20);
             this.checkBox5.Name = "checkBox5";
-            this.checkBox5.Text = "checkBox5";
+            this.checkBox5.Text = "Campo Usuario 26";
             // 
             // checkBox4
             // 
-            this.checkBox4.Location = new System.Drawing.Point(670, 900);
-            this.checkBox4.Size = new System.Drawing.Size(160, 20);
+            this.checkBox4.Location = new System.Drawing.Point(6, 614);
+            this.checkBox4.Size = new System.Drawing.Size(126, 20);
             this.checkBox4.Name = "checkBox4";
-            this.checkBox4.Text = "checkBox4";
+            this.checkBox4.Text = "Campo Usuario 27";
             // 
             // dataGHisto
             // 
@@ -3082,19 +3186,22 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripLabel4.Size = new System.Drawing.Size(35, 22);
             this.toolStripLabel4.Name = "toolStripLabel4";
-            this.toolStripLabel4.Text = "toolStripLabel4";
+            this.toolStripLabel4.ToolTipText = "Número total de elementos";
+            this.toolStripLabel4.Text = "of {0}";
             // 
             // toolStripButton1
             // 
             this.toolStripButton1.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Text = "toolStripButton1";
+            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton1.Text = "Mover primero";
             // 
             // toolStripButton2
             // 
             this.toolStripButton2.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Text = "toolStripButton2";
+            this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton2.Text = "Mover anterior";
             // 
             // toolStripSeparator16
             // 
@@ -3105,6 +3212,9 @@ namespace Zalnotor.Formularios
             // 
             this.toolStriptxHisto.Size = new System.Drawing.Size(50, 23);
             this.toolStriptxHisto.Name = "toolStriptxHisto";
+            this.toolStriptxHisto.ToolTipText = "Posición actual";
+            this.toolStriptxHisto.Text = "0";
+            this.toolStriptxHisto.AccessibleName = "Posición";
             // 
             // toolStripSeparator17
             // 
@@ -3115,13 +3225,15 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripButton3.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripButton3.Text = "toolStripButton3";
+            this.toolStripButton3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton3.Text = "Mover siguiente";
             // 
             // toolStripButton4
             // 
             this.toolStripButton4.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton4.Name = "toolStripButton4";
-            this.toolStripButton4.Text = "toolStripButton4";
+            this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton4.Text = "Mover último";
             // 
             // toolStripSeparator18
             // 
@@ -3140,8 +3252,9 @@ namespace Zalnotor.Formularios
             // 
             // toolStripTextBox6
             // 
-            this.toolStripTextBox6.Size = new System.Drawing.Size(200, 25);
+            this.toolStripTextBox6.Size = new System.Drawing.Size(270, 25);
             this.toolStripTextBox6.Name = "toolStripTextBox6";
+            this.toolStripTextBox6.Text = "Cantidad de registros a Mostrar";
             // 
             // tsTXnum
             // 
@@ -3153,34 +3266,36 @@ namespace Zalnotor.Formularios
             // 
             this.tabPage4.Controls.Add(this.btCentroCostos);
             this.tabPage4.Controls.Add(this.CBtipoNITCC);
+            this.tabPage4.Controls.Add(this.label33);
             this.tabPage4.AutoScroll = true;
             this.tabPage4.Name = "tabPage4";
-            this.tabPage4.Text = "tabPage4";
+            this.tabPage4.Text = "Tipo de Documento";
             // 
             // btCentroCostos
             // 
-            this.btCentroCostos.Location = new System.Drawing.Point(6, 6);
-            this.btCentroCostos.Size = new System.Drawing.Size(110, 25);
+            this.btCentroCostos.Location = new System.Drawing.Point(128, 32);
+            this.btCentroCostos.Size = new System.Drawing.Size(200, 24);
             this.btCentroCostos.Name = "btCentroCostos";
-            this.btCentroCostos.Text = "btCentroCostos";
+            this.btCentroCostos.Text = "Centros de Costos";
             // 
             // textBox10
             // 
-            this.textBox10.Location = new System.Drawing.Point(318, 226);
-            this.textBox10.Size = new System.Drawing.Size(150, 20);
+            this.textBox10.Location = new System.Drawing.Point(350, 249);
+            this.textBox10.Size = new System.Drawing.Size(120, 20);
             this.textBox10.Name = "textBox10";
+            this.textBox10.Text = "Campo Usuario 6";
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(6, 7);
-            this.label2.Size = new System.Drawing.Size(93, 11);
+            this.label2.Location = new System.Drawing.Point(6, 91);
+            this.label2.Size = new System.Drawing.Size(120, 16);
             this.label2.Name = "label2";
-            this.label2.Text = "label2";
+            this.label2.Text = "Medio Publicitario";
             // 
             // CBtipoNITCC
             // 
-            this.CBtipoNITCC.Location = new System.Drawing.Point(122, 6);
-            this.CBtipoNITCC.Size = new System.Drawing.Size(160, 21);
+            this.CBtipoNITCC.Location = new System.Drawing.Point(128, 6);
+            this.CBtipoNITCC.Size = new System.Drawing.Size(200, 21);
             this.CBtipoNITCC.Name = "CBtipoNITCC";
             // 
             // tabInfoNom
@@ -3188,7 +3303,7 @@ namespace Zalnotor.Formularios
             this.tabInfoNom.Controls.Add(this.grupoDepartamentosAdmin);
             this.tabInfoNom.AutoScroll = true;
             this.tabInfoNom.Name = "tabInfoNom";
-            this.tabInfoNom.Text = "tabInfoNom";
+            this.tabInfoNom.Text = "Nomina";
             // 
             // paVinculados
             // 
@@ -3203,21 +3318,20 @@ namespace Zalnotor.Formularios
             // 
             // button13
             // 
-            this.button13.Location = new System.Drawing.Point(142, 27);
-            this.button13.Size = new System.Drawing.Size(110, 25);
+            this.button13.Location = new System.Drawing.Point(3, 24);
+            this.button13.Size = new System.Drawing.Size(110, 24);
             this.button13.Name = "button13";
-            this.button13.Text = "button13";
+            this.button13.Text = "Cargar Imagen";
             // 
             // label5
             // 
             this.label5.Location = new System.Drawing.Point(3, 5);
             this.label5.Size = new System.Drawing.Size(52, 16);
             this.label5.Name = "label5";
-            this.label5.Text = "label5";
+            this.label5.Text = "Imagen";
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.label6);
             this.panel1.Controls.Add(this.tabControl1);
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -3228,17 +3342,18 @@ namespace Zalnotor.Formularios
             // 
             // button2
             // 
-            this.button2.Location = new System.Drawing.Point(6, 18);
-            this.button2.Size = new System.Drawing.Size(100, 24);
-            this.button2.Text = "button2";
+            this.button2.Location = new System.Drawing.Point(472, 90);
+            this.button2.Size = new System.Drawing.Size(120, 24);
+            this.button2.Text = "Ac Precio Lista";
             this.button2.Name = "button2";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(3, 5);
-            this.label6.Size = new System.Drawing.Size(177, 16);
+            this.label6.Location = new System.Drawing.Point(0, 0);
+            this.label6.Size = new System.Drawing.Size(287, 20);
             this.label6.Name = "label6";
-            this.label6.Text = "label6";
+            this.label6.Dock = System.Windows.Forms.DockStyle.Top;
+            this.label6.Text = "Campos Definidos x Usuario";
             // 
             // grupoDepartamentosAdmin
             // 
@@ -3259,45 +3374,52 @@ namespace Zalnotor.Formularios
             this.grupoDepartamentosAdmin.Location = new System.Drawing.Point(6, 6);
             this.grupoDepartamentosAdmin.Size = new System.Drawing.Size(920, 348);
             this.grupoDepartamentosAdmin.Name = "grupoDepartamentosAdmin";
-            this.grupoDepartamentosAdmin.Text = "grupoDepartamentosAdmin";
+            this.grupoDepartamentosAdmin.Text = "Informacion de Nomina y Departamentos";
             this.grupoDepartamentosAdmin.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // BNDep
             // 
             this.BNDep.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toButDepMas, this.toolStripLabel1, this.toButDepDel, this.toolStripButton31, this.toolStripButton32, this.toolStripSeparator1, this.toolStripTextBox5, this.toolStripSeparator2, this.toolStripButton33, this.toolStripButton34, this.toolStripSeparator3 });
-            this.BNDep.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNDep.Dock = System.Windows.Forms.DockStyle.None;
             this.BNDep.AddNewItem = null;
             this.BNDep.CountItem = null;
             this.BNDep.DeleteItem = null;
             this.BNDep.Name = "BNDep";
+            this.BNDep.Size = new System.Drawing.Size(700, 25);
+            this.BNDep.Location = new System.Drawing.Point(3, 116);
             // 
             // toButDepMas
             // 
             this.toButDepMas.Name = "toButDepMas";
-            this.toButDepMas.Text = "toButDepMas";
+            this.toButDepMas.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toButDepMas.Text = "Agregar nuevo";
             // 
             // toolStripLabel1
             // 
             this.toolStripLabel1.Size = new System.Drawing.Size(35, 22);
             this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Text = "toolStripLabel1";
+            this.toolStripLabel1.ToolTipText = "Número total de elementos";
+            this.toolStripLabel1.Text = "of {0}";
             // 
             // toButDepDel
             // 
             this.toButDepDel.Name = "toButDepDel";
-            this.toButDepDel.Text = "toButDepDel";
+            this.toButDepDel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toButDepDel.Text = "Eliminar";
             // 
             // toolStripButton31
             // 
             this.toolStripButton31.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton31.Name = "toolStripButton31";
-            this.toolStripButton31.Text = "toolStripButton31";
+            this.toolStripButton31.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton31.Text = "Mover primero";
             // 
             // toolStripButton32
             // 
             this.toolStripButton32.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton32.Name = "toolStripButton32";
-            this.toolStripButton32.Text = "toolStripButton32";
+            this.toolStripButton32.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton32.Text = "Mover anterior";
             // 
             // toolStripSeparator1
             // 
@@ -3308,6 +3430,9 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripTextBox5.Size = new System.Drawing.Size(50, 23);
             this.toolStripTextBox5.Name = "toolStripTextBox5";
+            this.toolStripTextBox5.ToolTipText = "Posición actual";
+            this.toolStripTextBox5.Text = "0";
+            this.toolStripTextBox5.AccessibleName = "Posición";
             // 
             // toolStripSeparator2
             // 
@@ -3318,13 +3443,15 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripButton33.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton33.Name = "toolStripButton33";
-            this.toolStripButton33.Text = "toolStripButton33";
+            this.toolStripButton33.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton33.Text = "Mover siguiente";
             // 
             // toolStripButton34
             // 
             this.toolStripButton34.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton34.Name = "toolStripButton34";
-            this.toolStripButton34.Text = "toolStripButton34";
+            this.toolStripButton34.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton34.Text = "Mover último";
             // 
             // toolStripSeparator3
             // 
@@ -3336,93 +3463,97 @@ namespace Zalnotor.Formularios
             this.DGdep.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.DGDepNumber, this.DGDepNombre, this.DGDepModificar });
             this.DGdep.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGdep.AllowUserToAddRows = false;
-            this.DGdep.Location = new System.Drawing.Point(6, 6);
-            this.DGdep.Size = new System.Drawing.Size(700, 220);
+            this.DGdep.Location = new System.Drawing.Point(6, 145);
+            this.DGdep.Size = new System.Drawing.Size(600, 200);
             this.DGdep.Name = "DGdep";
             this.DGdep.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGdep_CellEndEdit);
             this.DGdep.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.DGdep_RowPostPaint);
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(712, 6);
-            this.label15.Size = new System.Drawing.Size(130, 20);
+            this.label15.Location = new System.Drawing.Point(6, 93);
+            this.label15.Size = new System.Drawing.Size(140, 16);
             this.label15.Name = "label15";
-            this.label15.Text = "label15";
+            this.label15.Text = "Caja de Compensacion";
             // 
             // textBox13
             // 
-            this.textBox13.Location = new System.Drawing.Point(6, 232);
-            this.textBox13.Size = new System.Drawing.Size(160, 20);
+            this.textBox13.Location = new System.Drawing.Point(6, 18);
+            this.textBox13.Size = new System.Drawing.Size(140, 20);
             this.textBox13.Name = "textBox13";
+            this.textBox13.Text = "Representante Legal";
             // 
             // txCajaCompensacion
             // 
-            this.txCajaCompensacion.Location = new System.Drawing.Point(172, 232);
-            this.txCajaCompensacion.Size = new System.Drawing.Size(160, 20);
+            this.txCajaCompensacion.Location = new System.Drawing.Point(148, 90);
+            this.txCajaCompensacion.Size = new System.Drawing.Size(480, 20);
             this.txCajaCompensacion.Name = "txCajaCompensacion";
             // 
             // textBox6
             // 
-            this.textBox6.Location = new System.Drawing.Point(338, 232);
-            this.textBox6.Size = new System.Drawing.Size(160, 20);
+            this.textBox6.Location = new System.Drawing.Point(350, 18);
+            this.textBox6.Size = new System.Drawing.Size(140, 20);
             this.textBox6.Name = "textBox6";
+            this.textBox6.Text = "Nit Representante Legal";
             // 
             // txArl
             // 
-            this.txArl.Location = new System.Drawing.Point(504, 232);
-            this.txArl.Size = new System.Drawing.Size(160, 20);
+            this.txArl.Location = new System.Drawing.Point(148, 66);
+            this.txArl.Size = new System.Drawing.Size(480, 20);
             this.txArl.Name = "txArl";
             // 
             // vtxestDoc
             // 
-            this.vtxestDoc.Location = new System.Drawing.Point(670, 232);
-            this.vtxestDoc.Size = new System.Drawing.Size(160, 20);
+            this.vtxestDoc.Location = new System.Drawing.Point(6, 42);
+            this.vtxestDoc.Size = new System.Drawing.Size(140, 20);
             this.vtxestDoc.Name = "vtxestDoc";
+            this.vtxestDoc.Text = "Actividad Economica";
             // 
             // TxActEcono
             // 
-            this.TxActEcono.Location = new System.Drawing.Point(6, 258);
-            this.TxActEcono.Size = new System.Drawing.Size(160, 20);
+            this.TxActEcono.Location = new System.Drawing.Point(148, 42);
+            this.TxActEcono.Size = new System.Drawing.Size(190, 20);
             this.TxActEcono.Name = "TxActEcono";
             // 
             // txRepresentanteLegal
             // 
-            this.txRepresentanteLegal.Location = new System.Drawing.Point(172, 258);
-            this.txRepresentanteLegal.Size = new System.Drawing.Size(160, 20);
+            this.txRepresentanteLegal.Location = new System.Drawing.Point(148, 18);
+            this.txRepresentanteLegal.Size = new System.Drawing.Size(190, 20);
             this.txRepresentanteLegal.Name = "txRepresentanteLegal";
             // 
             // textBox8
             // 
-            this.textBox8.Location = new System.Drawing.Point(630, 226);
-            this.textBox8.Size = new System.Drawing.Size(150, 20);
+            this.textBox8.Location = new System.Drawing.Point(472, 249);
+            this.textBox8.Size = new System.Drawing.Size(200, 20);
             this.textBox8.Name = "textBox8";
             // 
             // txNitRrelegal
             // 
-            this.txNitRrelegal.Location = new System.Drawing.Point(338, 258);
-            this.txNitRrelegal.Size = new System.Drawing.Size(160, 20);
+            this.txNitRrelegal.Location = new System.Drawing.Point(492, 18);
+            this.txNitRrelegal.Size = new System.Drawing.Size(200, 20);
             this.txNitRrelegal.Name = "txNitRrelegal";
             // 
             // textBox11
             // 
-            this.textBox11.Location = new System.Drawing.Point(504, 258);
-            this.textBox11.Size = new System.Drawing.Size(160, 20);
+            this.textBox11.Location = new System.Drawing.Point(6, 66);
+            this.textBox11.Size = new System.Drawing.Size(140, 20);
             this.textBox11.Name = "textBox11";
+            this.textBox11.Text = "ARL";
             // 
             // BtBuscarCCompen
             // 
-            this.BtBuscarCCompen.Location = new System.Drawing.Point(670, 258);
-            this.BtBuscarCCompen.Size = new System.Drawing.Size(110, 25);
+            this.BtBuscarCCompen.Location = new System.Drawing.Point(632, 89);
+            this.BtBuscarCCompen.Size = new System.Drawing.Size(60, 22);
             this.BtBuscarCCompen.Name = "BtBuscarCCompen";
-            this.BtBuscarCCompen.Text = "BtBuscarCCompen";
+            this.BtBuscarCCompen.Text = "Buscar";
             this.BtBuscarCCompen.Click += new System.EventHandler(this.BtBuscarCCompen_Click);
             // 
             // BtBuscarArl
             // 
-            this.BtBuscarArl.Location = new System.Drawing.Point(786, 258);
-            this.BtBuscarArl.Size = new System.Drawing.Size(110, 25);
+            this.BtBuscarArl.Location = new System.Drawing.Point(632, 65);
+            this.BtBuscarArl.Size = new System.Drawing.Size(60, 22);
             this.BtBuscarArl.Name = "BtBuscarArl";
-            this.BtBuscarArl.Text = "BtBuscarArl";
+            this.BtBuscarArl.Text = "Buscar";
             this.BtBuscarArl.Click += new System.EventHandler(this.BtBuscarArl_Click);
             // 
             // bindingSource1
@@ -3432,9 +3563,9 @@ namespace Zalnotor.Formularios
             // 
             this.splitContainer5.Panel1.Controls.Add(this.panel8);
             this.splitContainer5.Panel2Collapsed = true;
-            this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer5.Location = new System.Drawing.Point(6, 6);
-            this.splitContainer5.Size = new System.Drawing.Size(790, 407);
+            this.splitContainer5.Dock = System.Windows.Forms.DockStyle.None;
+            this.splitContainer5.Location = new System.Drawing.Point(6, 256);
+            this.splitContainer5.Size = new System.Drawing.Size(700, 648);
             this.splitContainer5.Panel1.AutoScroll = true;
             this.splitContainer5.Name = "splitContainer5";
             // 
@@ -3450,90 +3581,90 @@ namespace Zalnotor.Formularios
             this.panel2.Controls.Add(this.button11);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel2.Location = new System.Drawing.Point(0, 379);
-            this.panel2.Size = new System.Drawing.Size(154, 40);
+            this.panel2.Size = new System.Drawing.Size(154, 93);
             this.panel2.AutoScroll = true;
             this.panel2.Name = "panel2";
             // 
             // textBox5
             // 
-            this.textBox5.Location = new System.Drawing.Point(162, 18);
-            this.textBox5.Size = new System.Drawing.Size(150, 20);
+            this.textBox5.Location = new System.Drawing.Point(128, 16);
+            this.textBox5.Size = new System.Drawing.Size(200, 20);
             this.textBox5.Name = "textBox5";
+            this.textBox5.Text = "Nombre";
             // 
             // textBox7
             // 
-            this.textBox7.Location = new System.Drawing.Point(6, 96);
-            this.textBox7.Size = new System.Drawing.Size(150, 20);
+            this.textBox7.Location = new System.Drawing.Point(128, 201);
+            this.textBox7.Size = new System.Drawing.Size(200, 20);
             this.textBox7.Name = "textBox7";
             // 
             // textBox12
             // 
-            this.textBox12.Location = new System.Drawing.Point(474, 174);
-            this.textBox12.Size = new System.Drawing.Size(150, 20);
+            this.textBox12.Location = new System.Drawing.Point(472, 225);
+            this.textBox12.Size = new System.Drawing.Size(200, 20);
             this.textBox12.Name = "textBox12";
             // 
             // textBox14
             // 
-            this.textBox14.Location = new System.Drawing.Point(474, 96);
-            this.textBox14.Size = new System.Drawing.Size(150, 20);
+            this.textBox14.Location = new System.Drawing.Point(350, 201);
+            this.textBox14.Size = new System.Drawing.Size(120, 20);
             this.textBox14.Name = "textBox14";
+            this.textBox14.Text = "Campo Usuario 2";
             // 
             // textBox17
             // 
-            this.textBox17.Location = new System.Drawing.Point(278, 44);
-            this.textBox17.Size = new System.Drawing.Size(160, 20);
+            this.textBox17.Location = new System.Drawing.Point(2, 22);
+            this.textBox17.Size = new System.Drawing.Size(38, 20);
             this.textBox17.Name = "textBox17";
             // 
             // textBox18
             // 
-            this.textBox18.Location = new System.Drawing.Point(444, 44);
-            this.textBox18.Size = new System.Drawing.Size(160, 20);
+            this.textBox18.Location = new System.Drawing.Point(42, 22);
+            this.textBox18.Size = new System.Drawing.Size(38, 20);
             this.textBox18.Name = "textBox18";
             // 
             // button8
             // 
-            this.button8.Location = new System.Drawing.Point(610, 44);
-            this.button8.Size = new System.Drawing.Size(110, 25);
+            this.button8.Location = new System.Drawing.Point(2, 44);
+            this.button8.Size = new System.Drawing.Size(38, 22);
             this.button8.Name = "button8";
-            this.button8.Text = "button8";
+            this.button8.Text = "|<";
             // 
             // button9
             // 
-            this.button9.Location = new System.Drawing.Point(726, 44);
-            this.button9.Size = new System.Drawing.Size(110, 25);
+            this.button9.Location = new System.Drawing.Point(42, 44);
+            this.button9.Size = new System.Drawing.Size(38, 22);
             this.button9.Name = "button9";
-            this.button9.Text = "button9";
+            this.button9.Text = "<";
             // 
             // button10
             // 
-            this.button10.Location = new System.Drawing.Point(842, 44);
-            this.button10.Size = new System.Drawing.Size(110, 25);
+            this.button10.Location = new System.Drawing.Point(2, 67);
+            this.button10.Size = new System.Drawing.Size(38, 22);
             this.button10.Name = "button10";
-            this.button10.Text = "button10";
+            this.button10.Text = ">";
             // 
             // button11
             // 
-            this.button11.Location = new System.Drawing.Point(6, 75);
-            this.button11.Size = new System.Drawing.Size(110, 25);
+            this.button11.Location = new System.Drawing.Point(42, 67);
+            this.button11.Size = new System.Drawing.Size(38, 22);
             this.button11.Name = "button11";
-            this.button11.Text = "button11";
+            this.button11.Text = ">|";
             // 
             // panel6
             // 
             this.panel6.Controls.Add(this.dataGridView2);
-            this.panel6.Controls.Add(this.label7);
-            this.panel6.Controls.Add(this.label26);
-            this.panel6.Location = new System.Drawing.Point(6, 6);
-            this.panel6.Size = new System.Drawing.Size(790, 575);
+            this.panel6.Location = new System.Drawing.Point(6, 287);
+            this.panel6.Size = new System.Drawing.Size(690, 170);
             this.panel6.AutoScroll = true;
             this.panel6.Name = "panel6";
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(6, 788);
-            this.label26.Size = new System.Drawing.Size(130, 20);
+            this.label26.Location = new System.Drawing.Point(6, 240);
+            this.label26.Size = new System.Drawing.Size(120, 16);
             this.label26.Name = "label26";
-            this.label26.Text = "label26";
+            this.label26.Text = "Directorio";
             // 
             // splitContainer9
             // 
@@ -3550,8 +3681,8 @@ namespace Zalnotor.Formularios
             // 
             // panel10
             // 
-            this.panel10.Location = new System.Drawing.Point(6, 31);
-            this.panel10.Size = new System.Drawing.Size(790, 282);
+            this.panel10.Location = new System.Drawing.Point(6, 560);
+            this.panel10.Size = new System.Drawing.Size(700, 10);
             this.panel10.AutoScroll = true;
             this.panel10.Name = "panel10";
             // 
@@ -3560,49 +3691,49 @@ namespace Zalnotor.Formularios
             this.panel11.Controls.Add(this.panel12);
             this.panel11.Controls.Add(this.panel13);
             this.panel11.Controls.Add(this.panel14);
-            this.panel11.Location = new System.Drawing.Point(6, 31);
-            this.panel11.Size = new System.Drawing.Size(790, 282);
+            this.panel11.Location = new System.Drawing.Point(6, 6);
+            this.panel11.Size = new System.Drawing.Size(700, 653);
             this.panel11.AutoScroll = true;
             this.panel11.Name = "panel11";
             // 
             // textBox29
             // 
-            this.textBox29.Location = new System.Drawing.Point(474, 148);
-            this.textBox29.Size = new System.Drawing.Size(150, 20);
+            this.textBox29.Location = new System.Drawing.Point(350, 225);
+            this.textBox29.Size = new System.Drawing.Size(120, 20);
             this.textBox29.Name = "textBox29";
+            this.textBox29.Text = "Campo Usuario 4";
             // 
             // panel12
             // 
             this.panel12.Controls.Add(this.label32);
             this.panel12.AutoScroll = true;
-            this.panel12.Location = new System.Drawing.Point(6, 6);
-            this.panel12.Size = new System.Drawing.Size(152, 42);
+            this.panel12.Location = new System.Drawing.Point(0, 0);
+            this.panel12.Size = new System.Drawing.Size(230, 30);
             this.panel12.Name = "panel12";
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(6, 6);
-            this.label32.Size = new System.Drawing.Size(130, 20);
+            this.label32.Location = new System.Drawing.Point(3, 7);
+            this.label32.Size = new System.Drawing.Size(220, 16);
             this.label32.Name = "label32";
-            this.label32.Text = "label32";
+            this.label32.Text = "Campos Definidos x Usuario";
             // 
             // panel13
             // 
             this.panel13.Controls.Add(this.comboBox2);
             this.panel13.AutoScroll = true;
-            this.panel13.Location = new System.Drawing.Point(164, 6);
-            this.panel13.Size = new System.Drawing.Size(182, 43);
+            this.panel13.Location = new System.Drawing.Point(232, 0);
+            this.panel13.Size = new System.Drawing.Size(210, 30);
             this.panel13.Name = "panel13";
             // 
             // comboBox2
             // 
-            this.comboBox2.Location = new System.Drawing.Point(6, 6);
-            this.comboBox2.Size = new System.Drawing.Size(160, 21);
+            this.comboBox2.Location = new System.Drawing.Point(3, 4);
+            this.comboBox2.Size = new System.Drawing.Size(200, 21);
             this.comboBox2.Name = "comboBox2";
             // 
             // panel14
             // 
-            this.panel14.Controls.Add(this.label33);
             this.panel14.Controls.Add(this.textBox42);
             this.panel14.Controls.Add(this.checkBox1);
             this.panel14.Controls.Add(this.textBox43);
@@ -3657,212 +3788,212 @@ namespace Zalnotor.Formularios
             this.panel14.Controls.Add(this.checkBox54);
             this.panel14.Controls.Add(this.bindingNavigator2);
             this.panel14.AutoScroll = true;
-            this.panel14.Location = new System.Drawing.Point(6, 55);
-            this.panel14.Size = new System.Drawing.Size(900, 569);
+            this.panel14.Location = new System.Drawing.Point(0, 34);
+            this.panel14.Size = new System.Drawing.Size(696, 615);
             this.panel14.Name = "panel14";
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(6, 6);
-            this.label33.Size = new System.Drawing.Size(130, 20);
+            this.label33.Location = new System.Drawing.Point(6, 9);
+            this.label33.Size = new System.Drawing.Size(120, 16);
             this.label33.Name = "label33";
-            this.label33.Text = "label33";
+            this.label33.Text = "Tipo de Documento";
             // 
             // radioButton1
             // 
-            this.radioButton1.Location = new System.Drawing.Point(65, 1);
-            this.radioButton1.Size = new System.Drawing.Size(32, 17);
+            this.radioButton1.Location = new System.Drawing.Point(2, 2);
+            this.radioButton1.Size = new System.Drawing.Size(38, 17);
             this.radioButton1.Name = "radioButton1";
-            this.radioButton1.Text = "radioButton1";
+            this.radioButton1.Text = "C";
             // 
             // radioButton2
             // 
-            this.radioButton2.Location = new System.Drawing.Point(65, 21);
-            this.radioButton2.Size = new System.Drawing.Size(32, 17);
+            this.radioButton2.Location = new System.Drawing.Point(42, 2);
+            this.radioButton2.Size = new System.Drawing.Size(38, 17);
             this.radioButton2.Name = "radioButton2";
-            this.radioButton2.Text = "radioButton2";
+            this.radioButton2.Text = "S";
             // 
             // textBox42
             // 
-            this.textBox42.Location = new System.Drawing.Point(142, 6);
-            this.textBox42.Size = new System.Drawing.Size(160, 20);
+            this.textBox42.Location = new System.Drawing.Point(134, 31);
+            this.textBox42.Size = new System.Drawing.Size(194, 20);
             this.textBox42.Name = "textBox42";
             // 
             // checkBox1
             // 
-            this.checkBox1.Location = new System.Drawing.Point(308, 6);
-            this.checkBox1.Size = new System.Drawing.Size(160, 20);
+            this.checkBox1.Location = new System.Drawing.Point(6, 31);
+            this.checkBox1.Size = new System.Drawing.Size(126, 20);
             this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Text = "checkBox1";
+            this.checkBox1.Text = "Campo Usuario 1";
             // 
             // textBox43
             // 
-            this.textBox43.Location = new System.Drawing.Point(474, 6);
-            this.textBox43.Size = new System.Drawing.Size(160, 20);
+            this.textBox43.Location = new System.Drawing.Point(478, 31);
+            this.textBox43.Size = new System.Drawing.Size(194, 20);
             this.textBox43.Name = "textBox43";
             // 
             // checkBox2
             // 
-            this.checkBox2.Location = new System.Drawing.Point(640, 6);
-            this.checkBox2.Size = new System.Drawing.Size(160, 20);
+            this.checkBox2.Location = new System.Drawing.Point(350, 31);
+            this.checkBox2.Size = new System.Drawing.Size(126, 20);
             this.checkBox2.Name = "checkBox2";
-            this.checkBox2.Text = "checkBox2";
+            this.checkBox2.Text = "Campo Usuario 2";
             // 
             // textBox45
             // 
-            this.textBox45.Location = new System.Drawing.Point(6, 32);
-            this.textBox45.Size = new System.Drawing.Size(160, 20);
+            this.textBox45.Location = new System.Drawing.Point(134, 55);
+            this.textBox45.Size = new System.Drawing.Size(194, 20);
             this.textBox45.Name = "textBox45";
             // 
             // checkBox3
             // 
-            this.checkBox3.Location = new System.Drawing.Point(172, 32);
-            this.checkBox3.Size = new System.Drawing.Size(160, 20);
+            this.checkBox3.Location = new System.Drawing.Point(6, 55);
+            this.checkBox3.Size = new System.Drawing.Size(126, 20);
             this.checkBox3.Name = "checkBox3";
-            this.checkBox3.Text = "checkBox3";
+            this.checkBox3.Text = "Campo Usuario 3";
             // 
             // textBox47
             // 
-            this.textBox47.Location = new System.Drawing.Point(338, 32);
-            this.textBox47.Size = new System.Drawing.Size(160, 20);
+            this.textBox47.Location = new System.Drawing.Point(478, 55);
+            this.textBox47.Size = new System.Drawing.Size(194, 20);
             this.textBox47.Name = "textBox47";
             // 
             // checkBox31
             // 
-            this.checkBox31.Location = new System.Drawing.Point(504, 32);
-            this.checkBox31.Size = new System.Drawing.Size(160, 20);
+            this.checkBox31.Location = new System.Drawing.Point(350, 55);
+            this.checkBox31.Size = new System.Drawing.Size(126, 20);
             this.checkBox31.Name = "checkBox31";
-            this.checkBox31.Text = "checkBox31";
+            this.checkBox31.Text = "Campo Usuario 4";
             // 
             // checkBox32
             // 
-            this.checkBox32.Location = new System.Drawing.Point(670, 32);
-            this.checkBox32.Size = new System.Drawing.Size(160, 20);
+            this.checkBox32.Location = new System.Drawing.Point(6, 79);
+            this.checkBox32.Size = new System.Drawing.Size(126, 20);
             this.checkBox32.Name = "checkBox32";
-            this.checkBox32.Text = "checkBox32";
+            this.checkBox32.Text = "Campo Usuario 5";
             // 
             // checkedListBox6
             // 
-            this.checkedListBox6.Location = new System.Drawing.Point(6, 58);
-            this.checkedListBox6.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox6.Location = new System.Drawing.Point(134, 79);
+            this.checkedListBox6.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox6.Name = "checkedListBox6";
             // 
             // checkBox33
             // 
-            this.checkBox33.Location = new System.Drawing.Point(212, 58);
-            this.checkBox33.Size = new System.Drawing.Size(160, 20);
+            this.checkBox33.Location = new System.Drawing.Point(350, 79);
+            this.checkBox33.Size = new System.Drawing.Size(126, 20);
             this.checkBox33.Name = "checkBox33";
-            this.checkBox33.Text = "checkBox33";
+            this.checkBox33.Text = "Campo Usuario 6";
             // 
             // checkedListBox7
             // 
-            this.checkedListBox7.Location = new System.Drawing.Point(378, 58);
-            this.checkedListBox7.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox7.Location = new System.Drawing.Point(478, 79);
+            this.checkedListBox7.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox7.Name = "checkedListBox7";
             // 
             // checkBox34
             // 
-            this.checkBox34.Location = new System.Drawing.Point(584, 58);
-            this.checkBox34.Size = new System.Drawing.Size(160, 20);
+            this.checkBox34.Location = new System.Drawing.Point(6, 183);
+            this.checkBox34.Size = new System.Drawing.Size(126, 20);
             this.checkBox34.Name = "checkBox34";
-            this.checkBox34.Text = "checkBox34";
+            this.checkBox34.Text = "Campo Usuario 7";
             // 
             // checkedListBox8
             // 
-            this.checkedListBox8.Location = new System.Drawing.Point(6, 164);
-            this.checkedListBox8.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox8.Location = new System.Drawing.Point(134, 183);
+            this.checkedListBox8.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox8.Name = "checkedListBox8";
             // 
             // checkBox35
             // 
-            this.checkBox35.Location = new System.Drawing.Point(212, 164);
-            this.checkBox35.Size = new System.Drawing.Size(160, 20);
+            this.checkBox35.Location = new System.Drawing.Point(350, 183);
+            this.checkBox35.Size = new System.Drawing.Size(126, 20);
             this.checkBox35.Name = "checkBox35";
-            this.checkBox35.Text = "checkBox35";
+            this.checkBox35.Text = "Campo Usuario 8";
             // 
             // checkedListBox9
             // 
-            this.checkedListBox9.Location = new System.Drawing.Point(378, 164);
-            this.checkedListBox9.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox9.Location = new System.Drawing.Point(478, 183);
+            this.checkedListBox9.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox9.Name = "checkedListBox9";
             // 
             // checkBox36
             // 
-            this.checkBox36.Location = new System.Drawing.Point(584, 164);
-            this.checkBox36.Size = new System.Drawing.Size(160, 20);
+            this.checkBox36.Location = new System.Drawing.Point(6, 287);
+            this.checkBox36.Size = new System.Drawing.Size(126, 20);
             this.checkBox36.Name = "checkBox36";
-            this.checkBox36.Text = "checkBox36";
+            this.checkBox36.Text = "Campo Usuario 9";
             // 
             // checkedListBox10
             // 
-            this.checkedListBox10.Location = new System.Drawing.Point(6, 270);
-            this.checkedListBox10.Size = new System.Drawing.Size(200, 100);
+            this.checkedListBox10.Location = new System.Drawing.Point(134, 287);
+            this.checkedListBox10.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox10.Name = "checkedListBox10";
             // 
             // textBox49
             // 
-            this.textBox49.Location = new System.Drawing.Point(212, 270);
-            this.textBox49.Size = new System.Drawing.Size(160, 20);
+            this.textBox49.Location = new System.Drawing.Point(478, 287);
+            this.textBox49.Size = new System.Drawing.Size(194, 20);
             this.textBox49.Name = "textBox49";
             // 
             // checkBox37
             // 
-            this.checkBox37.Location = new System.Drawing.Point(378, 270);
-            this.checkBox37.Size = new System.Drawing.Size(160, 20);
+            this.checkBox37.Location = new System.Drawing.Point(350, 287);
+            this.checkBox37.Size = new System.Drawing.Size(126, 20);
             this.checkBox37.Name = "checkBox37";
-            this.checkBox37.Text = "checkBox37";
+            this.checkBox37.Text = "Campo Usuario 10";
             // 
             // textBox51
             // 
-            this.textBox51.Location = new System.Drawing.Point(544, 270);
-            this.textBox51.Size = new System.Drawing.Size(160, 20);
+            this.textBox51.Location = new System.Drawing.Point(134, 391);
+            this.textBox51.Size = new System.Drawing.Size(194, 20);
             this.textBox51.Name = "textBox51";
             // 
             // checkBox38
             // 
-            this.checkBox38.Location = new System.Drawing.Point(710, 270);
-            this.checkBox38.Size = new System.Drawing.Size(160, 20);
+            this.checkBox38.Location = new System.Drawing.Point(6, 391);
+            this.checkBox38.Size = new System.Drawing.Size(126, 20);
             this.checkBox38.Name = "checkBox38";
-            this.checkBox38.Text = "checkBox38";
+            this.checkBox38.Text = "Campo Usuario 11";
             // 
             // textBox52
             // 
-            this.textBox52.Location = new System.Drawing.Point(6, 376);
-            this.textBox52.Size = new System.Drawing.Size(160, 20);
+            this.textBox52.Location = new System.Drawing.Point(478, 391);
+            this.textBox52.Size = new System.Drawing.Size(194, 20);
             this.textBox52.Name = "textBox52";
             // 
             // checkBox39
             // 
-            this.checkBox39.Location = new System.Drawing.Point(172, 376);
-            this.checkBox39.Size = new System.Drawing.Size(160, 20);
+            this.checkBox39.Location = new System.Drawing.Point(350, 391);
+            this.checkBox39.Size = new System.Drawing.Size(126, 20);
             this.checkBox39.Name = "checkBox39";
-            this.checkBox39.Text = "checkBox39";
+            this.checkBox39.Text = "Campo Usuario 12";
             // 
             // textBox53
             // 
-            this.textBox53.Location = new System.Drawing.Point(338, 376);
-            this.textBox53.Size = new System.Drawing.Size(160, 20);
+            this.textBox53.Location = new System.Drawing.Point(134, 415);
+            this.textBox53.Size = new System.Drawing.Size(194, 20);
             this.textBox53.Name = "textBox53";
             // 
             // checkBox40
             // 
-            this.checkBox40.Location = new System.Drawing.Point(504, 376);
-            this.checkBox40.Size = new System.Drawing.Size(160, 20);
+            this.checkBox40.Location = new System.Drawing.Point(6, 415);
+            this.checkBox40.Size = new System.Drawing.Size(126, 20);
             this.checkBox40.Name = "checkBox40";
-            this.checkBox40.Text = "checkBox40";
+            this.checkBox40.Text = "Campo Usuario 13";
             // 
             // comboBox3
             // 
-            this.comboBox3.Location = new System.Drawing.Point(670, 376);
-            this.comboBox3.Size = new System.Drawing.Size(160, 21);
+            this.comboBox3.Location = new System.Drawing.Point(478, 415);
+            this.comboBox3.Size = new System.Drawing.Size(194, 21);
             this.comboBox3.Name = "comboBox3";
             // 
             // checkBox41
             // 
-            this.checkBox41.Location = new System.Drawing.Point(6, 403);
-            this.checkBox41.Size = new System.Drawing.Size(160, 20);
+            this.checkBox41.Location = new System.Drawing.Point(350, 415);
+            this.checkBox41.Size = new System.Drawing.Size(126, 20);
             this.checkBox41.Name = "checkBox41";
-            this.checkBox41.Text = "checkBox41";
+            this.checkBox41.Text = "Campo Usuario 14";
             // 
             // comboBox4
             // 
@@ -3873,167 +4004,167 @@ namespace Zalnotor.Formularios
             // 
             // checkBox42
             // 
-            this.checkBox42.Location = new System.Drawing.Point(172, 403);
-            this.checkBox42.Size = new System.Drawing.Size(160, 20);
+            this.checkBox42.Location = new System.Drawing.Point(6, 440);
+            this.checkBox42.Size = new System.Drawing.Size(126, 20);
             this.checkBox42.Name = "checkBox42";
-            this.checkBox42.Text = "checkBox42";
+            this.checkBox42.Text = "Campo Usuario 15";
             // 
             // comboBox5
             // 
-            this.comboBox5.Location = new System.Drawing.Point(338, 403);
-            this.comboBox5.Size = new System.Drawing.Size(160, 21);
+            this.comboBox5.Location = new System.Drawing.Point(134, 440);
+            this.comboBox5.Size = new System.Drawing.Size(194, 21);
             this.comboBox5.Name = "comboBox5";
             // 
             // checkBox43
             // 
-            this.checkBox43.Location = new System.Drawing.Point(504, 403);
-            this.checkBox43.Size = new System.Drawing.Size(160, 20);
+            this.checkBox43.Location = new System.Drawing.Point(350, 440);
+            this.checkBox43.Size = new System.Drawing.Size(126, 20);
             this.checkBox43.Name = "checkBox43";
-            this.checkBox43.Text = "checkBox43";
+            this.checkBox43.Text = "Campo Usuario 16";
             // 
             // textBox54
             // 
-            this.textBox54.Location = new System.Drawing.Point(670, 403);
-            this.textBox54.Size = new System.Drawing.Size(160, 20);
+            this.textBox54.Location = new System.Drawing.Point(478, 440);
+            this.textBox54.Size = new System.Drawing.Size(194, 20);
             this.textBox54.Name = "textBox54";
             // 
             // checkBox44
             // 
-            this.checkBox44.Location = new System.Drawing.Point(6, 430);
-            this.checkBox44.Size = new System.Drawing.Size(160, 20);
+            this.checkBox44.Location = new System.Drawing.Point(6, 465);
+            this.checkBox44.Size = new System.Drawing.Size(126, 20);
             this.checkBox44.Name = "checkBox44";
-            this.checkBox44.Text = "checkBox44";
+            this.checkBox44.Text = "Campo Usuario 17";
             // 
             // textBox55
             // 
-            this.textBox55.Location = new System.Drawing.Point(172, 430);
-            this.textBox55.Size = new System.Drawing.Size(160, 20);
+            this.textBox55.Location = new System.Drawing.Point(134, 465);
+            this.textBox55.Size = new System.Drawing.Size(194, 20);
             this.textBox55.Name = "textBox55";
             // 
             // checkBox45
             // 
-            this.checkBox45.Location = new System.Drawing.Point(338, 430);
-            this.checkBox45.Size = new System.Drawing.Size(160, 20);
+            this.checkBox45.Location = new System.Drawing.Point(350, 465);
+            this.checkBox45.Size = new System.Drawing.Size(126, 20);
             this.checkBox45.Name = "checkBox45";
-            this.checkBox45.Text = "checkBox45";
+            this.checkBox45.Text = "Campo Usuario 18";
             // 
             // textBox56
             // 
-            this.textBox56.Location = new System.Drawing.Point(504, 430);
-            this.textBox56.Size = new System.Drawing.Size(160, 20);
+            this.textBox56.Location = new System.Drawing.Point(478, 465);
+            this.textBox56.Size = new System.Drawing.Size(194, 20);
             this.textBox56.Name = "textBox56";
             // 
             // checkBox46
             // 
-            this.checkBox46.Location = new System.Drawing.Point(670, 430);
-            this.checkBox46.Size = new System.Drawing.Size(160, 20);
+            this.checkBox46.Location = new System.Drawing.Point(6, 489);
+            this.checkBox46.Size = new System.Drawing.Size(126, 20);
             this.checkBox46.Name = "checkBox46";
-            this.checkBox46.Text = "checkBox46";
+            this.checkBox46.Text = "Campo Usuario 19";
             // 
             // textBox57
             // 
-            this.textBox57.Location = new System.Drawing.Point(6, 456);
-            this.textBox57.Size = new System.Drawing.Size(160, 20);
+            this.textBox57.Location = new System.Drawing.Point(134, 489);
+            this.textBox57.Size = new System.Drawing.Size(194, 20);
             this.textBox57.Name = "textBox57";
             // 
             // checkBox47
             // 
-            this.checkBox47.Location = new System.Drawing.Point(172, 456);
-            this.checkBox47.Size = new System.Drawing.Size(160, 20);
+            this.checkBox47.Location = new System.Drawing.Point(350, 489);
+            this.checkBox47.Size = new System.Drawing.Size(126, 20);
             this.checkBox47.Name = "checkBox47";
-            this.checkBox47.Text = "checkBox47";
+            this.checkBox47.Text = "Campo Usuario 20";
             // 
             // textBox58
             // 
-            this.textBox58.Location = new System.Drawing.Point(338, 456);
-            this.textBox58.Size = new System.Drawing.Size(160, 20);
+            this.textBox58.Location = new System.Drawing.Point(478, 489);
+            this.textBox58.Size = new System.Drawing.Size(194, 20);
             this.textBox58.Name = "textBox58";
             // 
             // checkBox48
             // 
-            this.checkBox48.Location = new System.Drawing.Point(504, 456);
-            this.checkBox48.Size = new System.Drawing.Size(160, 20);
+            this.checkBox48.Location = new System.Drawing.Point(6, 513);
+            this.checkBox48.Size = new System.Drawing.Size(126, 20);
             this.checkBox48.Name = "checkBox48";
-            this.checkBox48.Text = "checkBox48";
+            this.checkBox48.Text = "Campo Usuario 21";
             // 
             // textBox59
             // 
-            this.textBox59.Location = new System.Drawing.Point(670, 456);
-            this.textBox59.Size = new System.Drawing.Size(160, 20);
+            this.textBox59.Location = new System.Drawing.Point(134, 513);
+            this.textBox59.Size = new System.Drawing.Size(194, 20);
             this.textBox59.Name = "textBox59";
             // 
             // checkBox49
             // 
-            this.checkBox49.Location = new System.Drawing.Point(6, 482);
-            this.checkBox49.Size = new System.Drawing.Size(160, 20);
+            this.checkBox49.Location = new System.Drawing.Point(350, 513);
+            this.checkBox49.Size = new System.Drawing.Size(126, 20);
             this.checkBox49.Name = "checkBox49";
-            this.checkBox49.Text = "checkBox49";
+            this.checkBox49.Text = "Campo Usuario 22";
             // 
             // textBox60
             // 
-            this.textBox60.Location = new System.Drawing.Point(172, 482);
-            this.textBox60.Size = new System.Drawing.Size(160, 20);
+            this.textBox60.Location = new System.Drawing.Point(478, 513);
+            this.textBox60.Size = new System.Drawing.Size(194, 20);
             this.textBox60.Name = "textBox60";
             // 
             // checkBox50
             // 
-            this.checkBox50.Location = new System.Drawing.Point(338, 482);
-            this.checkBox50.Size = new System.Drawing.Size(160, 20);
+            this.checkBox50.Location = new System.Drawing.Point(6, 537);
+            this.checkBox50.Size = new System.Drawing.Size(126, 20);
             this.checkBox50.Name = "checkBox50";
-            this.checkBox50.Text = "checkBox50";
+            this.checkBox50.Text = "Campo Usuario 23";
             // 
             // checkBox51
             // 
-            this.checkBox51.Location = new System.Drawing.Point(504, 482);
-            this.checkBox51.Size = new System.Drawing.Size(160, 20);
+            this.checkBox51.Location = new System.Drawing.Point(350, 537);
+            this.checkBox51.Size = new System.Drawing.Size(126, 20);
             this.checkBox51.Name = "checkBox51";
-            this.checkBox51.Text = "checkBox51";
+            this.checkBox51.Text = "Campo Usuario 24";
             // 
             // textBox61
             // 
-            this.textBox61.Location = new System.Drawing.Point(670, 482);
-            this.textBox61.Size = new System.Drawing.Size(160, 20);
+            this.textBox61.Location = new System.Drawing.Point(134, 537);
+            this.textBox61.Size = new System.Drawing.Size(194, 20);
             this.textBox61.Name = "textBox61";
             // 
             // checkBox52
             // 
-            this.checkBox52.Location = new System.Drawing.Point(6, 508);
-            this.checkBox52.Size = new System.Drawing.Size(160, 20);
+            this.checkBox52.Location = new System.Drawing.Point(6, 561);
+            this.checkBox52.Size = new System.Drawing.Size(126, 20);
             this.checkBox52.Name = "checkBox52";
-            this.checkBox52.Text = "checkBox52";
+            this.checkBox52.Text = "Campo Usuario 25";
             // 
             // textBox62
             // 
-            this.textBox62.Location = new System.Drawing.Point(172, 508);
-            this.textBox62.Size = new System.Drawing.Size(160, 20);
+            this.textBox62.Location = new System.Drawing.Point(478, 537);
+            this.textBox62.Size = new System.Drawing.Size(194, 20);
             this.textBox62.Name = "textBox62";
             // 
             // textBox63
             // 
-            this.textBox63.Location = new System.Drawing.Point(338, 508);
-            this.textBox63.Size = new System.Drawing.Size(160, 20);
+            this.textBox63.Location = new System.Drawing.Point(134, 561);
+            this.textBox63.Size = new System.Drawing.Size(194, 20);
             this.textBox63.Name = "textBox63";
             // 
             // checkBox53
             // 
-            this.checkBox53.Location = new System.Drawing.Point(504, 508);
-            this.checkBox53.Size = new System.Drawing.Size(160, 20);
+            this.checkBox53.Location = new System.Drawing.Point(350, 561);
+            this.checkBox53.Size = new System.Drawing.Size(126, 20);
             this.checkBox53.Name = "checkBox53";
-            this.checkBox53.Text = "checkBox53";
+            this.checkBox53.Text = "Campo Usuario 26";
             // 
             // checkBox54
             // 
-            this.checkBox54.Location = new System.Drawing.Point(670, 508);
-            this.checkBox54.Size = new System.Drawing.Size(160, 20);
+            this.checkBox54.Location = new System.Drawing.Point(6, 585);
+            this.checkBox54.Size = new System.Drawing.Size(126, 20);
             this.checkBox54.Name = "checkBox54";
-            this.checkBox54.Text = "checkBox54";
+            this.checkBox54.Text = "Campo Usuario 27";
             // 
             // dataGridView2
             // 
             this.dataGridView2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView2.AllowUserToAddRows = false;
-            this.dataGridView2.Location = new System.Drawing.Point(6, 272);
-            this.dataGridView2.Size = new System.Drawing.Size(760, 260);
+            this.dataGridView2.Location = new System.Drawing.Point(0, 0);
+            this.dataGridView2.Size = new System.Drawing.Size(686, 166);
             this.dataGridView2.Name = "dataGridView2";
             // 
             // bindingNavigator2
@@ -4048,17 +4179,20 @@ namespace Zalnotor.Formularios
             // toolStripLabel12
             // 
             this.toolStripLabel12.Name = "toolStripLabel12";
-            this.toolStripLabel12.Text = "toolStripLabel12";
+            this.toolStripLabel12.ToolTipText = "Número total de elementos";
+            this.toolStripLabel12.Text = "of {0}";
             // 
             // toolStripButton47
             // 
             this.toolStripButton47.Name = "toolStripButton47";
-            this.toolStripButton47.Text = "toolStripButton47";
+            this.toolStripButton47.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton47.Text = "Mover primero";
             // 
             // toolStripButton48
             // 
             this.toolStripButton48.Name = "toolStripButton48";
-            this.toolStripButton48.Text = "toolStripButton48";
+            this.toolStripButton48.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton48.Text = "Mover anterior";
             // 
             // toolStripSeparator4
             // 
@@ -4068,6 +4202,9 @@ namespace Zalnotor.Formularios
             // toolStripTextBox9
             // 
             this.toolStripTextBox9.Name = "toolStripTextBox9";
+            this.toolStripTextBox9.ToolTipText = "Posición actual";
+            this.toolStripTextBox9.Text = "0";
+            this.toolStripTextBox9.AccessibleName = "Posición";
             // 
             // toolStripSeparator5
             // 
@@ -4077,12 +4214,14 @@ namespace Zalnotor.Formularios
             // toolStripButton49
             // 
             this.toolStripButton49.Name = "toolStripButton49";
-            this.toolStripButton49.Text = "toolStripButton49";
+            this.toolStripButton49.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton49.Text = "Mover siguiente";
             // 
             // toolStripButton50
             // 
             this.toolStripButton50.Name = "toolStripButton50";
-            this.toolStripButton50.Text = "toolStripButton50";
+            this.toolStripButton50.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton50.Text = "Mover último";
             // 
             // toolStripSeparator23
             // 
@@ -4102,6 +4241,8 @@ namespace Zalnotor.Formularios
             // toolStripTextBox10
             // 
             this.toolStripTextBox10.Name = "toolStripTextBox10";
+            this.toolStripTextBox10.Size = new System.Drawing.Size(270, 25);
+            this.toolStripTextBox10.Text = "Cantidad de registros a Mostrar";
             // 
             // toolStripTextBox11
             // 
@@ -4128,57 +4269,57 @@ namespace Zalnotor.Formularios
             // DGDepNumber
             // 
             this.DGDepNumber.Name = "DGDepNumber";
-            this.DGDepNumber.HeaderText = "DGDepNumber";
+            this.DGDepNumber.HeaderText = "Numero";
             // 
             // DGDepNombre
             // 
             this.DGDepNombre.Name = "DGDepNombre";
-            this.DGDepNombre.HeaderText = "DGDepNombre";
+            this.DGDepNombre.HeaderText = "Nombre";
             // 
             // DGDepModificar
             // 
             this.DGDepModificar.Name = "DGDepModificar";
-            this.DGDepModificar.HeaderText = "DGDepModificar";
+            this.DGDepModificar.HeaderText = "Modificar";
             // 
             // DGDirNumber
             // 
             this.DGDirNumber.Name = "DGDirNumber";
-            this.DGDirNumber.HeaderText = "DGDirNumber";
+            this.DGDirNumber.HeaderText = "Numero";
             // 
             // DGDirNombre
             // 
             this.DGDirNombre.Name = "DGDirNombre";
-            this.DGDirNombre.HeaderText = "DGDirNombre";
+            this.DGDirNombre.HeaderText = "Nombre";
             // 
             // DGDirDireccion
             // 
             this.DGDirDireccion.Name = "DGDirDireccion";
-            this.DGDirDireccion.HeaderText = "DGDirDireccion";
+            this.DGDirDireccion.HeaderText = "Direccion";
             // 
             // DGDirModificar
             // 
             this.DGDirModificar.Name = "DGDirModificar";
-            this.DGDirModificar.HeaderText = "DGDirModificar";
+            this.DGDirModificar.HeaderText = "Modificar";
             // 
             // DGTelNumber
             // 
             this.DGTelNumber.Name = "DGTelNumber";
-            this.DGTelNumber.HeaderText = "DGTelNumber";
+            this.DGTelNumber.HeaderText = "Numero";
             // 
             // DGTelNombre
             // 
             this.DGTelNombre.Name = "DGTelNombre";
-            this.DGTelNombre.HeaderText = "DGTelNombre";
+            this.DGTelNombre.HeaderText = "Nombre";
             // 
             // DGTelTelefono
             // 
             this.DGTelTelefono.Name = "DGTelTelefono";
-            this.DGTelTelefono.HeaderText = "DGTelTelefono";
+            this.DGTelTelefono.HeaderText = "Telefono";
             // 
             // DGTelModificar
             // 
             this.DGTelModificar.Name = "DGTelModificar";
-            this.DGTelModificar.HeaderText = "DGTelModificar";
+            this.DGTelModificar.HeaderText = "Modificar";
             // 
             // NominaEmpresas
             // 
