@@ -75,8 +75,13 @@ namespace Zalnotor.Formularios
             // splitContainer7
             // 
             this.splitContainer7.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer7.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer7.Panel1.Controls.Add(this.tabPagos);
-            this.splitContainer7.Panel2Collapsed = true;
+            this.splitContainer7.Panel2.Controls.Add(this.label2);
+            this.splitContainer7.Panel2.Controls.Add(this.textBox1);
+            this.splitContainer7.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.splitContainer7.Size = new System.Drawing.Size(839, 501);
+            this.splitContainer7.SplitterDistance = 440;
             this.splitContainer7.Name = "splitContainer7";
             // 
             // tabPagos
@@ -102,7 +107,7 @@ namespace Zalnotor.Formularios
             this.tabGeneral.Controls.Add(this.groupBox1);
             this.tabGeneral.AutoScroll = true;
             this.tabGeneral.Name = "tabGeneral";
-            this.tabGeneral.Text = "tabGeneral";
+            this.tabGeneral.Text = "General";
             // 
             // groupBox7
             // 
@@ -113,56 +118,58 @@ namespace Zalnotor.Formularios
             this.groupBox7.Controls.Add(this.txRFID);
             this.groupBox7.Controls.Add(this.vtxCB);
             this.groupBox7.Controls.Add(this.txCB);
-            this.groupBox7.Location = new System.Drawing.Point(6, 6);
-            this.groupBox7.Size = new System.Drawing.Size(790, 84);
+            this.groupBox7.Location = new System.Drawing.Point(6, 4);
+            this.groupBox7.Size = new System.Drawing.Size(790, 44);
             this.groupBox7.Name = "groupBox7";
-            this.groupBox7.Text = "groupBox7";
+            this.groupBox7.Text = "Codigos y Puntos";
             // 
             // button2
             // 
-            this.button2.Location = new System.Drawing.Point(6, 18);
-            this.button2.Size = new System.Drawing.Size(100, 24);
+            this.button2.Location = new System.Drawing.Point(752, 15);
+            this.button2.Size = new System.Drawing.Size(32, 22);
             this.button2.Name = "button2";
-            this.button2.Text = "button2";
+            this.button2.Text = "...";
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(112, 18);
-            this.textBox2.Size = new System.Drawing.Size(150, 20);
+            this.textBox2.Location = new System.Drawing.Point(506, 16);
+            this.textBox2.Size = new System.Drawing.Size(100, 20);
             this.textBox2.Name = "textBox2";
+            this.textBox2.Text = "Puntos";
+            this.textBox2.ReadOnly = true;
             // 
             // txPuntos
             // 
-            this.txPuntos.Location = new System.Drawing.Point(268, 18);
-            this.txPuntos.Size = new System.Drawing.Size(150, 20);
+            this.txPuntos.Location = new System.Drawing.Point(608, 16);
+            this.txPuntos.Size = new System.Drawing.Size(140, 20);
             this.txPuntos.Name = "txPuntos";
             // 
             // vtxRFID
             // 
-            this.vtxRFID.Location = new System.Drawing.Point(424, 18);
-            this.vtxRFID.Size = new System.Drawing.Size(150, 20);
+            this.vtxRFID.Location = new System.Drawing.Point(6, 16);
+            this.vtxRFID.Size = new System.Drawing.Size(100, 20);
             this.vtxRFID.Name = "vtxRFID";
             this.vtxRFID.ReadOnly = true;
             this.vtxRFID.Text = "RFID";
             // 
             // txRFID
             // 
-            this.txRFID.Location = new System.Drawing.Point(580, 18);
-            this.txRFID.Size = new System.Drawing.Size(150, 20);
+            this.txRFID.Location = new System.Drawing.Point(108, 16);
+            this.txRFID.Size = new System.Drawing.Size(140, 20);
             this.txRFID.Name = "txRFID";
             // 
             // vtxCB
             // 
-            this.vtxCB.Location = new System.Drawing.Point(6, 48);
-            this.vtxCB.Size = new System.Drawing.Size(150, 20);
+            this.vtxCB.Location = new System.Drawing.Point(256, 16);
+            this.vtxCB.Size = new System.Drawing.Size(100, 20);
             this.vtxCB.Name = "vtxCB";
             this.vtxCB.ReadOnly = true;
             this.vtxCB.Text = "CB";
             // 
             // txCB
             // 
-            this.txCB.Location = new System.Drawing.Point(162, 48);
-            this.txCB.Size = new System.Drawing.Size(150, 20);
+            this.txCB.Location = new System.Drawing.Point(358, 16);
+            this.txCB.Size = new System.Drawing.Size(140, 20);
             this.txCB.Name = "txCB";
             // 
             // groupBox11
@@ -179,89 +186,91 @@ namespace Zalnotor.Formularios
             this.groupBox11.Controls.Add(this.vtxAnEsp);
             this.groupBox11.Controls.Add(this.txLargo);
             this.groupBox11.Controls.Add(this.vtxLargo);
-            this.groupBox11.Location = new System.Drawing.Point(6, 96);
-            this.groupBox11.Size = new System.Drawing.Size(790, 107);
+            this.groupBox11.Location = new System.Drawing.Point(6, 52);
+            this.groupBox11.Size = new System.Drawing.Size(790, 68);
             this.groupBox11.Name = "groupBox11";
-            this.groupBox11.Text = "groupBox11";
+            this.groupBox11.Text = "Medidas";
             // 
             // txPeso
             // 
-            this.txPeso.Location = new System.Drawing.Point(6, 18);
-            this.txPeso.Size = new System.Drawing.Size(150, 20);
+            this.txPeso.Location = new System.Drawing.Point(358, 40);
+            this.txPeso.Size = new System.Drawing.Size(140, 20);
             this.txPeso.Name = "txPeso";
             // 
             // textBox5
             // 
-            this.textBox5.Location = new System.Drawing.Point(162, 18);
-            this.textBox5.Size = new System.Drawing.Size(150, 20);
+            this.textBox5.Location = new System.Drawing.Point(256, 40);
+            this.textBox5.Size = new System.Drawing.Size(100, 20);
             this.textBox5.Name = "textBox5";
+            this.textBox5.Text = "Peso";
+            this.textBox5.ReadOnly = true;
             // 
             // cbSisteMetrico
             // 
-            this.cbSisteMetrico.Location = new System.Drawing.Point(318, 18);
-            this.cbSisteMetrico.Size = new System.Drawing.Size(150, 21);
+            this.cbSisteMetrico.Location = new System.Drawing.Point(608, 40);
+            this.cbSisteMetrico.Size = new System.Drawing.Size(140, 21);
             this.cbSisteMetrico.Name = "cbSisteMetrico";
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(474, 18);
-            this.label4.Size = new System.Drawing.Size(120, 18);
+            this.label4.Location = new System.Drawing.Point(506, 43);
+            this.label4.Size = new System.Drawing.Size(100, 18);
             this.label4.Name = "label4";
-            this.label4.Text = "label4";
+            this.label4.Text = "Sistema Metrico";
             this.label4.AutoSize = true;
             // 
             // txVolumen
             // 
-            this.txVolumen.Location = new System.Drawing.Point(600, 18);
-            this.txVolumen.Size = new System.Drawing.Size(150, 20);
+            this.txVolumen.Location = new System.Drawing.Point(108, 40);
+            this.txVolumen.Size = new System.Drawing.Size(140, 20);
             this.txVolumen.Name = "txVolumen";
             // 
             // vtxVolumen
             // 
-            this.vtxVolumen.Location = new System.Drawing.Point(6, 45);
-            this.vtxVolumen.Size = new System.Drawing.Size(150, 20);
+            this.vtxVolumen.Location = new System.Drawing.Point(6, 40);
+            this.vtxVolumen.Size = new System.Drawing.Size(100, 20);
             this.vtxVolumen.Name = "vtxVolumen";
             this.vtxVolumen.ReadOnly = true;
             this.vtxVolumen.Text = "Volumen";
             // 
             // txAltura
             // 
-            this.txAltura.Location = new System.Drawing.Point(162, 45);
-            this.txAltura.Size = new System.Drawing.Size(150, 20);
+            this.txAltura.Location = new System.Drawing.Point(608, 16);
+            this.txAltura.Size = new System.Drawing.Size(140, 20);
             this.txAltura.Name = "txAltura";
             // 
             // vtxAltura
             // 
-            this.vtxAltura.Location = new System.Drawing.Point(318, 45);
-            this.vtxAltura.Size = new System.Drawing.Size(150, 20);
+            this.vtxAltura.Location = new System.Drawing.Point(506, 16);
+            this.vtxAltura.Size = new System.Drawing.Size(100, 20);
             this.vtxAltura.Name = "vtxAltura";
             this.vtxAltura.ReadOnly = true;
             this.vtxAltura.Text = "Altura";
             // 
             // txAnesp
             // 
-            this.txAnesp.Location = new System.Drawing.Point(474, 45);
-            this.txAnesp.Size = new System.Drawing.Size(150, 20);
+            this.txAnesp.Location = new System.Drawing.Point(358, 16);
+            this.txAnesp.Size = new System.Drawing.Size(140, 20);
             this.txAnesp.Name = "txAnesp";
             // 
             // vtxAnEsp
             // 
-            this.vtxAnEsp.Location = new System.Drawing.Point(630, 45);
-            this.vtxAnEsp.Size = new System.Drawing.Size(150, 20);
+            this.vtxAnEsp.Location = new System.Drawing.Point(256, 16);
+            this.vtxAnEsp.Size = new System.Drawing.Size(100, 20);
             this.vtxAnEsp.Name = "vtxAnEsp";
             this.vtxAnEsp.ReadOnly = true;
             this.vtxAnEsp.Text = "AnEsp";
             // 
             // txLargo
             // 
-            this.txLargo.Location = new System.Drawing.Point(6, 71);
-            this.txLargo.Size = new System.Drawing.Size(150, 20);
+            this.txLargo.Location = new System.Drawing.Point(108, 16);
+            this.txLargo.Size = new System.Drawing.Size(140, 20);
             this.txLargo.Name = "txLargo";
             // 
             // vtxLargo
             // 
-            this.vtxLargo.Location = new System.Drawing.Point(162, 71);
-            this.vtxLargo.Size = new System.Drawing.Size(150, 20);
+            this.vtxLargo.Location = new System.Drawing.Point(6, 16);
+            this.vtxLargo.Size = new System.Drawing.Size(100, 20);
             this.vtxLargo.Name = "vtxLargo";
             this.vtxLargo.ReadOnly = true;
             this.vtxLargo.Text = "Largo";
@@ -269,15 +278,15 @@ namespace Zalnotor.Formularios
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.txComentarios);
-            this.groupBox4.Location = new System.Drawing.Point(6, 209);
-            this.groupBox4.Size = new System.Drawing.Size(172, 54);
+            this.groupBox4.Location = new System.Drawing.Point(6, 124);
+            this.groupBox4.Size = new System.Drawing.Size(790, 44);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Text = "groupBox4";
+            this.groupBox4.Text = "Comentarios";
             // 
             // txComentarios
             // 
-            this.txComentarios.Location = new System.Drawing.Point(6, 18);
-            this.txComentarios.Size = new System.Drawing.Size(150, 20);
+            this.txComentarios.Location = new System.Drawing.Point(6, 16);
+            this.txComentarios.Size = new System.Drawing.Size(770, 20);
             this.txComentarios.Name = "txComentarios";
             // 
             // groupBox3
@@ -288,49 +297,49 @@ namespace Zalnotor.Formularios
             this.groupBox3.Controls.Add(this.vtxMInimos);
             this.groupBox3.Controls.Add(this.txMaximos);
             this.groupBox3.Controls.Add(this.vtxMaximos);
-            this.groupBox3.Location = new System.Drawing.Point(6, 269);
-            this.groupBox3.Size = new System.Drawing.Size(790, 80);
+            this.groupBox3.Location = new System.Drawing.Point(6, 172);
+            this.groupBox3.Size = new System.Drawing.Size(790, 44);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Text = "groupBox3";
+            this.groupBox3.Text = "Niveles de Inventario";
             // 
             // txCantreOrden
             // 
-            this.txCantreOrden.Location = new System.Drawing.Point(6, 18);
-            this.txCantreOrden.Size = new System.Drawing.Size(150, 20);
+            this.txCantreOrden.Location = new System.Drawing.Point(108, 16);
+            this.txCantreOrden.Size = new System.Drawing.Size(140, 20);
             this.txCantreOrden.Name = "txCantreOrden";
             // 
             // vtxCanReOrde
             // 
-            this.vtxCanReOrde.Location = new System.Drawing.Point(162, 18);
-            this.vtxCanReOrde.Size = new System.Drawing.Size(150, 20);
+            this.vtxCanReOrde.Location = new System.Drawing.Point(6, 16);
+            this.vtxCanReOrde.Size = new System.Drawing.Size(100, 20);
             this.vtxCanReOrde.Name = "vtxCanReOrde";
             this.vtxCanReOrde.ReadOnly = true;
             this.vtxCanReOrde.Text = "CanReOrde";
             // 
             // txMinimos
             // 
-            this.txMinimos.Location = new System.Drawing.Point(318, 18);
-            this.txMinimos.Size = new System.Drawing.Size(150, 20);
+            this.txMinimos.Location = new System.Drawing.Point(358, 16);
+            this.txMinimos.Size = new System.Drawing.Size(140, 20);
             this.txMinimos.Name = "txMinimos";
             // 
             // vtxMInimos
             // 
-            this.vtxMInimos.Location = new System.Drawing.Point(474, 18);
-            this.vtxMInimos.Size = new System.Drawing.Size(150, 20);
+            this.vtxMInimos.Location = new System.Drawing.Point(256, 16);
+            this.vtxMInimos.Size = new System.Drawing.Size(100, 20);
             this.vtxMInimos.Name = "vtxMInimos";
             this.vtxMInimos.ReadOnly = true;
             this.vtxMInimos.Text = "MInimos";
             // 
             // txMaximos
             // 
-            this.txMaximos.Location = new System.Drawing.Point(630, 18);
-            this.txMaximos.Size = new System.Drawing.Size(150, 20);
+            this.txMaximos.Location = new System.Drawing.Point(608, 16);
+            this.txMaximos.Size = new System.Drawing.Size(140, 20);
             this.txMaximos.Name = "txMaximos";
             // 
             // vtxMaximos
             // 
-            this.vtxMaximos.Location = new System.Drawing.Point(6, 44);
-            this.vtxMaximos.Size = new System.Drawing.Size(150, 20);
+            this.vtxMaximos.Location = new System.Drawing.Point(506, 16);
+            this.vtxMaximos.Size = new System.Drawing.Size(100, 20);
             this.vtxMaximos.Name = "vtxMaximos";
             this.vtxMaximos.ReadOnly = true;
             this.vtxMaximos.Text = "Maximos";
@@ -343,49 +352,49 @@ namespace Zalnotor.Formularios
             this.groupBox2.Controls.Add(this.vtxLinea2);
             this.groupBox2.Controls.Add(this.txLinea1);
             this.groupBox2.Controls.Add(this.vtxLinea1);
-            this.groupBox2.Location = new System.Drawing.Point(6, 355);
-            this.groupBox2.Size = new System.Drawing.Size(790, 80);
+            this.groupBox2.Location = new System.Drawing.Point(6, 220);
+            this.groupBox2.Size = new System.Drawing.Size(790, 44);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Text = "groupBox2";
+            this.groupBox2.Text = "Lineas";
             // 
             // txLinea3
             // 
-            this.txLinea3.Location = new System.Drawing.Point(6, 18);
-            this.txLinea3.Size = new System.Drawing.Size(150, 20);
+            this.txLinea3.Location = new System.Drawing.Point(608, 16);
+            this.txLinea3.Size = new System.Drawing.Size(140, 20);
             this.txLinea3.Name = "txLinea3";
             // 
             // vtxLinea3
             // 
-            this.vtxLinea3.Location = new System.Drawing.Point(162, 18);
-            this.vtxLinea3.Size = new System.Drawing.Size(150, 20);
+            this.vtxLinea3.Location = new System.Drawing.Point(506, 16);
+            this.vtxLinea3.Size = new System.Drawing.Size(100, 20);
             this.vtxLinea3.Name = "vtxLinea3";
             this.vtxLinea3.ReadOnly = true;
             this.vtxLinea3.Text = "Linea3";
             // 
             // txLinea2
             // 
-            this.txLinea2.Location = new System.Drawing.Point(318, 18);
-            this.txLinea2.Size = new System.Drawing.Size(150, 20);
+            this.txLinea2.Location = new System.Drawing.Point(358, 16);
+            this.txLinea2.Size = new System.Drawing.Size(140, 20);
             this.txLinea2.Name = "txLinea2";
             // 
             // vtxLinea2
             // 
-            this.vtxLinea2.Location = new System.Drawing.Point(474, 18);
-            this.vtxLinea2.Size = new System.Drawing.Size(150, 20);
+            this.vtxLinea2.Location = new System.Drawing.Point(256, 16);
+            this.vtxLinea2.Size = new System.Drawing.Size(100, 20);
             this.vtxLinea2.Name = "vtxLinea2";
             this.vtxLinea2.ReadOnly = true;
             this.vtxLinea2.Text = "Linea2";
             // 
             // txLinea1
             // 
-            this.txLinea1.Location = new System.Drawing.Point(630, 18);
-            this.txLinea1.Size = new System.Drawing.Size(150, 20);
+            this.txLinea1.Location = new System.Drawing.Point(108, 16);
+            this.txLinea1.Size = new System.Drawing.Size(140, 20);
             this.txLinea1.Name = "txLinea1";
             // 
             // vtxLinea1
             // 
-            this.vtxLinea1.Location = new System.Drawing.Point(6, 44);
-            this.vtxLinea1.Size = new System.Drawing.Size(150, 20);
+            this.vtxLinea1.Location = new System.Drawing.Point(6, 16);
+            this.vtxLinea1.Size = new System.Drawing.Size(100, 20);
             this.vtxLinea1.Name = "vtxLinea1";
             this.vtxLinea1.ReadOnly = true;
             this.vtxLinea1.Text = "Linea1";
@@ -398,49 +407,49 @@ namespace Zalnotor.Formularios
             this.groupBox1.Controls.Add(this.vtxGrupo2);
             this.groupBox1.Controls.Add(this.txGrupo1);
             this.groupBox1.Controls.Add(this.vtxGrupo1);
-            this.groupBox1.Location = new System.Drawing.Point(6, 441);
-            this.groupBox1.Size = new System.Drawing.Size(790, 80);
+            this.groupBox1.Location = new System.Drawing.Point(6, 268);
+            this.groupBox1.Size = new System.Drawing.Size(790, 44);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Text = "groupBox1";
+            this.groupBox1.Text = "Grupos";
             // 
             // txGrupo3
             // 
-            this.txGrupo3.Location = new System.Drawing.Point(6, 18);
-            this.txGrupo3.Size = new System.Drawing.Size(150, 20);
+            this.txGrupo3.Location = new System.Drawing.Point(608, 16);
+            this.txGrupo3.Size = new System.Drawing.Size(140, 20);
             this.txGrupo3.Name = "txGrupo3";
             // 
             // vtxGrupo3
             // 
-            this.vtxGrupo3.Location = new System.Drawing.Point(162, 18);
-            this.vtxGrupo3.Size = new System.Drawing.Size(150, 20);
+            this.vtxGrupo3.Location = new System.Drawing.Point(506, 16);
+            this.vtxGrupo3.Size = new System.Drawing.Size(100, 20);
             this.vtxGrupo3.Name = "vtxGrupo3";
             this.vtxGrupo3.ReadOnly = true;
             this.vtxGrupo3.Text = "Grupo3";
             // 
             // txGrupo2
             // 
-            this.txGrupo2.Location = new System.Drawing.Point(318, 18);
-            this.txGrupo2.Size = new System.Drawing.Size(150, 20);
+            this.txGrupo2.Location = new System.Drawing.Point(358, 16);
+            this.txGrupo2.Size = new System.Drawing.Size(140, 20);
             this.txGrupo2.Name = "txGrupo2";
             // 
             // vtxGrupo2
             // 
-            this.vtxGrupo2.Location = new System.Drawing.Point(474, 18);
-            this.vtxGrupo2.Size = new System.Drawing.Size(150, 20);
+            this.vtxGrupo2.Location = new System.Drawing.Point(256, 16);
+            this.vtxGrupo2.Size = new System.Drawing.Size(100, 20);
             this.vtxGrupo2.Name = "vtxGrupo2";
             this.vtxGrupo2.ReadOnly = true;
             this.vtxGrupo2.Text = "Grupo2";
             // 
             // txGrupo1
             // 
-            this.txGrupo1.Location = new System.Drawing.Point(630, 18);
-            this.txGrupo1.Size = new System.Drawing.Size(150, 20);
+            this.txGrupo1.Location = new System.Drawing.Point(108, 16);
+            this.txGrupo1.Size = new System.Drawing.Size(140, 20);
             this.txGrupo1.Name = "txGrupo1";
             // 
             // vtxGrupo1
             // 
-            this.vtxGrupo1.Location = new System.Drawing.Point(6, 44);
-            this.vtxGrupo1.Size = new System.Drawing.Size(150, 20);
+            this.vtxGrupo1.Location = new System.Drawing.Point(6, 16);
+            this.vtxGrupo1.Size = new System.Drawing.Size(100, 20);
             this.vtxGrupo1.Name = "vtxGrupo1";
             this.vtxGrupo1.ReadOnly = true;
             this.vtxGrupo1.Text = "Grupo1";
@@ -451,7 +460,7 @@ namespace Zalnotor.Formularios
             this.tabAtributos.Controls.Add(this.groupBox13);
             this.tabAtributos.AutoScroll = true;
             this.tabAtributos.Name = "tabAtributos";
-            this.tabAtributos.Text = "tabAtributos";
+            this.tabAtributos.Text = "Precios e Impuestos";
             // 
             // groupBox8
             // 
@@ -506,341 +515,379 @@ namespace Zalnotor.Formularios
             this.groupBox8.Controls.Add(this.vtxlista3);
             this.groupBox8.Controls.Add(this.vtxlista2);
             this.groupBox8.Controls.Add(this.vtxlista1);
-            this.groupBox8.Location = new System.Drawing.Point(6, 6);
-            this.groupBox8.Size = new System.Drawing.Size(790, 314);
+            this.groupBox8.Location = new System.Drawing.Point(6, 4);
+            this.groupBox8.Size = new System.Drawing.Size(364, 306);
             this.groupBox8.Name = "groupBox8";
-            this.groupBox8.Text = "groupBox8";
+            this.groupBox8.Text = "Listas de Precio";
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(6, 18);
-            this.label8.Size = new System.Drawing.Size(120, 18);
+            this.label8.Location = new System.Drawing.Point(88, 19);
+            this.label8.Size = new System.Drawing.Size(60, 18);
             this.label8.Name = "label8";
-            this.label8.Text = "label8";
+            this.label8.Text = "Precio $";
             this.label8.AutoSize = true;
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(132, 18);
-            this.label3.Size = new System.Drawing.Size(120, 18);
+            this.label3.Location = new System.Drawing.Point(236, 19);
+            this.label3.Size = new System.Drawing.Size(80, 18);
             this.label3.Name = "label3";
-            this.label3.Text = "label3";
+            this.label3.Text = "Porcentaje";
             this.label3.AutoSize = true;
             // 
             // textBox9
             // 
-            this.textBox9.Location = new System.Drawing.Point(258, 18);
-            this.textBox9.Size = new System.Drawing.Size(150, 20);
+            this.textBox9.Location = new System.Drawing.Point(6, 16);
+            this.textBox9.Size = new System.Drawing.Size(80, 20);
             this.textBox9.Name = "textBox9";
+            this.textBox9.Text = "Lista";
+            this.textBox9.ReadOnly = true;
             // 
             // txpocen12
             // 
-            this.txpocen12.Location = new System.Drawing.Point(414, 18);
-            this.txpocen12.Size = new System.Drawing.Size(150, 20);
+            this.txpocen12.Location = new System.Drawing.Point(236, 280);
+            this.txpocen12.Size = new System.Drawing.Size(120, 20);
             this.txpocen12.Name = "txpocen12";
             // 
             // txpocen11
             // 
-            this.txpocen11.Location = new System.Drawing.Point(570, 18);
-            this.txpocen11.Size = new System.Drawing.Size(150, 20);
+            this.txpocen11.Location = new System.Drawing.Point(236, 258);
+            this.txpocen11.Size = new System.Drawing.Size(120, 20);
             this.txpocen11.Name = "txpocen11";
             // 
             // txpocen10
             // 
-            this.txpocen10.Location = new System.Drawing.Point(6, 44);
-            this.txpocen10.Size = new System.Drawing.Size(150, 20);
+            this.txpocen10.Location = new System.Drawing.Point(236, 236);
+            this.txpocen10.Size = new System.Drawing.Size(120, 20);
             this.txpocen10.Name = "txpocen10";
             // 
             // txpocen9
             // 
-            this.txpocen9.Location = new System.Drawing.Point(162, 44);
-            this.txpocen9.Size = new System.Drawing.Size(150, 20);
+            this.txpocen9.Location = new System.Drawing.Point(236, 214);
+            this.txpocen9.Size = new System.Drawing.Size(120, 20);
             this.txpocen9.Name = "txpocen9";
             // 
             // txpocen8
             // 
-            this.txpocen8.Location = new System.Drawing.Point(318, 44);
-            this.txpocen8.Size = new System.Drawing.Size(150, 20);
+            this.txpocen8.Location = new System.Drawing.Point(236, 192);
+            this.txpocen8.Size = new System.Drawing.Size(120, 20);
             this.txpocen8.Name = "txpocen8";
             // 
             // txpocen7
             // 
-            this.txpocen7.Location = new System.Drawing.Point(474, 44);
-            this.txpocen7.Size = new System.Drawing.Size(150, 20);
+            this.txpocen7.Location = new System.Drawing.Point(236, 170);
+            this.txpocen7.Size = new System.Drawing.Size(120, 20);
             this.txpocen7.Name = "txpocen7";
             // 
             // txpocen6
             // 
-            this.txpocen6.Location = new System.Drawing.Point(630, 44);
-            this.txpocen6.Size = new System.Drawing.Size(150, 20);
+            this.txpocen6.Location = new System.Drawing.Point(236, 148);
+            this.txpocen6.Size = new System.Drawing.Size(120, 20);
             this.txpocen6.Name = "txpocen6";
             // 
             // txpocen5
             // 
-            this.txpocen5.Location = new System.Drawing.Point(6, 70);
-            this.txpocen5.Size = new System.Drawing.Size(150, 20);
+            this.txpocen5.Location = new System.Drawing.Point(236, 126);
+            this.txpocen5.Size = new System.Drawing.Size(120, 20);
             this.txpocen5.Name = "txpocen5";
             // 
             // txpocen4
             // 
-            this.txpocen4.Location = new System.Drawing.Point(162, 70);
-            this.txpocen4.Size = new System.Drawing.Size(150, 20);
+            this.txpocen4.Location = new System.Drawing.Point(236, 104);
+            this.txpocen4.Size = new System.Drawing.Size(120, 20);
             this.txpocen4.Name = "txpocen4";
             // 
             // txpocen3
             // 
-            this.txpocen3.Location = new System.Drawing.Point(318, 70);
-            this.txpocen3.Size = new System.Drawing.Size(150, 20);
+            this.txpocen3.Location = new System.Drawing.Point(236, 82);
+            this.txpocen3.Size = new System.Drawing.Size(120, 20);
             this.txpocen3.Name = "txpocen3";
             // 
             // txpocen2
             // 
-            this.txpocen2.Location = new System.Drawing.Point(474, 70);
-            this.txpocen2.Size = new System.Drawing.Size(150, 20);
+            this.txpocen2.Location = new System.Drawing.Point(236, 60);
+            this.txpocen2.Size = new System.Drawing.Size(120, 20);
             this.txpocen2.Name = "txpocen2";
             // 
             // txpocen1
             // 
-            this.txpocen1.Location = new System.Drawing.Point(630, 70);
-            this.txpocen1.Size = new System.Drawing.Size(150, 20);
+            this.txpocen1.Location = new System.Drawing.Point(236, 38);
+            this.txpocen1.Size = new System.Drawing.Size(120, 20);
             this.txpocen1.Name = "txpocen1";
             // 
             // textBox7
             // 
-            this.textBox7.Location = new System.Drawing.Point(6, 96);
-            this.textBox7.Size = new System.Drawing.Size(150, 20);
+            this.textBox7.Location = new System.Drawing.Point(88, 280);
+            this.textBox7.Size = new System.Drawing.Size(22, 20);
             this.textBox7.Name = "textBox7";
+            this.textBox7.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox7.Text = "$";
+            this.textBox7.ReadOnly = true;
             // 
             // txLista12
             // 
-            this.txLista12.Location = new System.Drawing.Point(162, 96);
-            this.txLista12.Size = new System.Drawing.Size(150, 20);
+            this.txLista12.Location = new System.Drawing.Point(112, 280);
+            this.txLista12.Size = new System.Drawing.Size(120, 20);
             this.txLista12.Name = "txLista12";
             // 
             // vtxlista12
             // 
-            this.vtxlista12.Location = new System.Drawing.Point(318, 96);
-            this.vtxlista12.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista12.Location = new System.Drawing.Point(6, 280);
+            this.vtxlista12.Size = new System.Drawing.Size(80, 20);
             this.vtxlista12.Name = "vtxlista12";
             this.vtxlista12.ReadOnly = true;
             this.vtxlista12.Text = "lista12";
             // 
             // textBox14
             // 
-            this.textBox14.Location = new System.Drawing.Point(474, 96);
-            this.textBox14.Size = new System.Drawing.Size(150, 20);
+            this.textBox14.Location = new System.Drawing.Point(88, 258);
+            this.textBox14.Size = new System.Drawing.Size(22, 20);
             this.textBox14.Name = "textBox14";
+            this.textBox14.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox14.Text = "$";
+            this.textBox14.ReadOnly = true;
             // 
             // txLista11
             // 
-            this.txLista11.Location = new System.Drawing.Point(630, 96);
-            this.txLista11.Size = new System.Drawing.Size(150, 20);
+            this.txLista11.Location = new System.Drawing.Point(112, 258);
+            this.txLista11.Size = new System.Drawing.Size(120, 20);
             this.txLista11.Name = "txLista11";
             // 
             // vtxlista11
             // 
-            this.vtxlista11.Location = new System.Drawing.Point(6, 122);
-            this.vtxlista11.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista11.Location = new System.Drawing.Point(6, 258);
+            this.vtxlista11.Size = new System.Drawing.Size(80, 20);
             this.vtxlista11.Name = "vtxlista11";
             this.vtxlista11.ReadOnly = true;
             this.vtxlista11.Text = "lista11";
             // 
             // textBox34
             // 
-            this.textBox34.Location = new System.Drawing.Point(162, 122);
-            this.textBox34.Size = new System.Drawing.Size(150, 20);
+            this.textBox34.Location = new System.Drawing.Point(88, 236);
+            this.textBox34.Size = new System.Drawing.Size(22, 20);
             this.textBox34.Name = "textBox34";
+            this.textBox34.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox34.Text = "$";
+            this.textBox34.ReadOnly = true;
             // 
             // txLista10
             // 
-            this.txLista10.Location = new System.Drawing.Point(318, 122);
-            this.txLista10.Size = new System.Drawing.Size(150, 20);
+            this.txLista10.Location = new System.Drawing.Point(112, 236);
+            this.txLista10.Size = new System.Drawing.Size(120, 20);
             this.txLista10.Name = "txLista10";
             // 
             // vtxlista10
             // 
-            this.vtxlista10.Location = new System.Drawing.Point(474, 122);
-            this.vtxlista10.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista10.Location = new System.Drawing.Point(6, 236);
+            this.vtxlista10.Size = new System.Drawing.Size(80, 20);
             this.vtxlista10.Name = "vtxlista10";
             this.vtxlista10.ReadOnly = true;
             this.vtxlista10.Text = "lista10";
             // 
             // textBox25
             // 
-            this.textBox25.Location = new System.Drawing.Point(630, 122);
-            this.textBox25.Size = new System.Drawing.Size(150, 20);
+            this.textBox25.Location = new System.Drawing.Point(88, 214);
+            this.textBox25.Size = new System.Drawing.Size(22, 20);
             this.textBox25.Name = "textBox25";
+            this.textBox25.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox25.Text = "$";
+            this.textBox25.ReadOnly = true;
             // 
             // txLista9
             // 
-            this.txLista9.Location = new System.Drawing.Point(6, 148);
-            this.txLista9.Size = new System.Drawing.Size(150, 20);
+            this.txLista9.Location = new System.Drawing.Point(112, 214);
+            this.txLista9.Size = new System.Drawing.Size(120, 20);
             this.txLista9.Name = "txLista9";
             // 
             // textBox27
             // 
-            this.textBox27.Location = new System.Drawing.Point(162, 148);
-            this.textBox27.Size = new System.Drawing.Size(150, 20);
+            this.textBox27.Location = new System.Drawing.Point(88, 192);
+            this.textBox27.Size = new System.Drawing.Size(22, 20);
             this.textBox27.Name = "textBox27";
+            this.textBox27.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox27.Text = "$";
+            this.textBox27.ReadOnly = true;
             // 
             // txLista8
             // 
-            this.txLista8.Location = new System.Drawing.Point(318, 148);
-            this.txLista8.Size = new System.Drawing.Size(150, 20);
+            this.txLista8.Location = new System.Drawing.Point(112, 192);
+            this.txLista8.Size = new System.Drawing.Size(120, 20);
             this.txLista8.Name = "txLista8";
             // 
             // textBox29
             // 
-            this.textBox29.Location = new System.Drawing.Point(474, 148);
-            this.textBox29.Size = new System.Drawing.Size(150, 20);
+            this.textBox29.Location = new System.Drawing.Point(88, 170);
+            this.textBox29.Size = new System.Drawing.Size(22, 20);
             this.textBox29.Name = "textBox29";
+            this.textBox29.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox29.Text = "$";
+            this.textBox29.ReadOnly = true;
             // 
             // txLista7
             // 
-            this.txLista7.Location = new System.Drawing.Point(630, 148);
-            this.txLista7.Size = new System.Drawing.Size(150, 20);
+            this.txLista7.Location = new System.Drawing.Point(112, 170);
+            this.txLista7.Size = new System.Drawing.Size(120, 20);
             this.txLista7.Name = "txLista7";
             // 
             // vtxlista9
             // 
-            this.vtxlista9.Location = new System.Drawing.Point(6, 174);
-            this.vtxlista9.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista9.Location = new System.Drawing.Point(6, 214);
+            this.vtxlista9.Size = new System.Drawing.Size(80, 20);
             this.vtxlista9.Name = "vtxlista9";
             this.vtxlista9.ReadOnly = true;
             this.vtxlista9.Text = "lista9";
             // 
             // vtxlista8
             // 
-            this.vtxlista8.Location = new System.Drawing.Point(162, 174);
-            this.vtxlista8.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista8.Location = new System.Drawing.Point(6, 192);
+            this.vtxlista8.Size = new System.Drawing.Size(80, 20);
             this.vtxlista8.Name = "vtxlista8";
             this.vtxlista8.ReadOnly = true;
             this.vtxlista8.Text = "lista8";
             // 
             // vtxlista7
             // 
-            this.vtxlista7.Location = new System.Drawing.Point(318, 174);
-            this.vtxlista7.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista7.Location = new System.Drawing.Point(6, 170);
+            this.vtxlista7.Size = new System.Drawing.Size(80, 20);
             this.vtxlista7.Name = "vtxlista7";
             this.vtxlista7.ReadOnly = true;
             this.vtxlista7.Text = "lista7";
             // 
             // textBox12
             // 
-            this.textBox12.Location = new System.Drawing.Point(474, 174);
-            this.textBox12.Size = new System.Drawing.Size(150, 20);
+            this.textBox12.Location = new System.Drawing.Point(88, 148);
+            this.textBox12.Size = new System.Drawing.Size(22, 20);
             this.textBox12.Name = "textBox12";
+            this.textBox12.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox12.Text = "$";
+            this.textBox12.ReadOnly = true;
             // 
             // txLista6
             // 
-            this.txLista6.Location = new System.Drawing.Point(630, 174);
-            this.txLista6.Size = new System.Drawing.Size(150, 20);
+            this.txLista6.Location = new System.Drawing.Point(112, 148);
+            this.txLista6.Size = new System.Drawing.Size(120, 20);
             this.txLista6.Name = "txLista6";
             // 
             // textBox15
             // 
-            this.textBox15.Location = new System.Drawing.Point(6, 200);
-            this.textBox15.Size = new System.Drawing.Size(150, 20);
+            this.textBox15.Location = new System.Drawing.Point(88, 126);
+            this.textBox15.Size = new System.Drawing.Size(22, 20);
             this.textBox15.Name = "textBox15";
+            this.textBox15.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox15.Text = "$";
+            this.textBox15.ReadOnly = true;
             // 
             // txLista5
             // 
-            this.txLista5.Location = new System.Drawing.Point(162, 200);
-            this.txLista5.Size = new System.Drawing.Size(150, 20);
+            this.txLista5.Location = new System.Drawing.Point(112, 126);
+            this.txLista5.Size = new System.Drawing.Size(120, 20);
             this.txLista5.Name = "txLista5";
             // 
             // textBox20
             // 
-            this.textBox20.Location = new System.Drawing.Point(318, 200);
-            this.textBox20.Size = new System.Drawing.Size(150, 20);
+            this.textBox20.Location = new System.Drawing.Point(88, 104);
+            this.textBox20.Size = new System.Drawing.Size(22, 20);
             this.textBox20.Name = "textBox20";
+            this.textBox20.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox20.Text = "$";
+            this.textBox20.ReadOnly = true;
             // 
             // txLista4
             // 
-            this.txLista4.Location = new System.Drawing.Point(474, 200);
-            this.txLista4.Size = new System.Drawing.Size(150, 20);
+            this.txLista4.Location = new System.Drawing.Point(112, 104);
+            this.txLista4.Size = new System.Drawing.Size(120, 20);
             this.txLista4.Name = "txLista4";
             // 
             // vtxlista6
             // 
-            this.vtxlista6.Location = new System.Drawing.Point(630, 200);
-            this.vtxlista6.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista6.Location = new System.Drawing.Point(6, 148);
+            this.vtxlista6.Size = new System.Drawing.Size(80, 20);
             this.vtxlista6.Name = "vtxlista6";
             this.vtxlista6.ReadOnly = true;
             this.vtxlista6.Text = "lista6";
             // 
             // vtxlista5
             // 
-            this.vtxlista5.Location = new System.Drawing.Point(6, 226);
-            this.vtxlista5.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista5.Location = new System.Drawing.Point(6, 126);
+            this.vtxlista5.Size = new System.Drawing.Size(80, 20);
             this.vtxlista5.Name = "vtxlista5";
             this.vtxlista5.ReadOnly = true;
             this.vtxlista5.Text = "lista5";
             // 
             // vtxlista4
             // 
-            this.vtxlista4.Location = new System.Drawing.Point(162, 226);
-            this.vtxlista4.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista4.Location = new System.Drawing.Point(6, 104);
+            this.vtxlista4.Size = new System.Drawing.Size(80, 20);
             this.vtxlista4.Name = "vtxlista4";
             this.vtxlista4.ReadOnly = true;
             this.vtxlista4.Text = "lista4";
             // 
             // textBox10
             // 
-            this.textBox10.Location = new System.Drawing.Point(318, 226);
-            this.textBox10.Size = new System.Drawing.Size(150, 20);
+            this.textBox10.Location = new System.Drawing.Point(88, 82);
+            this.textBox10.Size = new System.Drawing.Size(22, 20);
             this.textBox10.Name = "textBox10";
+            this.textBox10.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox10.Text = "$";
+            this.textBox10.ReadOnly = true;
             // 
             // txLista3
             // 
-            this.txLista3.Location = new System.Drawing.Point(474, 226);
-            this.txLista3.Size = new System.Drawing.Size(150, 20);
+            this.txLista3.Location = new System.Drawing.Point(112, 82);
+            this.txLista3.Size = new System.Drawing.Size(120, 20);
             this.txLista3.Name = "txLista3";
             // 
             // textBox8
             // 
-            this.textBox8.Location = new System.Drawing.Point(630, 226);
-            this.textBox8.Size = new System.Drawing.Size(150, 20);
+            this.textBox8.Location = new System.Drawing.Point(88, 60);
+            this.textBox8.Size = new System.Drawing.Size(22, 20);
             this.textBox8.Name = "textBox8";
+            this.textBox8.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox8.Text = "$";
+            this.textBox8.ReadOnly = true;
             // 
             // txLista2
             // 
-            this.txLista2.Location = new System.Drawing.Point(6, 252);
-            this.txLista2.Size = new System.Drawing.Size(150, 20);
+            this.txLista2.Location = new System.Drawing.Point(112, 60);
+            this.txLista2.Size = new System.Drawing.Size(120, 20);
             this.txLista2.Name = "txLista2";
             // 
             // txpSubtotal
             // 
-            this.txpSubtotal.Location = new System.Drawing.Point(162, 252);
-            this.txpSubtotal.Size = new System.Drawing.Size(150, 20);
+            this.txpSubtotal.Location = new System.Drawing.Point(88, 38);
+            this.txpSubtotal.Size = new System.Drawing.Size(22, 20);
             this.txpSubtotal.Name = "txpSubtotal";
+            this.txpSubtotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txpSubtotal.Text = "$";
+            this.txpSubtotal.ReadOnly = true;
             // 
             // txLista1
             // 
-            this.txLista1.Location = new System.Drawing.Point(318, 252);
-            this.txLista1.Size = new System.Drawing.Size(150, 20);
+            this.txLista1.Location = new System.Drawing.Point(112, 38);
+            this.txLista1.Size = new System.Drawing.Size(120, 20);
             this.txLista1.Name = "txLista1";
             // 
             // vtxlista3
             // 
-            this.vtxlista3.Location = new System.Drawing.Point(474, 252);
-            this.vtxlista3.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista3.Location = new System.Drawing.Point(6, 82);
+            this.vtxlista3.Size = new System.Drawing.Size(80, 20);
             this.vtxlista3.Name = "vtxlista3";
             this.vtxlista3.ReadOnly = true;
             this.vtxlista3.Text = "lista3";
             // 
             // vtxlista2
             // 
-            this.vtxlista2.Location = new System.Drawing.Point(630, 252);
-            this.vtxlista2.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista2.Location = new System.Drawing.Point(6, 60);
+            this.vtxlista2.Size = new System.Drawing.Size(80, 20);
             this.vtxlista2.Name = "vtxlista2";
             this.vtxlista2.ReadOnly = true;
             this.vtxlista2.Text = "lista2";
             // 
             // vtxlista1
             // 
-            this.vtxlista1.Location = new System.Drawing.Point(6, 278);
-            this.vtxlista1.Size = new System.Drawing.Size(150, 20);
+            this.vtxlista1.Location = new System.Drawing.Point(6, 38);
+            this.vtxlista1.Size = new System.Drawing.Size(80, 20);
             this.vtxlista1.Name = "vtxlista1";
             this.vtxlista1.ReadOnly = true;
             this.vtxlista1.Text = "lista1";
@@ -853,49 +900,49 @@ namespace Zalnotor.Formularios
             this.groupBox13.Controls.Add(this.cbImpuestos);
             this.groupBox13.Controls.Add(this.vtxretenciones);
             this.groupBox13.Controls.Add(this.vtxImpuestos);
-            this.groupBox13.Location = new System.Drawing.Point(6, 326);
-            this.groupBox13.Size = new System.Drawing.Size(790, 81);
+            this.groupBox13.Location = new System.Drawing.Point(376, 4);
+            this.groupBox13.Size = new System.Drawing.Size(414, 92);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.Text = "Impuestos y Retenciones";
             // 
             // cbClaseContabilizacion
             // 
-            this.cbClaseContabilizacion.Location = new System.Drawing.Point(6, 18);
-            this.cbClaseContabilizacion.Size = new System.Drawing.Size(150, 21);
+            this.cbClaseContabilizacion.Location = new System.Drawing.Point(148, 16);
+            this.cbClaseContabilizacion.Size = new System.Drawing.Size(256, 21);
             this.cbClaseContabilizacion.Name = "cbClaseContabilizacion";
             // 
             // vtxAutorretenciones
             // 
-            this.vtxAutorretenciones.Location = new System.Drawing.Point(162, 18);
-            this.vtxAutorretenciones.Size = new System.Drawing.Size(150, 20);
+            this.vtxAutorretenciones.Location = new System.Drawing.Point(6, 16);
+            this.vtxAutorretenciones.Size = new System.Drawing.Size(140, 20);
             this.vtxAutorretenciones.Name = "vtxAutorretenciones";
             this.vtxAutorretenciones.ReadOnly = true;
-            this.vtxAutorretenciones.Text = "Autorretenciones";
+            this.vtxAutorretenciones.Text = "Clase Contabilizacion";
             // 
             // cbRetenciones
             // 
-            this.cbRetenciones.Location = new System.Drawing.Point(318, 18);
-            this.cbRetenciones.Size = new System.Drawing.Size(150, 21);
+            this.cbRetenciones.Location = new System.Drawing.Point(148, 64);
+            this.cbRetenciones.Size = new System.Drawing.Size(256, 21);
             this.cbRetenciones.Name = "cbRetenciones";
             // 
             // cbImpuestos
             // 
-            this.cbImpuestos.Location = new System.Drawing.Point(474, 18);
-            this.cbImpuestos.Size = new System.Drawing.Size(150, 21);
+            this.cbImpuestos.Location = new System.Drawing.Point(148, 40);
+            this.cbImpuestos.Size = new System.Drawing.Size(256, 21);
             this.cbImpuestos.Name = "cbImpuestos";
             // 
             // vtxretenciones
             // 
-            this.vtxretenciones.Location = new System.Drawing.Point(630, 18);
-            this.vtxretenciones.Size = new System.Drawing.Size(150, 20);
+            this.vtxretenciones.Location = new System.Drawing.Point(6, 64);
+            this.vtxretenciones.Size = new System.Drawing.Size(140, 20);
             this.vtxretenciones.Name = "vtxretenciones";
             this.vtxretenciones.ReadOnly = true;
             this.vtxretenciones.Text = "retenciones";
             // 
             // vtxImpuestos
             // 
-            this.vtxImpuestos.Location = new System.Drawing.Point(6, 45);
-            this.vtxImpuestos.Size = new System.Drawing.Size(150, 20);
+            this.vtxImpuestos.Location = new System.Drawing.Point(6, 40);
+            this.vtxImpuestos.Size = new System.Drawing.Size(140, 20);
             this.vtxImpuestos.Name = "vtxImpuestos";
             this.vtxImpuestos.ReadOnly = true;
             this.vtxImpuestos.Text = "Impuestos";
@@ -914,31 +961,34 @@ namespace Zalnotor.Formularios
             this.tabPage5.Controls.Add(this.panel11);
             this.tabPage5.AutoScroll = true;
             this.tabPage5.Name = "tabPage5";
-            this.tabPage5.Text = "tabPage5";
+            this.tabPage5.Text = "Compras";
             // 
             // BNCompras
             // 
             this.BNCompras.AddNewItem = null;
             this.BNCompras.CountItem = null;
             this.BNCompras.DeleteItem = null;
-            this.BNCompras.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripLabel2, this.toolStripButton5, this.toolStripButton6, this.toolStripSeparator6, this.toolStripTextBox8, this.toolStripSeparator7, this.toolStripButton7, this.toolStripButton8, this.toolStripSeparator8, this.toolStripSeparator14, this.toolStripSeparator15, this.toolStripTextBox1, this.tsTXnumC, this.toolStripButton10 });
+            this.BNCompras.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton5, this.toolStripButton6, this.toolStripSeparator6, this.toolStripTextBox8, this.toolStripLabel2, this.toolStripSeparator7, this.toolStripButton7, this.toolStripButton8, this.toolStripSeparator8, this.toolStripSeparator14, this.toolStripSeparator15, this.toolStripTextBox1, this.tsTXnumC, this.toolStripButton10 });
             this.BNCompras.Dock = System.Windows.Forms.DockStyle.Top;
             this.BNCompras.Name = "BNCompras";
             // 
             // toolStripLabel2
             // 
             this.toolStripLabel2.Name = "toolStripLabel2";
-            this.toolStripLabel2.Text = "toolStripLabel2";
+            this.toolStripLabel2.ToolTipText = "Número total de elementos";
+            this.toolStripLabel2.Text = "of {0}";
             // 
             // toolStripButton5
             // 
             this.toolStripButton5.Name = "toolStripButton5";
-            this.toolStripButton5.Text = "toolStripButton5";
+            this.toolStripButton5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton5.Text = "Mover primero";
             // 
             // toolStripButton6
             // 
             this.toolStripButton6.Name = "toolStripButton6";
-            this.toolStripButton6.Text = "toolStripButton6";
+            this.toolStripButton6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton6.Text = "Mover anterior";
             // 
             // toolStripSeparator6
             // 
@@ -947,6 +997,12 @@ namespace Zalnotor.Formularios
             // toolStripTextBox8
             // 
             this.toolStripTextBox8.Name = "toolStripTextBox8";
+            this.toolStripTextBox8.Font = new System.Drawing.Font("Segoe UI", 9F);
+            this.toolStripTextBox8.ToolTipText = "Posición actual";
+            this.toolStripTextBox8.Text = "0";
+            this.toolStripTextBox8.Size = new System.Drawing.Size(50, 23);
+            this.toolStripTextBox8.AutoSize = false;
+            this.toolStripTextBox8.AccessibleName = "Posición";
             // 
             // toolStripSeparator7
             // 
@@ -955,12 +1011,14 @@ namespace Zalnotor.Formularios
             // toolStripButton7
             // 
             this.toolStripButton7.Name = "toolStripButton7";
-            this.toolStripButton7.Text = "toolStripButton7";
+            this.toolStripButton7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton7.Text = "Mover siguiente";
             // 
             // toolStripButton8
             // 
             this.toolStripButton8.Name = "toolStripButton8";
-            this.toolStripButton8.Text = "toolStripButton8";
+            this.toolStripButton8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton8.Text = "Mover último";
             // 
             // toolStripSeparator8
             // 
@@ -977,16 +1035,21 @@ namespace Zalnotor.Formularios
             // toolStripTextBox1
             // 
             this.toolStripTextBox1.Name = "toolStripTextBox1";
+            this.toolStripTextBox1.Font = new System.Drawing.Font("Segoe UI", 9F);
+            this.toolStripTextBox1.Text = "Cantidad de registros a Mostrar";
+            this.toolStripTextBox1.Size = new System.Drawing.Size(200, 25);
+            this.toolStripTextBox1.ReadOnly = true;
             // 
             // tsTXnumC
             // 
             this.tsTXnumC.Name = "tsTXnumC";
+            this.tsTXnumC.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.tsTXnumC.Text = "50";
             // 
             // toolStripButton10
             // 
             this.toolStripButton10.Name = "toolStripButton10";
-            this.toolStripButton10.Text = "toolStripButton10";
+            this.toolStripButton10.Text = "Actualizar";
             // 
             // panel11
             // 
@@ -1009,31 +1072,34 @@ namespace Zalnotor.Formularios
             this.tabFinanzas.Controls.Add(this.panel10);
             this.tabFinanzas.AutoScroll = true;
             this.tabFinanzas.Name = "tabFinanzas";
-            this.tabFinanzas.Text = "tabFinanzas";
+            this.tabFinanzas.Text = "Ventas";
             // 
             // BNVentas
             // 
             this.BNVentas.AddNewItem = null;
             this.BNVentas.CountItem = null;
             this.BNVentas.DeleteItem = null;
-            this.BNVentas.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripLabel3, this.toolStripButton11, this.toolStripButton12, this.toolStripSeparator9, this.toolStripTextBox4, this.toolStripSeparator10, this.toolStripButton13, this.toolStripButton14, this.toolStripSeparator11, this.toolStripSeparator12, this.toolStripSeparator13, this.toolStripTextBox2, this.tsTXnumV, this.toolStripButton9 });
+            this.BNVentas.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton11, this.toolStripButton12, this.toolStripSeparator9, this.toolStripTextBox4, this.toolStripLabel3, this.toolStripSeparator10, this.toolStripButton13, this.toolStripButton14, this.toolStripSeparator11, this.toolStripSeparator12, this.toolStripSeparator13, this.toolStripTextBox2, this.tsTXnumV, this.toolStripButton9 });
             this.BNVentas.Dock = System.Windows.Forms.DockStyle.Top;
             this.BNVentas.Name = "BNVentas";
             // 
             // toolStripLabel3
             // 
             this.toolStripLabel3.Name = "toolStripLabel3";
-            this.toolStripLabel3.Text = "toolStripLabel3";
+            this.toolStripLabel3.ToolTipText = "Número total de elementos";
+            this.toolStripLabel3.Text = "of {0}";
             // 
             // toolStripButton11
             // 
             this.toolStripButton11.Name = "toolStripButton11";
-            this.toolStripButton11.Text = "toolStripButton11";
+            this.toolStripButton11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton11.Text = "Mover primero";
             // 
             // toolStripButton12
             // 
             this.toolStripButton12.Name = "toolStripButton12";
-            this.toolStripButton12.Text = "toolStripButton12";
+            this.toolStripButton12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton12.Text = "Mover anterior";
             // 
             // toolStripSeparator9
             // 
@@ -1042,6 +1108,12 @@ namespace Zalnotor.Formularios
             // toolStripTextBox4
             // 
             this.toolStripTextBox4.Name = "toolStripTextBox4";
+            this.toolStripTextBox4.Font = new System.Drawing.Font("Segoe UI", 9F);
+            this.toolStripTextBox4.ToolTipText = "Posición actual";
+            this.toolStripTextBox4.Text = "0";
+            this.toolStripTextBox4.Size = new System.Drawing.Size(50, 23);
+            this.toolStripTextBox4.AutoSize = false;
+            this.toolStripTextBox4.AccessibleName = "Posición";
             // 
             // toolStripSeparator10
             // 
@@ -1050,12 +1122,14 @@ namespace Zalnotor.Formularios
             // toolStripButton13
             // 
             this.toolStripButton13.Name = "toolStripButton13";
-            this.toolStripButton13.Text = "toolStripButton13";
+            this.toolStripButton13.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton13.Text = "Mover siguiente";
             // 
             // toolStripButton14
             // 
             this.toolStripButton14.Name = "toolStripButton14";
-            this.toolStripButton14.Text = "toolStripButton14";
+            this.toolStripButton14.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton14.Text = "Mover último";
             // 
             // toolStripSeparator11
             // 
@@ -1072,16 +1146,21 @@ namespace Zalnotor.Formularios
             // toolStripTextBox2
             // 
             this.toolStripTextBox2.Name = "toolStripTextBox2";
+            this.toolStripTextBox2.Font = new System.Drawing.Font("Segoe UI", 9F);
+            this.toolStripTextBox2.Text = "Cantidad de registros a Mostrar";
+            this.toolStripTextBox2.Size = new System.Drawing.Size(200, 25);
+            this.toolStripTextBox2.ReadOnly = true;
             // 
             // tsTXnumV
             // 
             this.tsTXnumV.Name = "tsTXnumV";
+            this.tsTXnumV.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.tsTXnumV.Text = "50";
             // 
             // toolStripButton9
             // 
             this.toolStripButton9.Name = "toolStripButton9";
-            this.toolStripButton9.Text = "toolStripButton9";
+            this.toolStripButton9.Text = "Actualizar";
             // 
             // panel10
             // 
@@ -1103,7 +1182,7 @@ namespace Zalnotor.Formularios
             this.tabPage3.Controls.Add(this.panel6);
             this.tabPage3.AutoScroll = true;
             this.tabPage3.Name = "tabPage3";
-            this.tabPage3.Text = "tabPage3";
+            this.tabPage3.Text = "Inventario";
             // 
             // panel6
             // 
@@ -1113,66 +1192,66 @@ namespace Zalnotor.Formularios
             this.panel6.Controls.Add(this.CBinventarios);
             this.panel6.AutoScroll = true;
             this.panel6.Location = new System.Drawing.Point(6, 6);
-            this.panel6.Size = new System.Drawing.Size(790, 575);
+            this.panel6.Size = new System.Drawing.Size(790, 345);
             this.panel6.Name = "panel6";
             // 
             // dataGridView3
             // 
             this.dataGridView3.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView3.Location = new System.Drawing.Point(6, 6);
-            this.dataGridView3.Size = new System.Drawing.Size(760, 260);
+            this.dataGridView3.Location = new System.Drawing.Point(6, 189);
+            this.dataGridView3.Size = new System.Drawing.Size(760, 150);
             this.dataGridView3.Name = "dataGridView3";
             // 
             // dataGridView2
             // 
             this.dataGridView2.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.BDAlmacen, this.BDStock, this.BDSolicitado, this.BDComprometido, this.BDPedido, this.BDTotal });
             this.dataGridView2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView2.Location = new System.Drawing.Point(6, 272);
-            this.dataGridView2.Size = new System.Drawing.Size(760, 260);
+            this.dataGridView2.Location = new System.Drawing.Point(6, 33);
+            this.dataGridView2.Size = new System.Drawing.Size(760, 150);
             this.dataGridView2.Name = "dataGridView2";
             // 
             // BDAlmacen
             // 
             this.BDAlmacen.Name = "BDAlmacen";
-            this.BDAlmacen.HeaderText = "BDAlmacen";
+            this.BDAlmacen.HeaderText = "Almacen";
             // 
             // BDStock
             // 
             this.BDStock.Name = "BDStock";
-            this.BDStock.HeaderText = "BDStock";
+            this.BDStock.HeaderText = "Stock";
             // 
             // BDSolicitado
             // 
             this.BDSolicitado.Name = "BDSolicitado";
-            this.BDSolicitado.HeaderText = "BDSolicitado";
+            this.BDSolicitado.HeaderText = "Solicitado";
             // 
             // BDComprometido
             // 
             this.BDComprometido.Name = "BDComprometido";
-            this.BDComprometido.HeaderText = "BDComprometido";
+            this.BDComprometido.HeaderText = "Comprometido";
             // 
             // BDPedido
             // 
             this.BDPedido.Name = "BDPedido";
-            this.BDPedido.HeaderText = "BDPedido";
+            this.BDPedido.HeaderText = "Pedido";
             // 
             // BDTotal
             // 
             this.BDTotal.Name = "BDTotal";
-            this.BDTotal.HeaderText = "BDTotal";
+            this.BDTotal.HeaderText = "Total";
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(6, 538);
-            this.label7.Size = new System.Drawing.Size(120, 18);
+            this.label7.Location = new System.Drawing.Point(6, 9);
+            this.label7.Size = new System.Drawing.Size(100, 18);
             this.label7.Name = "label7";
-            this.label7.Text = "label7";
+            this.label7.Text = "Inventarios";
             this.label7.AutoSize = true;
             // 
             // CBinventarios
             // 
-            this.CBinventarios.Location = new System.Drawing.Point(132, 538);
-            this.CBinventarios.Size = new System.Drawing.Size(150, 21);
+            this.CBinventarios.Location = new System.Drawing.Point(108, 6);
+            this.CBinventarios.Size = new System.Drawing.Size(200, 21);
             this.CBinventarios.Name = "CBinventarios";
             // 
             // tabPage9
@@ -1180,7 +1259,7 @@ namespace Zalnotor.Formularios
             this.tabPage9.Controls.Add(this.splitContainer5);
             this.tabPage9.AutoScroll = true;
             this.tabPage9.Name = "tabPage9";
-            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.Text = "Anexos";
             // 
             // splitContainer5
             // 
@@ -1197,7 +1276,7 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.panel9);
             this.panel8.AutoScroll = true;
             this.panel8.Location = new System.Drawing.Point(6, 6);
-            this.panel8.Size = new System.Drawing.Size(770, 385);
+            this.panel8.Size = new System.Drawing.Size(770, 350);
             this.panel8.Name = "panel8";
             // 
             // panel9
@@ -1212,45 +1291,50 @@ namespace Zalnotor.Formularios
             this.panel9.Controls.Add(this.DGhistAnexos);
             this.panel9.AutoScroll = true;
             this.panel9.Location = new System.Drawing.Point(6, 6);
-            this.panel9.Size = new System.Drawing.Size(750, 363);
+            this.panel9.Size = new System.Drawing.Size(750, 340);
             this.panel9.Name = "panel9";
             // 
             // BtAdjuntarAceptar
             // 
-            this.BtAdjuntarAceptar.Location = new System.Drawing.Point(6, 31);
-            this.BtAdjuntarAceptar.Size = new System.Drawing.Size(100, 24);
+            this.BtAdjuntarAceptar.Location = new System.Drawing.Point(532, 55);
+            this.BtAdjuntarAceptar.Size = new System.Drawing.Size(120, 24);
             this.BtAdjuntarAceptar.Name = "BtAdjuntarAceptar";
-            this.BtAdjuntarAceptar.Text = "BtAdjuntarAceptar";
+            this.BtAdjuntarAceptar.Text = "Aceptar";
             // 
             // lbTextNameFile
             // 
-            this.lbTextNameFile.Location = new System.Drawing.Point(112, 31);
-            this.lbTextNameFile.Size = new System.Drawing.Size(150, 20);
+            this.lbTextNameFile.Location = new System.Drawing.Point(6, 57);
+            this.lbTextNameFile.Size = new System.Drawing.Size(120, 20);
             this.lbTextNameFile.Name = "lbTextNameFile";
+            this.lbTextNameFile.Text = "Nombre del Archivo";
+            this.lbTextNameFile.ReadOnly = true;
             // 
             // BNhistAnex
             // 
             this.BNhistAnex.AddNewItem = null;
             this.BNhistAnex.CountItem = null;
             this.BNhistAnex.DeleteItem = null;
-            this.BNhistAnex.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripLabel5, this.toolStripButton15, this.toolStripButton16, this.toolStripSeparator21, this.toolStripTextBox3, this.toolStripSeparator22, this.toolStripButton17, this.toolStripButton18, this.toolStripSeparator26, this.toolStripSeparator27, this.toolStripSeparator28, this.toolStripTextBox7, this.toCanMaxAnexos, this.btActualizar });
+            this.BNhistAnex.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton15, this.toolStripButton16, this.toolStripSeparator21, this.toolStripTextBox3, this.toolStripLabel5, this.toolStripSeparator22, this.toolStripButton17, this.toolStripButton18, this.toolStripSeparator26, this.toolStripSeparator27, this.toolStripSeparator28, this.toolStripTextBox7, this.toCanMaxAnexos, this.btActualizar });
             this.BNhistAnex.Dock = System.Windows.Forms.DockStyle.Top;
             this.BNhistAnex.Name = "BNhistAnex";
             // 
             // toolStripLabel5
             // 
             this.toolStripLabel5.Name = "toolStripLabel5";
-            this.toolStripLabel5.Text = "toolStripLabel5";
+            this.toolStripLabel5.ToolTipText = "Número total de elementos";
+            this.toolStripLabel5.Text = "of {0}";
             // 
             // toolStripButton15
             // 
             this.toolStripButton15.Name = "toolStripButton15";
-            this.toolStripButton15.Text = "toolStripButton15";
+            this.toolStripButton15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton15.Text = "Mover primero";
             // 
             // toolStripButton16
             // 
             this.toolStripButton16.Name = "toolStripButton16";
-            this.toolStripButton16.Text = "toolStripButton16";
+            this.toolStripButton16.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton16.Text = "Mover anterior";
             // 
             // toolStripSeparator21
             // 
@@ -1259,6 +1343,12 @@ namespace Zalnotor.Formularios
             // toolStripTextBox3
             // 
             this.toolStripTextBox3.Name = "toolStripTextBox3";
+            this.toolStripTextBox3.Font = new System.Drawing.Font("Segoe UI", 9F);
+            this.toolStripTextBox3.ToolTipText = "Posición actual";
+            this.toolStripTextBox3.Text = "0";
+            this.toolStripTextBox3.Size = new System.Drawing.Size(50, 23);
+            this.toolStripTextBox3.AutoSize = false;
+            this.toolStripTextBox3.AccessibleName = "Posición";
             // 
             // toolStripSeparator22
             // 
@@ -1267,12 +1357,14 @@ namespace Zalnotor.Formularios
             // toolStripButton17
             // 
             this.toolStripButton17.Name = "toolStripButton17";
-            this.toolStripButton17.Text = "toolStripButton17";
+            this.toolStripButton17.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton17.Text = "Mover siguiente";
             // 
             // toolStripButton18
             // 
             this.toolStripButton18.Name = "toolStripButton18";
-            this.toolStripButton18.Text = "toolStripButton18";
+            this.toolStripButton18.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton18.Text = "Mover último";
             // 
             // toolStripSeparator26
             // 
@@ -1289,47 +1381,54 @@ namespace Zalnotor.Formularios
             // toolStripTextBox7
             // 
             this.toolStripTextBox7.Name = "toolStripTextBox7";
+            this.toolStripTextBox7.Font = new System.Drawing.Font("Segoe UI", 9F);
+            this.toolStripTextBox7.Text = "Cantidad de registros a Mostrar";
+            this.toolStripTextBox7.Size = new System.Drawing.Size(200, 25);
+            this.toolStripTextBox7.ReadOnly = true;
             // 
             // toCanMaxAnexos
             // 
             this.toCanMaxAnexos.Name = "toCanMaxAnexos";
+            this.toCanMaxAnexos.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.toCanMaxAnexos.Text = "50";
             // 
             // btActualizar
             // 
             this.btActualizar.Name = "btActualizar";
-            this.btActualizar.Text = "btActualizar";
+            this.btActualizar.Text = "Actualizar";
             // 
             // lbtextDireccionPC
             // 
-            this.lbtextDireccionPC.Location = new System.Drawing.Point(268, 31);
-            this.lbtextDireccionPC.Size = new System.Drawing.Size(150, 20);
+            this.lbtextDireccionPC.Location = new System.Drawing.Point(6, 31);
+            this.lbtextDireccionPC.Size = new System.Drawing.Size(120, 20);
             this.lbtextDireccionPC.Name = "lbtextDireccionPC";
+            this.lbtextDireccionPC.Text = "Direccion en el PC";
+            this.lbtextDireccionPC.ReadOnly = true;
             // 
             // txPath
             // 
-            this.txPath.Location = new System.Drawing.Point(424, 31);
-            this.txPath.Size = new System.Drawing.Size(150, 20);
+            this.txPath.Location = new System.Drawing.Point(128, 31);
+            this.txPath.Size = new System.Drawing.Size(400, 20);
             this.txPath.Name = "txPath";
             // 
             // BtAdjuntar
             // 
-            this.BtAdjuntar.Location = new System.Drawing.Point(580, 31);
-            this.BtAdjuntar.Size = new System.Drawing.Size(100, 24);
+            this.BtAdjuntar.Location = new System.Drawing.Point(532, 29);
+            this.BtAdjuntar.Size = new System.Drawing.Size(120, 24);
             this.BtAdjuntar.Name = "BtAdjuntar";
-            this.BtAdjuntar.Text = "BtAdjuntar";
+            this.BtAdjuntar.Text = "Buscar Archivo";
             // 
             // txNombreArchivo
             // 
-            this.txNombreArchivo.Location = new System.Drawing.Point(6, 61);
-            this.txNombreArchivo.Size = new System.Drawing.Size(150, 20);
+            this.txNombreArchivo.Location = new System.Drawing.Point(128, 57);
+            this.txNombreArchivo.Size = new System.Drawing.Size(400, 20);
             this.txNombreArchivo.Name = "txNombreArchivo";
             // 
             // DGhistAnexos
             // 
             this.DGhistAnexos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.DGhistAnexos.Location = new System.Drawing.Point(6, 87);
-            this.DGhistAnexos.Size = new System.Drawing.Size(760, 260);
+            this.DGhistAnexos.Location = new System.Drawing.Point(6, 83);
+            this.DGhistAnexos.Size = new System.Drawing.Size(730, 250);
             this.DGhistAnexos.Name = "DGhistAnexos";
             // 
             // tabDocumento
@@ -1338,7 +1437,7 @@ namespace Zalnotor.Formularios
             this.tabDocumento.Controls.Add(this.BNdocumento);
             this.tabDocumento.AutoScroll = true;
             this.tabDocumento.Name = "tabDocumento";
-            this.tabDocumento.Text = "tabDocumento";
+            this.tabDocumento.Text = "Receta";
             // 
             // DGDocumento
             // 
@@ -1351,313 +1450,313 @@ namespace Zalnotor.Formularios
             // CLRef_Producto
             // 
             this.CLRef_Producto.Name = "CLRef_Producto";
-            this.CLRef_Producto.HeaderText = "CLRef_Producto";
+            this.CLRef_Producto.HeaderText = "Ref Producto";
             this.CLRef_Producto.DataPropertyName = "CLRef_Producto";
             // 
             // CLReferencia
             // 
             this.CLReferencia.Name = "CLReferencia";
-            this.CLReferencia.HeaderText = "CLReferencia";
+            this.CLReferencia.HeaderText = "Codigo/Referencia";
             this.CLReferencia.DataPropertyName = "CLReferencia";
             // 
             // CLdescripcion
             // 
             this.CLdescripcion.Name = "CLdescripcion";
-            this.CLdescripcion.HeaderText = "CLdescripcion";
+            this.CLdescripcion.HeaderText = "Descripcion";
             this.CLdescripcion.DataPropertyName = "CLdescripcion";
             // 
             // CLBodegaEntrada
             // 
             this.CLBodegaEntrada.Name = "CLBodegaEntrada";
-            this.CLBodegaEntrada.HeaderText = "CLBodegaEntrada";
+            this.CLBodegaEntrada.HeaderText = "Bodega";
             this.CLBodegaEntrada.DataPropertyName = "CLBodegaEntrada";
             // 
             // CLBodMovimiento
             // 
             this.CLBodMovimiento.Name = "CLBodMovimiento";
-            this.CLBodMovimiento.HeaderText = "CLBodMovimiento";
+            this.CLBodMovimiento.HeaderText = "Movimiento Bodega";
             this.CLBodMovimiento.DataPropertyName = "CLBodMovimiento";
             // 
             // CLCantidad
             // 
             this.CLCantidad.Name = "CLCantidad";
-            this.CLCantidad.HeaderText = "CLCantidad";
+            this.CLCantidad.HeaderText = "Cantidad";
             this.CLCantidad.DataPropertyName = "CLCantidad";
             // 
             // CLListasPrecio
             // 
             this.CLListasPrecio.Name = "CLListasPrecio";
-            this.CLListasPrecio.HeaderText = "CLListasPrecio";
+            this.CLListasPrecio.HeaderText = "Listas Precio";
             this.CLListasPrecio.DataPropertyName = "CLListasPrecio";
             // 
             // CLprecioUnisin
             // 
             this.CLprecioUnisin.Name = "CLprecioUnisin";
-            this.CLprecioUnisin.HeaderText = "CLprecioUnisin";
+            this.CLprecioUnisin.HeaderText = "Precio Unitario sin Impuesto y Retenciones";
             this.CLprecioUnisin.DataPropertyName = "CLprecioUnisin";
             // 
             // CLprecioUniscon
             // 
             this.CLprecioUniscon.Name = "CLprecioUniscon";
-            this.CLprecioUniscon.HeaderText = "CLprecioUniscon";
+            this.CLprecioUniscon.HeaderText = "Precio Unitario Con Impuestos y Retenciones";
             this.CLprecioUniscon.DataPropertyName = "CLprecioUniscon";
             // 
             // CLtotalSin
             // 
             this.CLtotalSin.Name = "CLtotalSin";
-            this.CLtotalSin.HeaderText = "CLtotalSin";
+            this.CLtotalSin.HeaderText = "Total Sin Impuesto y Retenciones";
             this.CLtotalSin.DataPropertyName = "CLtotalSin";
             // 
             // CLtotalCon
             // 
             this.CLtotalCon.Name = "CLtotalCon";
-            this.CLtotalCon.HeaderText = "CLtotalCon";
+            this.CLtotalCon.HeaderText = "Total Con Impuesto y Retenciones";
             this.CLtotalCon.DataPropertyName = "CLtotalCon";
             // 
             // CLImpuestos
             // 
             this.CLImpuestos.Name = "CLImpuestos";
-            this.CLImpuestos.HeaderText = "CLImpuestos";
+            this.CLImpuestos.HeaderText = "Impuestos";
             this.CLImpuestos.DataPropertyName = "CLImpuestos";
             // 
             // CLretenciones
             // 
             this.CLretenciones.Name = "CLretenciones";
-            this.CLretenciones.HeaderText = "CLretenciones";
+            this.CLretenciones.HeaderText = "Retenciones";
             this.CLretenciones.DataPropertyName = "CLretenciones";
             // 
             // CLclaseContable
             // 
             this.CLclaseContable.Name = "CLclaseContable";
-            this.CLclaseContable.HeaderText = "CLclaseContable";
+            this.CLclaseContable.HeaderText = "Clase Contable";
             this.CLclaseContable.DataPropertyName = "CLclaseContable";
             // 
             // ClTipoClase
             // 
             this.ClTipoClase.Name = "ClTipoClase";
-            this.ClTipoClase.HeaderText = "ClTipoClase";
+            this.ClTipoClase.HeaderText = "Tipo de Clase";
             this.ClTipoClase.DataPropertyName = "ClTipoClase";
             // 
             // CLStockAlmacen
             // 
             this.CLStockAlmacen.Name = "CLStockAlmacen";
-            this.CLStockAlmacen.HeaderText = "CLStockAlmacen";
+            this.CLStockAlmacen.HeaderText = "Stock  Almacen";
             this.CLStockAlmacen.DataPropertyName = "CLStockAlmacen";
             // 
             // CLStockTotal
             // 
             this.CLStockTotal.Name = "CLStockTotal";
-            this.CLStockTotal.HeaderText = "CLStockTotal";
+            this.CLStockTotal.HeaderText = "Stock Total";
             this.CLStockTotal.DataPropertyName = "CLStockTotal";
             // 
             // CLComBodega
             // 
             this.CLComBodega.Name = "CLComBodega";
-            this.CLComBodega.HeaderText = "CLComBodega";
+            this.CLComBodega.HeaderText = "Comprometido Bodega";
             this.CLComBodega.DataPropertyName = "CLComBodega";
             // 
             // CLComTotal
             // 
             this.CLComTotal.Name = "CLComTotal";
-            this.CLComTotal.HeaderText = "CLComTotal";
+            this.CLComTotal.HeaderText = "Comprometido Total";
             this.CLComTotal.DataPropertyName = "CLComTotal";
             // 
             // CLDisponibleBodega
             // 
             this.CLDisponibleBodega.Name = "CLDisponibleBodega";
-            this.CLDisponibleBodega.HeaderText = "CLDisponibleBodega";
+            this.CLDisponibleBodega.HeaderText = "Disponible Bodega";
             this.CLDisponibleBodega.DataPropertyName = "CLDisponibleBodega";
             // 
             // CLDisponibleTotal
             // 
             this.CLDisponibleTotal.Name = "CLDisponibleTotal";
-            this.CLDisponibleTotal.HeaderText = "CLDisponibleTotal";
+            this.CLDisponibleTotal.HeaderText = "Disponible Total";
             this.CLDisponibleTotal.DataPropertyName = "CLDisponibleTotal";
             // 
             // CLPrecioCostoAVG
             // 
             this.CLPrecioCostoAVG.Name = "CLPrecioCostoAVG";
-            this.CLPrecioCostoAVG.HeaderText = "CLPrecioCostoAVG";
+            this.CLPrecioCostoAVG.HeaderText = "Precio Costo Promedio";
             this.CLPrecioCostoAVG.DataPropertyName = "CLPrecioCostoAVG";
             // 
             // CLTotalCostoAVG
             // 
             this.CLTotalCostoAVG.Name = "CLTotalCostoAVG";
-            this.CLTotalCostoAVG.HeaderText = "CLTotalCostoAVG";
+            this.CLTotalCostoAVG.HeaderText = "Total CP";
             this.CLTotalCostoAVG.DataPropertyName = "CLTotalCostoAVG";
             // 
             // CLPrecioCostoLAST
             // 
             this.CLPrecioCostoLAST.Name = "CLPrecioCostoLAST";
-            this.CLPrecioCostoLAST.HeaderText = "CLPrecioCostoLAST";
+            this.CLPrecioCostoLAST.HeaderText = "Ultimo Precio Costo ";
             this.CLPrecioCostoLAST.DataPropertyName = "CLPrecioCostoLAST";
             // 
             // CLSUMCostoLAST
             // 
             this.CLSUMCostoLAST.Name = "CLSUMCostoLAST";
-            this.CLSUMCostoLAST.HeaderText = "CLSUMCostoLAST";
+            this.CLSUMCostoLAST.HeaderText = "TOTAL UC";
             this.CLSUMCostoLAST.DataPropertyName = "CLSUMCostoLAST";
             // 
             // CLPuntos
             // 
             this.CLPuntos.Name = "CLPuntos";
-            this.CLPuntos.HeaderText = "CLPuntos";
+            this.CLPuntos.HeaderText = "Puntos";
             this.CLPuntos.DataPropertyName = "CLPuntos";
             // 
             // CLTotalPuntos
             // 
             this.CLTotalPuntos.Name = "CLTotalPuntos";
-            this.CLTotalPuntos.HeaderText = "CLTotalPuntos";
+            this.CLTotalPuntos.HeaderText = "Total Puntos";
             this.CLTotalPuntos.DataPropertyName = "CLTotalPuntos";
             // 
             // CLComision
             // 
             this.CLComision.Name = "CLComision";
-            this.CLComision.HeaderText = "CLComision";
+            this.CLComision.HeaderText = "Comision";
             this.CLComision.DataPropertyName = "CLComision";
             // 
             // CLPeso
             // 
             this.CLPeso.Name = "CLPeso";
-            this.CLPeso.HeaderText = "CLPeso";
+            this.CLPeso.HeaderText = "Peso";
             this.CLPeso.DataPropertyName = "CLPeso";
             // 
             // CLpesoTotal
             // 
             this.CLpesoTotal.Name = "CLpesoTotal";
-            this.CLpesoTotal.HeaderText = "CLpesoTotal";
+            this.CLpesoTotal.HeaderText = "Peso Total";
             this.CLpesoTotal.DataPropertyName = "CLpesoTotal";
             // 
             // CLDimensiones
             // 
             this.CLDimensiones.Name = "CLDimensiones";
-            this.CLDimensiones.HeaderText = "CLDimensiones";
+            this.CLDimensiones.HeaderText = "Dimensiones (Largo - Ancho - Alto)";
             this.CLDimensiones.DataPropertyName = "CLDimensiones";
             // 
             // CLCajas
             // 
             this.CLCajas.Name = "CLCajas";
-            this.CLCajas.HeaderText = "CLCajas";
+            this.CLCajas.HeaderText = "No Cajas";
             this.CLCajas.DataPropertyName = "CLCajas";
             // 
             // CLEmbalaje
             // 
             this.CLEmbalaje.Name = "CLEmbalaje";
-            this.CLEmbalaje.HeaderText = "CLEmbalaje";
+            this.CLEmbalaje.HeaderText = "Embalaje";
             this.CLEmbalaje.DataPropertyName = "CLEmbalaje";
             // 
             // CLLotesAlmacenamiento
             // 
             this.CLLotesAlmacenamiento.Name = "CLLotesAlmacenamiento";
-            this.CLLotesAlmacenamiento.HeaderText = "CLLotesAlmacenamiento";
+            this.CLLotesAlmacenamiento.HeaderText = "Lotes de Almacenamiento";
             this.CLLotesAlmacenamiento.DataPropertyName = "CLLotesAlmacenamiento";
             // 
             // CLMedidasTotal
             // 
             this.CLMedidasTotal.Name = "CLMedidasTotal";
-            this.CLMedidasTotal.HeaderText = "CLMedidasTotal";
+            this.CLMedidasTotal.HeaderText = "Medidas Total";
             this.CLMedidasTotal.DataPropertyName = "CLMedidasTotal";
             // 
             // CLinfoCabecera
             // 
             this.CLinfoCabecera.Name = "CLinfoCabecera";
-            this.CLinfoCabecera.HeaderText = "CLinfoCabecera";
+            this.CLinfoCabecera.HeaderText = "Encabezado";
             this.CLinfoCabecera.DataPropertyName = "CLinfoCabecera";
             // 
             // CLinfoCuerpo
             // 
             this.CLinfoCuerpo.Name = "CLinfoCuerpo";
-            this.CLinfoCuerpo.HeaderText = "CLinfoCuerpo";
+            this.CLinfoCuerpo.HeaderText = "Cuerpo";
             this.CLinfoCuerpo.DataPropertyName = "CLinfoCuerpo";
             // 
             // CLEncabezadoImp
             // 
             this.CLEncabezadoImp.Name = "CLEncabezadoImp";
-            this.CLEncabezadoImp.HeaderText = "CLEncabezadoImp";
+            this.CLEncabezadoImp.HeaderText = "Encabezado Impuestos";
             this.CLEncabezadoImp.DataPropertyName = "CLEncabezadoImp";
             // 
             // CLCuerpoImp
             // 
             this.CLCuerpoImp.Name = "CLCuerpoImp";
-            this.CLCuerpoImp.HeaderText = "CLCuerpoImp";
+            this.CLCuerpoImp.HeaderText = "Cuerpo Impuestos";
             this.CLCuerpoImp.DataPropertyName = "CLCuerpoImp";
             // 
             // CLEncabezadoRet
             // 
             this.CLEncabezadoRet.Name = "CLEncabezadoRet";
-            this.CLEncabezadoRet.HeaderText = "CLEncabezadoRet";
+            this.CLEncabezadoRet.HeaderText = "Encabezado Retenciones";
             this.CLEncabezadoRet.DataPropertyName = "CLEncabezadoRet";
             // 
             // CLCuerpoRet
             // 
             this.CLCuerpoRet.Name = "CLCuerpoRet";
-            this.CLCuerpoRet.HeaderText = "CLCuerpoRet";
+            this.CLCuerpoRet.HeaderText = "Cuerpo Retenciones";
             this.CLCuerpoRet.DataPropertyName = "CLCuerpoRet";
             // 
             // CLValorImpuesto
             // 
             this.CLValorImpuesto.Name = "CLValorImpuesto";
-            this.CLValorImpuesto.HeaderText = "CLValorImpuesto";
+            this.CLValorImpuesto.HeaderText = "Valor Impuestos";
             this.CLValorImpuesto.DataPropertyName = "CLValorImpuesto";
             // 
             // CLvalorRete
             // 
             this.CLvalorRete.Name = "CLvalorRete";
-            this.CLvalorRete.HeaderText = "CLvalorRete";
+            this.CLvalorRete.HeaderText = "Valor Retenciones";
             this.CLvalorRete.DataPropertyName = "CLvalorRete";
             // 
             // CLimpleImp
             // 
             this.CLimpleImp.Name = "CLimpleImp";
-            this.CLimpleImp.HeaderText = "CLimpleImp";
+            this.CLimpleImp.HeaderText = "Casilla Impuestos";
             this.CLimpleImp.DataPropertyName = "CLimpleImp";
             // 
             // CLimpleRet
             // 
             this.CLimpleRet.Name = "CLimpleRet";
-            this.CLimpleRet.HeaderText = "CLimpleRet";
+            this.CLimpleRet.HeaderText = "Casilla Retenciones";
             this.CLimpleRet.DataPropertyName = "CLimpleRet";
             // 
             // CLTablaDet
             // 
             this.CLTablaDet.Name = "CLTablaDet";
-            this.CLTablaDet.HeaderText = "CLTablaDet";
+            this.CLTablaDet.HeaderText = "Tabla Det";
             this.CLTablaDet.DataPropertyName = "CLTablaDet";
             // 
             // CLnumInt
             // 
             this.CLnumInt.Name = "CLnumInt";
-            this.CLnumInt.HeaderText = "CLnumInt";
+            this.CLnumInt.HeaderText = "Numero Interno Copia";
             this.CLnumInt.DataPropertyName = "CLnumInt";
             // 
             // CLformularioCopia
             // 
             this.CLformularioCopia.Name = "CLformularioCopia";
-            this.CLformularioCopia.HeaderText = "CLformularioCopia";
+            this.CLformularioCopia.HeaderText = "Formulario Copia";
             this.CLformularioCopia.DataPropertyName = "CLformularioCopia";
             // 
             // CLConcatCopia
             // 
             this.CLConcatCopia.Name = "CLConcatCopia";
-            this.CLConcatCopia.HeaderText = "CLConcatCopia";
+            this.CLConcatCopia.HeaderText = "Concatenado Copia";
             this.CLConcatCopia.DataPropertyName = "CLConcatCopia";
             // 
             // CLSistemaMetrico
             // 
             this.CLSistemaMetrico.Name = "CLSistemaMetrico";
-            this.CLSistemaMetrico.HeaderText = "CLSistemaMetrico";
+            this.CLSistemaMetrico.HeaderText = "Sistema Metrico";
             this.CLSistemaMetrico.DataPropertyName = "CLSistemaMetrico";
             // 
             // CLID
             // 
             this.CLID.Name = "CLID";
-            this.CLID.HeaderText = "CLID";
+            this.CLID.HeaderText = "ID";
             this.CLID.DataPropertyName = "CLID";
             // 
             // CLMeotodoEjecucion
             // 
             this.CLMeotodoEjecucion.Name = "CLMeotodoEjecucion";
-            this.CLMeotodoEjecucion.HeaderText = "CLMeotodoEjecucion";
+            this.CLMeotodoEjecucion.HeaderText = "Metodo Ejecucion";
             this.CLMeotodoEjecucion.DataPropertyName = "CLMeotodoEjecucion";
             // 
             // BNdocumento
@@ -1665,34 +1764,39 @@ namespace Zalnotor.Formularios
             this.BNdocumento.AddNewItem = null;
             this.BNdocumento.CountItem = null;
             this.BNdocumento.DeleteItem = null;
-            this.BNdocumento.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.ToStripMasDocumento, this.toolStripLabel6, this.ToStripMenosDocumento, this.ToStripInicioDocumento, this.ToStripAtDocumento, this.toolStripSeparator29, this.toolStriptxdocu, this.toolStripSeparator30, this.ToStripADDocumento, this.ToStripFinalDocumento, this.toolStripSeparator31, this.toolStripButton20, this.toolStripSeparator32, this.toolStripSeparator33, this.guardarToolStripButton1, this.imprimirToolStripButton1, this.toolStripSeparator35, this.copiarToolStripButton1, this.pegarToolStripButton1, this.toolStripSeparator36, this.ayudaToolStripButton1, this.toolRecetas });
+            this.BNdocumento.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.ToStripInicioDocumento, this.ToStripAtDocumento, this.toolStripSeparator29, this.toolStriptxdocu, this.toolStripLabel6, this.toolStripSeparator30, this.ToStripADDocumento, this.ToStripFinalDocumento, this.toolStripSeparator31, this.ToStripMasDocumento, this.ToStripMenosDocumento, this.toolStripButton20, this.toolStripSeparator32, this.toolStripSeparator33, this.guardarToolStripButton1, this.imprimirToolStripButton1, this.toolStripSeparator35, this.copiarToolStripButton1, this.pegarToolStripButton1, this.toolStripSeparator36, this.ayudaToolStripButton1, this.toolRecetas });
             this.BNdocumento.Dock = System.Windows.Forms.DockStyle.Top;
             this.BNdocumento.Name = "BNdocumento";
             // 
             // ToStripMasDocumento
             // 
             this.ToStripMasDocumento.Name = "ToStripMasDocumento";
-            this.ToStripMasDocumento.Text = "ToStripMasDocumento";
+            this.ToStripMasDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ToStripMasDocumento.Text = "Agregar nuevo";
             // 
             // toolStripLabel6
             // 
             this.toolStripLabel6.Name = "toolStripLabel6";
-            this.toolStripLabel6.Text = "toolStripLabel6";
+            this.toolStripLabel6.ToolTipText = "Número total de elementos";
+            this.toolStripLabel6.Text = "of {0}";
             // 
             // ToStripMenosDocumento
             // 
             this.ToStripMenosDocumento.Name = "ToStripMenosDocumento";
-            this.ToStripMenosDocumento.Text = "ToStripMenosDocumento";
+            this.ToStripMenosDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ToStripMenosDocumento.Text = "Eliminar";
             // 
             // ToStripInicioDocumento
             // 
             this.ToStripInicioDocumento.Name = "ToStripInicioDocumento";
-            this.ToStripInicioDocumento.Text = "ToStripInicioDocumento";
+            this.ToStripInicioDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ToStripInicioDocumento.Text = "Mover primero";
             // 
             // ToStripAtDocumento
             // 
             this.ToStripAtDocumento.Name = "ToStripAtDocumento";
-            this.ToStripAtDocumento.Text = "ToStripAtDocumento";
+            this.ToStripAtDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ToStripAtDocumento.Text = "Mover anterior";
             // 
             // toolStripSeparator29
             // 
@@ -1701,6 +1805,12 @@ namespace Zalnotor.Formularios
             // toolStriptxdocu
             // 
             this.toolStriptxdocu.Name = "toolStriptxdocu";
+            this.toolStriptxdocu.Font = new System.Drawing.Font("Segoe UI", 9F);
+            this.toolStriptxdocu.ToolTipText = "Posición actual";
+            this.toolStriptxdocu.Text = "0";
+            this.toolStriptxdocu.Size = new System.Drawing.Size(50, 23);
+            this.toolStriptxdocu.AutoSize = false;
+            this.toolStriptxdocu.AccessibleName = "Posición";
             // 
             // toolStripSeparator30
             // 
@@ -1709,12 +1819,14 @@ namespace Zalnotor.Formularios
             // ToStripADDocumento
             // 
             this.ToStripADDocumento.Name = "ToStripADDocumento";
-            this.ToStripADDocumento.Text = "ToStripADDocumento";
+            this.ToStripADDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ToStripADDocumento.Text = "Mover siguiente";
             // 
             // ToStripFinalDocumento
             // 
             this.ToStripFinalDocumento.Name = "ToStripFinalDocumento";
-            this.ToStripFinalDocumento.Text = "ToStripFinalDocumento";
+            this.ToStripFinalDocumento.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ToStripFinalDocumento.Text = "Mover último";
             // 
             // toolStripSeparator31
             // 
@@ -1723,7 +1835,7 @@ namespace Zalnotor.Formularios
             // toolStripButton20
             // 
             this.toolStripButton20.Name = "toolStripButton20";
-            this.toolStripButton20.Text = "toolStripButton20";
+            this.toolStripButton20.Text = "Eliminar Fila";
             // 
             // toolStripSeparator32
             // 
@@ -1736,12 +1848,14 @@ namespace Zalnotor.Formularios
             // guardarToolStripButton1
             // 
             this.guardarToolStripButton1.Name = "guardarToolStripButton1";
-            this.guardarToolStripButton1.Text = "guardarToolStripButton1";
+            this.guardarToolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.guardarToolStripButton1.Text = "&Guardar";
             // 
             // imprimirToolStripButton1
             // 
             this.imprimirToolStripButton1.Name = "imprimirToolStripButton1";
-            this.imprimirToolStripButton1.Text = "imprimirToolStripButton1";
+            this.imprimirToolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.imprimirToolStripButton1.Text = "&Imprimir";
             // 
             // toolStripSeparator35
             // 
@@ -1750,12 +1864,14 @@ namespace Zalnotor.Formularios
             // copiarToolStripButton1
             // 
             this.copiarToolStripButton1.Name = "copiarToolStripButton1";
-            this.copiarToolStripButton1.Text = "copiarToolStripButton1";
+            this.copiarToolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.copiarToolStripButton1.Text = "&Copiar";
             // 
             // pegarToolStripButton1
             // 
             this.pegarToolStripButton1.Name = "pegarToolStripButton1";
-            this.pegarToolStripButton1.Text = "pegarToolStripButton1";
+            this.pegarToolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.pegarToolStripButton1.Text = "&Pegar";
             // 
             // toolStripSeparator36
             // 
@@ -1764,19 +1880,20 @@ namespace Zalnotor.Formularios
             // ayudaToolStripButton1
             // 
             this.ayudaToolStripButton1.Name = "ayudaToolStripButton1";
-            this.ayudaToolStripButton1.Text = "ayudaToolStripButton1";
+            this.ayudaToolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ayudaToolStripButton1.Text = "Ay&uda";
             // 
             // toolRecetas
             // 
             this.toolRecetas.Name = "toolRecetas";
-            this.toolRecetas.Text = "toolRecetas";
+            this.toolRecetas.Text = "Recetas";
             // 
             // tabProveed
             // 
             this.tabProveed.Controls.Add(this.groupBox5);
             this.tabProveed.AutoScroll = true;
             this.tabProveed.Name = "tabProveed";
-            this.tabProveed.Text = "tabProveed";
+            this.tabProveed.Text = "Proveedor";
             // 
             // groupBox5
             // 
@@ -1790,26 +1907,26 @@ namespace Zalnotor.Formularios
             this.groupBox5.Controls.Add(this.txProveedor);
             this.groupBox5.Controls.Add(this.vtxProvee);
             this.groupBox5.Controls.Add(this.DGProvee);
-            this.groupBox5.Controls.Add(this.label2);
-            this.groupBox5.Controls.Add(this.textBox1);
             this.groupBox5.Location = new System.Drawing.Point(6, 6);
-            this.groupBox5.Size = new System.Drawing.Size(790, 376);
+            this.groupBox5.Size = new System.Drawing.Size(790, 335);
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Text = "groupBox5";
+            this.groupBox5.Text = "Datos del Proveedor";
             // 
             // txRefProvee
             // 
-            this.txRefProvee.Location = new System.Drawing.Point(6, 18);
-            this.txRefProvee.Size = new System.Drawing.Size(150, 20);
+            this.txRefProvee.Location = new System.Drawing.Point(151, 306);
+            this.txRefProvee.Size = new System.Drawing.Size(417, 18);
             this.txRefProvee.Name = "txRefProvee";
+            this.txRefProvee.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             // 
             // vtxProveeRef
             // 
-            this.vtxProveeRef.Location = new System.Drawing.Point(162, 18);
-            this.vtxProveeRef.Size = new System.Drawing.Size(150, 20);
+            this.vtxProveeRef.Location = new System.Drawing.Point(6, 306);
+            this.vtxProveeRef.Size = new System.Drawing.Size(141, 18);
             this.vtxProveeRef.Name = "vtxProveeRef";
+            this.vtxProveeRef.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.vtxProveeRef.ReadOnly = true;
-            this.vtxProveeRef.Text = "ProveeRef";
+            this.vtxProveeRef.Text = "Referencia Proveedor";
             // 
             // miTimer
             // 
