@@ -326,7 +326,7 @@ namespace Zalnotor.Formularios
             this.splitContainer3.Location = new System.Drawing.Point(0, 0);
             this.splitContainer3.Size = new System.Drawing.Size(1150, 720);
             this.splitContainer3.Name = "splitContainer3";
-            this.splitContainer3.SplitterDistance = 268;
+            this.splitContainer3.SplitterDistance = 246;
             this.splitContainer3.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -381,6 +381,7 @@ namespace Zalnotor.Formularios
             this.textBox8.Location = new System.Drawing.Point(304, 64);
             this.textBox8.Size = new System.Drawing.Size(50, 20);
             this.textBox8.Name = "textBox8";
+            this.textBox8.Visible = false;
             // 
             // cbEsp
             // 
@@ -395,6 +396,7 @@ namespace Zalnotor.Formularios
             this.textBox9.Location = new System.Drawing.Point(358, 64);
             this.textBox9.Size = new System.Drawing.Size(50, 20);
             this.textBox9.Name = "textBox9";
+            this.textBox9.Visible = false;
             // 
             // cbManifiesto
             // 
@@ -408,6 +410,7 @@ namespace Zalnotor.Formularios
             this.textBox6.Location = new System.Drawing.Point(412, 64);
             this.textBox6.Size = new System.Drawing.Size(50, 20);
             this.textBox6.Name = "textBox6";
+            this.textBox6.Visible = false;
             // 
             // cbRD
             // 
@@ -422,6 +425,7 @@ namespace Zalnotor.Formularios
             this.textBox7.Location = new System.Drawing.Point(466, 64);
             this.textBox7.Size = new System.Drawing.Size(50, 20);
             this.textBox7.Name = "textBox7";
+            this.textBox7.Visible = false;
             // 
             // cbGuardar
             // 
@@ -435,6 +439,7 @@ namespace Zalnotor.Formularios
             this.textBox5.Location = new System.Drawing.Point(520, 64);
             this.textBox5.Size = new System.Drawing.Size(50, 20);
             this.textBox5.Name = "textBox5";
+            this.textBox5.Visible = false;
             // 
             // cbModificar
             // 
@@ -449,24 +454,28 @@ namespace Zalnotor.Formularios
             this.textBox4.Location = new System.Drawing.Point(574, 64);
             this.textBox4.Size = new System.Drawing.Size(50, 20);
             this.textBox4.Name = "textBox4";
+            this.textBox4.Visible = false;
             // 
             // textBox2
             // 
             this.textBox2.Location = new System.Drawing.Point(628, 64);
             this.textBox2.Size = new System.Drawing.Size(50, 20);
             this.textBox2.Name = "textBox2";
+            this.textBox2.Visible = false;
             // 
             // textBox3
             // 
             this.textBox3.Location = new System.Drawing.Point(682, 64);
             this.textBox3.Size = new System.Drawing.Size(50, 20);
             this.textBox3.Name = "textBox3";
+            this.textBox3.Visible = false;
             // 
             // textBox1
             // 
             this.textBox1.Location = new System.Drawing.Point(736, 64);
             this.textBox1.Size = new System.Drawing.Size(50, 20);
             this.textBox1.Name = "textBox1";
+            this.textBox1.Visible = false;
             // 
             // cbAsesorAsig
             // 
@@ -481,6 +490,7 @@ namespace Zalnotor.Formularios
             this.textBox11.Location = new System.Drawing.Point(790, 64);
             this.textBox11.Size = new System.Drawing.Size(50, 20);
             this.textBox11.Name = "textBox11";
+            this.textBox11.Visible = false;
             // 
             // paBtFormul
             // 
@@ -506,7 +516,7 @@ namespace Zalnotor.Formularios
             this.groupBox2.Controls.Add(this.textBox18);
             this.groupBox2.Controls.Add(this.textBox19);
             this.groupBox2.Location = new System.Drawing.Point(0, 110);
-            this.groupBox2.Size = new System.Drawing.Size(935, 130);
+            this.groupBox2.Size = new System.Drawing.Size(935, 112);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Text = "Botones y Campos del Encabezado";
             // 
@@ -515,36 +525,42 @@ namespace Zalnotor.Formularios
             this.textBox14.Location = new System.Drawing.Point(6, 108);
             this.textBox14.Size = new System.Drawing.Size(50, 20);
             this.textBox14.Name = "textBox14";
+            this.textBox14.Visible = false;
             // 
             // textBox15
             // 
             this.textBox15.Location = new System.Drawing.Point(60, 108);
             this.textBox15.Size = new System.Drawing.Size(50, 20);
             this.textBox15.Name = "textBox15";
+            this.textBox15.Visible = false;
             // 
             // textBox16
             // 
             this.textBox16.Location = new System.Drawing.Point(114, 108);
             this.textBox16.Size = new System.Drawing.Size(50, 20);
             this.textBox16.Name = "textBox16";
+            this.textBox16.Visible = false;
             // 
             // textBox17
             // 
             this.textBox17.Location = new System.Drawing.Point(168, 108);
             this.textBox17.Size = new System.Drawing.Size(50, 20);
             this.textBox17.Name = "textBox17";
+            this.textBox17.Visible = false;
             // 
             // textBox18
             // 
             this.textBox18.Location = new System.Drawing.Point(222, 108);
             this.textBox18.Size = new System.Drawing.Size(50, 20);
             this.textBox18.Name = "textBox18";
+            this.textBox18.Visible = false;
             // 
             // textBox19
             // 
             this.textBox19.Location = new System.Drawing.Point(276, 108);
             this.textBox19.Size = new System.Drawing.Size(50, 20);
             this.textBox19.Name = "textBox19";
+            this.textBox19.Visible = false;
             // 
             // groupBox1
             // 
@@ -586,7 +602,7 @@ namespace Zalnotor.Formularios
             this.groupBox3.Controls.Add(this.lacbfecEnt);
             this.groupBox3.Controls.Add(this.lacbfecVen);
             this.groupBox3.Location = new System.Drawing.Point(567, 3);
-            this.groupBox3.Size = new System.Drawing.Size(341, 134);
+            this.groupBox3.Size = new System.Drawing.Size(341, 110);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Text = "Fechas del Documento";
             // 
@@ -616,18 +632,21 @@ namespace Zalnotor.Formularios
             this.textBox12.Location = new System.Drawing.Point(6, 108);
             this.textBox12.Size = new System.Drawing.Size(50, 20);
             this.textBox12.Name = "textBox12";
+            this.textBox12.Visible = false;
             // 
             // textBox13
             // 
             this.textBox13.Location = new System.Drawing.Point(60, 108);
             this.textBox13.Size = new System.Drawing.Size(50, 20);
             this.textBox13.Name = "textBox13";
+            this.textBox13.Visible = false;
             // 
             // textBox20
             // 
             this.textBox20.Location = new System.Drawing.Point(114, 108);
             this.textBox20.Size = new System.Drawing.Size(50, 20);
             this.textBox20.Name = "textBox20";
+            this.textBox20.Visible = false;
             // 
             // label1
             // 
@@ -700,8 +719,8 @@ namespace Zalnotor.Formularios
             this.panel5.Controls.Add(this.laCLimpleImp);
             this.panel5.Controls.Add(this.laCLimpleRet);
             this.panel5.AutoScroll = true;
-            this.panel5.Location = new System.Drawing.Point(3, 551);
-            this.panel5.Size = new System.Drawing.Size(905, 210);
+            this.panel5.Location = new System.Drawing.Point(3, 475);
+            this.panel5.Size = new System.Drawing.Size(905, 182);
             this.panel5.Name = "panel5";
             // 
             // btau
@@ -822,12 +841,14 @@ namespace Zalnotor.Formularios
             this.textBox32.Location = new System.Drawing.Point(6, 184);
             this.textBox32.Size = new System.Drawing.Size(50, 20);
             this.textBox32.Name = "textBox32";
+            this.textBox32.Visible = false;
             // 
             // textBox34
             // 
             this.textBox34.Location = new System.Drawing.Point(60, 184);
             this.textBox34.Size = new System.Drawing.Size(50, 20);
             this.textBox34.Name = "textBox34";
+            this.textBox34.Visible = false;
             // 
             // textBox10
             // 
@@ -849,24 +870,28 @@ namespace Zalnotor.Formularios
             this.textBox22.Location = new System.Drawing.Point(114, 184);
             this.textBox22.Size = new System.Drawing.Size(50, 20);
             this.textBox22.Name = "textBox22";
+            this.textBox22.Visible = false;
             // 
             // textBox23
             // 
             this.textBox23.Location = new System.Drawing.Point(168, 184);
             this.textBox23.Size = new System.Drawing.Size(50, 20);
             this.textBox23.Name = "textBox23";
+            this.textBox23.Visible = false;
             // 
             // textBox24
             // 
             this.textBox24.Location = new System.Drawing.Point(222, 184);
             this.textBox24.Size = new System.Drawing.Size(50, 20);
             this.textBox24.Name = "textBox24";
+            this.textBox24.Visible = false;
             // 
             // textBox25
             // 
             this.textBox25.Location = new System.Drawing.Point(276, 184);
             this.textBox25.Size = new System.Drawing.Size(50, 20);
             this.textBox25.Name = "textBox25";
+            this.textBox25.Visible = false;
             // 
             // groupBox4
             // 
@@ -964,8 +989,8 @@ namespace Zalnotor.Formularios
             this.groupBox4.Controls.Add(this.laCLPeso);
             this.groupBox4.Controls.Add(this.laCLpesoTotal);
             this.groupBox4.Controls.Add(this.laCLDimensiones);
-            this.groupBox4.Location = new System.Drawing.Point(3, 143);
-            this.groupBox4.Size = new System.Drawing.Size(905, 402);
+            this.groupBox4.Location = new System.Drawing.Point(3, 119);
+            this.groupBox4.Size = new System.Drawing.Size(905, 350);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Text = "Botones y Columnas del Documento";
             // 
@@ -1009,180 +1034,210 @@ namespace Zalnotor.Formularios
             this.textBox46.Location = new System.Drawing.Point(6, 350);
             this.textBox46.Size = new System.Drawing.Size(50, 20);
             this.textBox46.Name = "textBox46";
+            this.textBox46.Visible = false;
             // 
             // textBox47
             // 
             this.textBox47.Location = new System.Drawing.Point(60, 350);
             this.textBox47.Size = new System.Drawing.Size(50, 20);
             this.textBox47.Name = "textBox47";
+            this.textBox47.Visible = false;
             // 
             // textBox48
             // 
             this.textBox48.Location = new System.Drawing.Point(114, 350);
             this.textBox48.Size = new System.Drawing.Size(50, 20);
             this.textBox48.Name = "textBox48";
+            this.textBox48.Visible = false;
             // 
             // textBox49
             // 
             this.textBox49.Location = new System.Drawing.Point(168, 350);
             this.textBox49.Size = new System.Drawing.Size(50, 20);
             this.textBox49.Name = "textBox49";
+            this.textBox49.Visible = false;
             // 
             // textBox50
             // 
             this.textBox50.Location = new System.Drawing.Point(222, 350);
             this.textBox50.Size = new System.Drawing.Size(50, 20);
             this.textBox50.Name = "textBox50";
+            this.textBox50.Visible = false;
             // 
             // textBox37
             // 
             this.textBox37.Location = new System.Drawing.Point(276, 350);
             this.textBox37.Size = new System.Drawing.Size(50, 20);
             this.textBox37.Name = "textBox37";
+            this.textBox37.Visible = false;
             // 
             // textBox38
             // 
             this.textBox38.Location = new System.Drawing.Point(330, 350);
             this.textBox38.Size = new System.Drawing.Size(50, 20);
             this.textBox38.Name = "textBox38";
+            this.textBox38.Visible = false;
             // 
             // textBox39
             // 
             this.textBox39.Location = new System.Drawing.Point(384, 350);
             this.textBox39.Size = new System.Drawing.Size(50, 20);
             this.textBox39.Name = "textBox39";
+            this.textBox39.Visible = false;
             // 
             // textBox40
             // 
             this.textBox40.Location = new System.Drawing.Point(438, 350);
             this.textBox40.Size = new System.Drawing.Size(50, 20);
             this.textBox40.Name = "textBox40";
+            this.textBox40.Visible = false;
             // 
             // textBox41
             // 
             this.textBox41.Location = new System.Drawing.Point(492, 350);
             this.textBox41.Size = new System.Drawing.Size(50, 20);
             this.textBox41.Name = "textBox41";
+            this.textBox41.Visible = false;
             // 
             // textBox42
             // 
             this.textBox42.Location = new System.Drawing.Point(546, 350);
             this.textBox42.Size = new System.Drawing.Size(50, 20);
             this.textBox42.Name = "textBox42";
+            this.textBox42.Visible = false;
             // 
             // textBox43
             // 
             this.textBox43.Location = new System.Drawing.Point(600, 350);
             this.textBox43.Size = new System.Drawing.Size(50, 20);
             this.textBox43.Name = "textBox43";
+            this.textBox43.Visible = false;
             // 
             // textBox44
             // 
             this.textBox44.Location = new System.Drawing.Point(654, 350);
             this.textBox44.Size = new System.Drawing.Size(50, 20);
             this.textBox44.Name = "textBox44";
+            this.textBox44.Visible = false;
             // 
             // textBox45
             // 
             this.textBox45.Location = new System.Drawing.Point(708, 350);
             this.textBox45.Size = new System.Drawing.Size(50, 20);
             this.textBox45.Name = "textBox45";
+            this.textBox45.Visible = false;
             // 
             // textBox51
             // 
             this.textBox51.Location = new System.Drawing.Point(762, 350);
             this.textBox51.Size = new System.Drawing.Size(50, 20);
             this.textBox51.Name = "textBox51";
+            this.textBox51.Visible = false;
             // 
             // textBox52
             // 
             this.textBox52.Location = new System.Drawing.Point(816, 350);
             this.textBox52.Size = new System.Drawing.Size(50, 20);
             this.textBox52.Name = "textBox52";
+            this.textBox52.Visible = false;
             // 
             // textBox53
             // 
             this.textBox53.Location = new System.Drawing.Point(6, 376);
             this.textBox53.Size = new System.Drawing.Size(50, 20);
             this.textBox53.Name = "textBox53";
+            this.textBox53.Visible = false;
             // 
             // textBox54
             // 
             this.textBox54.Location = new System.Drawing.Point(60, 376);
             this.textBox54.Size = new System.Drawing.Size(50, 20);
             this.textBox54.Name = "textBox54";
+            this.textBox54.Visible = false;
             // 
             // textBox65
             // 
             this.textBox65.Location = new System.Drawing.Point(114, 376);
             this.textBox65.Size = new System.Drawing.Size(50, 20);
             this.textBox65.Name = "textBox65";
+            this.textBox65.Visible = false;
             // 
             // textBox66
             // 
             this.textBox66.Location = new System.Drawing.Point(168, 376);
             this.textBox66.Size = new System.Drawing.Size(50, 20);
             this.textBox66.Name = "textBox66";
+            this.textBox66.Visible = false;
             // 
             // textBox55
             // 
             this.textBox55.Location = new System.Drawing.Point(222, 376);
             this.textBox55.Size = new System.Drawing.Size(50, 20);
             this.textBox55.Name = "textBox55";
+            this.textBox55.Visible = false;
             // 
             // textBox56
             // 
             this.textBox56.Location = new System.Drawing.Point(276, 376);
             this.textBox56.Size = new System.Drawing.Size(50, 20);
             this.textBox56.Name = "textBox56";
+            this.textBox56.Visible = false;
             // 
             // textBox57
             // 
             this.textBox57.Location = new System.Drawing.Point(330, 376);
             this.textBox57.Size = new System.Drawing.Size(50, 20);
             this.textBox57.Name = "textBox57";
+            this.textBox57.Visible = false;
             // 
             // textBox58
             // 
             this.textBox58.Location = new System.Drawing.Point(384, 376);
             this.textBox58.Size = new System.Drawing.Size(50, 20);
             this.textBox58.Name = "textBox58";
+            this.textBox58.Visible = false;
             // 
             // textBox59
             // 
             this.textBox59.Location = new System.Drawing.Point(438, 376);
             this.textBox59.Size = new System.Drawing.Size(50, 20);
             this.textBox59.Name = "textBox59";
+            this.textBox59.Visible = false;
             // 
             // textBox60
             // 
             this.textBox60.Location = new System.Drawing.Point(492, 376);
             this.textBox60.Size = new System.Drawing.Size(50, 20);
             this.textBox60.Name = "textBox60";
+            this.textBox60.Visible = false;
             // 
             // textBox61
             // 
             this.textBox61.Location = new System.Drawing.Point(546, 376);
             this.textBox61.Size = new System.Drawing.Size(50, 20);
             this.textBox61.Name = "textBox61";
+            this.textBox61.Visible = false;
             // 
             // textBox62
             // 
             this.textBox62.Location = new System.Drawing.Point(600, 376);
             this.textBox62.Size = new System.Drawing.Size(50, 20);
             this.textBox62.Name = "textBox62";
+            this.textBox62.Visible = false;
             // 
             // textBox63
             // 
             this.textBox63.Location = new System.Drawing.Point(654, 376);
             this.textBox63.Size = new System.Drawing.Size(50, 20);
             this.textBox63.Name = "textBox63";
+            this.textBox63.Visible = false;
             // 
             // textBox64
             // 
             this.textBox64.Location = new System.Drawing.Point(708, 376);
             this.textBox64.Size = new System.Drawing.Size(50, 20);
             this.textBox64.Name = "textBox64";
+            this.textBox64.Visible = false;
             // 
             // CLDimensiones
             // 
@@ -1627,7 +1682,7 @@ namespace Zalnotor.Formularios
             this.tabControl2.Controls.Add(this.tabPage4);
             this.tabControl2.Controls.Add(this.tabPage5);
             this.tabControl2.Location = new System.Drawing.Point(3, 62);
-            this.tabControl2.Size = new System.Drawing.Size(912, 315);
+            this.tabControl2.Size = new System.Drawing.Size(912, 330);
             this.tabControl2.Name = "tabControl2";
             // 
             // tabPage4
@@ -1710,6 +1765,7 @@ namespace Zalnotor.Formularios
             this.textBox31.Location = new System.Drawing.Point(604, 30);
             this.textBox31.Size = new System.Drawing.Size(50, 20);
             this.textBox31.Name = "textBox31";
+            this.textBox31.Visible = false;
             // 
             // CHL_lp
             // 
@@ -1754,6 +1810,7 @@ namespace Zalnotor.Formularios
             this.textBox33.Location = new System.Drawing.Point(658, 30);
             this.textBox33.Size = new System.Drawing.Size(50, 20);
             this.textBox33.Name = "textBox33";
+            this.textBox33.Visible = false;
             // 
             // cb_cu
             // 
@@ -1854,7 +1911,7 @@ namespace Zalnotor.Formularios
             this.groupBox5.Controls.Add(this.lacbCloseCerrar);
             this.groupBox5.Controls.Add(this.lacbModoBuscar);
             this.groupBox5.Location = new System.Drawing.Point(6, 214);
-            this.groupBox5.Size = new System.Drawing.Size(880, 164);
+            this.groupBox5.Size = new System.Drawing.Size(880, 140);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Text = "Teclas del POS";
             // 
@@ -1906,12 +1963,14 @@ namespace Zalnotor.Formularios
             this.textBox35.Location = new System.Drawing.Point(6, 140);
             this.textBox35.Size = new System.Drawing.Size(50, 20);
             this.textBox35.Name = "textBox35";
+            this.textBox35.Visible = false;
             // 
             // textBox36
             // 
             this.textBox36.Location = new System.Drawing.Point(60, 140);
             this.textBox36.Size = new System.Drawing.Size(50, 20);
             this.textBox36.Name = "textBox36";
+            this.textBox36.Visible = false;
             // 
             // cbEsc
             // 
@@ -1925,24 +1984,28 @@ namespace Zalnotor.Formularios
             this.textBox67.Location = new System.Drawing.Point(114, 140);
             this.textBox67.Size = new System.Drawing.Size(50, 20);
             this.textBox67.Name = "textBox67";
+            this.textBox67.Visible = false;
             // 
             // textBox68
             // 
             this.textBox68.Location = new System.Drawing.Point(168, 140);
             this.textBox68.Size = new System.Drawing.Size(50, 20);
             this.textBox68.Name = "textBox68";
+            this.textBox68.Visible = false;
             // 
             // textBox69
             // 
             this.textBox69.Location = new System.Drawing.Point(222, 140);
             this.textBox69.Size = new System.Drawing.Size(50, 20);
             this.textBox69.Name = "textBox69";
+            this.textBox69.Visible = false;
             // 
             // textBox70
             // 
             this.textBox70.Location = new System.Drawing.Point(276, 140);
             this.textBox70.Size = new System.Drawing.Size(50, 20);
             this.textBox70.Name = "textBox70";
+            this.textBox70.Visible = false;
             // 
             // cbAbrirCajon
             // 
@@ -1956,6 +2019,7 @@ namespace Zalnotor.Formularios
             this.textBox71.Location = new System.Drawing.Point(330, 140);
             this.textBox71.Size = new System.Drawing.Size(50, 20);
             this.textBox71.Name = "textBox71";
+            this.textBox71.Visible = false;
             // 
             // lacbModificar
             // 
