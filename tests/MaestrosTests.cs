@@ -436,5 +436,43 @@ namespace Zalnotor.Tests
             Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["NITCC"].Value) == nit);
             d.Close();
         }
+
+        /// <summary>Issue 25: after Nuevo no control, tool-strip item or designed column of these
+        /// screens shows its own name, and the boxes a save reads (for the permission screen, the combos that
+        /// govern FormVentas' buttons and columns) stand in view with a caption to their left or just above.</summary>
+        [Theory]
+        [InlineData("Socios de Negocio", "splitContainer6", "txTipoTercero,txNombre,txPerContac,txMoneda,txNumRef")]
+        [InlineData("Empresas de Nomina", "splitContainer6", "txTipoTercero,txNombre,txPerContac,txMoneda,txNumRef")]
+        [InlineData("Permisos de Modulos", null, "cbFormulario,cbNuevo,cbGuardar,CLReferencia,CLCantidad")]
+        [InlineData("Articulos", null, "txPuntos,txPeso,cbSisteMetrico,txCantreOrden")]
+        public void LasPantallasRotulanCadaCampo(string menu, string encabezado, string campos)
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(menu);
+            shell.Size = new System.Drawing.Size(1400, 900);
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            var nombres = new List<string>();
+            Action<Control> recorrer = null;
+            recorrer = c =>
+            {
+                if (c.Name != "" && c.Text == c.Name && !(c is ToolStrip)) nombres.Add(c.Name);
+                if (c is ToolStrip ts) nombres.AddRange(ts.Items.Cast<ToolStripItem>().Where(i => i.Name != "" && i.Text == i.Name).Select(i => i.Name));
+                if (c is DataGridView g) nombres.AddRange(g.Columns.Cast<DataGridViewColumn>().Where(k => k.HeaderText == k.Name && k.Name != k.DataPropertyName).Select(k => k.Name));
+                foreach (Control h in c.Controls) recorrer(h);
+            };
+            recorrer(f);
+            Assert.Empty(nombres);
+            foreach (string nombre in campos.Split(','))
+            {
+                var campo = C<Control>(f, nombre);
+                Mostrar(campo);
+                Assert.True(campo.Visible, nombre);
+                if (encabezado != null)
+                    Assert.True(C<SplitContainer>(f, encabezado).Panel1.RectangleToScreen(C<SplitContainer>(f, encabezado).Panel1.ClientRectangle).Contains(campo.RectangleToScreen(campo.ClientRectangle)), nombre);
+                Assert.Contains(campo.Parent.Controls.Cast<Control>(), r => r != campo && r.Visible && r.Text.Trim() != "" && !(r is ComboBox)
+                    && (r.Right <= campo.Left + 2 && r.Top < campo.Bottom && campo.Top < r.Bottom
+                        || r.Bottom <= campo.Top + 2 && r.Bottom > campo.Top - 25 && r.Left < campo.Right && campo.Left < r.Right));
+            }
+            shell.Close();
+        }
     }
 }
