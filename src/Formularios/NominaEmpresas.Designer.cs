@@ -692,14 +692,15 @@ namespace Zalnotor.Formularios
             this.BtBuscar.Location = new System.Drawing.Point(0, 0);
             this.BtBuscar.Size = new System.Drawing.Size(154, 35);
             this.BtBuscar.Name = "BtBuscar";
-            this.BtBuscar.Text = "Buscar";
+            this.BtBuscar.Visible = false;
+            this.BtBuscar.Text = "";
             this.BtBuscar.Dock = System.Windows.Forms.DockStyle.Top;
             // 
             // panel4
             // 
             this.panel4.Controls.Add(this.BtAceptar);
             this.panel4.Controls.Add(this.BtCancelar);
-            this.panel4.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel4.Location = new System.Drawing.Point(0, 294);
             this.panel4.Size = new System.Drawing.Size(154, 85);
             this.panel4.AutoScroll = true;
@@ -805,6 +806,7 @@ namespace Zalnotor.Formularios
             this.paBtFinciA.Location = new System.Drawing.Point(6, 6);
             this.paBtFinciA.Size = new System.Drawing.Size(152, 42);
             this.paBtFinciA.Name = "paBtFinciA";
+            this.paBtFinciA.Visible = false;
             this.paBtFinciA.Dock = System.Windows.Forms.DockStyle.Fill;
             this.paBtFinciA.AutoScroll = true;
             // 
@@ -813,7 +815,8 @@ namespace Zalnotor.Formularios
             this.laBtVFinc.Location = new System.Drawing.Point(3, 3);
             this.laBtVFinc.Size = new System.Drawing.Size(76, 30);
             this.laBtVFinc.Name = "laBtVFinc";
-            this.laBtVFinc.Text = "Vista Financiera";
+            this.laBtVFinc.Visible = false;
+            this.laBtVFinc.Text = "";
             // 
             // splitContainer2
             // 
@@ -824,6 +827,7 @@ namespace Zalnotor.Formularios
             this.splitContainer2.Location = new System.Drawing.Point(0, 0);
             this.splitContainer2.Size = new System.Drawing.Size(1140, 727);
             this.splitContainer2.SplitterDistance = 843;
+            this.splitContainer2.Panel2Collapsed = true;
             this.splitContainer2.Panel1.AutoScroll = true;
             this.splitContainer2.Name = "splitContainer2";
             // 
@@ -1058,7 +1062,7 @@ namespace Zalnotor.Formularios
             this.groupBox11.Controls.Add(this.label23);
             this.groupBox11.Controls.Add(this.Cbpais);
             this.groupBox11.Controls.Add(this.label28);
-            this.groupBox11.Location = new System.Drawing.Point(6, 134);
+            this.groupBox11.Location = new System.Drawing.Point(6, 108);
             this.groupBox11.Size = new System.Drawing.Size(700, 118);
             this.groupBox11.Name = "groupBox11";
             this.groupBox11.Text = "Ubicacion";
@@ -1126,7 +1130,7 @@ namespace Zalnotor.Formularios
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.txComentarios);
-            this.groupBox4.Location = new System.Drawing.Point(6, 258);
+            this.groupBox4.Location = new System.Drawing.Point(6, 232);
             this.groupBox4.Size = new System.Drawing.Size(700, 46);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Text = "Comentarios";
@@ -1149,7 +1153,7 @@ namespace Zalnotor.Formularios
             this.groupBox3.Controls.Add(this.laAsesor);
             this.groupBox3.Controls.Add(this.label3);
             this.groupBox3.Controls.Add(this.label8);
-            this.groupBox3.Location = new System.Drawing.Point(6, 310);
+            this.groupBox3.Location = new System.Drawing.Point(6, 284);
             this.groupBox3.Size = new System.Drawing.Size(700, 96);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Text = "Usuarios y Responsables";
@@ -1176,7 +1180,7 @@ namespace Zalnotor.Formularios
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(6, 264);
+            this.label7.Location = new System.Drawing.Point(6, 9);
             this.label7.Size = new System.Drawing.Size(120, 16);
             this.label7.Name = "label7";
             this.label7.Text = "Mensajes de Sistema";
@@ -1225,7 +1229,7 @@ namespace Zalnotor.Formularios
             this.groupBox2.Controls.Add(this.BNDir);
             this.groupBox2.Controls.Add(this.DGDir);
             this.groupBox2.Controls.Add(this.lbIDdir);
-            this.groupBox2.Location = new System.Drawing.Point(6, 412);
+            this.groupBox2.Location = new System.Drawing.Point(6, 386);
             this.groupBox2.Size = new System.Drawing.Size(700, 200);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Text = "Direcciones";
@@ -1328,7 +1332,7 @@ namespace Zalnotor.Formularios
             this.groupBox1.Controls.Add(this.BNTel);
             this.groupBox1.Controls.Add(this.DGTel);
             this.groupBox1.Controls.Add(this.lbIDtel);
-            this.groupBox1.Location = new System.Drawing.Point(6, 618);
+            this.groupBox1.Location = new System.Drawing.Point(6, 592);
             this.groupBox1.Size = new System.Drawing.Size(700, 200);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Text = "Telefonos";
@@ -1537,7 +1541,7 @@ namespace Zalnotor.Formularios
             this.textBox9.Location = new System.Drawing.Point(6, 201);
             this.textBox9.Size = new System.Drawing.Size(120, 20);
             this.textBox9.Name = "textBox9";
-            this.textBox9.Text = "Campo Usuario 1";
+            this.textBox9.Visible = false;
             // 
             // btUserOpera
             // 
@@ -1723,7 +1727,7 @@ namespace Zalnotor.Formularios
             this.groupBox7.Controls.Add(this.CBlistasPrecio);
             this.groupBox7.Controls.Add(this.label25);
             this.groupBox7.Location = new System.Drawing.Point(6, 6);
-            this.groupBox7.Size = new System.Drawing.Size(700, 122);
+            this.groupBox7.Size = new System.Drawing.Size(700, 96);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Text = "Condiciones de Pago";
             // 
@@ -1739,6 +1743,7 @@ namespace Zalnotor.Formularios
             this.txDinEst.Location = new System.Drawing.Point(472, 66);
             this.txDinEst.Size = new System.Drawing.Size(200, 20);
             this.txDinEst.Name = "txDinEst";
+            this.txDinEst.Visible = false;
             // 
             // label31
             // 
@@ -1811,7 +1816,8 @@ namespace Zalnotor.Formularios
             this.label25.Location = new System.Drawing.Point(350, 69);
             this.label25.Size = new System.Drawing.Size(120, 16);
             this.label25.Name = "label25";
-            this.label25.Text = "Valor Din/Est";
+            this.label25.Visible = false;
+            this.label25.Text = "";
             // 
             // tabFinanzas
             // 
@@ -2136,7 +2142,7 @@ namespace Zalnotor.Formularios
             this.groupBox8.Controls.Add(this.DGRetenciones);
             this.groupBox8.Controls.Add(this.btAgreRte);
             this.groupBox8.Location = new System.Drawing.Point(6, 282);
-            this.groupBox8.Size = new System.Drawing.Size(700, 280);
+            this.groupBox8.Size = new System.Drawing.Size(700, 204);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Text = "Retenciones";
             // 
@@ -2251,7 +2257,7 @@ namespace Zalnotor.Formularios
             this.groupBox12.Controls.Add(this.textBox21);
             this.groupBox12.Controls.Add(this.textBox38);
             this.groupBox12.Location = new System.Drawing.Point(6, 6);
-            this.groupBox12.Size = new System.Drawing.Size(700, 244);
+            this.groupBox12.Size = new System.Drawing.Size(700, 50);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Text = "Adjuntos";
             // 
@@ -2263,6 +2269,7 @@ namespace Zalnotor.Formularios
             this.bnnavAdj.CountItem = null;
             this.bnnavAdj.DeleteItem = null;
             this.bnnavAdj.Name = "bnnavAdj";
+            this.bnnavAdj.Visible = false;
             // 
             // toolStripButton35
             // 
@@ -2337,31 +2344,32 @@ namespace Zalnotor.Formularios
             this.DGadjuntos.Location = new System.Drawing.Point(6, 45);
             this.DGadjuntos.Size = new System.Drawing.Size(560, 140);
             this.DGadjuntos.Name = "DGadjuntos";
+            this.DGadjuntos.Visible = false;
             // 
             // textBox40
             // 
             this.textBox40.Location = new System.Drawing.Point(6, 215);
             this.textBox40.Size = new System.Drawing.Size(120, 20);
             this.textBox40.Name = "textBox40";
-            this.textBox40.Text = "Descripcion";
+            this.textBox40.Visible = false;
             // 
             // textBox39
             // 
             this.textBox39.Location = new System.Drawing.Point(6, 191);
             this.textBox39.Size = new System.Drawing.Size(120, 20);
             this.textBox39.Name = "textBox39";
-            this.textBox39.Text = "Archivo";
+            this.textBox39.Visible = false;
             // 
             // btAdjuntar
             // 
-            this.btAdjuntar.Location = new System.Drawing.Point(432, 190);
+            this.btAdjuntar.Location = new System.Drawing.Point(6, 18);
             this.btAdjuntar.Size = new System.Drawing.Size(80, 23);
             this.btAdjuntar.Name = "btAdjuntar";
             this.btAdjuntar.Text = "Adjuntar";
             // 
             // btAgregarAdjunto
             // 
-            this.btAgregarAdjunto.Location = new System.Drawing.Point(516, 190);
+            this.btAgregarAdjunto.Location = new System.Drawing.Point(90, 18);
             this.btAgregarAdjunto.Size = new System.Drawing.Size(110, 23);
             this.btAgregarAdjunto.Name = "btAgregarAdjunto";
             this.btAgregarAdjunto.Text = "Agregar Adjunto";
@@ -2371,12 +2379,14 @@ namespace Zalnotor.Formularios
             this.textBox21.Location = new System.Drawing.Point(128, 191);
             this.textBox21.Size = new System.Drawing.Size(300, 20);
             this.textBox21.Name = "textBox21";
+            this.textBox21.Visible = false;
             // 
             // textBox38
             // 
             this.textBox38.Location = new System.Drawing.Point(128, 215);
             this.textBox38.Size = new System.Drawing.Size(300, 20);
             this.textBox38.Name = "textBox38";
+            this.textBox38.Visible = false;
             // 
             // tabPage3
             // 
@@ -2392,7 +2402,7 @@ namespace Zalnotor.Formularios
             this.tabPage3.Controls.Add(this.label7);
             this.tabPage3.AutoScroll = true;
             this.tabPage3.Name = "tabPage3";
-            this.tabPage3.Text = "Directorio";
+            this.tabPage3.Text = "Mensajes de Sistema";
             // 
             // bnDirectorio
             // 
@@ -2402,6 +2412,7 @@ namespace Zalnotor.Formularios
             this.bnDirectorio.CountItem = null;
             this.bnDirectorio.DeleteItem = null;
             this.bnDirectorio.Name = "bnDirectorio";
+            this.bnDirectorio.Visible = false;
             // 
             // toolStripButton41
             // 
@@ -2476,32 +2487,37 @@ namespace Zalnotor.Formularios
             this.DGDirectorios.Location = new System.Drawing.Point(6, 31);
             this.DGDirectorios.Size = new System.Drawing.Size(560, 200);
             this.DGDirectorios.Name = "DGDirectorios";
+            this.DGDirectorios.Visible = false;
             // 
             // btAgregard
             // 
             this.btAgregard.Location = new System.Drawing.Point(572, 31);
             this.btAgregard.Size = new System.Drawing.Size(110, 25);
             this.btAgregard.Name = "btAgregard";
-            this.btAgregard.Text = "Agregar";
+            this.btAgregard.Visible = false;
+            this.btAgregard.Text = "";
             // 
             // btDirSn
             // 
             this.btDirSn.Location = new System.Drawing.Point(572, 60);
             this.btDirSn.Size = new System.Drawing.Size(110, 25);
             this.btDirSn.Name = "btDirSn";
-            this.btDirSn.Text = "Examinar";
+            this.btDirSn.Visible = false;
+            this.btDirSn.Text = "";
             // 
             // txDirectrorio
             // 
             this.txDirectrorio.Location = new System.Drawing.Point(128, 237);
             this.txDirectrorio.Size = new System.Drawing.Size(300, 20);
             this.txDirectrorio.Name = "txDirectrorio";
+            this.txDirectrorio.Visible = false;
             // 
             // cbpropiedadesDir
             // 
             this.cbpropiedadesDir.Location = new System.Drawing.Point(432, 237);
             this.cbpropiedadesDir.Size = new System.Drawing.Size(150, 21);
             this.cbpropiedadesDir.Name = "cbpropiedadesDir";
+            this.cbpropiedadesDir.Visible = false;
             // 
             // label1
             // 
@@ -2512,7 +2528,7 @@ namespace Zalnotor.Formularios
             // 
             // txMenajeDelForm
             // 
-            this.txMenajeDelForm.Location = new System.Drawing.Point(128, 261);
+            this.txMenajeDelForm.Location = new System.Drawing.Point(128, 6);
             this.txMenajeDelForm.Size = new System.Drawing.Size(560, 20);
             this.txMenajeDelForm.Name = "txMenajeDelForm";
             // 
@@ -2581,14 +2597,14 @@ namespace Zalnotor.Formularios
             // 
             // textBox3
             // 
-            this.textBox3.Location = new System.Drawing.Point(3, 94);
+            this.textBox3.Location = new System.Drawing.Point(3, 6);
             this.textBox3.Size = new System.Drawing.Size(110, 20);
             this.textBox3.Name = "textBox3";
             this.textBox3.Text = "NIT/CC";
             // 
             // txNITCC
             // 
-            this.txNITCC.Location = new System.Drawing.Point(3, 114);
+            this.txNITCC.Location = new System.Drawing.Point(3, 26);
             this.txNITCC.Size = new System.Drawing.Size(110, 20);
             this.txNITCC.Name = "txNITCC";
             // 
@@ -2597,41 +2613,45 @@ namespace Zalnotor.Formularios
             this.txnameid.Location = new System.Drawing.Point(3, 6);
             this.txnameid.Size = new System.Drawing.Size(110, 20);
             this.txnameid.Name = "txnameid";
-            this.txnameid.Text = "ID";
+            this.txnameid.Visible = false;
             // 
             // txID
             // 
             this.txID.Location = new System.Drawing.Point(3, 26);
             this.txID.Size = new System.Drawing.Size(110, 20);
             this.txID.Name = "txID";
+            this.txID.Visible = false;
             // 
             // textBox4
             // 
             this.textBox4.Location = new System.Drawing.Point(3, 50);
             this.textBox4.Size = new System.Drawing.Size(110, 20);
             this.textBox4.Name = "textBox4";
-            this.textBox4.Text = "Numero de ref";
+            this.textBox4.Visible = false;
             // 
             // txRete
             // 
             this.txRete.Location = new System.Drawing.Point(3, 70);
             this.txRete.Size = new System.Drawing.Size(110, 20);
             this.txRete.Name = "txRete";
+            this.txRete.Visible = false;
             // 
             // BtImprimirHist
             // 
             this.BtImprimirHist.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtImprimirHist.Location = new System.Drawing.Point(0, 142);
             this.BtImprimirHist.Size = new System.Drawing.Size(163, 35);
-            this.BtImprimirHist.Text = "Imprimir";
+            this.BtImprimirHist.Text = "";
             this.BtImprimirHist.Name = "BtImprimirHist";
+            this.BtImprimirHist.Visible = false;
             // 
             // BtExphis
             // 
             this.BtExphis.Location = new System.Drawing.Point(3, 140);
             this.BtExphis.Size = new System.Drawing.Size(110, 27);
             this.BtExphis.Name = "BtExphis";
-            this.BtExphis.Text = "Exportar Historial";
+            this.BtExphis.Visible = false;
+            this.BtExphis.Text = "";
             // 
             // Buscar
             // 
@@ -2716,7 +2736,8 @@ namespace Zalnotor.Formularios
             this.label27.Location = new System.Drawing.Point(3, 7);
             this.label27.Size = new System.Drawing.Size(220, 16);
             this.label27.Name = "label27";
-            this.label27.Text = "Campos Definidos x Usuario";
+            this.label27.Visible = false;
+            this.label27.Text = "";
             // 
             // paAvanza
             // 
@@ -2731,6 +2752,7 @@ namespace Zalnotor.Formularios
             this.comboBox16.Location = new System.Drawing.Point(3, 4);
             this.comboBox16.Size = new System.Drawing.Size(200, 21);
             this.comboBox16.Name = "comboBox16";
+            this.comboBox16.Visible = false;
             // 
             // panel8
             // 
@@ -2797,368 +2819,422 @@ namespace Zalnotor.Formularios
             this.label19.Location = new System.Drawing.Point(6, 37);
             this.label19.Size = new System.Drawing.Size(120, 16);
             this.label19.Name = "label19";
-            this.label19.Text = "Campo Si/No";
+            this.label19.Visible = false;
+            this.label19.Text = "";
             // 
             // radioButton5
             // 
             this.radioButton5.Location = new System.Drawing.Point(128, 34);
             this.radioButton5.Size = new System.Drawing.Size(50, 20);
             this.radioButton5.Name = "radioButton5";
-            this.radioButton5.Text = "Si";
+            this.radioButton5.Visible = false;
+            this.radioButton5.Text = "";
             // 
             // radioButton6
             // 
             this.radioButton6.Location = new System.Drawing.Point(182, 34);
             this.radioButton6.Size = new System.Drawing.Size(50, 20);
             this.radioButton6.Name = "radioButton6";
-            this.radioButton6.Text = "No";
+            this.radioButton6.Visible = false;
+            this.radioButton6.Text = "";
             // 
             // textBox37
             // 
             this.textBox37.Location = new System.Drawing.Point(134, 60);
             this.textBox37.Size = new System.Drawing.Size(194, 20);
             this.textBox37.Name = "textBox37";
+            this.textBox37.Visible = false;
             // 
             // checkBox29
             // 
             this.checkBox29.Location = new System.Drawing.Point(6, 60);
             this.checkBox29.Size = new System.Drawing.Size(126, 20);
             this.checkBox29.Name = "checkBox29";
-            this.checkBox29.Text = "Campo Usuario 1";
+            this.checkBox29.Visible = false;
+            this.checkBox29.Text = "";
             // 
             // textBox36
             // 
             this.textBox36.Location = new System.Drawing.Point(478, 60);
             this.textBox36.Size = new System.Drawing.Size(194, 20);
             this.textBox36.Name = "textBox36";
+            this.textBox36.Visible = false;
             // 
             // checkBox28
             // 
             this.checkBox28.Location = new System.Drawing.Point(350, 60);
             this.checkBox28.Size = new System.Drawing.Size(126, 20);
             this.checkBox28.Name = "checkBox28";
-            this.checkBox28.Text = "Campo Usuario 2";
+            this.checkBox28.Visible = false;
+            this.checkBox28.Text = "";
             // 
             // textBox35
             // 
             this.textBox35.Location = new System.Drawing.Point(134, 84);
             this.textBox35.Size = new System.Drawing.Size(194, 20);
             this.textBox35.Name = "textBox35";
+            this.textBox35.Visible = false;
             // 
             // checkBox27
             // 
             this.checkBox27.Location = new System.Drawing.Point(6, 84);
             this.checkBox27.Size = new System.Drawing.Size(126, 20);
             this.checkBox27.Name = "checkBox27";
-            this.checkBox27.Text = "Campo Usuario 3";
+            this.checkBox27.Visible = false;
+            this.checkBox27.Text = "";
             // 
             // textBox34
             // 
             this.textBox34.Location = new System.Drawing.Point(472, 201);
             this.textBox34.Size = new System.Drawing.Size(200, 20);
             this.textBox34.Name = "textBox34";
+            this.textBox34.Visible = false;
             // 
             // checkBox26
             // 
             this.checkBox26.Location = new System.Drawing.Point(350, 84);
             this.checkBox26.Size = new System.Drawing.Size(126, 20);
             this.checkBox26.Name = "checkBox26";
-            this.checkBox26.Text = "Campo Usuario 4";
+            this.checkBox26.Visible = false;
+            this.checkBox26.Text = "";
             // 
             // checkBox9
             // 
             this.checkBox9.Location = new System.Drawing.Point(6, 188);
             this.checkBox9.Size = new System.Drawing.Size(126, 20);
             this.checkBox9.Name = "checkBox9";
-            this.checkBox9.Text = "Campo Usuario 5";
+            this.checkBox9.Visible = false;
+            this.checkBox9.Text = "";
             // 
             // checkedListBox1
             // 
             this.checkedListBox1.Location = new System.Drawing.Point(478, 84);
             this.checkedListBox1.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox1.Name = "checkedListBox1";
+            this.checkedListBox1.Visible = false;
             // 
             // checkBox30
             // 
             this.checkBox30.Location = new System.Drawing.Point(350, 188);
             this.checkBox30.Size = new System.Drawing.Size(126, 20);
             this.checkBox30.Name = "checkBox30";
-            this.checkBox30.Text = "Campo Usuario 6";
+            this.checkBox30.Visible = false;
+            this.checkBox30.Text = "";
             // 
             // checkedListBox5
             // 
             this.checkedListBox5.Location = new System.Drawing.Point(134, 188);
             this.checkedListBox5.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox5.Name = "checkedListBox5";
+            this.checkedListBox5.Visible = false;
             // 
             // checkBox25
             // 
             this.checkBox25.Location = new System.Drawing.Point(6, 292);
             this.checkBox25.Size = new System.Drawing.Size(126, 20);
             this.checkBox25.Name = "checkBox25";
-            this.checkBox25.Text = "Campo Usuario 7";
+            this.checkBox25.Visible = false;
+            this.checkBox25.Text = "";
             // 
             // checkedListBox4
             // 
             this.checkedListBox4.Location = new System.Drawing.Point(478, 188);
             this.checkedListBox4.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox4.Name = "checkedListBox4";
+            this.checkedListBox4.Visible = false;
             // 
             // checkBox24
             // 
             this.checkBox24.Location = new System.Drawing.Point(350, 292);
             this.checkBox24.Size = new System.Drawing.Size(126, 20);
             this.checkBox24.Name = "checkBox24";
-            this.checkBox24.Text = "Campo Usuario 8";
+            this.checkBox24.Visible = false;
+            this.checkBox24.Text = "";
             // 
             // checkedListBox3
             // 
             this.checkedListBox3.Location = new System.Drawing.Point(134, 292);
             this.checkedListBox3.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox3.Name = "checkedListBox3";
+            this.checkedListBox3.Visible = false;
             // 
             // checkBox23
             // 
             this.checkBox23.Location = new System.Drawing.Point(6, 396);
             this.checkBox23.Size = new System.Drawing.Size(126, 20);
             this.checkBox23.Name = "checkBox23";
-            this.checkBox23.Text = "Campo Usuario 9";
+            this.checkBox23.Visible = false;
+            this.checkBox23.Text = "";
             // 
             // checkedListBox2
             // 
             this.checkedListBox2.Location = new System.Drawing.Point(478, 292);
             this.checkedListBox2.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox2.Name = "checkedListBox2";
+            this.checkedListBox2.Visible = false;
             // 
             // textBox33
             // 
             this.textBox33.Location = new System.Drawing.Point(134, 396);
             this.textBox33.Size = new System.Drawing.Size(194, 20);
             this.textBox33.Name = "textBox33";
+            this.textBox33.Visible = false;
             // 
             // checkBox22
             // 
             this.checkBox22.Location = new System.Drawing.Point(350, 396);
             this.checkBox22.Size = new System.Drawing.Size(126, 20);
             this.checkBox22.Name = "checkBox22";
-            this.checkBox22.Text = "Campo Usuario 10";
+            this.checkBox22.Visible = false;
+            this.checkBox22.Text = "";
             // 
             // textBox32
             // 
             this.textBox32.Location = new System.Drawing.Point(478, 396);
             this.textBox32.Size = new System.Drawing.Size(194, 20);
             this.textBox32.Name = "textBox32";
+            this.textBox32.Visible = false;
             // 
             // checkBox21
             // 
             this.checkBox21.Location = new System.Drawing.Point(6, 420);
             this.checkBox21.Size = new System.Drawing.Size(126, 20);
             this.checkBox21.Name = "checkBox21";
-            this.checkBox21.Text = "Campo Usuario 11";
+            this.checkBox21.Visible = false;
+            this.checkBox21.Text = "";
             // 
             // textBox31
             // 
             this.textBox31.Location = new System.Drawing.Point(134, 420);
             this.textBox31.Size = new System.Drawing.Size(194, 20);
             this.textBox31.Name = "textBox31";
+            this.textBox31.Visible = false;
             // 
             // checkBox20
             // 
             this.checkBox20.Location = new System.Drawing.Point(350, 420);
             this.checkBox20.Size = new System.Drawing.Size(126, 20);
             this.checkBox20.Name = "checkBox20";
-            this.checkBox20.Text = "Campo Usuario 12";
+            this.checkBox20.Visible = false;
+            this.checkBox20.Text = "";
             // 
             // textBox30
             // 
             this.textBox30.Location = new System.Drawing.Point(478, 420);
             this.textBox30.Size = new System.Drawing.Size(194, 20);
             this.textBox30.Name = "textBox30";
+            this.textBox30.Visible = false;
             // 
             // checkBox19
             // 
             this.checkBox19.Location = new System.Drawing.Point(6, 444);
             this.checkBox19.Size = new System.Drawing.Size(126, 20);
             this.checkBox19.Name = "checkBox19";
-            this.checkBox19.Text = "Campo Usuario 13";
+            this.checkBox19.Visible = false;
+            this.checkBox19.Text = "";
             // 
             // comboBox15
             // 
             this.comboBox15.Location = new System.Drawing.Point(134, 444);
             this.comboBox15.Size = new System.Drawing.Size(194, 21);
             this.comboBox15.Name = "comboBox15";
+            this.comboBox15.Visible = false;
             // 
             // checkBox18
             // 
             this.checkBox18.Location = new System.Drawing.Point(350, 444);
             this.checkBox18.Size = new System.Drawing.Size(126, 20);
             this.checkBox18.Name = "checkBox18";
-            this.checkBox18.Text = "Campo Usuario 14";
+            this.checkBox18.Visible = false;
+            this.checkBox18.Text = "";
             // 
             // comboBox14
             // 
             this.comboBox14.Location = new System.Drawing.Point(478, 444);
             this.comboBox14.Size = new System.Drawing.Size(194, 21);
             this.comboBox14.Name = "comboBox14";
+            this.comboBox14.Visible = false;
             // 
             // checkBox17
             // 
             this.checkBox17.Location = new System.Drawing.Point(6, 469);
             this.checkBox17.Size = new System.Drawing.Size(126, 20);
             this.checkBox17.Name = "checkBox17";
-            this.checkBox17.Text = "Campo Usuario 15";
+            this.checkBox17.Visible = false;
+            this.checkBox17.Text = "";
             // 
             // comboBox13
             // 
             this.comboBox13.Location = new System.Drawing.Point(134, 469);
             this.comboBox13.Size = new System.Drawing.Size(194, 21);
             this.comboBox13.Name = "comboBox13";
+            this.comboBox13.Visible = false;
             // 
             // checkBox16
             // 
             this.checkBox16.Location = new System.Drawing.Point(350, 469);
             this.checkBox16.Size = new System.Drawing.Size(126, 20);
             this.checkBox16.Name = "checkBox16";
-            this.checkBox16.Text = "Campo Usuario 16";
+            this.checkBox16.Visible = false;
+            this.checkBox16.Text = "";
             // 
             // textBox28
             // 
             this.textBox28.Location = new System.Drawing.Point(478, 469);
             this.textBox28.Size = new System.Drawing.Size(194, 20);
             this.textBox28.Name = "textBox28";
+            this.textBox28.Visible = false;
             // 
             // checkBox15
             // 
             this.checkBox15.Location = new System.Drawing.Point(6, 494);
             this.checkBox15.Size = new System.Drawing.Size(126, 20);
             this.checkBox15.Name = "checkBox15";
-            this.checkBox15.Text = "Campo Usuario 17";
+            this.checkBox15.Visible = false;
+            this.checkBox15.Text = "";
             // 
             // textBox27
             // 
             this.textBox27.Location = new System.Drawing.Point(128, 225);
             this.textBox27.Size = new System.Drawing.Size(200, 20);
             this.textBox27.Name = "textBox27";
+            this.textBox27.Visible = false;
             // 
             // checkBox14
             // 
             this.checkBox14.Location = new System.Drawing.Point(350, 494);
             this.checkBox14.Size = new System.Drawing.Size(126, 20);
             this.checkBox14.Name = "checkBox14";
-            this.checkBox14.Text = "Campo Usuario 18";
+            this.checkBox14.Visible = false;
+            this.checkBox14.Text = "";
             // 
             // textBox26
             // 
             this.textBox26.Location = new System.Drawing.Point(134, 494);
             this.textBox26.Size = new System.Drawing.Size(194, 20);
             this.textBox26.Name = "textBox26";
+            this.textBox26.Visible = false;
             // 
             // checkBox13
             // 
             this.checkBox13.Location = new System.Drawing.Point(6, 518);
             this.checkBox13.Size = new System.Drawing.Size(126, 20);
             this.checkBox13.Name = "checkBox13";
-            this.checkBox13.Text = "Campo Usuario 19";
+            this.checkBox13.Visible = false;
+            this.checkBox13.Text = "";
             // 
             // textBox25
             // 
             this.textBox25.Location = new System.Drawing.Point(6, 225);
             this.textBox25.Size = new System.Drawing.Size(120, 20);
             this.textBox25.Name = "textBox25";
-            this.textBox25.Text = "Campo Usuario 3";
+            this.textBox25.Visible = false;
             // 
             // checkBox12
             // 
             this.checkBox12.Location = new System.Drawing.Point(350, 518);
             this.checkBox12.Size = new System.Drawing.Size(126, 20);
             this.checkBox12.Name = "checkBox12";
-            this.checkBox12.Text = "Campo Usuario 20";
+            this.checkBox12.Visible = false;
+            this.checkBox12.Text = "";
             // 
             // textBox24
             // 
             this.textBox24.Location = new System.Drawing.Point(478, 494);
             this.textBox24.Size = new System.Drawing.Size(194, 20);
             this.textBox24.Name = "textBox24";
+            this.textBox24.Visible = false;
             // 
             // checkBox11
             // 
             this.checkBox11.Location = new System.Drawing.Point(6, 542);
             this.checkBox11.Size = new System.Drawing.Size(126, 20);
             this.checkBox11.Name = "checkBox11";
-            this.checkBox11.Text = "Campo Usuario 21";
+            this.checkBox11.Visible = false;
+            this.checkBox11.Text = "";
             // 
             // textBox23
             // 
             this.textBox23.Location = new System.Drawing.Point(134, 518);
             this.textBox23.Size = new System.Drawing.Size(194, 20);
             this.textBox23.Name = "textBox23";
+            this.textBox23.Visible = false;
             // 
             // checkBox10
             // 
             this.checkBox10.Location = new System.Drawing.Point(350, 542);
             this.checkBox10.Size = new System.Drawing.Size(126, 20);
             this.checkBox10.Name = "checkBox10";
-            this.checkBox10.Text = "Campo Usuario 22";
+            this.checkBox10.Visible = false;
+            this.checkBox10.Text = "";
             // 
             // textBox22
             // 
             this.textBox22.Location = new System.Drawing.Point(478, 518);
             this.textBox22.Size = new System.Drawing.Size(194, 20);
             this.textBox22.Name = "textBox22";
+            this.textBox22.Visible = false;
             // 
             // checkBox8
             // 
             this.checkBox8.Location = new System.Drawing.Point(6, 566);
             this.checkBox8.Size = new System.Drawing.Size(126, 20);
             this.checkBox8.Name = "checkBox8";
-            this.checkBox8.Text = "Campo Usuario 23";
+            this.checkBox8.Visible = false;
+            this.checkBox8.Text = "";
             // 
             // checkBox7
             // 
             this.checkBox7.Location = new System.Drawing.Point(350, 566);
             this.checkBox7.Size = new System.Drawing.Size(126, 20);
             this.checkBox7.Name = "checkBox7";
-            this.checkBox7.Text = "Campo Usuario 24";
+            this.checkBox7.Visible = false;
+            this.checkBox7.Text = "";
             // 
             // textBox20
             // 
             this.textBox20.Location = new System.Drawing.Point(128, 249);
             this.textBox20.Size = new System.Drawing.Size(200, 20);
             this.textBox20.Name = "textBox20";
+            this.textBox20.Visible = false;
             // 
             // checkBox6
             // 
             this.checkBox6.Location = new System.Drawing.Point(6, 590);
             this.checkBox6.Size = new System.Drawing.Size(126, 20);
             this.checkBox6.Name = "checkBox6";
-            this.checkBox6.Text = "Campo Usuario 25";
+            this.checkBox6.Visible = false;
+            this.checkBox6.Text = "";
             // 
             // textBox19
             // 
             this.textBox19.Location = new System.Drawing.Point(134, 542);
             this.textBox19.Size = new System.Drawing.Size(194, 20);
             this.textBox19.Name = "textBox19";
+            this.textBox19.Visible = false;
             // 
             // textBox15
             // 
             this.textBox15.Location = new System.Drawing.Point(6, 249);
             this.textBox15.Size = new System.Drawing.Size(120, 20);
             this.textBox15.Name = "textBox15";
-            this.textBox15.Text = "Campo Usuario 5";
+            this.textBox15.Visible = false;
             // 
             // checkBox5
             // 
             this.checkBox5.Location = new System.Drawing.Point(350, 590);
             this.checkBox5.Size = new System.Drawing.Size(126, 20);
             this.checkBox5.Name = "checkBox5";
-            this.checkBox5.Text = "Campo Usuario 26";
+            this.checkBox5.Visible = false;
+            this.checkBox5.Text = "";
             // 
             // checkBox4
             // 
             this.checkBox4.Location = new System.Drawing.Point(6, 614);
             this.checkBox4.Size = new System.Drawing.Size(126, 20);
             this.checkBox4.Name = "checkBox4";
-            this.checkBox4.Text = "Campo Usuario 27";
+            this.checkBox4.Visible = false;
+            this.checkBox4.Text = "";
             // 
             // dataGHisto
             // 
@@ -3283,7 +3359,7 @@ namespace Zalnotor.Formularios
             this.textBox10.Location = new System.Drawing.Point(350, 249);
             this.textBox10.Size = new System.Drawing.Size(120, 20);
             this.textBox10.Name = "textBox10";
-            this.textBox10.Text = "Campo Usuario 6";
+            this.textBox10.Visible = false;
             // 
             // label2
             // 
@@ -3321,14 +3397,16 @@ namespace Zalnotor.Formularios
             this.button13.Location = new System.Drawing.Point(3, 24);
             this.button13.Size = new System.Drawing.Size(110, 24);
             this.button13.Name = "button13";
-            this.button13.Text = "Cargar Imagen";
+            this.button13.Visible = false;
+            this.button13.Text = "";
             // 
             // label5
             // 
             this.label5.Location = new System.Drawing.Point(3, 5);
             this.label5.Size = new System.Drawing.Size(52, 16);
             this.label5.Name = "label5";
-            this.label5.Text = "Imagen";
+            this.label5.Visible = false;
+            this.label5.Text = "";
             // 
             // panel1
             // 
@@ -3344,16 +3422,18 @@ namespace Zalnotor.Formularios
             // 
             this.button2.Location = new System.Drawing.Point(472, 90);
             this.button2.Size = new System.Drawing.Size(120, 24);
-            this.button2.Text = "Ac Precio Lista";
+            this.button2.Text = "";
             this.button2.Name = "button2";
+            this.button2.Visible = false;
             // 
             // label6
             // 
             this.label6.Location = new System.Drawing.Point(0, 0);
             this.label6.Size = new System.Drawing.Size(287, 20);
             this.label6.Name = "label6";
+            this.label6.Visible = false;
             this.label6.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label6.Text = "Campos Definidos x Usuario";
+            this.label6.Text = "";
             // 
             // grupoDepartamentosAdmin
             // 
@@ -3526,6 +3606,7 @@ namespace Zalnotor.Formularios
             this.textBox8.Location = new System.Drawing.Point(472, 249);
             this.textBox8.Size = new System.Drawing.Size(200, 20);
             this.textBox8.Name = "textBox8";
+            this.textBox8.Visible = false;
             // 
             // txNitRrelegal
             // 
@@ -3568,6 +3649,7 @@ namespace Zalnotor.Formularios
             this.splitContainer5.Size = new System.Drawing.Size(700, 648);
             this.splitContainer5.Panel1.AutoScroll = true;
             this.splitContainer5.Name = "splitContainer5";
+            this.splitContainer5.Visible = false;
             // 
             // panel2
             // 
@@ -3584,6 +3666,7 @@ namespace Zalnotor.Formularios
             this.panel2.Size = new System.Drawing.Size(154, 93);
             this.panel2.AutoScroll = true;
             this.panel2.Name = "panel2";
+            this.panel2.Visible = false;
             // 
             // textBox5
             // 
@@ -3597,59 +3680,67 @@ namespace Zalnotor.Formularios
             this.textBox7.Location = new System.Drawing.Point(128, 201);
             this.textBox7.Size = new System.Drawing.Size(200, 20);
             this.textBox7.Name = "textBox7";
+            this.textBox7.Visible = false;
             // 
             // textBox12
             // 
             this.textBox12.Location = new System.Drawing.Point(472, 225);
             this.textBox12.Size = new System.Drawing.Size(200, 20);
             this.textBox12.Name = "textBox12";
+            this.textBox12.Visible = false;
             // 
             // textBox14
             // 
             this.textBox14.Location = new System.Drawing.Point(350, 201);
             this.textBox14.Size = new System.Drawing.Size(120, 20);
             this.textBox14.Name = "textBox14";
-            this.textBox14.Text = "Campo Usuario 2";
+            this.textBox14.Visible = false;
             // 
             // textBox17
             // 
             this.textBox17.Location = new System.Drawing.Point(2, 22);
             this.textBox17.Size = new System.Drawing.Size(38, 20);
             this.textBox17.Name = "textBox17";
+            this.textBox17.Visible = false;
             // 
             // textBox18
             // 
             this.textBox18.Location = new System.Drawing.Point(42, 22);
             this.textBox18.Size = new System.Drawing.Size(38, 20);
             this.textBox18.Name = "textBox18";
+            this.textBox18.Visible = false;
             // 
             // button8
             // 
             this.button8.Location = new System.Drawing.Point(2, 44);
             this.button8.Size = new System.Drawing.Size(38, 22);
             this.button8.Name = "button8";
-            this.button8.Text = "|<";
+            this.button8.Visible = false;
+            this.button8.Text = "";
             // 
             // button9
             // 
             this.button9.Location = new System.Drawing.Point(42, 44);
             this.button9.Size = new System.Drawing.Size(38, 22);
             this.button9.Name = "button9";
-            this.button9.Text = "<";
+            this.button9.Visible = false;
+            this.button9.Text = "";
             // 
             // button10
             // 
             this.button10.Location = new System.Drawing.Point(2, 67);
             this.button10.Size = new System.Drawing.Size(38, 22);
             this.button10.Name = "button10";
-            this.button10.Text = ">";
+            this.button10.Visible = false;
+            this.button10.Text = "";
             // 
             // button11
             // 
             this.button11.Location = new System.Drawing.Point(42, 67);
             this.button11.Size = new System.Drawing.Size(38, 22);
             this.button11.Name = "button11";
-            this.button11.Text = ">|";
+            this.button11.Visible = false;
+            this.button11.Text = "";
             // 
             // panel6
             // 
@@ -3658,13 +3749,15 @@ namespace Zalnotor.Formularios
             this.panel6.Size = new System.Drawing.Size(690, 170);
             this.panel6.AutoScroll = true;
             this.panel6.Name = "panel6";
+            this.panel6.Visible = false;
             // 
             // label26
             // 
             this.label26.Location = new System.Drawing.Point(6, 240);
             this.label26.Size = new System.Drawing.Size(120, 16);
             this.label26.Name = "label26";
-            this.label26.Text = "Directorio";
+            this.label26.Visible = false;
+            this.label26.Text = "";
             // 
             // splitContainer9
             // 
@@ -3695,13 +3788,14 @@ namespace Zalnotor.Formularios
             this.panel11.Size = new System.Drawing.Size(700, 653);
             this.panel11.AutoScroll = true;
             this.panel11.Name = "panel11";
+            this.panel11.Visible = false;
             // 
             // textBox29
             // 
             this.textBox29.Location = new System.Drawing.Point(350, 225);
             this.textBox29.Size = new System.Drawing.Size(120, 20);
             this.textBox29.Name = "textBox29";
-            this.textBox29.Text = "Campo Usuario 4";
+            this.textBox29.Visible = false;
             // 
             // panel12
             // 
@@ -3716,7 +3810,8 @@ namespace Zalnotor.Formularios
             this.label32.Location = new System.Drawing.Point(3, 7);
             this.label32.Size = new System.Drawing.Size(220, 16);
             this.label32.Name = "label32";
-            this.label32.Text = "Campos Definidos x Usuario";
+            this.label32.Visible = false;
+            this.label32.Text = "";
             // 
             // panel13
             // 
@@ -3731,6 +3826,7 @@ namespace Zalnotor.Formularios
             this.comboBox2.Location = new System.Drawing.Point(3, 4);
             this.comboBox2.Size = new System.Drawing.Size(200, 21);
             this.comboBox2.Name = "comboBox2";
+            this.comboBox2.Visible = false;
             // 
             // panel14
             // 
@@ -3804,196 +3900,226 @@ namespace Zalnotor.Formularios
             this.radioButton1.Location = new System.Drawing.Point(2, 2);
             this.radioButton1.Size = new System.Drawing.Size(38, 17);
             this.radioButton1.Name = "radioButton1";
-            this.radioButton1.Text = "C";
+            this.radioButton1.Visible = false;
+            this.radioButton1.Text = "";
             // 
             // radioButton2
             // 
             this.radioButton2.Location = new System.Drawing.Point(42, 2);
             this.radioButton2.Size = new System.Drawing.Size(38, 17);
             this.radioButton2.Name = "radioButton2";
-            this.radioButton2.Text = "S";
+            this.radioButton2.Visible = false;
+            this.radioButton2.Text = "";
             // 
             // textBox42
             // 
             this.textBox42.Location = new System.Drawing.Point(134, 31);
             this.textBox42.Size = new System.Drawing.Size(194, 20);
             this.textBox42.Name = "textBox42";
+            this.textBox42.Visible = false;
             // 
             // checkBox1
             // 
             this.checkBox1.Location = new System.Drawing.Point(6, 31);
             this.checkBox1.Size = new System.Drawing.Size(126, 20);
             this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Text = "Campo Usuario 1";
+            this.checkBox1.Visible = false;
+            this.checkBox1.Text = "";
             // 
             // textBox43
             // 
             this.textBox43.Location = new System.Drawing.Point(478, 31);
             this.textBox43.Size = new System.Drawing.Size(194, 20);
             this.textBox43.Name = "textBox43";
+            this.textBox43.Visible = false;
             // 
             // checkBox2
             // 
             this.checkBox2.Location = new System.Drawing.Point(350, 31);
             this.checkBox2.Size = new System.Drawing.Size(126, 20);
             this.checkBox2.Name = "checkBox2";
-            this.checkBox2.Text = "Campo Usuario 2";
+            this.checkBox2.Visible = false;
+            this.checkBox2.Text = "";
             // 
             // textBox45
             // 
             this.textBox45.Location = new System.Drawing.Point(134, 55);
             this.textBox45.Size = new System.Drawing.Size(194, 20);
             this.textBox45.Name = "textBox45";
+            this.textBox45.Visible = false;
             // 
             // checkBox3
             // 
             this.checkBox3.Location = new System.Drawing.Point(6, 55);
             this.checkBox3.Size = new System.Drawing.Size(126, 20);
             this.checkBox3.Name = "checkBox3";
-            this.checkBox3.Text = "Campo Usuario 3";
+            this.checkBox3.Visible = false;
+            this.checkBox3.Text = "";
             // 
             // textBox47
             // 
             this.textBox47.Location = new System.Drawing.Point(478, 55);
             this.textBox47.Size = new System.Drawing.Size(194, 20);
             this.textBox47.Name = "textBox47";
+            this.textBox47.Visible = false;
             // 
             // checkBox31
             // 
             this.checkBox31.Location = new System.Drawing.Point(350, 55);
             this.checkBox31.Size = new System.Drawing.Size(126, 20);
             this.checkBox31.Name = "checkBox31";
-            this.checkBox31.Text = "Campo Usuario 4";
+            this.checkBox31.Visible = false;
+            this.checkBox31.Text = "";
             // 
             // checkBox32
             // 
             this.checkBox32.Location = new System.Drawing.Point(6, 79);
             this.checkBox32.Size = new System.Drawing.Size(126, 20);
             this.checkBox32.Name = "checkBox32";
-            this.checkBox32.Text = "Campo Usuario 5";
+            this.checkBox32.Visible = false;
+            this.checkBox32.Text = "";
             // 
             // checkedListBox6
             // 
             this.checkedListBox6.Location = new System.Drawing.Point(134, 79);
             this.checkedListBox6.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox6.Name = "checkedListBox6";
+            this.checkedListBox6.Visible = false;
             // 
             // checkBox33
             // 
             this.checkBox33.Location = new System.Drawing.Point(350, 79);
             this.checkBox33.Size = new System.Drawing.Size(126, 20);
             this.checkBox33.Name = "checkBox33";
-            this.checkBox33.Text = "Campo Usuario 6";
+            this.checkBox33.Visible = false;
+            this.checkBox33.Text = "";
             // 
             // checkedListBox7
             // 
             this.checkedListBox7.Location = new System.Drawing.Point(478, 79);
             this.checkedListBox7.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox7.Name = "checkedListBox7";
+            this.checkedListBox7.Visible = false;
             // 
             // checkBox34
             // 
             this.checkBox34.Location = new System.Drawing.Point(6, 183);
             this.checkBox34.Size = new System.Drawing.Size(126, 20);
             this.checkBox34.Name = "checkBox34";
-            this.checkBox34.Text = "Campo Usuario 7";
+            this.checkBox34.Visible = false;
+            this.checkBox34.Text = "";
             // 
             // checkedListBox8
             // 
             this.checkedListBox8.Location = new System.Drawing.Point(134, 183);
             this.checkedListBox8.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox8.Name = "checkedListBox8";
+            this.checkedListBox8.Visible = false;
             // 
             // checkBox35
             // 
             this.checkBox35.Location = new System.Drawing.Point(350, 183);
             this.checkBox35.Size = new System.Drawing.Size(126, 20);
             this.checkBox35.Name = "checkBox35";
-            this.checkBox35.Text = "Campo Usuario 8";
+            this.checkBox35.Visible = false;
+            this.checkBox35.Text = "";
             // 
             // checkedListBox9
             // 
             this.checkedListBox9.Location = new System.Drawing.Point(478, 183);
             this.checkedListBox9.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox9.Name = "checkedListBox9";
+            this.checkedListBox9.Visible = false;
             // 
             // checkBox36
             // 
             this.checkBox36.Location = new System.Drawing.Point(6, 287);
             this.checkBox36.Size = new System.Drawing.Size(126, 20);
             this.checkBox36.Name = "checkBox36";
-            this.checkBox36.Text = "Campo Usuario 9";
+            this.checkBox36.Visible = false;
+            this.checkBox36.Text = "";
             // 
             // checkedListBox10
             // 
             this.checkedListBox10.Location = new System.Drawing.Point(134, 287);
             this.checkedListBox10.Size = new System.Drawing.Size(194, 100);
             this.checkedListBox10.Name = "checkedListBox10";
+            this.checkedListBox10.Visible = false;
             // 
             // textBox49
             // 
             this.textBox49.Location = new System.Drawing.Point(478, 287);
             this.textBox49.Size = new System.Drawing.Size(194, 20);
             this.textBox49.Name = "textBox49";
+            this.textBox49.Visible = false;
             // 
             // checkBox37
             // 
             this.checkBox37.Location = new System.Drawing.Point(350, 287);
             this.checkBox37.Size = new System.Drawing.Size(126, 20);
             this.checkBox37.Name = "checkBox37";
-            this.checkBox37.Text = "Campo Usuario 10";
+            this.checkBox37.Visible = false;
+            this.checkBox37.Text = "";
             // 
             // textBox51
             // 
             this.textBox51.Location = new System.Drawing.Point(134, 391);
             this.textBox51.Size = new System.Drawing.Size(194, 20);
             this.textBox51.Name = "textBox51";
+            this.textBox51.Visible = false;
             // 
             // checkBox38
             // 
             this.checkBox38.Location = new System.Drawing.Point(6, 391);
             this.checkBox38.Size = new System.Drawing.Size(126, 20);
             this.checkBox38.Name = "checkBox38";
-            this.checkBox38.Text = "Campo Usuario 11";
+            this.checkBox38.Visible = false;
+            this.checkBox38.Text = "";
             // 
             // textBox52
             // 
             this.textBox52.Location = new System.Drawing.Point(478, 391);
             this.textBox52.Size = new System.Drawing.Size(194, 20);
             this.textBox52.Name = "textBox52";
+            this.textBox52.Visible = false;
             // 
             // checkBox39
             // 
             this.checkBox39.Location = new System.Drawing.Point(350, 391);
             this.checkBox39.Size = new System.Drawing.Size(126, 20);
             this.checkBox39.Name = "checkBox39";
-            this.checkBox39.Text = "Campo Usuario 12";
+            this.checkBox39.Visible = false;
+            this.checkBox39.Text = "";
             // 
             // textBox53
             // 
             this.textBox53.Location = new System.Drawing.Point(134, 415);
             this.textBox53.Size = new System.Drawing.Size(194, 20);
             this.textBox53.Name = "textBox53";
+            this.textBox53.Visible = false;
             // 
             // checkBox40
             // 
             this.checkBox40.Location = new System.Drawing.Point(6, 415);
             this.checkBox40.Size = new System.Drawing.Size(126, 20);
             this.checkBox40.Name = "checkBox40";
-            this.checkBox40.Text = "Campo Usuario 13";
+            this.checkBox40.Visible = false;
+            this.checkBox40.Text = "";
             // 
             // comboBox3
             // 
             this.comboBox3.Location = new System.Drawing.Point(478, 415);
             this.comboBox3.Size = new System.Drawing.Size(194, 21);
             this.comboBox3.Name = "comboBox3";
+            this.comboBox3.Visible = false;
             // 
             // checkBox41
             // 
             this.checkBox41.Location = new System.Drawing.Point(350, 415);
             this.checkBox41.Size = new System.Drawing.Size(126, 20);
             this.checkBox41.Name = "checkBox41";
-            this.checkBox41.Text = "Campo Usuario 14";
+            this.checkBox41.Visible = false;
+            this.checkBox41.Text = "";
             // 
             // comboBox4
             // 
@@ -4001,163 +4127,188 @@ namespace Zalnotor.Formularios
             this.comboBox4.Location = new System.Drawing.Point(0, 37);
             this.comboBox4.Size = new System.Drawing.Size(287, 21);
             this.comboBox4.Name = "comboBox4";
+            this.comboBox4.Visible = false;
             // 
             // checkBox42
             // 
             this.checkBox42.Location = new System.Drawing.Point(6, 440);
             this.checkBox42.Size = new System.Drawing.Size(126, 20);
             this.checkBox42.Name = "checkBox42";
-            this.checkBox42.Text = "Campo Usuario 15";
+            this.checkBox42.Visible = false;
+            this.checkBox42.Text = "";
             // 
             // comboBox5
             // 
             this.comboBox5.Location = new System.Drawing.Point(134, 440);
             this.comboBox5.Size = new System.Drawing.Size(194, 21);
             this.comboBox5.Name = "comboBox5";
+            this.comboBox5.Visible = false;
             // 
             // checkBox43
             // 
             this.checkBox43.Location = new System.Drawing.Point(350, 440);
             this.checkBox43.Size = new System.Drawing.Size(126, 20);
             this.checkBox43.Name = "checkBox43";
-            this.checkBox43.Text = "Campo Usuario 16";
+            this.checkBox43.Visible = false;
+            this.checkBox43.Text = "";
             // 
             // textBox54
             // 
             this.textBox54.Location = new System.Drawing.Point(478, 440);
             this.textBox54.Size = new System.Drawing.Size(194, 20);
             this.textBox54.Name = "textBox54";
+            this.textBox54.Visible = false;
             // 
             // checkBox44
             // 
             this.checkBox44.Location = new System.Drawing.Point(6, 465);
             this.checkBox44.Size = new System.Drawing.Size(126, 20);
             this.checkBox44.Name = "checkBox44";
-            this.checkBox44.Text = "Campo Usuario 17";
+            this.checkBox44.Visible = false;
+            this.checkBox44.Text = "";
             // 
             // textBox55
             // 
             this.textBox55.Location = new System.Drawing.Point(134, 465);
             this.textBox55.Size = new System.Drawing.Size(194, 20);
             this.textBox55.Name = "textBox55";
+            this.textBox55.Visible = false;
             // 
             // checkBox45
             // 
             this.checkBox45.Location = new System.Drawing.Point(350, 465);
             this.checkBox45.Size = new System.Drawing.Size(126, 20);
             this.checkBox45.Name = "checkBox45";
-            this.checkBox45.Text = "Campo Usuario 18";
+            this.checkBox45.Visible = false;
+            this.checkBox45.Text = "";
             // 
             // textBox56
             // 
             this.textBox56.Location = new System.Drawing.Point(478, 465);
             this.textBox56.Size = new System.Drawing.Size(194, 20);
             this.textBox56.Name = "textBox56";
+            this.textBox56.Visible = false;
             // 
             // checkBox46
             // 
             this.checkBox46.Location = new System.Drawing.Point(6, 489);
             this.checkBox46.Size = new System.Drawing.Size(126, 20);
             this.checkBox46.Name = "checkBox46";
-            this.checkBox46.Text = "Campo Usuario 19";
+            this.checkBox46.Visible = false;
+            this.checkBox46.Text = "";
             // 
             // textBox57
             // 
             this.textBox57.Location = new System.Drawing.Point(134, 489);
             this.textBox57.Size = new System.Drawing.Size(194, 20);
             this.textBox57.Name = "textBox57";
+            this.textBox57.Visible = false;
             // 
             // checkBox47
             // 
             this.checkBox47.Location = new System.Drawing.Point(350, 489);
             this.checkBox47.Size = new System.Drawing.Size(126, 20);
             this.checkBox47.Name = "checkBox47";
-            this.checkBox47.Text = "Campo Usuario 20";
+            this.checkBox47.Visible = false;
+            this.checkBox47.Text = "";
             // 
             // textBox58
             // 
             this.textBox58.Location = new System.Drawing.Point(478, 489);
             this.textBox58.Size = new System.Drawing.Size(194, 20);
             this.textBox58.Name = "textBox58";
+            this.textBox58.Visible = false;
             // 
             // checkBox48
             // 
             this.checkBox48.Location = new System.Drawing.Point(6, 513);
             this.checkBox48.Size = new System.Drawing.Size(126, 20);
             this.checkBox48.Name = "checkBox48";
-            this.checkBox48.Text = "Campo Usuario 21";
+            this.checkBox48.Visible = false;
+            this.checkBox48.Text = "";
             // 
             // textBox59
             // 
             this.textBox59.Location = new System.Drawing.Point(134, 513);
             this.textBox59.Size = new System.Drawing.Size(194, 20);
             this.textBox59.Name = "textBox59";
+            this.textBox59.Visible = false;
             // 
             // checkBox49
             // 
             this.checkBox49.Location = new System.Drawing.Point(350, 513);
             this.checkBox49.Size = new System.Drawing.Size(126, 20);
             this.checkBox49.Name = "checkBox49";
-            this.checkBox49.Text = "Campo Usuario 22";
+            this.checkBox49.Visible = false;
+            this.checkBox49.Text = "";
             // 
             // textBox60
             // 
             this.textBox60.Location = new System.Drawing.Point(478, 513);
             this.textBox60.Size = new System.Drawing.Size(194, 20);
             this.textBox60.Name = "textBox60";
+            this.textBox60.Visible = false;
             // 
             // checkBox50
             // 
             this.checkBox50.Location = new System.Drawing.Point(6, 537);
             this.checkBox50.Size = new System.Drawing.Size(126, 20);
             this.checkBox50.Name = "checkBox50";
-            this.checkBox50.Text = "Campo Usuario 23";
+            this.checkBox50.Visible = false;
+            this.checkBox50.Text = "";
             // 
             // checkBox51
             // 
             this.checkBox51.Location = new System.Drawing.Point(350, 537);
             this.checkBox51.Size = new System.Drawing.Size(126, 20);
             this.checkBox51.Name = "checkBox51";
-            this.checkBox51.Text = "Campo Usuario 24";
+            this.checkBox51.Visible = false;
+            this.checkBox51.Text = "";
             // 
             // textBox61
             // 
             this.textBox61.Location = new System.Drawing.Point(134, 537);
             this.textBox61.Size = new System.Drawing.Size(194, 20);
             this.textBox61.Name = "textBox61";
+            this.textBox61.Visible = false;
             // 
             // checkBox52
             // 
             this.checkBox52.Location = new System.Drawing.Point(6, 561);
             this.checkBox52.Size = new System.Drawing.Size(126, 20);
             this.checkBox52.Name = "checkBox52";
-            this.checkBox52.Text = "Campo Usuario 25";
+            this.checkBox52.Visible = false;
+            this.checkBox52.Text = "";
             // 
             // textBox62
             // 
             this.textBox62.Location = new System.Drawing.Point(478, 537);
             this.textBox62.Size = new System.Drawing.Size(194, 20);
             this.textBox62.Name = "textBox62";
+            this.textBox62.Visible = false;
             // 
             // textBox63
             // 
             this.textBox63.Location = new System.Drawing.Point(134, 561);
             this.textBox63.Size = new System.Drawing.Size(194, 20);
             this.textBox63.Name = "textBox63";
+            this.textBox63.Visible = false;
             // 
             // checkBox53
             // 
             this.checkBox53.Location = new System.Drawing.Point(350, 561);
             this.checkBox53.Size = new System.Drawing.Size(126, 20);
             this.checkBox53.Name = "checkBox53";
-            this.checkBox53.Text = "Campo Usuario 26";
+            this.checkBox53.Visible = false;
+            this.checkBox53.Text = "";
             // 
             // checkBox54
             // 
             this.checkBox54.Location = new System.Drawing.Point(6, 585);
             this.checkBox54.Size = new System.Drawing.Size(126, 20);
             this.checkBox54.Name = "checkBox54";
-            this.checkBox54.Text = "Campo Usuario 27";
+            this.checkBox54.Visible = false;
+            this.checkBox54.Text = "";
             // 
             // dataGridView2
             // 
@@ -4166,6 +4317,7 @@ namespace Zalnotor.Formularios
             this.dataGridView2.Location = new System.Drawing.Point(0, 0);
             this.dataGridView2.Size = new System.Drawing.Size(686, 166);
             this.dataGridView2.Name = "dataGridView2";
+            this.dataGridView2.Visible = false;
             // 
             // bindingNavigator2
             // 
@@ -4175,6 +4327,7 @@ namespace Zalnotor.Formularios
             this.bindingNavigator2.CountItem = null;
             this.bindingNavigator2.DeleteItem = null;
             this.bindingNavigator2.Name = "bindingNavigator2";
+            this.bindingNavigator2.Visible = false;
             // 
             // toolStripLabel12
             // 
