@@ -930,6 +930,7 @@ namespace Zalnotor.Formularios
             this.vtxestpro.Location = new System.Drawing.Point(6, 94);
             this.vtxestpro.Size = new System.Drawing.Size(120, 20);
             this.vtxestpro.Name = "vtxestpro";
+            this.vtxestpro.ReadOnly = true;
             this.vtxestpro.Text = "Estado del Proceso";
             // 
             // txEstadoProceso
@@ -951,6 +952,7 @@ namespace Zalnotor.Formularios
             this.vtxListas.Location = new System.Drawing.Point(6, 116);
             this.vtxListas.Size = new System.Drawing.Size(120, 20);
             this.vtxListas.Name = "vtxListas";
+            this.vtxListas.ReadOnly = true;
             this.vtxListas.Text = "SC";
             // 
             // txTipoTercero
@@ -972,6 +974,7 @@ namespace Zalnotor.Formularios
             this.vtxMoneda.Location = new System.Drawing.Point(6, 72);
             this.vtxMoneda.Size = new System.Drawing.Size(120, 20);
             this.vtxMoneda.Name = "vtxMoneda";
+            this.vtxMoneda.ReadOnly = true;
             this.vtxMoneda.Text = "Moneda";
             // 
             // txPerContac
@@ -986,6 +989,7 @@ namespace Zalnotor.Formularios
             this.vtxNumRef.Location = new System.Drawing.Point(365, 6);
             this.vtxNumRef.Size = new System.Drawing.Size(120, 20);
             this.vtxNumRef.Name = "vtxNumRef";
+            this.vtxNumRef.ReadOnly = true;
             this.vtxNumRef.Text = "Numero de ref";
             // 
             // txNumRef
@@ -1000,6 +1004,7 @@ namespace Zalnotor.Formularios
             this.vtxPercontac.Location = new System.Drawing.Point(6, 50);
             this.vtxPercontac.Size = new System.Drawing.Size(120, 20);
             this.vtxPercontac.Name = "vtxPercontac";
+            this.vtxPercontac.ReadOnly = true;
             this.vtxPercontac.Text = "Persona de Contacto";
             // 
             // txMoneda
@@ -1014,6 +1019,7 @@ namespace Zalnotor.Formularios
             this.vtxNombre.Location = new System.Drawing.Point(6, 28);
             this.vtxNombre.Size = new System.Drawing.Size(120, 20);
             this.vtxNombre.Name = "vtxNombre";
+            this.vtxNombre.ReadOnly = true;
             this.vtxNombre.Text = "Nombre";
             // 
             // splitContainer7
@@ -1850,6 +1856,7 @@ namespace Zalnotor.Formularios
             this.textBox2.Location = new System.Drawing.Point(6, 66);
             this.textBox2.Size = new System.Drawing.Size(120, 20);
             this.textBox2.Name = "textBox2";
+            this.textBox2.ReadOnly = true;
             this.textBox2.Text = "Tipo de Precio";
             // 
             // cbNacionalidad
@@ -1869,6 +1876,7 @@ namespace Zalnotor.Formularios
             this.textBox41.Location = new System.Drawing.Point(6, 6);
             this.textBox41.Size = new System.Drawing.Size(120, 20);
             this.textBox41.Name = "textBox41";
+            this.textBox41.ReadOnly = true;
             this.textBox41.Text = "Tipo de Persona";
             // 
             // txNombreExo
@@ -1882,6 +1890,7 @@ namespace Zalnotor.Formularios
             this.textBox44.Location = new System.Drawing.Point(350, 6);
             this.textBox44.Size = new System.Drawing.Size(120, 20);
             this.textBox44.Name = "textBox44";
+            this.textBox44.ReadOnly = true;
             this.textBox44.Text = "Nacionalidad";
             // 
             // tx1apellidoExo
@@ -1895,6 +1904,7 @@ namespace Zalnotor.Formularios
             this.textBox46.Location = new System.Drawing.Point(6, 30);
             this.textBox46.Size = new System.Drawing.Size(120, 20);
             this.textBox46.Name = "textBox46";
+            this.textBox46.ReadOnly = true;
             this.textBox46.Text = "Regimen Tributario";
             // 
             // tx2ApellidoExo
@@ -1908,6 +1918,7 @@ namespace Zalnotor.Formularios
             this.textBox48.Location = new System.Drawing.Point(350, 30);
             this.textBox48.Size = new System.Drawing.Size(120, 20);
             this.textBox48.Name = "textBox48";
+            this.textBox48.ReadOnly = true;
             this.textBox48.Text = "Nombres";
             // 
             // textBox50
@@ -1915,6 +1926,7 @@ namespace Zalnotor.Formularios
             this.textBox50.Location = new System.Drawing.Point(6, 54);
             this.textBox50.Size = new System.Drawing.Size(120, 20);
             this.textBox50.Name = "textBox50";
+            this.textBox50.ReadOnly = true;
             this.textBox50.Text = "Apellidos";
             // 
             // groupBox10
@@ -2600,6 +2612,7 @@ namespace Zalnotor.Formularios
             this.textBox3.Location = new System.Drawing.Point(3, 6);
             this.textBox3.Size = new System.Drawing.Size(110, 20);
             this.textBox3.Name = "textBox3";
+            this.textBox3.ReadOnly = true;
             this.textBox3.Text = "NIT/CC";
             // 
             // txNITCC
@@ -3561,6 +3574,7 @@ namespace Zalnotor.Formularios
             this.textBox13.Location = new System.Drawing.Point(6, 18);
             this.textBox13.Size = new System.Drawing.Size(140, 20);
             this.textBox13.Name = "textBox13";
+            this.textBox13.ReadOnly = true;
             this.textBox13.Text = "Representante Legal";
             // 
             // txCajaCompensacion
@@ -3574,6 +3588,7 @@ namespace Zalnotor.Formularios
             this.textBox6.Location = new System.Drawing.Point(350, 18);
             this.textBox6.Size = new System.Drawing.Size(140, 20);
             this.textBox6.Name = "textBox6";
+            this.textBox6.ReadOnly = true;
             this.textBox6.Text = "Nit Representante Legal";
             // 
             // txArl
@@ -3587,6 +3602,7 @@ namespace Zalnotor.Formularios
             this.vtxestDoc.Location = new System.Drawing.Point(6, 42);
             this.vtxestDoc.Size = new System.Drawing.Size(140, 20);
             this.vtxestDoc.Name = "vtxestDoc";
+            this.vtxestDoc.ReadOnly = true;
             this.vtxestDoc.Text = "Actividad Economica";
             // 
             // TxActEcono
@@ -3619,6 +3635,7 @@ namespace Zalnotor.Formularios
             this.textBox11.Location = new System.Drawing.Point(6, 66);
             this.textBox11.Size = new System.Drawing.Size(140, 20);
             this.textBox11.Name = "textBox11";
+            this.textBox11.ReadOnly = true;
             this.textBox11.Text = "ARL";
             // 
             // BtBuscarCCompen
@@ -3673,6 +3690,7 @@ namespace Zalnotor.Formularios
             this.textBox5.Location = new System.Drawing.Point(128, 16);
             this.textBox5.Size = new System.Drawing.Size(200, 20);
             this.textBox5.Name = "textBox5";
+            this.textBox5.ReadOnly = true;
             this.textBox5.Text = "Nombre";
             // 
             // textBox7
