@@ -642,6 +642,7 @@ namespace Zalnotor.Formularios
             // splitContainer6
             // 
             this.splitContainer6.Panel1.Controls.Add(this.label1);
+            this.splitContainer6.Panel1.Controls.Add(this.btMoneda);
             this.splitContainer6.Panel1.Controls.Add(this.txNumInterno);
             this.splitContainer6.Panel1.Controls.Add(this.label30);
             this.splitContainer6.Panel1.Controls.Add(this.vtxNumRef);
@@ -756,7 +757,7 @@ namespace Zalnotor.Formularios
             // txNumRef
             // 
             this.txNumRef.Location = new System.Drawing.Point(149, 104);
-            this.txNumRef.Size = new System.Drawing.Size(217, 20);
+            this.txNumRef.Size = new System.Drawing.Size(140, 20);
             this.txNumRef.Name = "txNumRef";
             // 
             // vtxPercontac
@@ -770,7 +771,7 @@ namespace Zalnotor.Formularios
             // txMoneda
             // 
             this.txMoneda.Location = new System.Drawing.Point(149, 84);
-            this.txMoneda.Size = new System.Drawing.Size(217, 20);
+            this.txMoneda.Size = new System.Drawing.Size(140, 20);
             this.txMoneda.Name = "txMoneda";
             // 
             // vtxNombre
@@ -808,8 +809,6 @@ namespace Zalnotor.Formularios
             this.tabGeneral.Controls.Add(this.groupBox3);
             this.tabGeneral.Controls.Add(this.groupBox2);
             this.tabGeneral.Controls.Add(this.groupBox1);
-            this.tabGeneral.Controls.Add(this.groupBox10);
-            this.tabGeneral.Controls.Add(this.groupBox9);
             this.tabGeneral.AutoScroll = true;
             this.tabGeneral.Name = "tabGeneral";
             this.tabGeneral.Text = "General";
@@ -1333,7 +1332,6 @@ namespace Zalnotor.Formularios
             // 
             // tabAtributos
             // 
-            this.tabAtributos.Controls.Add(this.groupBox8);
             this.tabAtributos.Controls.Add(this.groupBox13);
             this.tabAtributos.AutoScroll = true;
             this.tabAtributos.Name = "tabAtributos";
@@ -1420,7 +1418,6 @@ namespace Zalnotor.Formularios
             this.tabFinanzas.Controls.Add(this.panel10);
             this.tabFinanzas.Controls.Add(this.txSalVentas);
             this.tabFinanzas.Controls.Add(this.btSalVentas);
-            this.tabFinanzas.Controls.Add(this.label15);
             this.tabFinanzas.AutoScroll = true;
             this.tabFinanzas.Name = "tabFinanzas";
             this.tabFinanzas.Text = "Finanzas";
@@ -1440,10 +1437,10 @@ namespace Zalnotor.Formularios
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(8, 37);
-            this.label15.Size = new System.Drawing.Size(90, 17);
+            this.label15.Location = new System.Drawing.Point(306, 210);
+            this.label15.Size = new System.Drawing.Size(122, 17);
             this.label15.Name = "label15";
-            this.label15.Text = "Tipo de Lista";
+            this.label15.Text = "Tipo de Documento";
             // 
             // groupBox16
             // 
@@ -1840,17 +1837,18 @@ namespace Zalnotor.Formularios
             // 
             // groupBox10
             // 
+            this.groupBox10.Controls.Add(this.BNArre);
             this.groupBox10.Controls.Add(this.btMenoAdi);
             this.groupBox10.Controls.Add(this.DGGastosAdicionales);
             this.groupBox10.Controls.Add(this.btAgreGadi);
-            this.groupBox10.Location = new System.Drawing.Point(6, 526);
-            this.groupBox10.Size = new System.Drawing.Size(700, 150);
+            this.groupBox10.Location = new System.Drawing.Point(6, 266);
+            this.groupBox10.Size = new System.Drawing.Size(700, 126);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Text = "Auto-Retenciones";
             // 
             // btMenoAdi
             // 
-            this.btMenoAdi.Location = new System.Drawing.Point(88, 18);
+            this.btMenoAdi.Location = new System.Drawing.Point(617, 17);
             this.btMenoAdi.Size = new System.Drawing.Size(75, 23);
             this.btMenoAdi.Name = "btMenoAdi";
             this.btMenoAdi.Text = "Eliminar";
@@ -1860,13 +1858,13 @@ namespace Zalnotor.Formularios
             // 
             this.DGGastosAdicionales.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGGastosAdicionales.AllowUserToAddRows = false;
-            this.DGGastosAdicionales.Location = new System.Drawing.Point(8, 45);
-            this.DGGastosAdicionales.Size = new System.Drawing.Size(684, 98);
+            this.DGGastosAdicionales.Location = new System.Drawing.Point(8, 44);
+            this.DGGastosAdicionales.Size = new System.Drawing.Size(684, 76);
             this.DGGastosAdicionales.Name = "DGGastosAdicionales";
             // 
             // btAgreGadi
             // 
-            this.btAgreGadi.Location = new System.Drawing.Point(8, 18);
+            this.btAgreGadi.Location = new System.Drawing.Point(536, 17);
             this.btAgreGadi.Size = new System.Drawing.Size(75, 23);
             this.btAgreGadi.Name = "btAgreGadi";
             this.btAgreGadi.Text = "Agregar";
@@ -1874,17 +1872,18 @@ namespace Zalnotor.Formularios
             // 
             // groupBox9
             // 
+            this.groupBox9.Controls.Add(this.BNImpuestos);
             this.groupBox9.Controls.Add(this.btMenoImp);
             this.groupBox9.Controls.Add(this.DGImpuestos);
             this.groupBox9.Controls.Add(this.btAgreImp);
-            this.groupBox9.Location = new System.Drawing.Point(6, 680);
-            this.groupBox9.Size = new System.Drawing.Size(700, 150);
+            this.groupBox9.Location = new System.Drawing.Point(6, 136);
+            this.groupBox9.Size = new System.Drawing.Size(700, 126);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Text = "Impuestos";
             // 
             // btMenoImp
             // 
-            this.btMenoImp.Location = new System.Drawing.Point(88, 18);
+            this.btMenoImp.Location = new System.Drawing.Point(617, 17);
             this.btMenoImp.Size = new System.Drawing.Size(75, 23);
             this.btMenoImp.Name = "btMenoImp";
             this.btMenoImp.Text = "Eliminar";
@@ -1894,13 +1893,13 @@ namespace Zalnotor.Formularios
             // 
             this.DGImpuestos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGImpuestos.AllowUserToAddRows = false;
-            this.DGImpuestos.Location = new System.Drawing.Point(8, 45);
-            this.DGImpuestos.Size = new System.Drawing.Size(684, 98);
+            this.DGImpuestos.Location = new System.Drawing.Point(8, 44);
+            this.DGImpuestos.Size = new System.Drawing.Size(684, 76);
             this.DGImpuestos.Name = "DGImpuestos";
             // 
             // btAgreImp
             // 
-            this.btAgreImp.Location = new System.Drawing.Point(8, 18);
+            this.btAgreImp.Location = new System.Drawing.Point(536, 17);
             this.btAgreImp.Size = new System.Drawing.Size(75, 23);
             this.btAgreImp.Name = "btAgreImp";
             this.btAgreImp.Text = "Agregar";
@@ -1908,6 +1907,7 @@ namespace Zalnotor.Formularios
             // 
             // groupBox8
             // 
+            this.groupBox8.Controls.Add(this.BNRetenciones);
             this.groupBox8.Controls.Add(this.textBox9);
             this.groupBox8.Controls.Add(this.textBox7);
             this.groupBox8.Controls.Add(this.textBox34);
@@ -1920,14 +1920,14 @@ namespace Zalnotor.Formularios
             this.groupBox8.Controls.Add(this.DGRetenciones);
             this.groupBox8.Controls.Add(this.btAgreRte);
             this.groupBox8.Controls.Add(this.button13);
-            this.groupBox8.Location = new System.Drawing.Point(6, 266);
-            this.groupBox8.Size = new System.Drawing.Size(700, 160);
+            this.groupBox8.Location = new System.Drawing.Point(6, 6);
+            this.groupBox8.Size = new System.Drawing.Size(700, 126);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Text = "Retenciones";
             // 
             // btMenoRte
             // 
-            this.btMenoRte.Location = new System.Drawing.Point(88, 18);
+            this.btMenoRte.Location = new System.Drawing.Point(617, 17);
             this.btMenoRte.Size = new System.Drawing.Size(75, 23);
             this.btMenoRte.Name = "btMenoRte";
             this.btMenoRte.Text = "Eliminar";
@@ -1937,13 +1937,13 @@ namespace Zalnotor.Formularios
             // 
             this.DGRetenciones.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGRetenciones.AllowUserToAddRows = false;
-            this.DGRetenciones.Location = new System.Drawing.Point(8, 45);
-            this.DGRetenciones.Size = new System.Drawing.Size(684, 108);
+            this.DGRetenciones.Location = new System.Drawing.Point(8, 44);
+            this.DGRetenciones.Size = new System.Drawing.Size(684, 76);
             this.DGRetenciones.Name = "DGRetenciones";
             // 
             // btAgreRte
             // 
-            this.btAgreRte.Location = new System.Drawing.Point(8, 18);
+            this.btAgreRte.Location = new System.Drawing.Point(536, 17);
             this.btAgreRte.Size = new System.Drawing.Size(75, 23);
             this.btAgreRte.Name = "btAgreRte";
             this.btAgreRte.Text = "Agregar";
@@ -2179,9 +2179,9 @@ namespace Zalnotor.Formularios
             // 
             // tabAnexos
             // 
-            this.tabAnexos.Controls.Add(this.BNArre);
-            this.tabAnexos.Controls.Add(this.BNImpuestos);
-            this.tabAnexos.Controls.Add(this.BNRetenciones);
+            this.tabAnexos.Controls.Add(this.groupBox8);
+            this.tabAnexos.Controls.Add(this.groupBox9);
+            this.tabAnexos.Controls.Add(this.groupBox10);
             this.tabAnexos.AutoScroll = true;
             this.tabAnexos.Name = "tabAnexos";
             this.tabAnexos.Text = "Retenciones e Impuestos";
@@ -2189,7 +2189,9 @@ namespace Zalnotor.Formularios
             // BNArre
             // 
             this.BNArre.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton11, this.toolStripLabel3, this.toolStripButton12, this.toolStripButton13, this.toolStripButton14, this.toolStripSeparator9, this.toolStripTextBox2, this.toolStripSeparator10, this.toolStripButton15, this.toolStripButton16, this.toolStripSeparator11 });
-            this.BNArre.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNArre.Dock = System.Windows.Forms.DockStyle.None;
+            this.BNArre.Location = new System.Drawing.Point(8, 16);
+            this.BNArre.Size = new System.Drawing.Size(260, 25);
             this.BNArre.AddNewItem = null;
             this.BNArre.CountItem = null;
             this.BNArre.DeleteItem = null;
@@ -2257,7 +2259,9 @@ namespace Zalnotor.Formularios
             // BNImpuestos
             // 
             this.BNImpuestos.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton5, this.toolStripLabel2, this.toolStripButton6, this.toolStripButton7, this.toolStripButton8, this.toolStripSeparator6, this.toolStripTextBox1, this.toolStripSeparator7, this.toolStripButton9, this.toolStripButton10, this.toolStripSeparator8 });
-            this.BNImpuestos.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNImpuestos.Dock = System.Windows.Forms.DockStyle.None;
+            this.BNImpuestos.Location = new System.Drawing.Point(8, 16);
+            this.BNImpuestos.Size = new System.Drawing.Size(260, 25);
             this.BNImpuestos.AddNewItem = null;
             this.BNImpuestos.CountItem = null;
             this.BNImpuestos.DeleteItem = null;
@@ -2325,7 +2329,9 @@ namespace Zalnotor.Formularios
             // BNRetenciones
             // 
             this.BNRetenciones.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.bindingNavigatorAddNewItem, this.bindingNavigatorCountItem, this.bindingNavigatorDeleteItem, this.bindingNavigatorMoveFirstItem, this.bindingNavigatorMovePreviousItem, this.bindingNavigatorSeparator, this.bindingNavigatorPositionItem, this.bindingNavigatorSeparator1, this.bindingNavigatorMoveNextItem, this.bindingNavigatorMoveLastItem, this.bindingNavigatorSeparator2 });
-            this.BNRetenciones.Dock = System.Windows.Forms.DockStyle.Top;
+            this.BNRetenciones.Dock = System.Windows.Forms.DockStyle.None;
+            this.BNRetenciones.Location = new System.Drawing.Point(8, 16);
+            this.BNRetenciones.Size = new System.Drawing.Size(260, 25);
             this.BNRetenciones.AddNewItem = null;
             this.BNRetenciones.CountItem = null;
             this.BNRetenciones.DeleteItem = null;
@@ -2405,6 +2411,9 @@ namespace Zalnotor.Formularios
             this.groupBox13.Controls.Add(this.textBox50);
             this.groupBox13.Controls.Add(this.RBDinamica);
             this.groupBox13.Controls.Add(this.RBestaticas);
+            this.groupBox13.Controls.Add(this.RBDinamicaArt);
+            this.groupBox13.Controls.Add(this.RBDmanual);
+            this.groupBox13.Controls.Add(this.txDinEst);
             this.groupBox13.Controls.Add(this.label29);
             this.groupBox13.Controls.Add(this.btNumInterneo);
             this.groupBox13.Controls.Add(this.label31);
@@ -2518,7 +2527,7 @@ namespace Zalnotor.Formularios
             // 
             // btNumInterneo
             // 
-            this.btNumInterneo.Location = new System.Drawing.Point(330, 90);
+            this.btNumInterneo.Location = new System.Drawing.Point(450, 118);
             this.btNumInterneo.Size = new System.Drawing.Size(150, 24);
             this.btNumInterneo.Name = "btNumInterneo";
             this.btNumInterneo.Text = "Cargar Consecutivo";
@@ -2717,7 +2726,7 @@ namespace Zalnotor.Formularios
             this.panel3.Controls.Add(this.paAvanza);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel3.Location = new System.Drawing.Point(0, 0);
-            this.panel3.Size = new System.Drawing.Size(1127, 50);
+            this.panel3.Size = new System.Drawing.Size(1127, 77);
             this.panel3.AutoScroll = true;
             this.panel3.Name = "panel3";
             // 
@@ -2725,6 +2734,7 @@ namespace Zalnotor.Formularios
             // 
             this.paSimple.Controls.Add(this.txBusquedaSimple);
             this.paSimple.Controls.Add(this.BinNavHist);
+            this.paSimple.Controls.Add(this.bindingNavigator1);
             this.paSimple.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.paSimple.Dock = System.Windows.Forms.DockStyle.Fill;
             this.paSimple.Location = new System.Drawing.Point(0, 0);
@@ -2800,16 +2810,13 @@ namespace Zalnotor.Formularios
             this.panel8.Controls.Add(this.textBox19);
             this.panel8.Controls.Add(this.checkBox5);
             this.panel8.Controls.Add(this.checkBox4);
-            this.panel8.Controls.Add(this.bindingNavigator1);
             this.panel8.Controls.Add(this.label33);
             this.panel8.Controls.Add(this.txCiudad);
             this.panel8.Controls.Add(this.txDepto);
             this.panel8.Controls.Add(this.txPais);
             this.panel8.Controls.Add(this.txNombreUsuario);
-            this.panel8.Controls.Add(this.txDinEst);
             this.panel8.Controls.Add(this.lbIDtel);
             this.panel8.Controls.Add(this.lbIDdir);
-            this.panel8.Controls.Add(this.RBDmanual);
             this.panel8.Controls.Add(this.btUsuario);
             this.panel8.Controls.Add(this.BtEliminar);
             this.panel8.Location = new System.Drawing.Point(6, 6);
@@ -3241,7 +3248,7 @@ namespace Zalnotor.Formularios
             // bindingNavigator1
             // 
             this.bindingNavigator1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton29, this.toolStripLabel7, this.toolStripButton30, this.toolStripButton31, this.toolStripButton32, this.toolStripSeparator23, this.toolStripTextBox5, this.toolStripSeparator24, this.toolStripButton33, this.toolStripButton34, this.toolStripSeparator25, this.toolStripTextBox6, this.tsTXnum, this.tooltel, this.tooldir });
-            this.bindingNavigator1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.bindingNavigator1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.bindingNavigator1.AddNewItem = null;
             this.bindingNavigator1.CountItem = null;
             this.bindingNavigator1.DeleteItem = null;
@@ -3251,6 +3258,7 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripButton29.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton29.Name = "toolStripButton29";
+            this.toolStripButton29.Visible = false;
             this.toolStripButton29.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton29.Text = "Agregar nuevo";
             // 
@@ -3258,6 +3266,7 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripLabel7.Size = new System.Drawing.Size(35, 22);
             this.toolStripLabel7.Name = "toolStripLabel7";
+            this.toolStripLabel7.Visible = false;
             this.toolStripLabel7.ToolTipText = "Número total de elementos";
             this.toolStripLabel7.Text = "of {0}";
             // 
@@ -3265,6 +3274,7 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripButton30.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton30.Name = "toolStripButton30";
+            this.toolStripButton30.Visible = false;
             this.toolStripButton30.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton30.Text = "Eliminar";
             // 
@@ -3272,6 +3282,7 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripButton31.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton31.Name = "toolStripButton31";
+            this.toolStripButton31.Visible = false;
             this.toolStripButton31.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton31.Text = "Mover primero";
             // 
@@ -3279,6 +3290,7 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripButton32.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton32.Name = "toolStripButton32";
+            this.toolStripButton32.Visible = false;
             this.toolStripButton32.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton32.Text = "Mover anterior";
             // 
@@ -3286,22 +3298,26 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripSeparator23.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator23.Name = "toolStripSeparator23";
+            this.toolStripSeparator23.Visible = false;
             // 
             // toolStripTextBox5
             // 
             this.toolStripTextBox5.Size = new System.Drawing.Size(50, 23);
             this.toolStripTextBox5.Name = "toolStripTextBox5";
+            this.toolStripTextBox5.Visible = false;
             this.toolStripTextBox5.ToolTipText = "Posición actual";
             // 
             // toolStripSeparator24
             // 
             this.toolStripSeparator24.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator24.Name = "toolStripSeparator24";
+            this.toolStripSeparator24.Visible = false;
             // 
             // toolStripButton33
             // 
             this.toolStripButton33.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton33.Name = "toolStripButton33";
+            this.toolStripButton33.Visible = false;
             this.toolStripButton33.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton33.Text = "Mover siguiente";
             // 
@@ -3309,6 +3325,7 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripButton34.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton34.Name = "toolStripButton34";
+            this.toolStripButton34.Visible = false;
             this.toolStripButton34.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton34.Text = "Mover último";
             // 
@@ -3316,6 +3333,7 @@ namespace Zalnotor.Formularios
             // 
             this.toolStripSeparator25.Size = new System.Drawing.Size(6, 25);
             this.toolStripSeparator25.Name = "toolStripSeparator25";
+            this.toolStripSeparator25.Visible = false;
             // 
             // btmenoDir
             // 
@@ -3410,7 +3428,7 @@ namespace Zalnotor.Formularios
             // 
             // txDinEst
             // 
-            this.txDinEst.Location = new System.Drawing.Point(412, 290);
+            this.txDinEst.Location = new System.Drawing.Point(560, 92);
             this.txDinEst.Size = new System.Drawing.Size(120, 20);
             this.txDinEst.Name = "txDinEst";
             // 
@@ -3473,8 +3491,8 @@ namespace Zalnotor.Formularios
             // 
             // RBDmanual
             // 
-            this.RBDmanual.Location = new System.Drawing.Point(340, 290);
-            this.RBDmanual.Size = new System.Drawing.Size(70, 20);
+            this.RBDmanual.Location = new System.Drawing.Point(481, 92);
+            this.RBDmanual.Size = new System.Drawing.Size(75, 20);
             this.RBDmanual.Name = "RBDmanual";
             this.RBDmanual.Text = "Manual";
             this.RBDmanual.CheckedChanged += new System.EventHandler(this.RBDmanual_CheckedChanged);
@@ -3531,29 +3549,29 @@ namespace Zalnotor.Formularios
             this.panel9.Controls.Add(this.DGhistAnexos);
             this.panel9.Controls.Add(this.label27);
             this.panel9.Controls.Add(this.cbuserOperativo);
+            this.panel9.Controls.Add(this.label15);
             this.panel9.Controls.Add(this.CBtipoNITCC);
-            this.panel9.Controls.Add(this.btMoneda);
             this.panel9.Controls.Add(this.btEmpresa);
             this.panel9.Controls.Add(this.txEmpresa);
             this.panel9.Controls.Add(this.vtxEmpresa);
             this.panel9.Controls.Add(this.cbGrupoEmpresarial);
             this.panel9.Controls.Add(this.label16);
             this.panel9.Controls.Add(this.txNombreGrupoEmpresarial);
-            this.panel9.Location = new System.Drawing.Point(0, 27);
-            this.panel9.Size = new System.Drawing.Size(700, 234);
+            this.panel9.Location = new System.Drawing.Point(0, 0);
+            this.panel9.Size = new System.Drawing.Size(700, 262);
             this.panel9.AutoScroll = true;
             this.panel9.Name = "panel9";
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(4, 183);
+            this.label27.Location = new System.Drawing.Point(4, 210);
             this.label27.Size = new System.Drawing.Size(110, 17);
             this.label27.Name = "label27";
             this.label27.Text = "Usuario Asignado";
             // 
             // cbuserOperativo
             // 
-            this.cbuserOperativo.Location = new System.Drawing.Point(116, 182);
+            this.cbuserOperativo.Location = new System.Drawing.Point(116, 209);
             this.cbuserOperativo.Size = new System.Drawing.Size(180, 21);
             this.cbuserOperativo.Name = "cbuserOperativo";
             // 
@@ -3566,21 +3584,21 @@ namespace Zalnotor.Formularios
             // 
             // CBtipoNITCC
             // 
-            this.CBtipoNITCC.Location = new System.Drawing.Point(430, 182);
-            this.CBtipoNITCC.Size = new System.Drawing.Size(158, 21);
+            this.CBtipoNITCC.Location = new System.Drawing.Point(430, 209);
+            this.CBtipoNITCC.Size = new System.Drawing.Size(262, 21);
             this.CBtipoNITCC.Name = "CBtipoNITCC";
             // 
             // btMoneda
             // 
-            this.btMoneda.Location = new System.Drawing.Point(592, 181);
-            this.btMoneda.Size = new System.Drawing.Size(100, 23);
+            this.btMoneda.Location = new System.Drawing.Point(291, 84);
+            this.btMoneda.Size = new System.Drawing.Size(75, 22);
             this.btMoneda.Name = "btMoneda";
-            this.btMoneda.Text = "Buscar Moneda";
+            this.btMoneda.Text = "Buscar";
             this.btMoneda.Click += new System.EventHandler(this.btMoneda_Click);
             // 
             // btEmpresa
             // 
-            this.btEmpresa.Location = new System.Drawing.Point(268, 207);
+            this.btEmpresa.Location = new System.Drawing.Point(268, 234);
             this.btEmpresa.Size = new System.Drawing.Size(28, 22);
             this.btEmpresa.Name = "btEmpresa";
             this.btEmpresa.Text = "...";
@@ -3588,33 +3606,33 @@ namespace Zalnotor.Formularios
             // 
             // txEmpresa
             // 
-            this.txEmpresa.Location = new System.Drawing.Point(116, 208);
+            this.txEmpresa.Location = new System.Drawing.Point(116, 235);
             this.txEmpresa.Size = new System.Drawing.Size(150, 20);
             this.txEmpresa.Name = "txEmpresa";
             // 
             // vtxEmpresa
             // 
-            this.vtxEmpresa.Location = new System.Drawing.Point(4, 209);
+            this.vtxEmpresa.Location = new System.Drawing.Point(4, 236);
             this.vtxEmpresa.Size = new System.Drawing.Size(110, 17);
             this.vtxEmpresa.Name = "vtxEmpresa";
             this.vtxEmpresa.Text = "Empresa";
             // 
             // cbGrupoEmpresarial
             // 
-            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(418, 208);
+            this.cbGrupoEmpresarial.Location = new System.Drawing.Point(418, 235);
             this.cbGrupoEmpresarial.Size = new System.Drawing.Size(130, 21);
             this.cbGrupoEmpresarial.Name = "cbGrupoEmpresarial";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(306, 209);
+            this.label16.Location = new System.Drawing.Point(306, 236);
             this.label16.Size = new System.Drawing.Size(110, 17);
             this.label16.Name = "label16";
             this.label16.Text = "Grupo Empresarial";
             // 
             // txNombreGrupoEmpresarial
             // 
-            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(550, 208);
+            this.txNombreGrupoEmpresarial.Location = new System.Drawing.Point(550, 235);
             this.txNombreGrupoEmpresarial.Size = new System.Drawing.Size(142, 20);
             this.txNombreGrupoEmpresarial.Name = "txNombreGrupoEmpresarial";
             // 
@@ -3891,27 +3909,27 @@ namespace Zalnotor.Formularios
             // 
             // panel10
             // 
-            this.panel10.Controls.Add(this.RBDinamicaArt);
             this.panel10.Location = new System.Drawing.Point(100, 34);
             this.panel10.Size = new System.Drawing.Size(200, 26);
             this.panel10.AutoScroll = true;
             this.panel10.Name = "panel10";
+            this.panel10.Visible = false;
             // 
             // BtAdjuntarAceptar
             // 
-            this.BtAdjuntarAceptar.Location = new System.Drawing.Point(596, 30);
-            this.BtAdjuntarAceptar.Size = new System.Drawing.Size(96, 23);
+            this.BtAdjuntarAceptar.Location = new System.Drawing.Point(570, 56);
+            this.BtAdjuntarAceptar.Size = new System.Drawing.Size(122, 23);
             this.BtAdjuntarAceptar.Text = "Adjuntar";
             this.BtAdjuntarAceptar.Name = "BtAdjuntarAceptar";
             this.BtAdjuntarAceptar.Click += new System.EventHandler(this.BtAdjuntarAceptar_Click);
             // 
             // lbTextNameFile
             // 
-            this.lbTextNameFile.Location = new System.Drawing.Point(108, 31);
-            this.lbTextNameFile.Size = new System.Drawing.Size(100, 20);
+            this.lbTextNameFile.Location = new System.Drawing.Point(4, 57);
+            this.lbTextNameFile.Size = new System.Drawing.Size(120, 20);
             this.lbTextNameFile.Name = "lbTextNameFile";
             this.lbTextNameFile.ReadOnly = true;
-            this.lbTextNameFile.Text = "Archivo";
+            this.lbTextNameFile.Text = "Nombre del Archivo";
             // 
             // BNhistAnex
             // 
@@ -3998,37 +4016,37 @@ namespace Zalnotor.Formularios
             // 
             // lbtextDireccionPC
             // 
-            this.lbtextDireccionPC.Location = new System.Drawing.Point(306, 182);
-            this.lbtextDireccionPC.Size = new System.Drawing.Size(122, 20);
+            this.lbtextDireccionPC.Location = new System.Drawing.Point(4, 31);
+            this.lbtextDireccionPC.Size = new System.Drawing.Size(120, 20);
             this.lbtextDireccionPC.Name = "lbtextDireccionPC";
             this.lbtextDireccionPC.ReadOnly = true;
-            this.lbtextDireccionPC.Text = "Tipo de Documento";
+            this.lbtextDireccionPC.Text = "Direccion en el PC";
             // 
             // txPath
             // 
-            this.txPath.Location = new System.Drawing.Point(392, 31);
-            this.txPath.Size = new System.Drawing.Size(200, 20);
+            this.txPath.Location = new System.Drawing.Point(126, 31);
+            this.txPath.Size = new System.Drawing.Size(440, 20);
             this.txPath.Name = "txPath";
             // 
             // BtAdjuntar
             // 
-            this.BtAdjuntar.Location = new System.Drawing.Point(4, 30);
-            this.BtAdjuntar.Size = new System.Drawing.Size(100, 23);
+            this.BtAdjuntar.Location = new System.Drawing.Point(570, 30);
+            this.BtAdjuntar.Size = new System.Drawing.Size(122, 23);
             this.BtAdjuntar.Text = "Buscar Archivo";
             this.BtAdjuntar.Name = "BtAdjuntar";
             this.BtAdjuntar.Click += new System.EventHandler(this.BtAdjuntar_Click);
             // 
             // txNombreArchivo
             // 
-            this.txNombreArchivo.Location = new System.Drawing.Point(210, 31);
-            this.txNombreArchivo.Size = new System.Drawing.Size(180, 20);
+            this.txNombreArchivo.Location = new System.Drawing.Point(126, 57);
+            this.txNombreArchivo.Size = new System.Drawing.Size(440, 20);
             this.txNombreArchivo.Name = "txNombreArchivo";
             // 
             // DGhistAnexos
             // 
             this.DGhistAnexos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGhistAnexos.AllowUserToAddRows = false;
-            this.DGhistAnexos.Location = new System.Drawing.Point(4, 56);
+            this.DGhistAnexos.Location = new System.Drawing.Point(4, 83);
             this.DGhistAnexos.Size = new System.Drawing.Size(688, 120);
             this.DGhistAnexos.Name = "DGhistAnexos";
             this.DGhistAnexos.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGhistAnexos_CellDoubleClick);
@@ -4039,8 +4057,8 @@ namespace Zalnotor.Formularios
             // 
             // RBDinamicaArt
             // 
-            this.RBDinamicaArt.Location = new System.Drawing.Point(2, 3);
-            this.RBDinamicaArt.Size = new System.Drawing.Size(180, 20);
+            this.RBDinamicaArt.Location = new System.Drawing.Point(324, 92);
+            this.RBDinamicaArt.Size = new System.Drawing.Size(155, 20);
             this.RBDinamicaArt.Name = "RBDinamicaArt";
             this.RBDinamicaArt.Text = "Dinamica x Articulos";
             this.RBDinamicaArt.CheckedChanged += new System.EventHandler(this.RBDinamicaArt_CheckedChanged);
