@@ -697,7 +697,7 @@ namespace Zalnotor.Formularios
             // BtConSis
             // 
             this.BtConSis.Location = new System.Drawing.Point(583, 20);
-            this.BtConSis.Size = new System.Drawing.Size(25, 21);
+            this.BtConSis.Size = new System.Drawing.Size(25, 23);
             this.BtConSis.Name = "BtConSis";
             this.BtConSis.Text = "...";
             // 
