@@ -461,13 +461,14 @@ namespace Zalnotor.Tests
             };
             recorrer(f);
             Assert.Empty(nombres);
+            var cabecera = encabezado == null ? null : C<SplitContainer>(f, encabezado).Panel1;
             foreach (string nombre in campos.Split(','))
             {
                 var campo = C<Control>(f, nombre);
                 Mostrar(campo);
                 Assert.True(campo.Visible, nombre);
-                if (encabezado != null)
-                    Assert.True(C<SplitContainer>(f, encabezado).Panel1.RectangleToScreen(C<SplitContainer>(f, encabezado).Panel1.ClientRectangle).Contains(campo.RectangleToScreen(campo.ClientRectangle)), nombre);
+                if (cabecera != null)
+                    Assert.True(cabecera.RectangleToScreen(cabecera.ClientRectangle).Contains(campo.RectangleToScreen(campo.ClientRectangle)), nombre);
                 Assert.Contains(campo.Parent.Controls.Cast<Control>(), r => r != campo && r.Visible && r.Text.Trim() != "" && !(r is ComboBox)
                     && (r.Right <= campo.Left + 2 && r.Top < campo.Bottom && campo.Top < r.Bottom
                         || r.Bottom <= campo.Top + 2 && r.Bottom > campo.Top - 25 && r.Left < campo.Right && campo.Left < r.Right));
