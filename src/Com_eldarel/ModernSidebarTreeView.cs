@@ -49,6 +49,7 @@ namespace Zalnotor.Com_eldarel
         }
 
         private readonly List<TreeNodeData> _originalNodes = new List<TreeNodeData>();
+        private bool _cargandoFiltro;
 
         private bool _collapsed = false;
         private int _expandedWidth = 265;
@@ -307,6 +308,13 @@ namespace Zalnotor.Com_eldarel
         /// </summary>
         public void CargarNodos(List<TreeNodeData> items)
         {
+            if (!_cargandoFiltro && !ReferenceEquals(items, _originalNodes))
+            {
+                _originalNodes.Clear();
+                if (items != null)
+                    _originalNodes.AddRange(items);
+            }
+
             treeMenu.BeginUpdate();
             treeMenu.Nodes.Clear();
 
@@ -537,7 +545,9 @@ namespace Zalnotor.Com_eldarel
                     resultado.Add(coincidencia);
             }
 
+            _cargandoFiltro = true;
             CargarNodos(resultado);
+            _cargandoFiltro = false;
         }
 
         /// <summary>
@@ -674,8 +684,8 @@ namespace Zalnotor.Com_eldarel
             string filtro = texto.ToLowerInvariant();
             var resultado = new List<TreeNodeData>();
 
-            // Search always works on _originalNodes, which only CargarEjemplo fills; CargarNodos
-            // leaves that list unchanged.
+            // Search always works on _originalNodes, which holds the last full list given to
+            // CargarNodos.
             foreach (var node in _originalNodes)
             {
                 var coincidencia = FiltrarNodoRecursivo(node, filtro);
