@@ -811,21 +811,21 @@ namespace Zalnotor.Formularios
                 }
 
 
-                // Outside transfers, this column only holds a direction. Any text containing 'E'
-                // or 'e' becomes "Entran", any text containing 'S' or 's' becomes "Salen", and
-                // anything else or an empty cell becomes "Entran". 'E' is tested first.
+                // Outside transfers, this column only holds a direction. Any text containing 'S'
+                // or 's' becomes "Salen", any other text containing 'E' or 'e' becomes "Entran", and
+                // anything else or an empty cell becomes "Entran". 'S' is tested first.
                 if (Tipo_Documento_detalle != "Traslados")
                 {
 
                     if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value != null)
                     {
-                        if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("e"))
-                        {
-                            DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value = "Entran";
-                        }
-                        else if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("S") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("s"))
+                        if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("S") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("s"))
                         {
                             DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value = "Salen";
+                        }
+                        else if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("e"))
+                        {
+                            DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value = "Entran";
                         }
                         else
                         {
