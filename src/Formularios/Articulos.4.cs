@@ -183,9 +183,9 @@ namespace Zalnotor.Formularios
             if (bn1 && !bm1)
             {
                 DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.LightBlue;
-                // CLID gets the text "Nuevo", not an empty value. The removal handlers treat any
-                // non-blank CLID as a saved row, so a row prepared here is marked "Eliminar"
-                // rather than removed.
+                // CLID gets the text "Nuevo", not an empty value. The removal handlers treat
+                // "Nuevo" like a blank CLID, so a row prepared here is removed rather than
+                // marked "Eliminar".
                 DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLID"].Value = "Nuevo";
                 DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLMeotodoEjecucion"].Value = "Insertar";
                 DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value = "Salen";
@@ -375,7 +375,7 @@ namespace Zalnotor.Formularios
             if (metodo == "Eliminar") return;
 
             // Si es fila NUEVA (sin ID): remover directamente
-            if (idObj == null || idObj == DBNull.Value || string.IsNullOrWhiteSpace(Convert.ToString(idObj)))
+            if (idObj == null || idObj == DBNull.Value || string.IsNullOrWhiteSpace(Convert.ToString(idObj)) || Convert.ToString(idObj) == "Nuevo")
             {
                 DGDocumento.Rows.Remove(row);
                 return;
@@ -429,7 +429,7 @@ namespace Zalnotor.Formularios
                 if (metodo == "Eliminar") return;
 
                 // Fila nueva (aún sin guardar) → eliminar de una vez
-                if (idObj == null || idObj == DBNull.Value || string.IsNullOrWhiteSpace(Convert.ToString(idObj)))
+                if (idObj == null || idObj == DBNull.Value || string.IsNullOrWhiteSpace(Convert.ToString(idObj)) || Convert.ToString(idObj) == "Nuevo")
                 {
                     DGDocumento.Rows.Remove(row);
                     return;
@@ -447,9 +447,9 @@ namespace Zalnotor.Formularios
                 return;
             }
 
-            // In this mode the current row is removed outright with no marking. CurrentCell must
-            // not be null here.
-            if (bn1 && !bm1)
+            // In this mode the current row is removed outright with no marking. An empty
+            // selection or the placeholder new row is ignored.
+            if (bn1 && !bm1 && DGDocumento.CurrentRow != null && !DGDocumento.CurrentRow.IsNewRow)
             {
                 DGDocumento.Rows.RemoveAt(DGDocumento.CurrentCell.RowIndex);
             }
