@@ -140,20 +140,22 @@ namespace Zalnotor.Formularios
                 if (cbFechas.Text == "Fecha de Creacion")
                 {
                     FechasConf = " AND T0.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                    FechasConfANTR = " A1.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                    FechasConfANTR = " A1.FC >= '1888-01-01 00:00:00' AND A1.FC < '" + DTfechaDE.Text + " 00:00:00' ";
                     Fechavencimiento = "T0.FC";
                 }
 
                 else if (cbFechas.Text == "Fecha de Contable")
                 {
                     FechasConf = " AND T0.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                    FechasConfANTR = "  A1.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                    FechasConfANTR = "  A1.FCONTABLE >= '1888-01-01 00:00:00' AND A1.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
                     Fechavencimiento = "T0.FCONTABLE";
 
                 }
                 else if (cbFechas.Text == "No Definido")
                 {
                     FechasConf = "";
+                    FechasConfANTR = " 1 = 0 ";
+                    Fechavencimiento = "T0.FC";
                 }
 
                 string query0 = "";
@@ -180,7 +182,7 @@ namespace Zalnotor.Formularios
                                 Funext += CHLAU.CheckedItems[us].ToString() + "|";
                         }
 
-                        condicional = " AND TT.USUARIO_SISTEMA regexp '" + Funext + "' ";
+                        condicional = " AND T0.USUARIO_SISTEMA regexp '" + Funext + "' ";
                     }
 
                     else
@@ -203,7 +205,7 @@ namespace Zalnotor.Formularios
                                 Funext += CHLAU.CheckedItems[us].ToString() + "|";
                         }
 
-                        condicional = " AND ASESOR_ASIGNADO regexp '" + Funext + "' ";
+                        condicional = " AND T0.ASESOR_ASIGNADO regexp '" + Funext + "' ";
                     }
 
                     else
@@ -298,7 +300,7 @@ namespace Zalnotor.Formularios
                                     From NumbersofDocumet H0
                                     INNER join " + conTMP + @" T0 ON T0.NUMERO_SISTEMAS = H0.NUMERO_SISTEMAS
                                     INNER join PR_PR_DET T1 ON H0.NUMERO_SISTEMAS = T1.OP_NUMEROSISTEMA
-                                    WHERE  (T0.ESTADO = '' and T1.ESTADO = ''  " + FechasConf.Replace("T0", "T1") + @" )
+                                    WHERE  (T0.ESTADO = '' and T1.ESTADO = ''  " + FechasConf.Replace("T0", "T1") + condicional + @" )
                                     group by T0.NUMERO_SISTEMAS
 
                                     UNION ALL -- REONCILIACIONES ANTICIPO FV
@@ -322,7 +324,7 @@ namespace Zalnotor.Formularios
                                     From NumbersofDocumet H0
                                     INNER join " + conTMP + @" T0 ON T0.NUMERO_SISTEMAS = H0.NUMERO_SISTEMAS
                                     INNER join PR_RA_DET T2 ON T0.NUMERO_SISTEMAS = T2.OP_NUMEROSISTEMA
-                                    WHERE  (T0.ESTADO = '' and T2.ESTADO = ''   " + FechasConf.Replace("T0", "T2") + @" )
+                                    WHERE  (T0.ESTADO = '' and T2.ESTADO = ''   " + FechasConf.Replace("T0", "T2") + condicional + @" )
                                     group by T0.NUMERO_SISTEMAS
 
 
@@ -348,7 +350,7 @@ namespace Zalnotor.Formularios
                                     From NumbersofDocumet H0
                                     INNER join " + conTMP + @" T0 ON T0.NUMERO_SISTEMAS = H0.NUMERO_SISTEMAS
                                     INNER join PR_RNC_DET T3 ON T0.NUMERO_SISTEMAS = T3.OP_NUMEROSISTEMA
-                                    WHERE  ( T0.ESTADO = '' and T3.ESTADO = ''  " + FechasConf.Replace("T0", "T3") + @" )
+                                    WHERE  ( T0.ESTADO = '' and T3.ESTADO = ''  " + FechasConf.Replace("T0", "T3") + condicional + @" )
                                     group by T0.NUMERO_SISTEMAS
 
 
