@@ -343,6 +343,14 @@ namespace Zalnotor.Formularios
             {
                 FechasConf = " AND T0.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
             }
+            else if (cbFechas.Text == "Fecha de Vencimiento")
+            {
+                FechasConf = " AND T0.FVENCIMIENTO BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
+            }
+            else if (cbFechas.Text == "Fecha de Entrega")
+            {
+                FechasConf = " AND T0.FENTREGA BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
+            }
             else if (cbFechas.Text == "No Definido")
             {
                 FechasConf = "";
