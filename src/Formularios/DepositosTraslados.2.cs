@@ -169,9 +169,10 @@ namespace Zalnotor.Formularios
                 if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value != null)
                 {
                     // Any text containing E/e is taken as "Entran" before S/s is checked, so an
-                    // entry containing both letters becomes "Entran"; anything else, including an
-                    // empty cell, defaults to "Entran".
-                    if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("e"))
+                    // entry containing both letters becomes "Entran", except the "Salen" label
+                    // itself, which is kept; anything else, including an empty cell, defaults to
+                    // "Entran".
+                    if ((DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("e")) && DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString() != "Salen")
                     {
                         DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value = "Entran";
                     }
@@ -719,10 +720,10 @@ namespace Zalnotor.Formularios
                         else return false;
                     }
 
-                    // Balanced means the two sums are exactly equal as doubles, e.g. 1,500.00 in
-                    // and 1,000.00 + 500.00 out gives 0. Sums of fractional amounts can differ by
-                    // a rounding residue and then fail this exact comparison.
-                    Totalsumas = sumaingresos - sumaegresos;
+                    // Balanced means the two sums match once their difference is rounded to cents,
+                    // e.g. 1,500.00 in and 1,000.00 + 500.00 out gives 0. The rounding drops the
+                    // residue that sums of fractional amounts can leave.
+                    Totalsumas = Math.Round(sumaingresos - sumaegresos, 2);
                     if (Totalsumas == 0)
                     {
                         return true;
