@@ -196,7 +196,7 @@ select 'RECONCILIACIONES NOTAS CREDITO' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP
 
 
 
-                        if (validarcancelado == 0 & validacanDoc == 0)
+                        if (Math.Round(validarcancelado, 2) == 0 & Math.Round(validacanDoc, 2) == 0)
                         {
                             Contavalidacion = Contavalidacion + "0";
                         }
@@ -244,6 +244,7 @@ select 'RECONCILIACIONES NOTAS CREDITO' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP
             {
                 eventoCancelar();
                 llamar_terceroenFormulario(dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["TABLA"].Value.ToString(), dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["CONSECUTIVO_INTERNO"].Value.ToString());
+                if (IsDisposed) return;
                 cargarInfoDetalleselectHistorial(dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["TABLA"].Value.ToString(), dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["CONSECUTIVO_INTERNO"].Value.ToString());
                 cargarHistorial();
                 cargarTablalVincular();
@@ -439,7 +440,7 @@ select 'RECONCILIACIONES NOTAS CREDITO' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP
                     nombreT_cop = (string)dt.Rows[z]["NombreTabla"];
                     formularioBusCopia = (string)dt.Rows[z]["FORMULARIO"];
 
-                    batchConsu = batchConsu + " SELECT CONSECUTIVO_INTERNO as 'Num Int',NUMERO_SISTEMAS,DOC_FORMULARIO as 'TD',CONCAT(DOC_REFERENCIA,'_',DOC_NOMBRE) AS 'TABLA', '<-" + $" Copiado a.'" + $"   as 'Tipo Vinculacion' FROM {nombreT_cop}  WHERE aCOPIA_FORMULARIO LIKE '%{TDocpadre}%'  AND COPIA_NUM_INT like '%{MySqlHelper.EscapeString(txNumInterno.Text)}%'  AND COPIA_TABLA  LIKE '%{TerceroDoc}%' AND  ESTADO = '' AND COPIA_TOTAL like '%{MySqlHelper.EscapeString(TD_terceroDoc)}%' ;";
+                    batchConsu = batchConsu + " SELECT CONSECUTIVO_INTERNO as 'Num Int',NUMERO_SISTEMAS,DOC_FORMULARIO as 'TD',CONCAT(DOC_REFERENCIA,'_',DOC_NOMBRE) AS 'TABLA', '<-" + $" Copiado a.'" + $"   as 'Tipo Vinculacion' FROM {nombreT_cop}  WHERE COPIA_FORMULARIO LIKE '%{TDocpadre}%'  AND COPIA_NUM_INT like '%{MySqlHelper.EscapeString(txNumInterno.Text)}%'  AND COPIA_TABLA  LIKE '%{TerceroDoc}%' AND  ESTADO = '' AND COPIA_TOTAL like '%{MySqlHelper.EscapeString(TD_terceroDoc)}%' ;";
                 }
 
 
