@@ -493,11 +493,15 @@ namespace Zalnotor.Formularios
                     bm1 = false;
                     habilitar_n_usuario();
                     Borrar_Formulario();
+                    this.Text = InfotablaDoc[0, 0] + " Creacion";
                     BtNuevo.Text = "(NUEVO)";
                     BtModificar.Text = "Modificar";
                     BtNuevo.Enabled = false;
                     BtModificar.Enabled = false;
                     BtGuardar.Enabled = true;
+                    CargarConsecutivoDI();
+                    Cargar_PermisosModulo();
+                    BtAnularDoc.Enabled = false;
                 }
                 else
                 {
