@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Web;
 using System.Windows.Forms;
 
@@ -138,7 +139,7 @@ namespace Zalnotor.Formularios
                                         InfotablaFacElectronica[1, col] = dt.Columns[col].ColumnName.ToString().Replace("_E01", "");
 
 
-                                        string_E01 = string_E01 + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + InfotablaFacElectronica[0, col] + "\"";
+                                        string_E01 = string_E01 + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, col]) + "\"";
 
                                     }
 
@@ -149,7 +150,7 @@ namespace Zalnotor.Formularios
                                         InfotablaFacElectronica[1, col] = dt.Columns[col].ColumnName.ToString().Replace("_E02", "");
 
 
-                                        string_E02 = string_E02 + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + InfotablaFacElectronica[0, col] + "\"";
+                                        string_E02 = string_E02 + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, col]) + "\"";
 
 
                                     }
@@ -161,7 +162,7 @@ namespace Zalnotor.Formularios
                                         InfotablaFacElectronica[0, col] = row[col].ToString();
                                         InfotablaFacElectronica[1, col] = dt.Columns[col].ColumnName.ToString().Replace("_E03", "");
 
-                                        string_E03 = string_E03 + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + InfotablaFacElectronica[0, col] + "\"";
+                                        string_E03 = string_E03 + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, col]) + "\"";
                                     }
 
                                     if (dt.Columns[col].ColumnName.ToString().Contains("_E04"))
@@ -169,7 +170,7 @@ namespace Zalnotor.Formularios
                                         InfotablaFacElectronica[0, col] = row[col].ToString();
                                         InfotablaFacElectronica[1, col] = dt.Columns[col].ColumnName.ToString().Replace("_E04", "");
 
-                                        string_E04 = string_E04 + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + InfotablaFacElectronica[0, col] + "\"";
+                                        string_E04 = string_E04 + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, col]) + "\"";
                                     }
 
                                     if (dt.Columns[col].ColumnName.ToString().Contains("_EA1"))
@@ -177,7 +178,7 @@ namespace Zalnotor.Formularios
                                         InfotablaFacElectronica[0, col] = row[col].ToString();
                                         InfotablaFacElectronica[1, col] = dt.Columns[col].ColumnName.ToString().Replace("_EA1", "");
 
-                                        string_EA1 = string_EA1 + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + InfotablaFacElectronica[0, col] + "\"";
+                                        string_EA1 = string_EA1 + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, col]) + "\"";
                                     }
 
                                     if (dt.Columns[col].ColumnName.ToString().Contains("_EOB"))
@@ -185,7 +186,7 @@ namespace Zalnotor.Formularios
                                         InfotablaFacElectronica[0, col] = row[col].ToString();
                                         InfotablaFacElectronica[1, col] = dt.Columns[col].ColumnName.ToString().Replace("_EOB", "");
 
-                                        string_EOB = string_EOB + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + InfotablaFacElectronica[0, col] + "\"";
+                                        string_EOB = string_EOB + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, col]) + "\"";
                                     }
 
                                     if (dt.Columns[col].ColumnName.ToString().Contains("_EBC"))
@@ -193,7 +194,7 @@ namespace Zalnotor.Formularios
                                         InfotablaFacElectronica[0, col] = row[col].ToString();
                                         InfotablaFacElectronica[1, col] = dt.Columns[col].ColumnName.ToString().Replace("_EBC", "");
 
-                                        string_EBC = string_EBC + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + InfotablaFacElectronica[0, col] + "\"";
+                                        string_EBC = string_EBC + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, col]) + "\"";
                                     }
 
                                     if (dt.Columns[col].ColumnName.ToString().Contains("_EDR"))
@@ -201,7 +202,7 @@ namespace Zalnotor.Formularios
                                         InfotablaFacElectronica[0, col] = row[col].ToString();
                                         InfotablaFacElectronica[1, col] = dt.Columns[col].ColumnName.ToString().Replace("_EDR", "");
 
-                                        string_EDR = string_EDR + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + InfotablaFacElectronica[0, col] + "\"";
+                                        string_EDR = string_EDR + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, col]) + "\"";
                                     }
 
 
@@ -212,7 +213,7 @@ namespace Zalnotor.Formularios
                                             InfotablaFacElectronica[0, col] = row[col].ToString();
                                             InfotablaFacElectronica[1, col] = dt.Columns[col].ColumnName.ToString().Replace("_DFB", "");
 
-                                            string_DFB = string_DFB + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + InfotablaFacElectronica[0, col] + "\"";
+                                            string_DFB = string_DFB + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, col]) + "\"";
                                         }
                                     }
 
@@ -223,7 +224,7 @@ namespace Zalnotor.Formularios
                                             InfotablaFacElectronica[0, col] = row[col].ToString();
                                             InfotablaFacElectronica[1, col] = dt.Columns[col].ColumnName.ToString().Replace("_DOR", "");
 
-                                            string_DOR = string_DOR + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + InfotablaFacElectronica[0, col] + "\"";
+                                            string_DOR = string_DOR + " " + InfotablaFacElectronica[1, col] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, col]) + "\"";
                                         }
                                     }
 
@@ -279,10 +280,10 @@ namespace Zalnotor.Formularios
                             {
 
 
-                                QUERER_RET_COUNT = "Select \r\n                            T1.CASILLA AS 'CASILLA',\r\n                            CAST((REPLACE(ifnull(T1.VALOR,0),',',''))/(REPLACE(ifnull(T1.TASA,0),',','')/REPLACE(ifnull(T1.PORCENTAJE_BASE,0),',','')) AS DECIMAL(40,2)) AS 'BaseImpuesto_E05',\r\n                            CAST((REPLACE(ifnull(T1.VALOR,0),',',''))  AS DECIMAL(40,2)) AS 'MontoImpuesto_E05',\r\n                            REPLACE(ifnull(T1.TASA,0),',','') AS 'PorcentajeImpuesto_E05',\r\n                            if(T1.CASILLA = 'Impuestos','TRA','RET') AS 'Impuesto_E05',\r\n                            IF(SPLIT_STR(T2.COD_FACELEC,'-',2) IS NULL or SPLIT_STR(T2.COD_FACELEC,'-',1) = '','Elemento no Encontrado',SPLIT_STR(T2.COD_FACELEC,'-',1)) as 'IdentificacionImpuesto_E05',\r\n                            IF(SPLIT_STR(T2.COD_FACELEC,'-',2) IS NULL or SPLIT_STR(T2.COD_FACELEC,'-',2) = '','Elemento no Encontrado',SPLIT_STR(T2.COD_FACELEC,'-',2)) as 'nombreImpuesto_E05',\r\n                            '1' AS 'unidadBase_E05',\r\n                            'NIU' AS 'unidadBase_E05',\r\n                            'T' AS 'tipoFactor_E05'\r\n\r\n                            from " + aTABLA + " T0 \r\n                            inner join " + aTABLA + "_RET T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO\r\n                            inner JOIN RIG T2 ON  T2.CODIGO_RETENCION = T1.COD_RIG\r\n                            where   T0.NUMERO_SISTEMAS = '" + aNUMERO_SISTEMAS + "'  AND  T0.CONSECUTIVO_INTERNO = '" + aCONSECUTIVO_INTERNO + "' AND T0.DOC_FORMULARIO =  '" + aDOC_FORMULARIO_A + "' AND not T1.CASILLA = 'Auto-Retenciones'  and (CAST((REPLACE(ifnull(T1.VALOR,0),',',''))  AS DECIMAL(40,2))) > 0    ";
+                                QUERER_RET_COUNT = "Select \r\n                            T1.CASILLA AS 'CASILLA',\r\n                            CAST((REPLACE(ifnull(T1.VALOR,0),',',''))/(REPLACE(ifnull(T1.TASA,0),',','')/REPLACE(ifnull(T1.PORCENTAJE_BASE,0),',','')) AS DECIMAL(40,2)) AS 'BaseImpuesto_E05',\r\n                            CAST((REPLACE(ifnull(T1.VALOR,0),',',''))  AS DECIMAL(40,2)) AS 'MontoImpuesto_E05',\r\n                            REPLACE(ifnull(T1.TASA,0),',','') AS 'PorcentajeImpuesto_E05',\r\n                            if(T1.CASILLA = 'Impuestos','TRA','RET') AS 'Impuesto_E05',\r\n                            IF(SPLIT_STR(T2.COD_FACELEC,'-',2) IS NULL or SPLIT_STR(T2.COD_FACELEC,'-',1) = '','Elemento no Encontrado',SPLIT_STR(T2.COD_FACELEC,'-',1)) as 'IdentificacionImpuesto_E05',\r\n                            IF(SPLIT_STR(T2.COD_FACELEC,'-',2) IS NULL or SPLIT_STR(T2.COD_FACELEC,'-',2) = '','Elemento no Encontrado',SPLIT_STR(T2.COD_FACELEC,'-',2)) as 'nombreImpuesto_E05',\r\n                            '1' AS 'unidadBase_E05',\r\n                            'NIU' AS 'unidadMedida_E05',\r\n                            'T' AS 'tipoFactor_E05'\r\n\r\n                            from " + aTABLA + " T0 \r\n                            inner join " + aTABLA + "_RET T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO\r\n                            inner JOIN RIG T2 ON  T2.CODIGO_RETENCION = T1.COD_RIG\r\n                            where   T0.NUMERO_SISTEMAS = '" + aNUMERO_SISTEMAS + "'  AND  T0.CONSECUTIVO_INTERNO = '" + aCONSECUTIVO_INTERNO + "' AND T0.DOC_FORMULARIO =  '" + aDOC_FORMULARIO_A + "' AND not T1.CASILLA = 'Auto-Retenciones'  and (CAST((REPLACE(ifnull(T1.VALOR,0),',',''))  AS DECIMAL(40,2))) > 0    ";
 
 
-                                QUERER_RET_COUNT = QUERER_RET_COUNT + " union all " + " Select \r\n                            'Impuestos' AS 'CASILLA',\r\n                            T1.TOTAL_SIR AS 'BaseImpuesto_E05',\r\n                            '0.00' AS  'MontoImpuesto_E05',\r\n                            '0.00' AS 'PorcentajeImpuesto_E05',\r\n                            'TRA' AS 'Impuesto_E05',\r\n                            '01' as 'IdentificacionImpuesto_E05',\r\n                            'IVA' as 'nombreImpuesto_E05',\r\n                            '1' AS 'unidadBase_E05',\r\n                            'NIU' AS 'unidadBase_E05',\r\n                            'T' AS 'tipoFactor_E05'\r\n\r\n                            from " + aTABLA + " T0 \r\n                            inner join " + aTABLA + "_DET T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO\r\n                            where   T0.NUMERO_SISTEMAS = '" + aNUMERO_SISTEMAS + "'  AND  T0.CONSECUTIVO_INTERNO = '" + aCONSECUTIVO_INTERNO + "' AND T0.DOC_FORMULARIO =  '" + aDOC_FORMULARIO_A + "'  and T1.IMPUESTOS =  'No Definido'      ";
+                                QUERER_RET_COUNT = QUERER_RET_COUNT + " union all " + " Select \r\n                            'Impuestos' AS 'CASILLA',\r\n                            T1.TOTAL_SIR AS 'BaseImpuesto_E05',\r\n                            '0.00' AS  'MontoImpuesto_E05',\r\n                            '0.00' AS 'PorcentajeImpuesto_E05',\r\n                            'TRA' AS 'Impuesto_E05',\r\n                            '01' as 'IdentificacionImpuesto_E05',\r\n                            'IVA' as 'nombreImpuesto_E05',\r\n                            '1' AS 'unidadBase_E05',\r\n                            'NIU' AS 'unidadMedida_E05',\r\n                            'T' AS 'tipoFactor_E05'\r\n\r\n                            from " + aTABLA + " T0 \r\n                            inner join " + aTABLA + "_DET T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO\r\n                            where   T0.NUMERO_SISTEMAS = '" + aNUMERO_SISTEMAS + "'  AND  T0.CONSECUTIVO_INTERNO = '" + aCONSECUTIVO_INTERNO + "' AND T0.DOC_FORMULARIO =  '" + aDOC_FORMULARIO_A + "'  and T1.IMPUESTOS =  'No Definido'      ";
 
 
                             }
@@ -314,12 +315,12 @@ namespace Zalnotor.Formularios
                                                 InfotablaFacElectronica[1, td_E02] = dt1_RET.Columns[col].ColumnName.ToString().Replace("_E05", "")+"1";
 
 
-                                                split_log2[x] = split_log2[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + InfotablaFacElectronica[0, td_E02] + "\"";
+                                                split_log2[x] = split_log2[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, td_E02]) + "\"";
 
                                                 InfotablaFacElectronica[0, td_E02] = row[col].ToString();
                                                 InfotablaFacElectronica[1, td_E02] = dt1_RET.Columns[col].ColumnName.ToString().Replace("_E05", "");
 
-                                                split_log[x] = split_log[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + InfotablaFacElectronica[0, td_E02] + "\"";
+                                                split_log[x] = split_log[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, td_E02]) + "\"";
 
                                             }
                                         }
@@ -334,7 +335,7 @@ namespace Zalnotor.Formularios
                                                 InfotablaFacElectronica[0, td_E02] = row[col].ToString();
                                                 InfotablaFacElectronica[1, td_E02] = dt1_RET.Columns[col].ColumnName.ToString().Replace("_E05", "");
 
-                                                split_log[x] = split_log[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + InfotablaFacElectronica[0, td_E02] + "\"";
+                                                split_log[x] = split_log[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, td_E02]) + "\"";
                                             }
                                         }
                                     }
@@ -378,7 +379,7 @@ namespace Zalnotor.Formularios
                                 sw_1.WriteLine("  <EBC" + string_EBC + "/>");
 
 
-                            if (InfotablaDoc[0, 0] == "DOCUMENTO EQUIVALENTE" & InfotablaDoc[0, 0] == "DOCUMENTO SOPORTE" & InfotablaDoc[0, 0] != "NOTAS CREDITO DS")
+                            if (InfotablaDoc[0, 0] == "DOCUMENTO EQUIVALENTE" || InfotablaDoc[0, 0] == "DOCUMENTO SOPORTE" || InfotablaDoc[0, 0] == "NOTAS CREDITO DS")
                             {
 
 
@@ -436,7 +437,7 @@ namespace Zalnotor.Formularios
                                         InfotablaFacElectronica[0, td_E02] = row[col].ToString();
                                         InfotablaFacElectronica[1, td_E02] = dt1_CD.Columns[col].ColumnName.ToString().Replace("_D01", "");
 
-                                        string_samples_1[x] = string_samples_1[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + InfotablaFacElectronica[0, td_E02] + "\"";
+                                        string_samples_1[x] = string_samples_1[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, td_E02]) + "\"";
                                     }
 
                                     if (dt1_CD.Columns[col].ColumnName.ToString().Contains("_DA6"))
@@ -445,7 +446,7 @@ namespace Zalnotor.Formularios
                                         InfotablaFacElectronica[0, td_E02] = row[col].ToString();
                                         InfotablaFacElectronica[1, td_E02] = dt1_CD.Columns[col].ColumnName.ToString().Replace("_DA6", "");
 
-                                        QUERER_CO[x] = QUERER_CO[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + InfotablaFacElectronica[0, td_E02] + "\"";
+                                        QUERER_CO[x] = QUERER_CO[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, td_E02]) + "\"";
                                     }
 
                                     if (dt1_CD.Columns[col].ColumnName.ToString().Contains("_DA9"))
@@ -454,7 +455,7 @@ namespace Zalnotor.Formularios
                                         InfotablaFacElectronica[0, td_E02] = row[col].ToString();
                                         InfotablaFacElectronica[1, td_E02] = dt1_CD.Columns[col].ColumnName.ToString().Replace("_DA9", "");
 
-                                        string_CD[x] = string_CD[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + InfotablaFacElectronica[0, td_E02] + "\"";
+                                        string_CD[x] = string_CD[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, td_E02]) + "\"";
                                     }
 
                                 }
@@ -549,7 +550,7 @@ namespace Zalnotor.Formularios
                                                 InfotablaFacElectronica[0, td_E02] = row[col].ToString();
                                                 InfotablaFacElectronica[1, td_E02] = dt_EIR.Columns[col].ColumnName.ToString().Replace("_EIR", "");
 
-                                                samplesEIER[x] = samplesEIER[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + InfotablaFacElectronica[0, td_E02] + "\"";
+                                                samplesEIER[x] = samplesEIER[x] + " " + InfotablaFacElectronica[1, td_E02] + "=" + "\"" + SecurityElement.Escape(InfotablaFacElectronica[0, td_E02]) + "\"";
                                             }
 
                                         }
@@ -612,6 +613,7 @@ namespace Zalnotor.Formularios
                     catch (Exception D)
                     {
                         Console.WriteLine("Exception: " + D.Message);
+                        MessageBox.Show("No se pudo generar el archivo de factura electronica: " + D.Message);
                     }
                     finally
                     {
