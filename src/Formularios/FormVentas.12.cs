@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -140,17 +141,19 @@ namespace Zalnotor.Formularios
                                 string varTOTAL = "";
                                 for (int i = 0; i < dtlineasreten.Rows.Count; i++)
                                 {
-                                    varNUMERO_SISTEMAS_RW = (string)dtlineasreten.Rows[i]["NUMERO_SISTEMAS"];
-                                    varSUBTOTAL = (string)dtlineasreten.Rows[i]["SUBTOTAL"];
-                                    varDESCUENTO = (string)dtlineasreten.Rows[i]["DESCUENTO"];
-                                    varDESCUENTO_PERMITIDO = (string)dtlineasreten.Rows[i]["DESCUENTO_PERMITIDO"];
-                                    varDESCUENTO_VALOR = (string)dtlineasreten.Rows[i]["DESCUENTO_VALOR"];
-                                    varIMPUESTOS = (string)dtlineasreten.Rows[i]["IMPUESTOS"];
-                                    varRETENCIONES = (string)dtlineasreten.Rows[i]["RETENCIONES"];
-                                    varTOTAL = (string)dtlineasreten.Rows[i]["TOTAL"];
+                                    varNUMERO_SISTEMAS_RW = dtlineasreten.Rows[i]["NUMERO_SISTEMAS"].ToString();
+                                    varSUBTOTAL = dtlineasreten.Rows[i]["SUBTOTAL"].ToString();
+                                    varDESCUENTO = dtlineasreten.Rows[i]["DESCUENTO"].ToString();
+                                    varDESCUENTO_PERMITIDO = dtlineasreten.Rows[i]["DESCUENTO_PERMITIDO"].ToString();
+                                    varDESCUENTO_VALOR = dtlineasreten.Rows[i]["DESCUENTO_VALOR"].ToString();
+                                    varIMPUESTOS = dtlineasreten.Rows[i]["IMPUESTOS"].ToString();
+                                    varRETENCIONES = dtlineasreten.Rows[i]["RETENCIONES"].ToString();
+                                    varTOTAL = dtlineasreten.Rows[i]["TOTAL"].ToString();
                                 }
                                 if (varDESCUENTO == "") { varDESCUENTO = "0"; }
                                 if (varDESCUENTO_PERMITIDO == "") { varDESCUENTO_PERMITIDO = "0"; }
+                                if (varDESCUENTO_VALOR == "") { varDESCUENTO_VALOR = "0"; }
+                                if (varTOTAL == "") { varTOTAL = "0"; }
                                 varDBsubtotal = Convert.ToDouble(varSUBTOTAL);
                                 varDBdescuento = Convert.ToDouble(varDESCUENTO);
                                 varDBdescuento_permitido = Convert.ToDouble(varDESCUENTO_PERMITIDO);
@@ -159,7 +162,7 @@ namespace Zalnotor.Formularios
                                 varDBretenciones = Convert.ToDouble(varRETENCIONES);
                                 varDBtotal = Convert.ToDouble(varTOTAL);
                                 var impvalue = varDBdescuento_valor - varDBsubtotal;
-                                var impvaluestring = impvalue.ToString("N");
+                                var impvaluestring = impvalue.ToString("N", CultureInfo.InvariantCulture);
                                 impvaluestring = impvaluestring.Replace(",", "");
                                 if (varDBdescuento > 0)
                                 {
@@ -391,6 +394,7 @@ namespace Zalnotor.Formularios
                     catch (Exception ex)
                     {
                         Console.WriteLine("Exception: " + ex.Message);
+                        MessageBox.Show("No se pudo generar el archivo de factura electronica: " + ex.Message);
                     }
                     finally
                     {
