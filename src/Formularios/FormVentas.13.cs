@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Zalnotor.Qualenix;
@@ -151,19 +152,21 @@ namespace Zalnotor.Formularios
 
                                 for (int i = 0; i < table4234.Rows.Count; i++)
                                 {
-                                    NUMERO_SISTEMAS2 = (string)table4234.Rows[i]["NUMERO_SISTEMAS"];
-                                    SUBTOTAL = (string)table4234.Rows[i]["SUBTOTAL"];
-                                    DESCUENTO = (string)table4234.Rows[i]["DESCUENTO"];
-                                    DESCUENTO_PERMITIDO = (string)table4234.Rows[i]["DESCUENTO_PERMITIDO"];
-                                    DESCUENTO_VALOR = (string)table4234.Rows[i]["DESCUENTO_VALOR"];
-                                    IMPUESTOS = (string)table4234.Rows[i]["IMPUESTOS"];
-                                    RETENCIONES = (string)table4234.Rows[i]["RETENCIONES"];
-                                    TOTAL = (string)table4234.Rows[i]["TOTAL"];
+                                    NUMERO_SISTEMAS2 = table4234.Rows[i]["NUMERO_SISTEMAS"].ToString();
+                                    SUBTOTAL = table4234.Rows[i]["SUBTOTAL"].ToString();
+                                    DESCUENTO = table4234.Rows[i]["DESCUENTO"].ToString();
+                                    DESCUENTO_PERMITIDO = table4234.Rows[i]["DESCUENTO_PERMITIDO"].ToString();
+                                    DESCUENTO_VALOR = table4234.Rows[i]["DESCUENTO_VALOR"].ToString();
+                                    IMPUESTOS = table4234.Rows[i]["IMPUESTOS"].ToString();
+                                    RETENCIONES = table4234.Rows[i]["RETENCIONES"].ToString();
+                                    TOTAL = table4234.Rows[i]["TOTAL"].ToString();
                                 }
 
 
                                 if (DESCUENTO == "") { DESCUENTO = "0"; }
                                 if (DESCUENTO_PERMITIDO == "") { DESCUENTO_PERMITIDO = "0"; }
+                                if (DESCUENTO_VALOR == "") { DESCUENTO_VALOR = "0"; }
+                                if (TOTAL == "") { TOTAL = "0"; }
 
                                 dSUBTOTAL = Convert.ToDouble(SUBTOTAL);
                                 dDescuento = Convert.ToDouble(DESCUENTO);
@@ -175,7 +178,7 @@ namespace Zalnotor.Formularios
 
 
                                 valordescuento = Descuento_Valor - dSUBTOTAL;
-                                consulta21 = valordescuento.ToString("N");
+                                consulta21 = valordescuento.ToString("N", CultureInfo.InvariantCulture);
                                 consulta21 = consulta21.Replace(",", "");
 
 
@@ -335,7 +338,7 @@ namespace Zalnotor.Formularios
 
                             }
 
-                            if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion" || InfotablaDoc[0, 29] == "Notas Credito" || InfotablaDoc[0, 29] == "Notas Debito")
+                            if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion" || InfotablaDoc[0, 29] == "Notas Credito" || InfotablaDoc[0, 29] == "Notas Debito" || InfotablaDoc[0, 29] == "Factura de Contingencia" || InfotablaDoc[0, 29] == "Documento Soporte")
                             {
 
                                 if (dDescuento > 0)
@@ -408,7 +411,7 @@ namespace Zalnotor.Formularios
 
                             }
 
-                            if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion" || InfotablaDoc[0, 29] == "Notas Credito" || InfotablaDoc[0, 29] == "Notas Debito")
+                            if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion" || InfotablaDoc[0, 29] == "Notas Credito" || InfotablaDoc[0, 29] == "Notas Debito" || InfotablaDoc[0, 29] == "Factura de Contingencia" || InfotablaDoc[0, 29] == "Documento Soporte")
                             {
                                 if (dDescuento > 0)
                                 {
@@ -510,6 +513,7 @@ namespace Zalnotor.Formularios
                     catch (Exception e)
                     {
                         Console.WriteLine("Exception: " + e.Message);
+                        MessageBox.Show("No se pudo generar el archivo de factura electronica: " + e.Message);
                     }
 
                     finally
