@@ -42,7 +42,7 @@ namespace Zalnotor.Formularios
                 // GROUP_CONCAT always yields one row; IFNULL turns "no matching rows" into the
                 // sentinel 'No hay Datos', so the delete only runs when there are ids. Example:
                 // ids 4 and 9 give "4,9".
-                string sql = "(select ifnull(GROUP_CONCAT(ID,','),'No hay Datos') AS 'IDALIMINAR' FROM " + InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.REFERENCIA].ToString()
+                string sql = "(select ifnull(GROUP_CONCAT(ID SEPARATOR ','),'No hay Datos') AS 'IDALIMINAR' FROM " + InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.REFERENCIA].ToString()
                             + "_" + InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.NOMBRE].ToString() + "_RD"
                             + " WHERE NOMBRE_TABLA = '" + InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.REFERENCIA].ToString() + "_" + InfotablaDoc[0, (int)Enumeraciones_eldarel.ifPara_Cual.NOMBRE].ToString() + "' "
                             + " AND CONSECUTIVO_SISTEMA  = '" + EscaparSql(aNUMERO_SISTEMAS) + "'  AND NUMERO_INTERNO_DOC  = '" + EscaparSql(aCONSECUTIVO_INTERNO) + "' AND NUMERO_DE_REF = '" + EscaparSql(txNuRef.Text) + "')";
