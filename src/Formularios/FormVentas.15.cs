@@ -364,12 +364,11 @@ namespace Zalnotor.Formularios
                     else if (Tipo_Documento_detalle == "Sin Afectacion")
                     {
                        
-                        // Only reference and quantity are required here, but the next line still
-                        // calls ToString on the CLBodegaEntrada value, so a row with a null
-                        // warehouse cell throws at that point.
+                        // Only reference and quantity are required here; a null warehouse cell
+                        // is passed on as an empty string.
                         if (_refe & _cantVendida)
                         {
-                            llenarcamposfaltantes(DGDocumento.Rows[row.Index].Cells["CLReferencia"].Value.ToString(), DGDocumento.Rows[row.Index].Cells["CLBodegaEntrada"].Value.ToString(), row.Index);
+                            llenarcamposfaltantes(DGDocumento.Rows[row.Index].Cells["CLReferencia"].Value.ToString(), Convert.ToString(DGDocumento.Rows[row.Index].Cells["CLBodegaEntrada"].Value), row.Index);
                             cargararticuloSeleccionado(row.Index);
                             calcularImpuesto(row.Index);
                             calcularretenciones(row.Index);
