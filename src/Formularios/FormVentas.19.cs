@@ -90,9 +90,9 @@ namespace Zalnotor.Formularios
                             can_FINT = (double)DtPV.Rows[u]["can_ANT"];//cantidad final de las tablas
                             costo = Convert.ToDouble(PASAR) - can_FINT; //OPERACION 
                             DGRelacion.Rows[row.Index].Cells["RLsaldoCantidades"].Value = costo.ToString("N");
-                            // This writes the balance to the detail row matching DGRelacion's
-                            // current row, which may not be the row being processed in this loop.
-                            seleccionarDataRelacionViculado(costo);
+                            // This writes the balance to the detail rows matching the relation
+                            // row being processed in this loop.
+                            seleccionarDataRelacionViculado(costo, row.Index);
                         }
                     }
                     else
@@ -130,6 +130,17 @@ namespace Zalnotor.Formularios
                     }
                 }
             };
+        }
+
+        private void seleccionarDataRelacionViculado(double Valor_Saldo, int filaRelacion)
+        {
+            foreach (DataGridViewRow row in this.DGDocumento.Rows)
+            {
+                if (row.Cells["CLReferencia"].Value.ToString() == DGRelacion.Rows[filaRelacion].Cells["RLReferencia"].Value.ToString()
+                    && row.Cells["CLIDrelacion"].Value.ToString() == DGRelacion.Rows[filaRelacion].Cells["RLIDrelacion"].Value.ToString()
+                    && row.Cells["CLTablaDet"].Value.ToString() == DGRelacion.Rows[filaRelacion].Cells["RLTablaDet"].Value.ToString())
+                    row.Cells["CLCantidad"].Value = Valor_Saldo.ToString("N");
+            }
         }
 
         /// <summary>
@@ -425,7 +436,13 @@ namespace Zalnotor.Formularios
                                     { V = false; break; }
                                 }
                             }
-                            // A single outgoing row whose total differs ends the check as false. A
+                            Calcularporsalidas = 0;
+                            foreach (DataGridViewRow row3 in this.DGDocumento.Rows)
+                            {
+                                if (row3.Cells["CLBodMovimiento"].Value.ToString() == "Salen" && row3.Cells["CLBodegaEntrada"].Value.ToString() == bodega && row3.Cells["CLSistemaMetrico"].Value.ToString() == metrico)
+                                    Calcularporsalidas += Convert.ToInt32(Convert.ToDouble(row3.Cells["CLCantidad"].Value.ToString()) * Convert.ToDouble(row3.Cells["CLDimensiones"].Value.ToString().Split('-')[0]));
+                            }
+                            // An outgoing total for this warehouse and metric that differs ends the check as false. A
                             // matching row sets V true, and a later row can still turn it back to
                             // false.
                             if(Calcularporentradas==Calcularporsalidas)
