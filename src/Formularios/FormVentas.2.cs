@@ -508,9 +508,10 @@ namespace Zalnotor.Formularios
             {
                 if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["ClTipoClase"].Value != null)
                 {
-                    // Any value containing an A, in either case, becomes the warehouse level.
+                    // Any value containing an A, in either case, that does not name the class
+                    // level becomes the warehouse level.
                     // Anything else, including empty input, defaults to the class level.
-                    if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["ClTipoClase"].Value.ToString().Contains("A") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["ClTipoClase"].Value.ToString().Contains("a"))
+                    if ((DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["ClTipoClase"].Value.ToString().Contains("A") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["ClTipoClase"].Value.ToString().Contains("a")) && !DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["ClTipoClase"].Value.ToString().ToLowerInvariant().Contains("clase"))
                     {
                         DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["ClTipoClase"].Value = "Nivel de Almacenes";
                     }
@@ -568,7 +569,7 @@ namespace Zalnotor.Formularios
                 {
                     if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value != null)
                     {
-                        if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("e"))
+                        if ((DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().Contains("e")) && !DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value.ToString().ToLowerInvariant().Contains("salen"))
                         {
                             DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodMovimiento"].Value = "Entran";
                         }
