@@ -451,11 +451,12 @@ namespace Zalnotor.Formularios
 
         /// <summary>
         /// This runs the full reload in order. It clears the form, loads the header, the lines, the
-        /// totals computed from those lines, the history and the links. Stop is the last step, so
-        /// an exception earlier leaves the timer running and it fires again.
+        /// totals computed from those lines, the history and the links. The timer is stopped
+        /// first, so it does not fire again while the load runs or a message box is shown.
         /// </summary>
         private void myTimer_Tick(object sender, EventArgs e)
         {
+            myTimer.Stop();
             Timelap tl = new Timelap(); // para probar rutina
             eventoCancelar();
             llamar_terceroenFormulario(Tabla_Inicial, Numero_Interni_incial);
@@ -537,11 +538,11 @@ namespace Zalnotor.Formularios
 
                         int t1 = (infoimpestos.Length / infoimpestos.Rank);
                         // Here the trailing line is subtracted before the comparison, and the loop
-                        // then copies only the first t2 - 1 lines.
+                        // then copies all t2 lines.
                         int t2 = txInfoCabeceraImp.Lines.Count() - 1;
                         if (t1 == t2)
                         {
-                            for (int ie = 0; ie < t2 - 1; ie++)
+                            for (int ie = 0; ie < t2; ie++)
                             {
                                 infoimpestos[1, ie] = txInfoCabeceraImp.Lines[ie].ToString();
                             }
@@ -550,7 +551,7 @@ namespace Zalnotor.Formularios
                         int t3 = txInfoCuerpoImp.Lines.Count() - 1;
                         if (t1 == t3)
                         {
-                            for (int ie = 0; ie < t3 - 1; ie++)
+                            for (int ie = 0; ie < t3; ie++)
                             {
                                 infoimpestos[0, ie] = txInfoCuerpoImp.Lines[ie].ToString();
                             }
@@ -581,7 +582,7 @@ namespace Zalnotor.Formularios
                         int t2 = txInfoCabeceraRet.Lines.Count() - 1;
                         if (t1 == t2)
                         {
-                            for (int ie = 0; ie < t2 - 1; ie++)
+                            for (int ie = 0; ie < t2; ie++)
                             {
                                 infoRetenciones[1, ie] = txInfoCabeceraRet.Lines[ie].ToString();
                             }
@@ -590,7 +591,7 @@ namespace Zalnotor.Formularios
                         int t3 = txInfoCuerpoRet.Lines.Count() - 1;
                         if (t1 == t3)
                         {
-                            for (int ie = 0; ie < t3 - 1; ie++)
+                            for (int ie = 0; ie < t3; ie++)
                             {
                                 infoRetenciones[0, ie] = txInfoCuerpoRet.Lines[ie].ToString();
                             }
