@@ -180,12 +180,12 @@ namespace Zalnotor.Formularios
                 // ESTADO_CARTERA.
                 total = PagosEfectuados + PagosRecibidos + Reconciliaciones;
 
-                // The status checks use exact double comparison. When total exceeds the document
-                // total, or differs from it only by rounding, none of the three match and Estado
-                // stays empty.
-                if (total < Convert.ToDouble(doctotal) && total == 0.0000000000000000000000000000000000) Estado = "Sin Pagar";
-                if (total < Convert.ToDouble(doctotal) && total > 0.000) Estado = "Abona";
-                if (total == Convert.ToDouble(doctotal)) Estado = "Pagado Total";
+                // The status checks compare both amounts rounded to cents. When total exceeds the
+                // document total, none of the three match and Estado stays empty, as in
+                // RestablecerCartera.
+                if (Math.Round(total, 2) < Math.Round(Convert.ToDouble(doctotal), 2) && Math.Round(total, 2) == 0) Estado = "Sin Pagar";
+                if (Math.Round(total, 2) < Math.Round(Convert.ToDouble(doctotal), 2) && Math.Round(total, 2) > 0) Estado = "Abona";
+                if (Math.Round(total, 2) == Math.Round(Convert.ToDouble(doctotal), 2)) Estado = "Pagado Total";
 
                 // Same balance as the SALDO TOTAL row, stored as grouped text like the other CAR_
                 // columns.
@@ -495,10 +495,10 @@ namespace Zalnotor.Formularios
 
                                     // When the formula contains neither UP nor PC, preciodinamico
                                     // is still empty or holds the previous line's result.
-                                    precio = Convert.ToDouble(preciodinamico);
+                                    if (!double.TryParse(preciodinamico, out precio)) precio = 0;
 
-                                    if (precio < AVGPRICE)
-                                        DGDocumento.Rows[i].Cells["CLprecioUnisin"].Value = typeprecio.ToString();
+                                    if (precio > AVGPRICE)
+                                        DGDocumento.Rows[i].Cells["CLprecioUnisin"].Value = precio.ToString("N");
                                 }
                                 else if (tipodinamica == "Estatica")
                                 {
