@@ -233,7 +233,7 @@ namespace Zalnotor.Formularios
                 {
                     if (COdefault == true & ADC == true & CA == true)
                     {
-                        llenarcamposfaltantes(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLReferencia"].Value.ToString(), DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodegaEntrada"].Value.ToString(), DGDocumento.CurrentCell.RowIndex);
+                        llenarcamposfaltantes(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLReferencia"].Value.ToString(), Convert.ToString(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodegaEntrada"].Value), DGDocumento.CurrentCell.RowIndex);
 
                         calcularImpuesto(DGDocumento.CurrentCell.RowIndex);
                         calcularretenciones(DGDocumento.CurrentCell.RowIndex);
