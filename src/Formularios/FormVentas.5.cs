@@ -670,7 +670,7 @@ namespace Zalnotor.Formularios
                 {
                     if (impuestos_pprcentajebase_codigo != "")
                     {
-                        if (impuestos_casilla_codigo != "")
+                        if (impuestos_casilla_codigo == "")
                         {
                             DGDocumento.Rows[index_ou].Cells["CLimpleImp"].Value = "Impuestos";
                         }
@@ -796,7 +796,7 @@ namespace Zalnotor.Formularios
 
                 if (reten_pprcentajebase_codigo != "")
                 {
-                    if (reten_casilla_codigo != "")
+                    if (reten_casilla_codigo == "")
                     {
                         DGDocumento.Rows[index_ou].Cells["CLimpleRet"].Value = "Retenciones";
                     }
