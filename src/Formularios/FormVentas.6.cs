@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using static Zalnotor.Qualenix.MathParser;
@@ -91,8 +92,7 @@ namespace Zalnotor.Formularios
                         //consultar formula lista
                         string so16 = " select FORMULA,ID  from TB_Listas_precios where NOMBRE =  '" + MySqlHelper.EscapeString(valorArttabla9 ?? "") + "' limit 1 ";
                         // A missing list leaves both the formula and the ID empty. Neither formula
-                        // branch then fires, and the price falls back to whatever valorArttabla6
-                        // already holds.
+                        // branch then fires, and the list price falls back to the current price.
                         DataTable dttt = new DataTable();
                         dttt = dbConnect.Select(so16);
                         if (dttt.Rows.Count != 0)
@@ -119,7 +119,7 @@ namespace Zalnotor.Formularios
                             if (valorArttabla4.Contains("UP"))
                             {
                                 valorArttabla4 = valorArttabla4.Replace("%", "*UP/100");
-                                valorArttabla4 = valorArttabla4.Replace("UP", PrecioCostoLast);
+                                valorArttabla4 = valorArttabla4.Replace("UP", Convert.ToDouble(PrecioCostoLast).ToString(CultureInfo.InvariantCulture));
                                 valorArttabla6 = mp.Calculate(valorArttabla4).ToString();
                             }
                             // The PC branch works the same way with the average cost. A formula
@@ -128,7 +128,7 @@ namespace Zalnotor.Formularios
                             if (valorArttabla4.Contains("PC"))
                             {
                                 valorArttabla4 = valorArttabla4.Replace("%", "*PC/100");
-                                valorArttabla4 = valorArttabla4.Replace("PC", valorArttabla8);
+                                valorArttabla4 = valorArttabla4.Replace("PC", Convert.ToDouble(valorArttabla8).ToString(CultureInfo.InvariantCulture));
                                 valorArttabla6 = mp.Calculate(valorArttabla4).ToString();
                             }
 
@@ -137,6 +137,7 @@ namespace Zalnotor.Formularios
                             // it. actualizasinimportar then puts the current price back.
                             // actualizasinimportar_ingresardato then forces the list price.
                             double convertir1 = Convert.ToDouble(valorArttabla10);
+                            if (valorArttabla6 == "") valorArttabla6 = valorArttabla10;
                             double convertir2 = Convert.ToDouble(valorArttabla6);
 
                             if (convertir1 < convertir2)
@@ -229,17 +230,18 @@ namespace Zalnotor.Formularios
                                     if (valorArttabla4.Contains("UP"))
                                     {
                                         valorArttabla4 = valorArttabla4.Replace("%", "*UP/100");
-                                        valorArttabla4 = valorArttabla4.Replace("UP", PrecioCostoLast);
+                                        valorArttabla4 = valorArttabla4.Replace("UP", Convert.ToDouble(PrecioCostoLast).ToString(CultureInfo.InvariantCulture));
                                         valorArttabla6 = mp.Calculate(valorArttabla4).ToString();
                                     }
                                     if (valorArttabla4.Contains("PC"))
                                     {
                                         valorArttabla4 = valorArttabla4.Replace("%", "*PC/100");
-                                        valorArttabla4 = valorArttabla4.Replace("PC", valorArttabla8);
+                                        valorArttabla4 = valorArttabla4.Replace("PC", Convert.ToDouble(valorArttabla8).ToString(CultureInfo.InvariantCulture));
                                         valorArttabla6 = mp.Calculate(valorArttabla4).ToString();
                                     }
 
                                     double convertir1 = Convert.ToDouble(valorArttabla10);
+                                    if (valorArttabla6 == "") valorArttabla6 = valorArttabla10;
                                     double convertir2 = Convert.ToDouble(valorArttabla6);
 
                                     if (convertir1 < convertir2)
