@@ -46,8 +46,8 @@ namespace Zalnotor.Formularios
                     for (int i = 0; i < cl; i++)
                     {
                         DataRow drByrow = TB_Doc_Tercero.NewRow();
-                        drByrow["Valor"] = InfotablaFacElectronica[0, i];
-                        drByrow["Tipo"] = InfotablaFacElectronica[1, i];
+                        drByrow["Valor"] = (object)InfotablaFacElectronica[0, i] ?? DBNull.Value;
+                        drByrow["Tipo"] = (object)InfotablaFacElectronica[1, i] ?? DBNull.Value;
 
                         // Slots that factura_electronica left unset stay null after the clear
                         // above. Rows without a label are skipped so those gaps never show as
