@@ -358,8 +358,14 @@ namespace Zalnotor.Formularios
                                 string comando_r = "sELECT COD_FACELEC  FROM RIG where CODIGO_RETENCION = '" + EscaparSql(codigo_retencion) + "' ";
                                 tb_r = dbConnect.Select(comando_r);
 
-                                // If RIG has no row for a withholding code, this loop does not run
-                                // and valida0 keeps the value from the previous withholding.
+                                // If RIG has no row for a withholding code, the required code is
+                                // missing and the check fails.
+                                if (tb_r.Rows.Count == 0)
+                                {
+                                    MessageBox.Show("Para Hacer una Factura electornica falta un campo Obligatorio en la retencion: " + codigo_retencion + " Porfavor ir al modulo Contabilidad->Maestro_retenciones. y aplique el campo: 'Codigo factura Electronica'.");
+                                    valida0 = false;
+                                    retorno = true;
+                                }
                                 for (int j = 0; j < tb_r.Rows.Count; j++)
                                 {
                                     codigoelectronica = (string)tb_r.Rows[j]["COD_FACELEC"];
