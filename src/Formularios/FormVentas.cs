@@ -101,7 +101,8 @@ namespace Zalnotor.Formularios
                                                             // Called once per qualifying grid row. It receives
                                                             // the shared array, filled from that row's header
                                                             // and body text.
-                                                            verificarlistasprecio(infoArticulos, row.Index);
+                                                            if (dim2 == k1 - 1 && dim2 == k2 - 1)
+                                                                verificarlistasprecio(infoArticulos, row.Index);
                                                         }
                                                     }
                                                 }
@@ -656,21 +657,20 @@ namespace Zalnotor.Formularios
         /// <summary>
         /// Selects the relation rows whose reference, relation id and detail table all match the
         /// current document row. Every other row is deselected. Any null cell among the compared
-        /// cells throws on ToString.
+        /// cells is read as empty text.
         /// </summary>
         private void seleccionarDataRelacion()
         {
             if (DGRelacion.RowCount != 0)
                 foreach (DataGridViewRow rowrelacion in DGRelacion.Rows)
-                    if (DGRelacion.Rows[rowrelacion.Index].Cells["RLReferencia"].Value.ToString() ==
-                        DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLReferencia"].Value.ToString())
+                    if (Convert.ToString(DGRelacion.Rows[rowrelacion.Index].Cells["RLReferencia"].Value) ==
+                        Convert.ToString(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLReferencia"].Value))
                     {
-                        if (DGRelacion.Rows[rowrelacion.Index].Cells["RLIDrelacion"].Value.ToString() ==
-                            DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLIDrelacion"].Value.ToString())
+                        if (Convert.ToString(DGRelacion.Rows[rowrelacion.Index].Cells["RLIDrelacion"].Value) ==
+                            Convert.ToString(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLIDrelacion"].Value))
                         {
-                            if (DGRelacion.Rows[rowrelacion.Index].Cells["RLTablaDet"].Value.ToString() ==
-                                DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLTablaDet"].Value
-                                    .ToString())
+                            if (Convert.ToString(DGRelacion.Rows[rowrelacion.Index].Cells["RLTablaDet"].Value) ==
+                                Convert.ToString(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLTablaDet"].Value))
                             {
                                 var columnaInOf = 0;
                                 var columnaOf = DGRelacion.ColumnCount - DGDocumento.CurrentCell.ColumnIndex;
