@@ -401,25 +401,35 @@ namespace Zalnotor.Formularios
         private void configurarQuery()
         {
             // Date clauses are rebuilt here with the TA. prefix and replace the ones set by
-            // cbFechas_SelectedIndexChanged. If the combo text matches none of these three values,
+            // cbFechas_SelectedIndexChanged. If the combo text matches none of these values,
             // the previous clauses are kept.
             if (this.cbFechas.Text == "Fecha de Creacion")
             {
                 FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                // The prior-balance range runs from a far-past floor up to midnight at the start
-                // of the "from" date. This makes the opening balance cover every movement before
-                // the report range.
-                FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                // The prior-balance range runs from a far-past floor up to, but not including,
+                // midnight at the start of the "from" date. This makes the opening balance cover
+                // every movement before the report range.
+                FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (this.cbFechas.Text == "Fecha de Contable")
             {
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
+            }
+            else if (this.cbFechas.Text == "Fecha de Vencimiento")
+            {
+                FechasConf = " AND TA.FVENCIMIENTO BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
+                FechasConfANTR = " AND TA.FVENCIMIENTO >= '1888-01-01 00:00:00' AND TA.FVENCIMIENTO < '" + DTfechaDE.Text + " 00:00:00' ";
+            }
+            else if (this.cbFechas.Text == "Fecha de Entrega")
+            {
+                FechasConf = " AND TA.FENTREGA BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
+                FechasConfANTR = " AND TA.FENTREGA >= '1888-01-01 00:00:00' AND TA.FENTREGA < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (this.cbFechas.Text == "No Definido")
             {
                 FechasConf = "";
-                FechasConfANTR = "";
+                FechasConfANTR = " AND 1 = 0 ";
             }
             String ver3 = "";
             String CETE = "";
@@ -623,8 +633,9 @@ namespace Zalnotor.Formularios
                                                 WHERE T1.CODIGO_ARTICULO = '" + CodigoArticulo + "' AND T0.ESTADO = '' AND TA.DOC_FORMULARIO = '" + FormularioSql + "' and T1.INVENTARIAR = 'SI'  and TA.DOC_INVENTARIOS = 'SI' " + FechasConf + " " + n2 + "  GROUP BY T0.ID\r\n                                                ;";
 
                                // Destination side of the same transfer, keyed on T0.BS. The same
-                               // quantity counts as an entry here. Replacing "BE" with "BS" in n2
-                               // moves the warehouse filter to the destination column.
+                               // quantity counts as an entry here. Replacing the "and T0.BE " prefix
+                               // of n2 with "and T0.BS " moves the warehouse filter to the
+                               // destination column.
                                ver3 = ver3 + @"
                                                 SELECT TA.FC AS 'Fecha_de_Creacion',TA.FCONTABLE AS 'Fecha_Contable',TA.DOC_FORMULARIO AS 'FORMULARIO',TA.NUMERO_SISTEMAS,TA.CONSECUTIVO_INTERNO,TA.NITCC,TA.NOMBRE,T0.BS AS 'Almacen',T0.CANTIDAD as 'Cantidad_Documento',T1.CODIGO_ARTICULO,T1.DESCRIPCION1,T0.PC_PROMEDIO  as 'Precio_Costo',	CONCAT(TA.DOC_REFERENCIA,'_',TA.DOC_NOMBRE) AS 'nom_tabla',	
                                                 if(  DOC_MI = 'Entrada'      ,((((ifnull(replace(T0.CANTIDAD,',',''),0)) ))),0) AS 'Entradas' ,
@@ -634,7 +645,7 @@ namespace Zalnotor.Formularios
                                                 FROM " + TablaDet + @" T0 
                                                 INNER JOIN " + TablaDoc + @" TA     ON TA.CONSECUTIVO_INTERNO = T0.CONSECUTIVO_INTERNO 
                                                 INNER JOIN ARTICULOS T1 ON T0.CODIGO = T1.CODIGO_ARTICULO 
-                                                WHERE T1.CODIGO_ARTICULO = '" + CodigoArticulo + "' AND T0.ESTADO = '' AND TA.DOC_FORMULARIO = '" + FormularioSql + "' and T1.INVENTARIAR = 'SI'  and TA.DOC_INVENTARIOS = 'SI' " + FechasConf + " " + n2.Replace("BE", "BS") + "  GROUP BY T0.ID\r\n                                                ;";
+                                                WHERE T1.CODIGO_ARTICULO = '" + CodigoArticulo + "' AND T0.ESTADO = '' AND TA.DOC_FORMULARIO = '" + FormularioSql + "' and T1.INVENTARIAR = 'SI'  and TA.DOC_INVENTARIOS = 'SI' " + FechasConf + " " + n2.Replace("and T0.BE ", "and T0.BS ") + "  GROUP BY T0.ID\r\n                                                ;";
 
                                // Source and destination halves of the transfer for the opening
                                // balance. They mirror the two in-range selects above.
@@ -658,7 +669,7 @@ namespace Zalnotor.Formularios
                                                 FROM " + TablaDet + @" T0 
                                                 INNER JOIN " + TablaDoc + @" TA     ON TA.CONSECUTIVO_INTERNO = T0.CONSECUTIVO_INTERNO 
                                                 INNER JOIN ARTICULOS T1 ON T0.CODIGO = T1.CODIGO_ARTICULO 
-                                                WHERE T1.CODIGO_ARTICULO = '" + CodigoArticulo + "' AND T0.ESTADO = '' AND TA.DOC_FORMULARIO = '" + FormularioSql + "' and T1.INVENTARIAR = 'SI'  and TA.DOC_INVENTARIOS = 'SI' " + FechasConfANTR + " " + n2.Replace("BE", "BS") + "  GROUP BY T0.ID\r\n                                                ;";
+                                                WHERE T1.CODIGO_ARTICULO = '" + CodigoArticulo + "' AND T0.ESTADO = '' AND TA.DOC_FORMULARIO = '" + FormularioSql + "' and T1.INVENTARIAR = 'SI'  and TA.DOC_INVENTARIOS = 'SI' " + FechasConfANTR + " " + n2.Replace("and T0.BE ", "and T0.BS ") + "  GROUP BY T0.ID\r\n                                                ;";
 
                         }
                     }
@@ -682,10 +693,12 @@ namespace Zalnotor.Formularios
                 DGDocumento.DataSource = BSdocumento;
                 BNdocumento.BindingSource = BSdocumento;
                 // The running stock in sumaranterioresreal follows grid order, so the sort must
-                // happen before the totals are computed. For other date modes the rows stay in
-                // union order.
+                // happen before the totals are computed. Accounting date mode sorts by
+                // Fecha_Contable; other date modes keep union order.
                 if (cbFechas.Text == "Fecha de Creacion")
                     DGDocumento.Sort(DGDocumento.Columns["Fecha_de_Creacion"], System.ComponentModel.ListSortDirection.Ascending);
+                else if (cbFechas.Text == "Fecha de Contable")
+                    DGDocumento.Sort(DGDocumento.Columns["Fecha_Contable"], System.ComponentModel.ListSortDirection.Ascending);
 
                 varANTER = varANTER.TrimEnd(new Char[] { ';' });
                 varANTER = varANTER.Replace(";", " UNION ALL ");
