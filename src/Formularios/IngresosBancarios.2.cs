@@ -177,9 +177,9 @@ namespace Zalnotor.Formularios
                     if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value != null)
                     {
                         // Any 'E' or 'e' in the text takes precedence over 'S', so text containing
-                        // both letters maps to "Entran". An empty or unrecognised value also
-                        // defaults to "Entran".
-                        if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("e"))
+                        // both letters maps to "Entran", except the "Salen" label itself, which is
+                        // kept. An empty or unrecognised value also defaults to "Entran".
+                        if ((DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("e")) && DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString() != "Salen")
                         {
                             DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value = "Entran";
                         }
