@@ -237,10 +237,10 @@ namespace Zalnotor.Formularios
                         else
                             MessageBox.Show(RC);
 
-                        // The non-short-circuit & evaluates both comparisons. Exact double
-                        // equality means any rounding gap between the stored text and the sum
-                        // counts as a mismatch.
-                        if (val_valida_saldo_accion ==0 & val_valida_saldo_accion_REC == 0)
+                        // The non-short-circuit & evaluates both comparisons. Both differences
+                        // are rounded to cents, so a rounding residue between the stored text and
+                        // the sum does not count as a mismatch.
+                        if (Math.Round(val_valida_saldo_accion, 2) == 0 & Math.Round(val_valida_saldo_accion_REC, 2) == 0)
                         {
                             tmp_estado += "0";
                         }
@@ -295,6 +295,7 @@ namespace Zalnotor.Formularios
                 // the previous document's contents.
                 eventoCancelar();
                 llamar_terceroenFormulario((dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["TABLA"].Value.ToString()), dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["CONSECUTIVO_INTERNO"].Value.ToString());
+                if (IsDisposed) return;
                 cargarInfoDetalleselectHistorial((dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["TABLA"].Value.ToString()), dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["CONSECUTIVO_INTERNO"].Value.ToString());
                 // The history and linked-documents lists are reloaded after loading, because the
                 // linked query depends on txNuRef and txNumInterno, which have just been set.
@@ -497,7 +498,7 @@ namespace Zalnotor.Formularios
                     tmp_tabla4 = (string)dt3.Rows[x]["FORMULARIO"];
                     SqlSelect2 += " SELECT CONSECUTIVO_INTERNO as 'Num Int',NUMERO_SISTEMAS,DOC_FORMULARIO as 'TD',CONCAT(DOC_REFERENCIA,'_',DOC_NOMBRE) AS 'TABLA', " +
                         "     '<- Copiado a.'   as 'Tipo Vinculacion' FROM " + tmp_tabla3 + " " +
-                        " WHERE aCOPIA_FORMULARIO LIKE '%" + EscaparSql(tmp_aux_1) + "%' " +
+                        " WHERE COPIA_FORMULARIO LIKE '%" + EscaparSql(tmp_aux_1) + "%' " +
                         " AND COPIA_NUM_INT like '%" + EscaparSql(txNumInterno.Text) + "%' " +
                         " AND COPIA_TABLA  LIKE '%" + EscaparSql(tmp_aux_0) + "%' AND ESTADO = '' " +
                         " AND COPIA_TOTAL like '%" + EscaparSql(tmp_aux_2) + "%' " +
