@@ -464,8 +464,7 @@ namespace Zalnotor.Formularios
             else
             {
 
-                // On confirm the form is cleared for a new document. This branch does not fetch a
-                // new internal number or change the title.
+                // On confirm the form is cleared for a new document, as in the branch above.
                 if (MessageBox.Show("Tiene Datos en el Formulario; al Crear un nuevo elemento Se Perderan los Datos",
                         "Aviso...", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
@@ -473,12 +472,14 @@ namespace Zalnotor.Formularios
                     bm1 = false;
                     habilitar_n_usuario();
                     Borrar_Formulario();
-
+                    this.Text = InfotablaDoc[0, 0] + " Creacion";
                     BtNuevo.Text = "(NUEVO)";
                     BtModificar.Text = "Modificar";
                     BtNuevo.Enabled = false;
                     BtModificar.Enabled = false;
                     BtGuardar.Enabled = true;
+                    CargarConsecutivoDI();
+                    BtAnularDoc.Enabled = false;
 
                 }
 
