@@ -345,7 +345,12 @@ namespace Zalnotor.Formularios
                 {
                     MessageBox.Show("Este Articulo/Servicio/Activo Fijo No esta habilitado para est");
                     // An inactive item removes the whole row and stops filling it.
-                    DGDocumento.Rows.Remove(this.DGDocumento.CurrentRow);
+                    DataGridViewRow filaInactiva = this.DGDocumento.CurrentRow;
+                    this.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        if (filaInactiva != null && filaInactiva.Index >= 0 && !filaInactiva.IsNewRow)
+                            DGDocumento.Rows.Remove(filaInactiva);
+                    }));
                     return;
                 }
             }
