@@ -695,6 +695,11 @@ namespace Zalnotor.Formularios
                              InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD" +
                              " where ID in ("+ idaALIMINAR + ") ";
                     queryU2 = dbConnect.Update(stringC);
+                    if (!int.TryParse(queryU2, out _))
+                    {
+                        MessageBox.Show(queryU2);
+                        return;
+                    }
                 }
 
                 string resulI2 = "";
@@ -711,6 +716,10 @@ namespace Zalnotor.Formularios
                                          EscaparSql(txNombre.Text) + "'," +
                                             "'','','',''" + "); ";
                 resulI2 = dbConnect.Update(stringI3);
+                if (!int.TryParse(resulI2, out _))
+                {
+                    MessageBox.Show(resulI2);
+                }
             }
 
         }
@@ -775,12 +784,12 @@ namespace Zalnotor.Formularios
                     DataTable tableDatosDocu = new DataTable();
 
                     tableDatosDocu = dbConnect.Select(strB1_2);
-                    String aESTADO_CARTERA = "";
-                    String aCAR_VALOR_RECON = "";
-                    String aCAR_VALOR_PR = "";
-                    String aCAR_VALOR_PE = "";
-                    String aCAR_VALOR_TOTAL = "";
-                    String aCAR_SALDO = "";
+                    String aESTADO_CARTERA = "Sin Pagar";
+                    String aCAR_VALOR_RECON = "0";
+                    String aCAR_VALOR_PR = "0";
+                    String aCAR_VALOR_PE = "0";
+                    String aCAR_VALOR_TOTAL = "0";
+                    String aCAR_SALDO = "0";
 
 
                     for (int i = 0; i < tableDatosDocu.Rows.Count; i++)
@@ -806,14 +815,15 @@ namespace Zalnotor.Formularios
                     Double vSaldoFactura = Convert.ToDouble(aDRSaldoFactura);
                     Double vTOTALFACTURA = Convert.ToDouble(aImporte);
 
-                    // vPR is still 0 at this point, so vRestaTotalPago equals the payment amount
-                    // alone. Reassigning vPR in the branches below does not change the values
-                    // already computed.
+                    // vPR holds the amount already paid for this form, so vRestaTotalPago is the
+                    // accumulated paid amount. Reassigning vPR in the branches below does not
+                    // change the values already computed.
+                    vPR = Convert.ToDouble(textForm == "PAGOS EFECTUADOS" ? aCAR_VALOR_PE : aCAR_VALOR_PR);
                     vRestaTotalPago = vPR + vAbonoTotal;
                     // Example: RECON 0, stored total 200 and payment 300 give a new
                     // CAR_VALOR_TOTAL of 500. With an invoice amount of 1000, vSaldoACTU becomes
                     // 500.
-                    vSaldoActualReconciliacion = vRECON + vTOTAL + vRestaTotalPago;
+                    vSaldoActualReconciliacion = vRECON + vTOTAL + vAbonoTotal;
                     vSaldoACTU = vTOTALFACTURA - vSaldoActualReconciliacion;
 
                     String stringUpAC = "";
