@@ -343,11 +343,11 @@ where T0.OP_NUMEROINTERNO = '" + numInterno + @"' and T0.OP_NUMEROSISTEMA = '" +
                 string tablai = InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1];
                 string Docrefi = tablai + "/" + txNumInterno.Text + "/" + InfotablaDoc[0, 0];
                 string valorabono = "";
-                double NumeroPena = (efectuado - recibo - doc);
+                double NumeroPena = (efectuado + recibo + doc);
 
-                // The status comes from NumeroPena = efectuado - recibo - doc, compared with the
+                // The status comes from NumeroPena = efectuado + recibo + doc, compared with the
                 // document total. Example: total 1,000, efectuado 300, recibo 0, doc 200 gives
-                // NumeroPena 100, so "Abona". Efectuado 1,000 with nothing else gives "Pagado
+                // NumeroPena 500, so "Abona". Efectuado 1,000 with nothing else gives "Pagado
                 // Total". If the total is 0 and nothing was paid, 0 == 0 matches the third case,
                 // not "Sin Pagar". Negative values or values above the total match no case, and
                 // the status is written empty.
@@ -390,6 +390,7 @@ where T0.OP_NUMEROINTERNO = '" + numInterno + @"' and T0.OP_NUMEROSISTEMA = '" +
             {
                 eventoCancelar();
                 llamar_terceroenFormulario(dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["TABLA"].Value.ToString(), dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["CONSECUTIVO_INTERNO"].Value.ToString());
+                if (IsDisposed) return;
                 cargarInfoDetalleselectHistorial(dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["TABLA"].Value.ToString(), dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["CONSECUTIVO_INTERNO"].Value.ToString());
                 cargarHistorial();
                 cargarTablalVincular();
