@@ -484,14 +484,14 @@ namespace Zalnotor.Formularios
 
         /// <summary>
         /// The new type must be stored in textForm before the consecutives are queried. The query
-        /// runs before llamartablaComportamiento refreshes InfotablaDoc, so it still uses the
-        /// previous form name.
+        /// runs after llamartablaComportamiento refreshes InfotablaDoc, so it uses the
+        /// new form name.
         /// </summary>
         private void TSCtipoDocumento_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.Text = LBtext.Text = textForm = TSCtipoDocumento.Text;
-            cargarConsecutivoSistemas();
             llamartablaComportamiento();
+            cargarConsecutivoSistemas();
             eventoCancelar();
         }
         /// <summary>
@@ -565,11 +565,14 @@ namespace Zalnotor.Formularios
                     bm1 = false;
                     habilitar_n_usuario();
                     Borrar_Formulario();
+                    this.Text = InfotablaDoc[0, 0] + " Creacion";
                     BtNuevo.Text = "(NUEVO)";
                     BtModificar.Text = "Modificar";
                     BtNuevo.Enabled = false;
                     BtModificar.Enabled = false;
                     BtGuardar.Enabled = true;
+                    CargarConsecutivoDI();
+                    BtAnularDoc.Enabled = false;
                 }
                 else
                 {
