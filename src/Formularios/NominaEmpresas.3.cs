@@ -810,9 +810,9 @@ namespace Zalnotor.Formularios
 
         private void DGTel_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            string nombrecolumna = DGdep.Columns[DGdep.CurrentCell.ColumnIndex].Name;
+            string nombrecolumna = DGTel.Columns[e.ColumnIndex].Name;
 
-            if (nombrecolumna == "DGDepNombre")
+            if (nombrecolumna == "DGTelNombre")
             {
                 if (bn1 & !bm1)
                 {
@@ -823,9 +823,9 @@ namespace Zalnotor.Formularios
 
         private void DGDir_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            string nombrecolumna = DGdep.Columns[DGdep.CurrentCell.ColumnIndex].Name;
+            string nombrecolumna = DGDir.Columns[e.ColumnIndex].Name;
 
-            if (nombrecolumna == "DGDepNombre")
+            if (nombrecolumna == "DGDirNombre")
             {
                 if (bn1 & !bm1)
                 {
