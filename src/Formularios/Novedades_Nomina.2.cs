@@ -303,9 +303,14 @@ namespace Zalnotor.Formularios
                     // An article that is not active removes the whole current row and stops
                     // filling.
                     MessageBox.Show("Este Articulo/Servicio/Activo Fijo No esta habilitado para est");
-                    // Removing the current row changes CurrentCell, so nothing after this may
-                    // touch the row; hence the return.
-                    DGDocumento.Rows.Remove(this.DGDocumento.CurrentRow);
+                    // The grid rejects removing a row while its edit is ending, so the removal
+                    // runs once this handler returns; the return stops filling the row.
+                    DataGridViewRow filaInactiva = this.DGDocumento.CurrentRow;
+                    this.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        if (filaInactiva != null && filaInactiva.DataGridView != null && !filaInactiva.IsNewRow)
+                            DGDocumento.Rows.Remove(filaInactiva);
+                    }));
                     return;
                 }
             }
