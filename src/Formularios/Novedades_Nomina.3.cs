@@ -170,6 +170,12 @@ namespace Zalnotor.Formularios
             return int.TryParse(tsTXnum.Text, out cantidad) ? cantidad.ToString() : "0";
         }
 
+        private static bool respuestaNumerica(string respuesta)
+        {
+            int filas;
+            return int.TryParse(respuesta, out filas);
+        }
+
         /// <summary>
         /// Returns lleno unchanged. A filled cell takes its row colour (Aqua, BlanchedAlmond, or
         /// white for white, black or any other colour), and an empty cell turns magenta.
@@ -397,7 +403,7 @@ namespace Zalnotor.Formularios
                 // GROUP_CONCAT returns a list such as "12,15", or the text 'No hay Datos' when
                 // nothing matches. The document is matched by table name, system number, internal
                 // number and reference.
-                string buscaIDparaEliminar = "(select ifnull(GROUP_CONCAT(ID,','),'No hay Datos') AS 'IDALIMINAR' FROM " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD" + " WHERE NOMBRE_TABLA = '" + escaparSQL(InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1]) + "' AND CONSECUTIVO_SISTEMA  = '" + escaparSQL(aNUMERO_SISTEMAS) + "'  AND NUMERO_INTERNO_DOC  = '" + escaparSQL(aCONSECUTIVO_INTERNO) + "' AND NUMERO_DE_REF = '" + escaparSQL(txNuRef.Text) + "')";
+                string buscaIDparaEliminar = "(select ifnull(GROUP_CONCAT(ID),'No hay Datos') AS 'IDALIMINAR' FROM " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD" + " WHERE NOMBRE_TABLA = '" + escaparSQL(InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1]) + "' AND CONSECUTIVO_SISTEMA  = '" + escaparSQL(aNUMERO_SISTEMAS) + "'  AND NUMERO_INTERNO_DOC  = '" + escaparSQL(aCONSECUTIVO_INTERNO) + "' AND NUMERO_DE_REF = '" + escaparSQL(txNuRef.Text) + "')";
                 string IDaEliminar = "";
 
                 DataTable dt = new DataTable();
@@ -418,8 +424,13 @@ namespace Zalnotor.Formularios
                     string SQLdeleteConse = "Delete from " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD where ID in (" + IDaEliminar + ") ";
                     respu = dbConnect.Update(SQLdeleteConse);
 
-                    if (respu == "1")
+                    if (respuestaNumerica(respu))
                     {
+                    }
+                    else
+                    {
+                        MessageBox.Show(respu);
+                        return;
                     }
 
                 }
@@ -428,8 +439,12 @@ namespace Zalnotor.Formularios
                 string SQLprocedimeintoRD = "call INSERTAR_REGISTRO_DIARIO_TABLA_LEG('" + escaparSQL(DtFeCont.Text) + "', '" + escaparSQL(IDresultado) + "', '" + escaparSQL(aCONSECUTIVO_INTERNO) + "', '" + escaparSQL(aNUMERO_SISTEMAS) + "', '" + escaparSQL(aDOC_FORMULARIO_A) + "', '" + escaparSQL(InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1]) + "', '" + escaparSQL(txNuRef.Text) + "', '" + escaparSQL(txNITCC.Text) + "', '" + escaparSQL(txNombre.Text) + "','','','',''); ";
                 respuestaProcedimiento = dbConnect.Update(SQLprocedimeintoRD);
 
-                if (respuestaProcedimiento == "1")
+                if (respuestaNumerica(respuestaProcedimiento))
                 {
+                }
+                else
+                {
+                    MessageBox.Show(respuestaProcedimiento);
                 }
             }
         }
@@ -451,16 +466,16 @@ namespace Zalnotor.Formularios
                 string EstadoCartera = "";
                 string chequeado = "";
 
-                CONSECUTIVO_INTERNO = DGRelacion.Rows[fila.Index].Cells["CRNumeroInterno"].Value.ToString();
-                CONSECUTIVO_SISTEMAS = DGRelacion.Rows[fila.Index].Cells["CRNumeroSistema"].Value.ToString();
-                DOC_FORMULARIO = DGRelacion.Rows[fila.Index].Cells["CRTipoDocumento"].Value.ToString();
-                nombreTabla = DGRelacion.Rows[fila.Index].Cells["CRnombreTabla"].Value.ToString();
-                TotalValor = DGRelacion.Rows[fila.Index].Cells["CRImporte"].Value.ToString();
-                CRAbonoTotal = DGRelacion.Rows[fila.Index].Cells["CRAbonoTotal"].Value.ToString();
-                CRReco = DGRelacion.Rows[fila.Index].Cells["CRReconciliaciones"].Value.ToString();
-                SaldoFactura = DGRelacion.Rows[fila.Index].Cells["DRSaldoFactura"].Value.ToString();
-                EstadoCartera = DGRelacion.Rows[fila.Index].Cells["CRValorEstadoCartera"].Value.ToString();
-                chequeado = DGRelacion.Rows[fila.Index].Cells["CRcheked"].Value.ToString();
+                CONSECUTIVO_INTERNO = Convert.ToString(DGRelacion.Rows[fila.Index].Cells["CRNumeroInterno"].Value);
+                CONSECUTIVO_SISTEMAS = Convert.ToString(DGRelacion.Rows[fila.Index].Cells["CRNumeroSistema"].Value);
+                DOC_FORMULARIO = Convert.ToString(DGRelacion.Rows[fila.Index].Cells["CRTipoDocumento"].Value);
+                nombreTabla = Convert.ToString(DGRelacion.Rows[fila.Index].Cells["CRnombreTabla"].Value);
+                TotalValor = Convert.ToString(DGRelacion.Rows[fila.Index].Cells["CRImporte"].Value);
+                CRAbonoTotal = Convert.ToString(DGRelacion.Rows[fila.Index].Cells["CRAbonoTotal"].Value);
+                CRReco = Convert.ToString(DGRelacion.Rows[fila.Index].Cells["CRReconciliaciones"].Value);
+                SaldoFactura = Convert.ToString(DGRelacion.Rows[fila.Index].Cells["DRSaldoFactura"].Value);
+                EstadoCartera = Convert.ToString(DGRelacion.Rows[fila.Index].Cells["CRValorEstadoCartera"].Value);
+                chequeado = Convert.ToString(DGRelacion.Rows[fila.Index].Cells["CRcheked"].Value);
 
                 if (DGRelacion.Rows[fila.Index].Cells["CRcheked"].Value != null) { if (DGRelacion.Rows[fila.Index].Cells["CRcheked"].Value.ToString() == "SI") { chequeado = "True"; } else { chequeado = "False"; } }
                 else { chequeado = "False"; }
@@ -472,6 +487,7 @@ namespace Zalnotor.Formularios
                     string UID = " SELECT ESTADO_CARTERA,CAR_VALOR_RECON,CAR_VALOR_PR,CAR_VALOR_PE,CAR_VALOR_TOTAL,CAR_SALDO  FROM " + nombreTabla + " where CONSECUTIVO_INTERNO = '" + escaparSQL(CONSECUTIVO_INTERNO) + "' and NUMERO_SISTEMAS = '" + escaparSQL(CONSECUTIVO_SISTEMAS) + "' and DOC_FORMULARIO = '" + escaparSQL(DOC_FORMULARIO) + "' and TOTAL = '" + escaparSQL(TotalValor) + "' ";
                     DataTable dt = new DataTable();
                     dt = dbConnect.Select(UID);
+                    if (dt.Rows.Count == 0) { continue; }
 
                     string ECartera = "";
                     string CValRecon = "";
@@ -502,11 +518,13 @@ namespace Zalnotor.Formularios
                     especi5 = Convert.ToDouble(SaldoFactura);
                     especi6 = Convert.ToDouble(TotalValor);
 
-                    // especi2 is the new payment amount, and especi3 adds it to the stored
-                    // reconciliation and total. For example, recon 0, total 100 and a payment of
-                    // 50 give PR/PE 50 and CAR_VALOR_TOTAL 150.
+                    // especi2 adds the new payment to the amount already paid for this form, and
+                    // especi3 adds the payment to the stored reconciliation and total. For
+                    // example, recon 0, total 100, paid 100 and a payment of 50 give PR/PE 150
+                    // and CAR_VALOR_TOTAL 150.
+                    trespuesta = Convert.ToDouble(textForm == "PAGOS EFECTUADOS" ? CValPE : CValPR);
                     especi2 = trespuesta + especi4;
-                    especi3 = resultado + precistotal + especi2;
+                    especi3 = resultado + precistotal + especi4;
                     especi1 = especi6 - especi3;
                     resp1 = "";
                     resp2 = "";
