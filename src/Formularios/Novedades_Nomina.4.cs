@@ -269,7 +269,7 @@ namespace Zalnotor.Formularios
                 // actualizar el saldo
 
                 string EstadoCarteraCab = "";
-                double SaldoCab = PagEfectua - PagRecibidos - Recon;
+                double SaldoCab = PagEfectua + PagRecibidos + Recon;
                 if (SaldoCab < SuTot && SaldoCab == 0)
                     EstadoCarteraCab = "Sin Pagar";
                 if (SaldoCab < SuTot && SaldoCab > 0)
@@ -306,6 +306,7 @@ namespace Zalnotor.Formularios
             {
                 eventoCancelar();
                 llamar_terceroenFormulario(dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["TABLA"].Value.ToString(), dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["CONSECUTIVO_INTERNO"].Value.ToString());
+                if (IsDisposed) return;
                 cargarInfoDetalleselectHistorial(dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["TABLA"].Value.ToString(), dataGHisto.Rows[dataGHisto.CurrentCell.RowIndex].Cells["CONSECUTIVO_INTERNO"].Value.ToString());
                 cargarHistorial();
                 cargarTablalVincular();
@@ -493,7 +494,7 @@ namespace Zalnotor.Formularios
                     NuTb1 = ((string)nuTablas1.Rows[i]["NombreTabla"]);
                     NuFo1 = ((string)nuTablas1.Rows[i]["FORMULARIO"]);
                     ConsulTot = ConsulTot + " SELECT CONSECUTIVO_INTERNO as 'Num Int',NUMERO_SISTEMAS,DOC_FORMULARIO as 'TD',CONCAT(DOC_REFERENCIA,'_',DOC_NOMBRE) AS 'TABLA', '<- Copiado a.'   as 'Tipo Vinculacion' FROM " + NuTb1 + "  WHERE " +
-                " aCOPIA_FORMULARIO LIKE '%" + DocForm + "%'" +
+                " COPIA_FORMULARIO LIKE '%" + DocForm + "%'" +
                 " AND COPIA_NUM_INT like '%" + numInterno + "%' " +
                 "AND COPIA_TABLA  LIKE '%" + TablaySis + "%'" +
                 " AND  ESTADO = '' " +
