@@ -444,8 +444,8 @@ namespace Zalnotor.Formularios
                 BtNuevo.Enabled = false;
                 BtModificar.Enabled = false;
                 BtGuardar.Enabled = true;
-                // The internal number is proposed only on this branch. After the confirmed
-                // overwrite below, Borrar_Formulario leaves the placeholder "ID" in place.
+                // The internal number is proposed here and also after the confirmed
+                // overwrite below.
                 CargarConsecutivoDI();
                 BtAnularDoc.Enabled = false;
             }
@@ -463,6 +463,9 @@ namespace Zalnotor.Formularios
                     BtNuevo.Enabled = false;
                     BtModificar.Enabled = false;
                     BtGuardar.Enabled = true;
+                    this.Text = this.InfotablaDoc[0, 0]+ " Creacion";
+                    CargarConsecutivoDI();
+                    BtAnularDoc.Enabled = false;
                 }
                 else
                 {
