@@ -413,6 +413,8 @@ namespace Zalnotor.Formularios
                                 {
                                     if (Consecutivo_sistema < SumarNumero)
                                         NumeroaSumarConsecutivo = Convert.ToString((int)dr2["NUMERO"]);
+                                    else
+                                        NumeroaSumarConsecutivo = "0";
                                 }
                                 else
                                 {
@@ -566,12 +568,12 @@ namespace Zalnotor.Formularios
                 {
                     CLValor = DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValor"].Value.ToString();
                     string valort1 = CLValor;
-                    Int64 number3;
-                    // Only whole numbers parse here. Text such as "12.5" or "1,000" fails and is
-                    // replaced with 99999999999999999, which COMPROBAR_VALOR then caps at the
-                    // remaining balance. So any non-integer entry becomes a payment of the full
-                    // balance.
-                    bool canConvert2 = Int64.TryParse(valort1, out number3);
+                    double number3;
+                    // Numbers with decimals or group separators parse here. Text that is not a
+                    // number is replaced with 99999999999999999, which COMPROBAR_VALOR then caps
+                    // at the remaining balance. So any non-numeric entry becomes a payment of the
+                    // full balance.
+                    bool canConvert2 = Double.TryParse(valort1, out number3);
                     if (canConvert2)
                     {
                         // Zero is rewritten as "0.00" because that exact text is how every other
@@ -885,7 +887,7 @@ namespace Zalnotor.Formularios
                 coletras();
 
                 double otop1 = 0.0;
-                otop1 = sumaid + txPanterior1 + intrd;
+                otop1 = Math.Round(sumaid + txPanterior1 + intrd, 2);
                 // The state is "Sin Pagar" when nothing is paid, "Abona" when the amount is
                 // partial, and "Pagado Total" when it is exactly equal to the total. An
                 // overpayment matches none of these and keeps the previous state.
@@ -1094,7 +1096,7 @@ where T0.OP_NUMEROINTERNO = '" + NumeroInterno + "' and T0.OP_NUMEROSISTEMA = '"
 
                 string CARESTADO = "";
                 double ABONOSALL = 0.0;
-                ABONOSALL = txPE + txR + txIntr;
+                ABONOSALL = Math.Round(txPE + txR + txIntr, 2);
                 if (ABONOSALL < noval && ABONOSALL == 0.0)
                     CARESTADO = "Sin Pagar";
                 if (ABONOSALL < noval && ABONOSALL > 0.0)
@@ -1472,7 +1474,7 @@ where T0.OP_NUMEROINTERNO = '" + NumeroInterno + "' and T0.OP_NUMEROSISTEMA = '"
                         "'" + Escapar(txSubtotal.Text) + "'," +
                         "'" + Escapar(txMoneda.Text) + "'," +
                         "'" + Escapar(txPagosAnteriores.Text) + "'," +
-                        "'" + Escapar(txPagosAnteriores.Text) + "'," +
+                        "'" + Escapar(txRecon.Text) + "'," +
                         "'" + Escapar(DGDocumento.Rows[fila.Index].Cells["CLValor"].Value.ToString()) + "'," +
                         "'" + Escapar(DGDocumento.Rows[fila.Index].Cells["CLMetodoDePago"].Value.ToString()) + "'," +
                         "'" + Escapar(DGDocumento.Rows[fila.Index].Cells["ClTipoPago"].Value.ToString()) + "'," +
@@ -1578,7 +1580,7 @@ where T0.OP_NUMEROINTERNO = '" + NumeroInterno + "' and T0.OP_NUMEROSISTEMA = '"
             {
                 // GROUP_CONCAT yields "No hay Datos" when the document has no earlier journal
                 // rows. Otherwise it gives a comma list of IDs.
-                string SQLquery2 = "(select ifnull(GROUP_CONCAT(ID,','),'No hay Datos') AS 'IDALIMINAR' FROM " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD WHERE NOMBRE_TABLA = '" + Escapar(InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1]) + "' AND CONSECUTIVO_SISTEMA  = '" + Escapar(aNUMERO_SISTEMAS) + "'  AND NUMERO_INTERNO_DOC  = '" + Escapar(aCONSECUTIVO_INTERNO) + "' AND NUMERO_DE_REF = '" + Escapar(txNuRef.Text) + "')";
+                string SQLquery2 = "(select ifnull(GROUP_CONCAT(ID),'No hay Datos') AS 'IDALIMINAR' FROM " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD WHERE NOMBRE_TABLA = '" + Escapar(InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1]) + "' AND CONSECUTIVO_SISTEMA  = '" + Escapar(aNUMERO_SISTEMAS) + "'  AND NUMERO_INTERNO_DOC  = '" + Escapar(aCONSECUTIVO_INTERNO) + "' AND NUMERO_DE_REF = '" + Escapar(txNuRef.Text) + "')";
                 string IDalintar = "";
                 DataTable dtRD = new DataTable();
                 dtRD = dbConnect.Select(SQLquery2);
@@ -1591,7 +1593,7 @@ where T0.OP_NUMEROINTERNO = '" + NumeroInterno + "' and T0.OP_NUMEROSISTEMA = '"
                 if (IDalintar != "No hay Datos")
                 {
                     string Resultado76 = "";
-                    string SQLAbono = "Delete from '" + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "'_RD where ID in (" + IDalintar + ") ";
+                    string SQLAbono = "Delete from " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD where ID in (" + IDalintar + ") ";
                     Resultado76 = dbConnect.Update(SQLAbono);
                 }
 
