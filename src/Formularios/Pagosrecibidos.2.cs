@@ -502,6 +502,8 @@ namespace Zalnotor.Formularios
                                 {
                                     if (resultado < limiteminimo)
                                         NumeroaSumarConsecutivo = Convert.ToString((int)row2["NUMERO"]);
+                                    else
+                                        NumeroaSumarConsecutivo = "0";
                                 }
                                 else
                                 {
