@@ -323,12 +323,11 @@ namespace Zalnotor.Formularios
                         // That same cell is read back as text on the next pass, after the reset.
                         DGRelacion.Rows[rowrelacion.Index].Cells[CRAbonoTotal.Index].Value = AbonoDos.ToString("N");
                         CAR_VALOR_TOT_A = DGRelacion.Rows[rowrelacion.Index].Cells[CRImporte.Index].Value.ToString();
-                        valorImporA = Importetotal - (AbonoDos + valorRecon + valorSal);
+                        valorImporA = (double)((decimal)Importetotal - ((decimal)AbonoDos + (decimal)valorRecon + (decimal)valorSal));
                         DGRelacion.Rows[rowrelacion.Index].Cells[DRSaldoFactura.Index].Value = valorImporA.ToString("N");
                         // "Pagado Total" needs a positive total, so a zero-value document only
-                        // gets its status from the later checks. The exact equality on doubles
-                        // means that a balance left with a tiny rounding remainder will fall
-                        // through to "Abona" or "Error" instead.
+                        // gets its status from the later checks. The balance is computed in
+                        // decimal so that amounts with cents that sum to the total leave exactly 0.
                         if (valorImporA == 0 && Importetotal > 0)
                         {
                             DGRelacion.Rows[rowrelacion.Index].Cells[CRValorEstadoCartera.Index].Value = "Pagado Total";
