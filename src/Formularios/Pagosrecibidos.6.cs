@@ -100,7 +100,7 @@ namespace Zalnotor.Formularios
                     CRImporte1 = Convert.ToDouble(CRImporte);
 
                     CarValorPREFUP = CarValorPRefAC + CRAbonoTotal1;
-                    CarValorPE2 = CarValorRecon + CarValorPE + CarValorPREFUP;
+                    CarValorPE2 = CarValorPE + CRAbonoTotal1;
                     double CARVALORSALDO1 = CRImporte1 - CarValorPE2;
 
                     string QueryCarteras1 = "";
@@ -109,12 +109,14 @@ namespace Zalnotor.Formularios
                     if (this.textForm == "PAGOS RECIBIDOS")
                     {
                         CarValorPr = Convert.ToDouble(CAR_VALOR_PR);
+                        CarValorPREFUP = CarValorPr + CRAbonoTotal1;
                         QueryCarteras1 = " UPDATE " + CRnombreTabla + " SET CAR_VALOR_PR = '" + CarValorPREFUP.ToString("N") + "' , CAR_VALOR_TOTAL='" + CarValorPE2.ToString("N") + "' , ESTADO_CARTERA = '" + CRValorEstadoCartera + "'  where CONSECUTIVO_INTERNO = '" + CRNumeroInterno + "' and NUMERO_SISTEMAS = '" + CRNumeroSistema + "' and DOC_FORMULARIO = '" + CRTipoDocumento + "' and TOTAL = '" + CRImporte + "'  LIMIT 1";
 
                     }
                     if (this.textForm == "PAGOS EFECTUADOS")
                     {
                         CarValorPE = Convert.ToDouble(CAR_VALOR_PE);
+                        CarValorPREFUP = CarValorPE + CRAbonoTotal1;
 
                         QueryCarteras1 = " UPDATE " + CRnombreTabla + " SET CAR_VALOR_PE = '" + CarValorPREFUP.ToString("N") + "' , CAR_VALOR_TOTAL='" + CarValorPE2.ToString("N") + "' , ESTADO_CARTERA = '" + CRValorEstadoCartera + "'  where CONSECUTIVO_INTERNO = '" + CRNumeroInterno + "' and NUMERO_SISTEMAS = '" + CRNumeroSistema + "' and DOC_FORMULARIO = '" + CRTipoDocumento + "' and TOTAL = '" + CRImporte + "'  LIMIT 1";
                     }
@@ -213,7 +215,11 @@ namespace Zalnotor.Formularios
                             Query8 = dbConnect.Update("Update " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_DET set OP_METODOPAGO = '" + MySqlHelper.EscapeString(DGDocumento.Rows[dgvr.Index].Cells["CLMetodoPago"].Value.ToString()) + "', " +
                                 "\tOP_TIPOPAGO = '" + MySqlHelper.EscapeString(DGDocumento.Rows[dgvr.Index].Cells["CLtipoPago"].Value.ToString()) + "',  "+
                                 "OP_BANCOS = '" + MySqlHelper.EscapeString(DGDocumento.Rows[dgvr.Index].Cells["CLBancos"].Value.ToString())+
-                                "' where CONSECUTIVO_INTERNO = '" + MySqlHelper.EscapeString(txNumInterno.Text) + "'");
+                                "' where CONSECUTIVO_INTERNO = '" + MySqlHelper.EscapeString(txNumInterno.Text) + "'" +
+                                " and OP_NUMEROINTERNO = '" + MySqlHelper.EscapeString(DGDocumento.Rows[dgvr.Index].Cells["CLNumeroInterno"].Value.ToString()) + "'" +
+                                " and OP_NUMEROSISTEMA = '" + MySqlHelper.EscapeString(DGDocumento.Rows[dgvr.Index].Cells["CLNumeroSistema"].Value.ToString()) + "'" +
+                                " and OP_TIPODOCUMENTO = '" + MySqlHelper.EscapeString(DGDocumento.Rows[dgvr.Index].Cells["CLTipoDocumento"].Value.ToString()) + "'" +
+                                " and OP_NOMBRETABLA = '" + MySqlHelper.EscapeString(DGDocumento.Rows[dgvr.Index].Cells["CLnombreTabla"].Value.ToString()) + "'");
                         }
 
                     }
@@ -503,12 +509,12 @@ namespace Zalnotor.Formularios
                         if (DiferenciaD2 < .00001 && DiferenciaD2 > -.0001)
                             DiferenciaD2 = 0;
                         DateTime YY = DateTime.Now;
-                        double Diferencia2 = PEDOC + PRDOC + RADOC;
-                        if (Diferencia2 < DocTotalAbonos0 & Diferencia2 == 0)
+                        double Diferencia2 = Math.Round(PEDOC + PRDOC + RADOC, 2);
+                        if (Diferencia2 < Math.Round(DocTotalAbonos0, 2) & Diferencia2 == 0)
                             ESTADO_CARTERA = "Sin Pagar";
-                        if (Diferencia2 < DocTotalAbonos0 & Diferencia2 > 0)
+                        if (Diferencia2 < Math.Round(DocTotalAbonos0, 2) & Diferencia2 > 0)
                             ESTADO_CARTERA = "Abona";
-                        if (Diferencia2 == DocTotalAbonos0)
+                        if (Diferencia2 == Math.Round(DocTotalAbonos0, 2))
                             ESTADO_CARTERA = "Pagado Total";
                         string StringQ = "";
                         string Auditoriaconse = InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1];
@@ -530,7 +536,7 @@ namespace Zalnotor.Formularios
                             MessageBox.Show(StringQ);
 
 
-                        if (Diferencia == 0 & DiferenciaD2 == 0)
+                        if (Math.Round(Diferencia, 2) == 0 & Math.Round(DiferenciaD2, 2) == 0)
                         {
                             TotalSaldosCero = TotalSaldosCero + "0";
                         }
