@@ -230,7 +230,7 @@ namespace Zalnotor.Formularios
                         listPrisma = listPrisma + " SELECT CONSECUTIVO_INTERNO as 'Num Int',NUMERO_SISTEMAS,DOC_FORMULARIO as 'TD',CONCAT(DOC_REFERENCIA,'_',DOC_NOMBRE) AS 'TABLA', " +
                                                      "'<- Copiado a.'   as 'Tipo Vinculacion'" +
                                                      " FROM " + FormMK_docOrignal + "  WHERE " +
-                                                     "aCOPIA_FORMULARIO LIKE '%" + MySqlHelper.EscapeString(FormularioTirara) + "%' " +
+                                                     "COPIA_FORMULARIO LIKE '%" + MySqlHelper.EscapeString(FormularioTirara) + "%' " +
                                                      " AND COPIA_NUM_INT like '%" + MySqlHelper.EscapeString(txNumInterno.Text) + "%' " +
                                                      " AND COPIA_TABLA  LIKE '%" + MySqlHelper.EscapeString(NombreTablaTirara) + "%'" +
                                                      " AND " +
