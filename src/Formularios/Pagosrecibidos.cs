@@ -386,6 +386,8 @@ namespace Zalnotor.Formularios
         /// </summary>
         void myTimer_Tick(object sender, EventArgs e)
         {
+            // Stopping first makes the tick a single shot, even if one of the loads below throws.
+            myTimer.Stop();
             Timelap a = new Timelap();
             eventoCancelar();
             llamar_terceroenFormulario(Tabla_Inicial, Numero_Interni_incial);
@@ -402,10 +404,6 @@ namespace Zalnotor.Formularios
             BtModificar.Enabled = true;
             DGDocumento.Update();
             DGDocumento.Refresh();
-            // Stopping here makes the tick a single shot. If it is moved before the loads and one
-            // of them throws, the timer still stops; where it is now, an exception would leave it
-            // firing every second.
-            myTimer.Stop();
 
         }
         private void cargar_en_formulario()
@@ -604,16 +602,15 @@ namespace Zalnotor.Formularios
 
         }
         /// <summary>
-        /// Changing the document type renames the form and reloads series and cost centres before
-        /// the behaviour row. Because of that, these two loads still filter by the previous
-        /// InfotablaDoc[0, 0] until the next change.
+        /// Changing the document type renames the form and loads the behaviour row before series
+        /// and cost centres, so these two loads filter by the new InfotablaDoc[0, 0].
         /// </summary>
         private void TSCtipoDocumento_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
             this.Text = LBtext.Text = textForm = TSCtipoDocumento.Text;
+            llamartablaComportamiento();
             cargarConsecutivoSistemas();
             cargarCentrosdecosto();
-            llamartablaComportamiento();
             eventoCancelar();
         }
         /// <summary>
@@ -649,8 +646,8 @@ namespace Zalnotor.Formularios
         }
 
         /// <summary>
-        /// "ID" in txNumInterno marks an empty form. Only then are the next number loaded and
-        /// Anular disabled. On an occupied form the user must confirm losing the data. Cancelling
+        /// "ID" in txNumInterno marks an empty form. Entering create mode loads the next number and
+        /// disables Anular. On an occupied form the user must confirm losing the data. Cancelling
         /// restores view mode, with bn1 and bm1 both false.
         /// </summary>
         private void BtNuevo_Click(object sender, EventArgs e)
@@ -673,7 +670,7 @@ namespace Zalnotor.Formularios
             }
             else
             {
-                // This confirmed path clears the form but does not call CargarConsecutivoDI or
+                // This confirmed path clears the form and loads the next number but does not
                 // change the title, unlike the empty-form path above.
                 if (MessageBox.Show("Tiene Datos en el Formulario; al Crear un nuevo elemento Se Perderan los Datos", "Aviso...", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
@@ -686,6 +683,8 @@ namespace Zalnotor.Formularios
                     BtNuevo.Enabled = false;
                     BtModificar.Enabled = false;
                     BtGuardar.Enabled = true;
+                    CargarConsecutivoDI();
+                    BtAnularDoc.Enabled = false;
                 }
                 else
                 {
