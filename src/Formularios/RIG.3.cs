@@ -34,7 +34,8 @@ namespace Zalnotor.Formularios
       
         /// <summary>
         /// A double-click resets the form and new/modify flags before loading the row, then moves
-        /// to the first tab so the loaded record is visible.
+        /// to the first tab so the loaded record is visible. The row's code also goes to txRete,
+        /// which is what Eliminar acts on.
         /// </summary>
         private void dataGHisto_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -44,6 +45,7 @@ namespace Zalnotor.Formularios
             BtNuevo.Enabled = true;
             bn1 = false; bm1 = false;
             cargaramodifica();
+            CARGARDATOS();
             tabControl1.SelectedIndex = 0;
         }
 
@@ -258,9 +260,9 @@ namespace Zalnotor.Formularios
             var consulRIG = "";
             var insertarProcedimimiento = "";
             // The code is escaped because it is concatenated straight into the SQL text of all
-            // four statements below. It comes from txTipoTercero, not from txRete, which is where
-            // CARGARDATOS loads the selected code.
-            string codigo = MySqlHelper.EscapeString(txTipoTercero.Text ?? "");
+            // four statements below. It comes from txRete, which is where CARGARDATOS loads the
+            // selected code.
+            string codigo = MySqlHelper.EscapeString(txRete.Text ?? "");
          
             DataTable consuGENERAL = new DataTable();
             DataTable consulimpuestolis = new DataTable();
