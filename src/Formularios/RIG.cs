@@ -685,8 +685,9 @@ namespace Zalnotor.Formularios
                 cargardatos_nuevo();
                 MessageBox.Show("Dato Ingresado");
                 desabilitar_n_usuario();
+                bn1 = false;
                 BtModificar.Enabled = true;
-                BtGuardar.Enabled = true;
+                BtGuardar.Enabled = false;
 
 
             }
