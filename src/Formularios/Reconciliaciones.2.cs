@@ -407,6 +407,8 @@ namespace Zalnotor.Formularios
                                 {
                                     if (Numero < valornumero)
                                         NumeroaSumarConsecutivo = Convert.ToString((int)fil["NUMERO"]);
+                                    else
+                                        NumeroaSumarConsecutivo = "0";
                                 }
                                 else
                                 {
@@ -603,7 +605,7 @@ namespace Zalnotor.Formularios
 
                 // Support and equivalent documents in MK_DE are added separately by a pattern
                 // match on the form name, with the same support-document credit notes left out.
-                Bconsulta = " select CONSECUTIVO_INTERNO,NUMERO_SISTEMAS,DOC_FORMULARIO,concat(DOC_REFERENCIA,'_',DOC_NOMBRE) as 'NOMBRE_TABLA', TOTAL, MONEDA,NOMBRE,NITCC,CAR_VALOR_PR AS 'CAR_VALOR_PR',CAR_VALOR_RECON,ESTADO_CARTERA from MK_DE WHERE (DOC_METODO_CARTERA = 'Pagos Efectuados' and ESTADO = '' AND NUMERO_DE_REF = '" + MySqlHelper.EscapeString(txNuRef.Text) + "') and not ( ESTADO_CARTERA = 'Pagado Total' ) AND DOC_FORMULARIO REGEXP 'DOCUMENTO SOPORTE|DOCUMENTO EQUIVALENTE'  AND not ( DOC_FORMULARIO = 'NOTAS CREDITO DS' ) ";
+                Bconsulta = " select CONSECUTIVO_INTERNO,NUMERO_SISTEMAS,DOC_FORMULARIO,concat(DOC_REFERENCIA,'_',DOC_NOMBRE) as 'NOMBRE_TABLA', TOTAL, MONEDA,NOMBRE,NITCC,CAR_VALOR_PE AS 'CAR_VALOR_PR',CAR_VALOR_RECON,ESTADO_CARTERA from MK_DE WHERE (DOC_METODO_CARTERA = 'Pagos Efectuados' and ESTADO = '' AND NUMERO_DE_REF = '" + MySqlHelper.EscapeString(txNuRef.Text) + "') and not ( ESTADO_CARTERA = 'Pagado Total' ) AND DOC_FORMULARIO REGEXP 'DOCUMENTO SOPORTE|DOCUMENTO EQUIVALENTE'  AND not ( DOC_FORMULARIO = 'NOTAS CREDITO DS' ) ";
                 adiconarDR(Bconsulta);
             }
             else if (textForm == "RECONCILIACION NOTAS DEBITO")
@@ -661,7 +663,7 @@ namespace Zalnotor.Formularios
                     DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLNumeroInterno"].Value = txNumInterno.Text;
                     DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLNumeroSistema"].Value = txNumSis.Text;
                     DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLTipoDocumento"].Value = "ANTICIPOS CLIENTES";
-                    DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLnombreTabla"].Value = "PE_ANT_C";
+                    DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLnombreTabla"].Value = "PR_ANT_C";
                     DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLImporte"].Value = f.valor;
                     DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["ClMoneda"].Value = "COLOMBIA PESOS COP";
                     DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLSocioNegocio"].Value = txNITCC.Text;
