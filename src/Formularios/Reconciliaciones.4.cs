@@ -19,7 +19,7 @@ namespace Zalnotor.Formularios
                     string sqlDoc = "";
                     // The table name comes from the grid and is quoted as an identifier. The
                     // literal values are escaped with textoSql.
-                    sqlDoc = " select CONSECUTIVO_INTERNO,NUMERO_SISTEMAS,DOC_FORMULARIO,concat(DOC_REFERENCIA,'_',DOC_NOMBRE) as 'NOMBRE_TABLA', TOTAL, MONEDA,NOMBRE,NITCC,CAR_VALOR_PR,CAR_VALOR_RECON,ESTADO_CARTERA from " + nombreTablaSql(txNombreTablaDet.Text) + " WHERE (DOC_METODO_CARTERA = 'Pagos Recibidos' AND ESTADO = '' AND NUMERO_DE_REF = '" + textoSql(txNuRef.Text) + "' and CONSECUTIVO_INTERNO = '" + textoSql(txNumIntDet.Text) + "') OR ( ESTADO_CARTERA = '' OR  ESTADO_CARTERA = 'ABONA')  ";
+                    sqlDoc = " select CONSECUTIVO_INTERNO,NUMERO_SISTEMAS,DOC_FORMULARIO,concat(DOC_REFERENCIA,'_',DOC_NOMBRE) as 'NOMBRE_TABLA', TOTAL, MONEDA,NOMBRE,NITCC,CAR_VALOR_PR,CAR_VALOR_RECON,ESTADO_CARTERA from " + nombreTablaSql(txNombreTablaDet.Text) + " WHERE (DOC_METODO_CARTERA = 'Pagos Recibidos' AND ESTADO = '' AND NUMERO_DE_REF = '" + textoSql(txNuRef.Text) + "' and CONSECUTIVO_INTERNO = '" + textoSql(txNumIntDet.Text) + "' AND not ( ESTADO_CARTERA = 'Pagado Total' ))  ";
                     System.Data.DataTable dt = new System.Data.DataTable();
                     dt = dbConnect.Select(sqlDoc);
 
