@@ -43,23 +43,23 @@ namespace Zalnotor.Formularios
 
                   " VALUES " +
                    "('Documento',NULL, NOW(),'" + DtFeCont.Text + "','" + aCONSECUTIVO_INTERNO + "','" + aCONSECUTIVO_SISTEMAS + "','" + aPREFIJO + "','" + aNUMERO_SISTEMAS + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLNumeroInterno"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLNumeroSistema"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLTipoDocumento"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLnombreTabla"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLImporte"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["ClMoneda"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLPagosAnteriores"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLReconciliaciones"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLValorAbono"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLMetodoPago"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLtipoPago"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLBancos"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLAbonoTotal"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["ClSaldoFactura"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLValorEstadoCartera"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLSocioNegocio"].Value.ToString() + "'," +
-                   "'" + DGDocumento.Rows[Row.Index].Cells["CLNombreter"].Value.ToString() + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLNumeroInterno"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLNumeroSistema"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLTipoDocumento"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLnombreTabla"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLImporte"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["ClMoneda"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLPagosAnteriores"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLReconciliaciones"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLValorAbono"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLMetodoPago"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLtipoPago"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLBancos"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLAbonoTotal"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["ClSaldoFactura"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLValorEstadoCartera"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLSocioNegocio"].Value.ToString()) + "'," +
+                   "'" + EscaparSql(DGDocumento.Rows[Row.Index].Cells["CLNombreter"].Value.ToString()) + "'," +
                    "'" + IDresultado + "'," +
                    "'" + Tipo_actualizar + "','','','','','','','','' " +
                    "" +
@@ -97,23 +97,23 @@ namespace Zalnotor.Formularios
 
                       " VALUES " +
                        "('Relacion',NULL, NOW(),'" + DtFeCont.Text + "','" + aCONSECUTIVO_INTERNO + "','" + aCONSECUTIVO_SISTEMAS + "','" + aPREFIJO + "','" + aNUMERO_SISTEMAS + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRNumeroInterno"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRNumeroSistema"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRTipoDocumento"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRnombreTabla"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRImporte"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRMoneda"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRPagosAnteriores"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRReconciliaciones"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRValorAbono"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRMetodoPago"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRtipoPago"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRBancos"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRAbonoTotal"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRSaldoFactura"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRValorEstadoCartera"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRSocioNegocio"].Value.ToString() + "'," +
-                       "'" + DGRelacion.Rows[Row.Index].Cells["CRNombreter"].Value.ToString() + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRNumeroInterno"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRNumeroSistema"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRTipoDocumento"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRnombreTabla"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRImporte"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRMoneda"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRPagosAnteriores"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRReconciliaciones"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRValorAbono"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRMetodoPago"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRtipoPago"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRBancos"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRAbonoTotal"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRSaldoFactura"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRValorEstadoCartera"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRSocioNegocio"].Value.ToString()) + "'," +
+                       "'" + EscaparSql(DGRelacion.Rows[Row.Index].Cells["CRNombreter"].Value.ToString()) + "'," +
                        "'" + IDresultado + "'," +
                        "'" + Tipo_actualizar + "','','','','','','','','' " +
                        "" +
@@ -204,9 +204,15 @@ namespace Zalnotor.Formularios
                 String resultado = "";
                 String infoenviado1 = "call INSERTAR_REGISTRO_DIARIO_TABLA_PAGOS('" + DtFeCont.Text + "', '" + IDresultado + "', '" + aCONSECUTIVO_INTERNO + "', '" + aNUMERO_SISTEMAS + "', '" + aDOC_FORMULARIO_A + "', '" + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "', '" + EscaparSql(txNuRef.Text) + "', '" + EscaparSql(txNITCC.Text) + "', '" + EscaparSql(txNombre.Text) + "','','','',''); ";
                 resultado = dbConnect.Update(infoenviado1);
-                if (resultado == "1")
+                // A successful call returns a row count, which need not be "1"; Update returns
+                // the error text on failure.
+                if (int.TryParse(resultado, out _))
                 {
 
+                }
+                else
+                {
+                    MessageBox.Show(resultado);
                 }
 
             }
@@ -302,7 +308,7 @@ namespace Zalnotor.Formularios
                     double convertifechaSalFct = Convert.ToDouble(SaldoFactura);
                     double valordoc1 = Convert.ToDouble(TotalProductos);
                     convertifechaD1 = dconvertifechaR + convertifechaAbono;
-                    convertifechaDSUMA = CAR_VALOR_RECON1 + CAR_VALOR_TOTAL1 + convertifechaD1;
+                    convertifechaDSUMA = CAR_VALOR_TOTAL1 + convertifechaAbono;
                     convertifechaD = valordoc1 - convertifechaDSUMA;
                     String ACTUFECHA = "";
                     String resultdocA = "";
@@ -415,7 +421,7 @@ namespace Zalnotor.Formularios
                     double convertifechaSalFct = Convert.ToDouble(SaldoFactura);
                     double valordoc1 = Convert.ToDouble(TotalProductos);
                     convertifechaD1 = dconvertifechaR + convertifechaAbono;
-                    convertifechaDSUMA = CAR_VALOR_RECON1 + CAR_VALOR_TOTAL1 + convertifechaD1;
+                    convertifechaDSUMA = CAR_VALOR_TOTAL1 + convertifechaAbono;
                     convertifechaD = valordoc1 - convertifechaDSUMA;
 
                     String ACTUFECHA = "";
