@@ -229,13 +229,13 @@ namespace Zalnotor.Formularios
                         // Pagar". A partial amount gives "Abona", and an exact match gives "Pagado
                         // Total". If the credits exceed the value, none of the three matches and
                         // CP_Estado stays empty; it is still written to ESTADO_CARTERA.
-                        if (TotalabonosDoc < Cp_valor_db & TotalabonosDoc == 0)
+                        if (Math.Round(TotalabonosDoc, 2) < Math.Round(Cp_valor_db, 2) & Math.Round(TotalabonosDoc, 2) == 0)
                             CP_Estado = "Sin Pagar";
-                        if (TotalabonosDoc < Cp_valor_db & TotalabonosDoc > 0)
+                        if (Math.Round(TotalabonosDoc, 2) < Math.Round(Cp_valor_db, 2) & Math.Round(TotalabonosDoc, 2) > 0)
                             CP_Estado = "Abona";
-                        // This is an exact double equality, so rounding drift from the summed
-                        // doubles can leave a fully paid document without "Pagado Total".
-                        if (TotalabonosDoc == Cp_valor_db)
+                        // Both sides are rounded to two decimals, matching the decimal(40,2) sums,
+                        // so rounding drift from the summed doubles does not affect the status.
+                        if (Math.Round(TotalabonosDoc, 2) == Math.Round(Cp_valor_db, 2))
                             CP_Estado = "Pagado Total";
 
 
