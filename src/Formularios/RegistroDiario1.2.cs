@@ -647,6 +647,7 @@ namespace Zalnotor.Formularios
         private void unificar_DETALLE(string nUMERO_INTERNO)
         {
             String ColumnasUnidadas = "";
+            String IDdocumento = IDresultado;
 
             DateTime thisDay = DateTime.Today;
             DateTime Ahora = DateTime.Now;
@@ -742,7 +743,7 @@ namespace Zalnotor.Formularios
 
 
 
-                    string Consulta2 = "Update " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_DOC set   ESTADO ='ERROR'    where IDCON = '" + EscaparSql(IDresultado) + "' ";
+                    string Consulta2 = "Update " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_DOC set   ESTADO ='ERROR'    where IDCON = '" + EscaparSql(IDdocumento) + "' ";
                     IngresarRegistrosAdjuntos = dbConnect.Update(Consulta2);
                     if (IngresarRegistrosAdjuntos == "1")
                     {
@@ -856,7 +857,7 @@ namespace Zalnotor.Formularios
 
 
 
-                    Double CAR_VALOR_PE_NUM = 0;
+                    Double CAR_VALOR_PE_NUM = textForm == "PAGOS RECIBIDOS" ? Convert.ToDouble(CAR_VALOR_PR) : (textForm == "REGISTRO DIARIO CONTABILIDAD" ? Convert.ToDouble(CAR_VALOR_PE) : 0);
                     Double VALORPAGADORECONCI_NUM = Convert.ToDouble(VALORPAGADORECONCI);
                     Double CAR_VALOR_TOTAL_NUM = Convert.ToDouble(CAR_VALOR_TOTAL);
 
@@ -868,7 +869,7 @@ namespace Zalnotor.Formularios
                     Double VALOR_DOC_SALDO = Convert.ToDouble(DRSaldoFacturaRelacion);
                     Double VALOR_DOC_NUM = Convert.ToDouble(CRImporteRelacion);
                     CAR_VALOR_PR_NUM = CAR_VALOR_PE_NUM + VALORCONAPLICARNUM;
-                    VALORCONAPLICARNUMACTUALIZACION = VALORPAGADORECONCI_NUM + CAR_VALOR_TOTAL_NUM + CAR_VALOR_PR_NUM;
+                    VALORCONAPLICARNUMACTUALIZACION = CAR_VALOR_TOTAL_NUM + VALORCONAPLICARNUM;
                     SALDO_NUM = VALOR_DOC_NUM - VALORCONAPLICARNUMACTUALIZACION;
 
 
