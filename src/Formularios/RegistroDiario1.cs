@@ -469,14 +469,15 @@ namespace Zalnotor.Formularios
 
                             DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValor"].Value = Vc.ToString("N");
 
-                            // Totals are recomputed only after a successful parse. On a parse
-                            // failure the cell is reset to "0" but totals are not refreshed.
+                            // Totals are recomputed after a successful parse. On a parse
+                            // failure the cell is reset to "0" and totals are refreshed as well.
                             SumarTotales();
                         }
                         catch
                         {
 
                             DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValor"].Value = "0";
+                            SumarTotales();
                         }
                     }
                 }
