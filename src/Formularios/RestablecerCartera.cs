@@ -1014,33 +1014,32 @@ CONSECUTIVO_INTERNO = '" + CONSECUTIVO_INTERNO_ + @"' AND NUMERO_SISTEMAS  = '" 
 
                 string dett;
 
-                // In this query, the detail sums check only the header's ESTADO, except the
-                // credit-note reconciliations, which check only the detail's ESTADO.
-                // saldosTesoreriaDoc requires both.
+                // In this query, as in saldosTesoreriaDoc, both the header and the detail row
+                // must have ESTADO = '' to count.
                 dett = @"
             select 'ANTICIPO PROVEEDOR' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP_VALORABONO,',','') AS decimal(40,2))),0) AS 'VALOR' from PE_ANT_P_DET T0 INNER JOIN PE_ANT_P T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO
-          where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = ''  " +
+          where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = '' and T0.ESTADO = ''  " +
 
        "   UNION ALL select 'PAGOS EFECTUADOS' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP_VALORABONO,',','') AS decimal(40,2))),0) AS 'VALOR' from PE_PE_DET T0 INNER JOIN PE_PE T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO " +
-             "where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = ''  " +
+             "where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = '' and T0.ESTADO = ''  " +
 
        "   UNION ALL select 'RECONCILIACIONES ANT PROVEEDOR' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP_VALORABONO,',','') AS decimal(40,2))),0) AS 'VALOR' from PE_RA_DET T0 INNER JOIN PE_RA T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO" +
-       "   where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = ''  " +
+       "   where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = '' and T0.ESTADO = ''  " +
 
        "   UNION ALL select 'RECONCILIACIONES NOTAS DEBITO' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP_VALORABONO,',','') AS decimal(40,2))),0) AS 'VALOR' from PE_RND_DET T0 INNER JOIN PE_RND T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO " +
-       " where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = ''  " +
+       " where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = '' and T0.ESTADO = ''  " +
 
       "     UNION ALL select 'ANTICIPOS CLIENTES' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP_VALORABONO,',','') AS decimal(40,2))),0) AS 'VALOR' from PR_ANT_C_DET T0 INNER JOIN PR_ANT_C T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO  " +
-           "where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = ''  " +
+           "where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = '' and T0.ESTADO = ''  " +
 
     "      UNION ALL select 'PAGOS RECIBIDOS' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP_VALORABONO,',','') AS decimal(40,2))),0) AS 'VALOR' from PR_PR_DET T0 INNER JOIN PR_PR T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO " +
-          "   where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = ''   " +
+          "   where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = '' and T0.ESTADO = ''   " +
 
        "  UNION ALL select 'RECONCILIACIONES ANT CLIENTES' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP_VALORABONO,',','') AS decimal(40,2))),0) AS 'VALOR' from PR_RA_DET T0 INNER JOIN PR_RA T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO" +
-        "   where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = ''  " +
+        "   where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = '' and T0.ESTADO = ''  " +
 
           " UNION ALL select 'RECONCILIACIONES NOTAS CREDITO' AS 'TIPO', IFNULL(SUM(CAST(REPLACE(T0.OP_VALORABONO,',','') AS decimal(40,2))),0) AS 'VALOR' from PR_RNC_DET T0 INNER JOIN PR_RNC T1 ON T0.CONSECUTIVO_INTERNO = T1.CONSECUTIVO_INTERNO" +
-          " where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T0.ESTADO = ''  ";
+          " where T0.OP_NUMEROINTERNO = '" + CONSECUTIVO_INTERNO_ + "' and T0.OP_NUMEROSISTEMA = '" + NUMERO_SISTEMAS_DOC_ + "' and T0.OP_TIPODOCUMENTO =  '" + DOC_FORMULARIO_ + "' and T0.OP_NOMBRETABLA = '" + tablabd_ + "' and   T1.ESTADO = '' and T0.ESTADO = ''  ";
 
                 dtt = dbConnect.Select(dett);
 
