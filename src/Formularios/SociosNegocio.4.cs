@@ -433,11 +433,11 @@ namespace Zalnotor.Formularios
             string consulta_sql = "";
             if (NuevaVentana == true)
             {
-                consulta_sql = "SELECT * FROM ( select *  from Empleados where NITCC like '%" + ValoaConsultar + "%' or NOMBRES like '%" + ValoaConsultar + "%'  UNION ALL select *  from Terceros where NITCC like '%" + ValoaConsultar + "%' or NOMBRES like '%" + ValoaConsultar + "%'  union all select * from TerContactos where NITCC like '%" + ValoaConsultar + "%' or NOMBRES  like '%" + ValoaConsultar + "%' AND CONVERTIDO_TC = 'NO') AS A0 ORDER BY FC DESC limit 0, " + limite + " ";
+                consulta_sql = "SELECT * FROM ( select *  from Empleados where NITCC like '%" + ValoaConsultar + "%' or NOMBRES like '%" + ValoaConsultar + "%'  UNION ALL select *  from Terceros where NITCC like '%" + ValoaConsultar + "%' or NOMBRES like '%" + ValoaConsultar + "%'  union all select * from TerContactos where (NITCC like '%" + ValoaConsultar + "%' or NOMBRES  like '%" + ValoaConsultar + "%') AND CONVERTIDO_TC = 'NO') AS A0 ORDER BY FC DESC limit 0, " + limite + " ";
             }
             else
             {
-                consulta_sql = "SELECT * FROM ( select *  from Empleados where NITCC like '%" + ValoaConsultar + "%' or NOMBRES like '%" + ValoaConsultar + "%'  UNION ALL select *  from Terceros where NITCC like '%" + ValoaConsultar + "%' or NOMBRES like '%" + ValoaConsultar + "%'  union all select * from TerContactos where NITCC like '%" + ValoaConsultar + "%' or NOMBRES  like '%" + ValoaConsultar + "%' AND CONVERTIDO_TC = 'NO') AS A0 ORDER BY FC DESC limit 0, " + limite + " ";
+                consulta_sql = "SELECT * FROM ( select *  from Empleados where NITCC like '%" + ValoaConsultar + "%' or NOMBRES like '%" + ValoaConsultar + "%'  UNION ALL select *  from Terceros where NITCC like '%" + ValoaConsultar + "%' or NOMBRES like '%" + ValoaConsultar + "%'  union all select * from TerContactos where (NITCC like '%" + ValoaConsultar + "%' or NOMBRES  like '%" + ValoaConsultar + "%') AND CONVERTIDO_TC = 'NO') AS A0 ORDER BY FC DESC limit 0, " + limite + " ";
             }
             DataTable consulta_tabla = new DataTable();
             //ejecuta la consulta anterior y resive los dats en la variable consulta_tabla
