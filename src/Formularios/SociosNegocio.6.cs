@@ -197,7 +197,7 @@ namespace Zalnotor.Formularios
 
             if (cbTipoLista.Text == "Tercero")
             {
-                    SQL = " select T0.ID,T0.COD_RET,T1.AFECTACION from TerRIG T0 inner join RIG T1 ON T0.COD_RET = T1.CODIGO_RETENCION  Where T0.NUMERO_DE_REF = '" + txNumRef.Text + "' and T0.CLASE_IMPUESTO = 'Retenciones' order by T0.FC desc limit 0 , " + tsTXnum.Text + " ";
+                    SQL = " select T0.ID,T0.COD_RET,T1.AFECTACION from TerRIG T0 inner join RIG T1 ON T0.COD_RET = T1.CODIGO_RETENCION  Where T0.NUMERO_DE_REF = '" + txNumRef.Text + "' and T0.CLASE_IMPUESTO = 'Retenciones' order by T0.FC desc limit 0 , " + EnteroSql(tsTXnum.Text) + " ";
                     DataTable dt = new DataTable();
                     dt = dbConnect.Select(SQL);
                     BSret.DataSource = dt;
@@ -261,7 +261,7 @@ namespace Zalnotor.Formularios
 
             if (cbTipoLista.Text == "Tercero")
                 {
-                    SQL = " select T0.ID,T0.COD_RET,T1.AFECTACION from TerRIG T0 inner join RIG T1 ON T0.COD_RET = T1.CODIGO_RETENCION Where T0.NUMERO_DE_REF = '" + txNumRef.Text + "' and T0.CLASE_IMPUESTO = 'Impuestos' order by T0.FC desc limit 0 , " + tsTXnum.Text + " ";
+                    SQL = " select T0.ID,T0.COD_RET,T1.AFECTACION from TerRIG T0 inner join RIG T1 ON T0.COD_RET = T1.CODIGO_RETENCION Where T0.NUMERO_DE_REF = '" + txNumRef.Text + "' and T0.CLASE_IMPUESTO = 'Impuestos' order by T0.FC desc limit 0 , " + EnteroSql(tsTXnum.Text) + " ";
                     DataTable dt = new DataTable();
                     dt = dbConnect.Select(SQL);
                     BSimp.DataSource = dt;
@@ -323,7 +323,7 @@ namespace Zalnotor.Formularios
 
             if (cbTipoLista.Text == "Tercero")
             {
-                    SQL = " select T0.ID,T0.COD_RET,T1.AFECTACION from TerRIG T0 inner join RIG T1 ON T0.COD_RET = T1.CODIGO_RETENCION Where T0.NUMERO_DE_REF = '" + txNumRef.Text + "' and T0.CLASE_IMPUESTO = 'Auto-Retenciones' order by T0.FC desc limit 0 , " + tsTXnum.Text + " ";
+                    SQL = " select T0.ID,T0.COD_RET,T1.AFECTACION from TerRIG T0 inner join RIG T1 ON T0.COD_RET = T1.CODIGO_RETENCION Where T0.NUMERO_DE_REF = '" + txNumRef.Text + "' and T0.CLASE_IMPUESTO = 'Auto-Retenciones' order by T0.FC desc limit 0 , " + EnteroSql(tsTXnum.Text) + " ";
                     DataTable dt = new DataTable();
                     dt = dbConnect.Select(SQL);
                     BSauto.DataSource = dt;
@@ -370,7 +370,7 @@ namespace Zalnotor.Formularios
 
             SQL = " select \tNOMBRES" +
                 " from Terceros " +
-                "Where USUARIO_SISTEMA = '" + txUsuario.Text + "' ";
+                "Where USUARIO_SISTEMA = '" + EscaparSql(txUsuario.Text) + "' ";
 
             DataTable dt = new DataTable();
             dt = dbConnect.Select(SQL);
@@ -744,11 +744,11 @@ namespace Zalnotor.Formularios
                 for (int i = 0; i < dt1.Rows.Count; i++)
                 {
                     CEDULA = (long)dt1.Rows[i]["nit"];
-                    RAZONSOCIAL = (string)dt1.Rows[i]["Nombres_completos"];
+                    RAZONSOCIAL = EscaparSql((string)dt1.Rows[i]["Nombres_completos"]);
                     Contrato = (int)dt1.Rows[i]["Contrato"];
                     Nomina = (int)dt1.Rows[i]["Nomina"];
 
-                    MAIL = (string)dt1.Rows[i]["mail"];
+                    MAIL = EscaparSql(dt1.Rows[i]["mail"] as string);
 
 
 
@@ -989,6 +989,12 @@ namespace Zalnotor.Formularios
             }
         }
 
+        private static string EnteroSql(string s)
+        {
+            int n;
+            return (int.TryParse((s ?? "").Trim(), out n) && n >= 0) ? n.ToString() : "0";
+        }
+
         private void btActualizar_Click(object sender, EventArgs e)
         {
 
@@ -1000,7 +1006,7 @@ namespace Zalnotor.Formularios
         {
             string SQL = "";
             SQL = "SELECT CONSECUTIVO_INTERNO,FC,nombre,EXT,ESTADO,OBS " +
-                " from TERCEROS_ADJUNTOS where NUMERO_REF_ART = '" + txNumRef.Text + "'  limit 0 , " + toCanMaxAnexos.Text + "  ";
+                " from TERCEROS_ADJUNTOS where NUMERO_REF_ART = '" + txNumRef.Text + "'  limit 0 , " + EnteroSql(toCanMaxAnexos.Text) + "  ";
             DataTable dt = new DataTable();
             dt = dbConnect.Select(SQL);
             BShisAnexos.DataSource = dt;
