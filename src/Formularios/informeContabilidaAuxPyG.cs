@@ -213,13 +213,13 @@ namespace Zalnotor.Formularios
                 FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
                 // The prior-balance window runs from a fixed early date up to 00:00:00 on the
                 // start date, so it ends where the current window begins.
-                FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "Fecha de Contable")
             {
                 // variable condicional si es por fecha de creación o sea la fecha del sistema
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "No Definido")
             {
@@ -231,7 +231,7 @@ namespace Zalnotor.Formularios
             // When neither option is checked, the previous Nivel_Contabilidad values are kept.
             // Niff is checked by default in the designer.
             if (RDBFiscal.Checked == true)
-            { Nivel_Contabilidad = " and T1.CONTABILIDAD  = 'F' "; Nivel_Contabilidad1 = " T0.NOMBRE_NIFF "; }
+            { Nivel_Contabilidad = " and T1.CONTABILIDAD  = 'F' "; Nivel_Contabilidad1 = " T0.NOMBRE "; }
 
             if (RDBNiff.Checked == true)
             { Nivel_Contabilidad = " and T1.CONTABILIDAD  = 'N' "; Nivel_Contabilidad1 = " T0.NOMBRE_NIFF "; }
@@ -328,13 +328,13 @@ namespace Zalnotor.Formularios
             {
                 // variable condicional si es por fecha de creación o sea la fecha del sistema
                 FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "Fecha de Contable")
             {
                 // variable condicional si es por fecha de creación o sea la fecha del sistema
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "No Definido")
             {
@@ -404,7 +404,7 @@ namespace Zalnotor.Formularios
 
             /////////// Si hay valores que consultar de doc.
 
-            if (CHLdoc.CheckedItems.Count != 0)
+            // Checked document types (possibly none), then the general diary.
             {
                 for (int i = 0; i <= CHLdoc.CheckedItems.Count - 1; i++)
                 {
@@ -585,17 +585,18 @@ namespace Zalnotor.Formularios
             {
                 // variable condicional si es por fecha de creación o sea la fecha del sistema
                 FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "Fecha de Contable")
             {
                 // variable condicional si es por fecha de creación o sea la fecha del sistema
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "No Definido")
             {
                 FechasConf = "";
+                FechasConfANTR = " AND 1 = 0 ";
             }
 
             if (RDBFiscal.Checked == true)
@@ -653,7 +654,7 @@ namespace Zalnotor.Formularios
             
             /////////// Si hay valores que consultar de doc.
                                     
-            if (CHLdoc.CheckedItems.Count != 0)
+            // Checked document types (possibly none), then the general diary.
             {
                 for (int i = 0; i <= CHLdoc.CheckedItems.Count - 1; i++)
                 {
@@ -983,6 +984,7 @@ namespace Zalnotor.Formularios
                 SaldoTotalOrigen = (string)MiTablaDoc.Rows[A]["Saldo_Total"];
 
                 nivelOriginal = Convert.ToInt32(MiTablaDoc.Rows[A]["Nivel"]);
+                SaldoDycTotalComp = 0;
 
                 // nivel original
 
