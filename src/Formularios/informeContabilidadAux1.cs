@@ -402,9 +402,8 @@ namespace Zalnotor.Formularios
                 Nom_doc = " where CUENTA like '" + CuentaRef + "%' ";
             }
 
-            // With no document checked, no UNION is built. The outer query then wraps only
-            // ValorAseguir.
-            if (CHLdoc.CheckedItems.Count != 0)
+            // Checked document types (possibly none), then the general diary, joined to
+            // ValorAseguir by UNION ALL.
             {
                 for (int i = 0; i <= CHLdoc.CheckedItems.Count - 1; i++)
                 {
@@ -574,16 +573,17 @@ namespace Zalnotor.Formularios
             if (cbFechas.Text == "Fecha de Creacion")
             {
                 FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "Fecha de Contable")
             {
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "No Definido")
             {
                 FechasConf = "";
+                FechasConfANTR = " AND 1 = 0 ";
             }
             if (RDBFiscal.Checked == true)
             {
@@ -629,7 +629,7 @@ namespace Zalnotor.Formularios
                 Nom_doc = " where CUENTA like '" + CuentaRef + "%' ";
             }
 
-            if (CHLdoc.CheckedItems.Count != 0)
+            // Checked document types (possibly none), then the general diary.
             {
                 for (int i = 0; i <= CHLdoc.CheckedItems.Count - 1; i++)
                 {
@@ -914,8 +914,8 @@ namespace Zalnotor.Formularios
             int Nivel;
             string NivelN;
             int NivelNN;
-            // This is declared outside the loop and is only assigned when a matching CUENTA is
-            // found in MiTablaDoc1.
+            // This is declared outside the loop, reset for each period row and assigned when a
+            // matching CUENTA is found in MiTablaDoc1.
             double SumarCreditos = 0;
             double dou;
             double Total;
@@ -925,6 +925,7 @@ namespace Zalnotor.Formularios
                 SaldoDC = (string)MiTablaDoc.Rows[i]["Saldo_DyC"];
                 SaldoT = (string)MiTablaDoc.Rows[i]["Saldo_Total"];
                 Nivel = Convert.ToInt32(MiTablaDoc.Rows[i]["Nivel"]);
+                SumarCreditos = 0;
 
                 // Each period row scans all of MiTablaDoc1, so the cost grows with the product of
                 // the two row counts.
@@ -1026,6 +1027,7 @@ namespace Zalnotor.Formularios
 
 
 
+                if (MiTablaDoc1.Columns.Count == 0) MiTablaDoc1 = MiTablaDoc.Clone();
                 string colNamee = "[" + MiTablaDoc1.Columns["Nivel"].ColumnName + "]";
                 DataView dv1 = MiTablaDoc1.DefaultView;
                 dv1.RowFilter = colNamee + " = " + CBnivel.Text + "";
@@ -1227,6 +1229,7 @@ namespace Zalnotor.Formularios
             }
             else
             {
+                if (MiTablaDoc.Columns.Count == 0) return;
                 string colName = "[" + MiTablaDoc.Columns["Nivel"].ColumnName + "]";
                 DataView dv = MiTablaDoc.DefaultView;
                 dv.RowFilter = colName + " = " + CBnivel.Text + "";
