@@ -216,7 +216,7 @@ namespace Zalnotor.Formularios
             if (RDBFiscal.Checked)
             {
                 Nivel_Contabilidad = " and T1.CONTABILIDAD  = 'F' ";
-                Nivel_Contabilidad1 = " T0.NOMBRE_NIFF ";
+                Nivel_Contabilidad1 = " T0.NOMBRE ";
             }
 
             if (RDBNiff.Checked)
@@ -315,15 +315,15 @@ namespace Zalnotor.Formularios
                 FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
                 // The prior range starts at a fixed early date and ends at the start of the first
                 // selected day, so it holds all history before the period.
-                FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "Fecha de Contable")
             {
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "No Definido")
-            { FechasConf = ""; }
+            { FechasConf = ""; FechasConfANTR = " AND 1 = 0 "; }
 
             // Selects the fiscal ('F') or NIIF ('N') book. Only one radio button can be checked,
             // so only one of these blocks applies.
@@ -400,7 +400,7 @@ namespace Zalnotor.Formularios
 
             /***********QUERY*********/
 
-            if (CHLdoc.CheckedItems.Count != 0)
+            // Checked document types (possibly none), then the general diary.
             {
                 for (int i = 0; i <= CHLdoc.CheckedItems.Count - 1; i++)
                 {
@@ -569,15 +569,15 @@ namespace Zalnotor.Formularios
             if (cbFechas.Text == "Fecha de Creacion")
             {
                 FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "Fecha de Contable")
             {
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "No Definido")
-            { FechasConf = ""; }
+            { FechasConf = ""; FechasConfANTR = " AND 1 = 0 "; }
 
             if (RDBFiscal.Checked)
             {
@@ -646,7 +646,7 @@ namespace Zalnotor.Formularios
 
             /***********QUERY*********/
 
-            if (CHLdoc.CheckedItems.Count != 0)
+            // Checked document types (possibly none), then the general diary.
             {
                 for (int i = 0; i <= CHLdoc.CheckedItems.Count - 1; i++)
                 {
@@ -1216,6 +1216,7 @@ namespace Zalnotor.Formularios
             /******COMBIO DE STRING DE NIVEL INFORME******************/
             if (CBnivel.Text == "TODOS")
             {
+                MiTablaDoc.DefaultView.RowFilter = "";
                 BSdocumento.DataSource = MiTablaDoc;
                 DGDocumento.DataSource = BSdocumento;
                 BNdocumento.BindingSource = BSdocumento;
