@@ -160,14 +160,14 @@ namespace Zalnotor.POS.ClasesPOS
 
             ManagementObjectCollection collection;
             if (ValorOpcion == "1") sqlConsulta = "Select * From Win32_USBHub";
-            if (ValorOpcion == "2") sqlConsulta = "SELECT Caption FROM Win32_Printer ";
+            if (ValorOpcion == "2") sqlConsulta = "SELECT Caption, DeviceID, PNPDeviceID, Description FROM Win32_Printer ";
             // A LIKE pattern of '%' matches every port name.
-            if (ValorOpcion == "3") sqlConsulta = "SELECT Caption FROM Win32_Printer WHERE PortName LIKE '%' ";
+            if (ValorOpcion == "3") sqlConsulta = "SELECT Caption, DeviceID, PNPDeviceID, Description FROM Win32_Printer WHERE PortName LIKE '%' ";
             // This pattern requires the port name to start with "USB" followed by a space. The
             // pattern for option 5 matches "USB" anywhere in the name.
-            if (ValorOpcion == "4") sqlConsulta = "SELECT Caption FROM Win32_Printer WHERE PortName LIKE 'USB %' ";
-            if (ValorOpcion == "5") sqlConsulta = "SELECT Caption FROM Win32_Printer WHERE PortName LIKE '%USB%'  ";
-            if (ValorOpcion == "6") sqlConsulta = "SELECT Caption FROM Win32_DiskDrive WHERE InterfaceType = 'USB' ";
+            if (ValorOpcion == "4") sqlConsulta = "SELECT Caption, DeviceID, PNPDeviceID, Description FROM Win32_Printer WHERE PortName LIKE 'USB %' ";
+            if (ValorOpcion == "5") sqlConsulta = "SELECT Caption, DeviceID, PNPDeviceID, Description FROM Win32_Printer WHERE PortName LIKE '%USB%'  ";
+            if (ValorOpcion == "6") sqlConsulta = "SELECT Caption, DeviceID, PNPDeviceID, Description FROM Win32_DiskDrive WHERE InterfaceType = 'USB' ";
 
             using (var searcher = new ManagementObjectSearcher(sqlConsulta))
                 collection = searcher.Get();
