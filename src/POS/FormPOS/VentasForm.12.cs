@@ -343,12 +343,12 @@ namespace Zalnotor.POS.FormPOS
                     string aBASE_MINIMA = "";
                     // The direct string casts need text columns. PORCENTAJE_BASE alone falls back
                     // to "" when the cast fails.
-                    if (TB_retnciones_Todas.Rows[i]["COD_RIG"] != null) aCOD_RIG = (string)TB_retnciones_Todas.Rows[i]["COD_RIG"]; else aCOD_RIG = "";
-                    if (TB_retnciones_Todas.Rows[i]["VALOR"] != null) aVALOR = (string)TB_retnciones_Todas.Rows[i]["VALOR"]; else aVALOR = "";
-                    if (TB_retnciones_Todas.Rows[i]["CASILLA"] != null) aCASILLA = (string)TB_retnciones_Todas.Rows[i]["CASILLA"]; else aCASILLA = "";
-                    if (TB_retnciones_Todas.Rows[i]["CODIGO_APLICAR"] != null) aCODIGO_APLICAR = (string)TB_retnciones_Todas.Rows[i]["CODIGO_APLICAR"]; else aCODIGO_APLICAR = "";
-                    if (TB_retnciones_Todas.Rows[i]["TASA"] != null) aTASA = (string)TB_retnciones_Todas.Rows[i]["TASA"]; else aTASA = "";
-                    if (TB_retnciones_Todas.Rows[i]["PORCENTAJE_BASE"] != null)
+                    if (TB_retnciones_Todas.Rows[i]["COD_RIG"] != DBNull.Value) aCOD_RIG = (string)TB_retnciones_Todas.Rows[i]["COD_RIG"]; else aCOD_RIG = "";
+                    if (TB_retnciones_Todas.Rows[i]["VALOR"] != DBNull.Value) aVALOR = (string)TB_retnciones_Todas.Rows[i]["VALOR"]; else aVALOR = "";
+                    if (TB_retnciones_Todas.Rows[i]["CASILLA"] != DBNull.Value) aCASILLA = (string)TB_retnciones_Todas.Rows[i]["CASILLA"]; else aCASILLA = "";
+                    if (TB_retnciones_Todas.Rows[i]["CODIGO_APLICAR"] != DBNull.Value) aCODIGO_APLICAR = (string)TB_retnciones_Todas.Rows[i]["CODIGO_APLICAR"]; else aCODIGO_APLICAR = "";
+                    if (TB_retnciones_Todas.Rows[i]["TASA"] != DBNull.Value) aTASA = (string)TB_retnciones_Todas.Rows[i]["TASA"]; else aTASA = "";
+                    if (TB_retnciones_Todas.Rows[i]["PORCENTAJE_BASE"] != DBNull.Value)
                     {
                         try
                         {
@@ -357,7 +357,7 @@ namespace Zalnotor.POS.FormPOS
                         catch { aPORCENTAJE_BASE = ""; }
                     }
                     else aPORCENTAJE_BASE = "";
-                    if (TB_retnciones_Todas.Rows[i]["BASE_MINIMA"] != null) aBASE_MINIMA = (string)TB_retnciones_Todas.Rows[i]["BASE_MINIMA"]; else aBASE_MINIMA = "";
+                    if (TB_retnciones_Todas.Rows[i]["BASE_MINIMA"] != DBNull.Value) aBASE_MINIMA = (string)TB_retnciones_Todas.Rows[i]["BASE_MINIMA"]; else aBASE_MINIMA = "";
 
                     query1 = query1 + "INSERT INTO " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RET (ID,FC,FCONTABLE,COD_RIG,VALOR,CASILLA,CONSECUTIVO_INTERNO,CONSECUTIVO_SISTEMAS,PREFIJO,NUMERO_SISTEMAS,LINE_DETALLE,DOC_FORMULARIO_A,NUMERO_DE_REF,NITCC,NOMBRE,CODIGO_APLICAR,PORCENTAJE_BASE,BASE_MINIMA,TASA,ID_con) VALUES (" +
       "NULL, " +
