@@ -363,7 +363,7 @@ namespace Zalnotor.POS.FormPOS
 
             // For purchase and stock movement types, the unit price starts at the average cost.
             // This runs after the loop, so it uses the cost that was just formatted.
-            if (Tipo_Documento_detalle.Contains("Compras") || Tipo_Documento_detalle == "Despachos" || Tipo_Documento_detalle == "Ajustes" || Tipo_Documento_detalle == "Sin Afectacion" || Tipo_Documento_detalle == "Traslados")
+            if (eliminar_seleccionado == false && (Tipo_Documento_detalle.Contains("Compras") || Tipo_Documento_detalle == "Despachos" || Tipo_Documento_detalle == "Ajustes" || Tipo_Documento_detalle == "Sin Afectacion" || Tipo_Documento_detalle == "Traslados"))
             {
                 DGDocumento.Rows[posision_datagrid].Cells["CLprecioUnisin"].Value = DGDocumento.Rows[posision_datagrid].Cells["CLPrecioCostoAVG"].Value;
             }
