@@ -111,7 +111,7 @@ namespace Zalnotor.POS.FormPOS
                                     {
                                         InfotablaFacElectronica[0, x] = row[x].ToString();
                                         InfotablaFacElectronica[1, x] = dat.Columns[x].ColumnName.ToString().Replace("_E01", "");
-                                        encabezado_E01 = encabezado_E01 + " " + InfotablaFacElectronica[1, x] + "=\"" + InfotablaFacElectronica[0, x] + "\"";
+                                        encabezado_E01 = encabezado_E01 + " " + InfotablaFacElectronica[1, x] + "=\"" + System.Security.SecurityElement.Escape(InfotablaFacElectronica[0, x]) + "\"";
                                     }
 
                                     //************************************************************
@@ -121,7 +121,7 @@ namespace Zalnotor.POS.FormPOS
                                     {
                                         InfotablaFacElectronica[0, x] = row[x].ToString();
                                         InfotablaFacElectronica[1, x] = dat.Columns[x].ColumnName.ToString().Replace("_E02", "");
-                                        encabezado_E02 = encabezado_E02 + " " + InfotablaFacElectronica[1, x] + "=\"" + InfotablaFacElectronica[0, x] + "\"";
+                                        encabezado_E02 = encabezado_E02 + " " + InfotablaFacElectronica[1, x] + "=\"" + System.Security.SecurityElement.Escape(InfotablaFacElectronica[0, x]) + "\"";
                                     }
                                     //************************************************************
                                     //**************************E03*************************
@@ -130,7 +130,7 @@ namespace Zalnotor.POS.FormPOS
                                     {
                                         InfotablaFacElectronica[0, x] = row[x].ToString();
                                         InfotablaFacElectronica[1, x] = dat.Columns[x].ColumnName.ToString().Replace("_E03", "");
-                                        encabezado_E03 = encabezado_E03 + " " + InfotablaFacElectronica[1, x] + "=\"" + InfotablaFacElectronica[0, x] + "\"";
+                                        encabezado_E03 = encabezado_E03 + " " + InfotablaFacElectronica[1, x] + "=\"" + System.Security.SecurityElement.Escape(InfotablaFacElectronica[0, x]) + "\"";
                                     }
                                     //************************************************************
                                     //**************************E04*************************
@@ -139,7 +139,7 @@ namespace Zalnotor.POS.FormPOS
                                     {
                                         InfotablaFacElectronica[0, x] = row[x].ToString();
                                         InfotablaFacElectronica[1, x] = dat.Columns[x].ColumnName.ToString().Replace("_E04", "");
-                                        encabezado_E04 = encabezado_E04 + " " + InfotablaFacElectronica[1, x] + "=\"" + InfotablaFacElectronica[0, x] + "\"";
+                                        encabezado_E04 = encabezado_E04 + " " + InfotablaFacElectronica[1, x] + "=\"" + System.Security.SecurityElement.Escape(InfotablaFacElectronica[0, x]) + "\"";
                                     }
                                     //************************************************************
                                     //**************************EA1*************************
@@ -148,7 +148,7 @@ namespace Zalnotor.POS.FormPOS
                                     {
                                         InfotablaFacElectronica[0, x] = row[x].ToString();
                                         InfotablaFacElectronica[1, x] = dat.Columns[x].ColumnName.ToString().Replace("_EA1", "");
-                                        encabezado_EA1 = encabezado_EA1 + " " + InfotablaFacElectronica[1, x] + "=\"" + InfotablaFacElectronica[0, x] + "\"";
+                                        encabezado_EA1 = encabezado_EA1 + " " + InfotablaFacElectronica[1, x] + "=\"" + System.Security.SecurityElement.Escape(InfotablaFacElectronica[0, x]) + "\"";
                                     }
                                     //************************************************************
                                     //**************************EOB*************************
@@ -157,21 +157,21 @@ namespace Zalnotor.POS.FormPOS
                                     {
                                         InfotablaFacElectronica[0, x] = row[x].ToString();
                                         InfotablaFacElectronica[1, x] = dat.Columns[x].ColumnName.ToString().Replace("_EOB", "");
-                                        encabezado_EOB = encabezado_EOB + " " + InfotablaFacElectronica[1, x] + "=\"" + InfotablaFacElectronica[0, x] + "\"";
+                                        encabezado_EOB = encabezado_EOB + " " + InfotablaFacElectronica[1, x] + "=\"" + System.Security.SecurityElement.Escape(InfotablaFacElectronica[0, x]) + "\"";
                                     }
 
                                     if (dat.Columns[x].ColumnName.ToString().Contains("_EBC"))
                                     {
                                         InfotablaFacElectronica[0, x] = row[x].ToString();
                                         InfotablaFacElectronica[1, x] = dat.Columns[x].ColumnName.ToString().Replace("_EBC", "");
-                                        encabezado_EBC = encabezado_EBC + " " + InfotablaFacElectronica[1, x] + "=\"" + InfotablaFacElectronica[0, x] + "\"";
+                                        encabezado_EBC = encabezado_EBC + " " + InfotablaFacElectronica[1, x] + "=\"" + System.Security.SecurityElement.Escape(InfotablaFacElectronica[0, x]) + "\"";
                                     }
 
                                     if (dat.Columns[x].ColumnName.ToString().Contains("_EDR"))
                                     {
                                         InfotablaFacElectronica[0, x] = row[x].ToString();
                                         InfotablaFacElectronica[1, x] = dat.Columns[x].ColumnName.ToString().Replace("_EDR", "");
-                                        encabezado_EDR = encabezado_EDR + " " + InfotablaFacElectronica[1, x] + "=\"" + InfotablaFacElectronica[0, x] + "\"";
+                                        encabezado_EDR = encabezado_EDR + " " + InfotablaFacElectronica[1, x] + "=\"" + System.Security.SecurityElement.Escape(InfotablaFacElectronica[0, x]) + "\"";
                                     }
                                        
                                     if (dat.Columns[x].ColumnName.ToString().Contains("_DOR"))
@@ -180,7 +180,7 @@ namespace Zalnotor.POS.FormPOS
                                         {
                                             InfotablaFacElectronica[0, x] = row[x].ToString();
                                             InfotablaFacElectronica[1, x] = dat.Columns[x].ColumnName.ToString().Replace("_DOR", "");
-                                            encabezado_DOR = encabezado_DOR + " " + InfotablaFacElectronica[1, x] + "=\"" + InfotablaFacElectronica[0, x] + "\"";
+                                            encabezado_DOR = encabezado_DOR + " " + InfotablaFacElectronica[1, x] + "=\"" + System.Security.SecurityElement.Escape(InfotablaFacElectronica[0, x]) + "\"";
                                         }
                                     }
 
@@ -220,7 +220,7 @@ namespace Zalnotor.POS.FormPOS
                             IF(SPLIT_STR(T2.COD_FACELEC,'-',2) IS NULL or SPLIT_STR(T2.COD_FACELEC,'-',1) = '','Elemento no Encontrado',SPLIT_STR(T2.COD_FACELEC,'-',1)) as 'IdentificacionImpuesto_E05',
                             IF(SPLIT_STR(T2.COD_FACELEC,'-',2) IS NULL or SPLIT_STR(T2.COD_FACELEC,'-',2) = '','Elemento no Encontrado',SPLIT_STR(T2.COD_FACELEC,'-',2)) as 'nombreImpuesto_E05',
                             '1' AS 'unidadBase_E05',
-                            'NIU' AS 'unidadBase_E05',
+                            'NIU' AS 'unidadMedida_E05',
                             'T' AS 'tipoFactor_E05'
 
                             from " + aTABLA + @" T0 
@@ -236,7 +236,7 @@ namespace Zalnotor.POS.FormPOS
                             '01' as 'IdentificacionImpuesto_E05',
                             'IVA' as 'nombreImpuesto_E05',
                             '1' AS 'unidadBase_E05',
-                            'NIU' AS 'unidadBase_E05',
+                            'NIU' AS 'unidadMedida_E05',
                             'T' AS 'tipoFactor_E05'
 
                             from " + aTABLA + @" T0 
@@ -407,7 +407,7 @@ IF(SPLIT_STR( (Select AA.COD_FACELEC from RIG AA where AA.CODIGO_RETENCION = T1.
                                         columnas++;
                                         InfotablaFacElectronica[0, columnas] = row[x].ToString();
                                         InfotablaFacElectronica[1, columnas] = datD.Columns[x].ColumnName.ToString().Replace("_D01", "");
-                                        filaD01[fu] = filaD01[fu] + " " + InfotablaFacElectronica[1, columnas] + "=\"" + InfotablaFacElectronica[0, columnas] + "\"";
+                                        filaD01[fu] = filaD01[fu] + " " + InfotablaFacElectronica[1, columnas] + "=\"" + System.Security.SecurityElement.Escape(InfotablaFacElectronica[0, columnas]) + "\"";
                                     }
                                     if (datD.Columns[x].ColumnName.ToString().Contains("_DA6"))
                                     {
@@ -421,7 +421,7 @@ IF(SPLIT_STR( (Select AA.COD_FACELEC from RIG AA where AA.CODIGO_RETENCION = T1.
                                         columnas++;
                                         InfotablaFacElectronica[0, columnas] = row[x].ToString();
                                         InfotablaFacElectronica[1, columnas] = datD.Columns[x].ColumnName.ToString().Replace("_DA9", "");
-                                        filaDA9[fu] = filaDA9[fu] + " " + InfotablaFacElectronica[1, columnas] + "=\"" + InfotablaFacElectronica[0, columnas] + "\"";
+                                        filaDA9[fu] = filaDA9[fu] + " " + InfotablaFacElectronica[1, columnas] + "=\"" + System.Security.SecurityElement.Escape(InfotablaFacElectronica[0, columnas]) + "\"";
                                     }
  
                                 }
