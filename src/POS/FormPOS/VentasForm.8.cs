@@ -242,10 +242,9 @@ namespace Zalnotor.POS.FormPOS
 
 
                                 string DescuentoLin1;
-                                // The "N" format gives two decimals with culture group separators.
-                                // Removing commas turns 1,234.5 into "1234.50" under a culture
-                                // that groups with commas and uses a point for decimals.
-                                DescuentoLin1 = DescuentoLin.ToString("N");
+                                // The "N" format gives two decimals with invariant group separators.
+                                // Removing commas turns 1,234.5 into "1234.50".
+                                DescuentoLin1 = DescuentoLin.ToString("N", System.Globalization.CultureInfo.InvariantCulture);
                                 DescuentoLin1 = DescuentoLin1.Replace(",", "");
 
                                 // A positive discount percentage switches on the global discount
@@ -378,9 +377,9 @@ namespace Zalnotor.POS.FormPOS
 
                             DataTable TablaObtenerImpuestosTo = new DataTable();
 
-                            // Only the two invoice types and the two note types have a totals
+                            // Only the three invoice types and the two note types have a totals
                             // query here.
-                            if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion")
+                            if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion" || InfotablaDoc[0, 29] == "Factura de Contingencia")
                             {
 
                                 // TotalDescuentos is DESCUENTO_VALOR minus SUBTOTAL, the same
@@ -423,7 +422,7 @@ namespace Zalnotor.POS.FormPOS
 
                             DataTable TablaObtenerLineas = new DataTable();
 
-                            if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion")
+                            if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion" || InfotablaDoc[0, 29] == "Factura de Contingencia")
                             {
 
                                 // ImporteDesCar is TOTAL_SIR * DESCUENTO / 100, and
