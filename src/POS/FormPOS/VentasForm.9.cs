@@ -183,10 +183,10 @@ namespace Zalnotor.POS.FormPOS
 
                             // The global discount amount is DESCUENTO_VALOR minus SUBTOTAL. For
                             // example, 900 - 1000 gives -100. The "N" format adds group separators
-                            // in the current culture, and the commas are then stripped, so
+                            // in the invariant culture, and the commas are then stripped, so
                             // -1,250.50 becomes -1250.50.
                             var VarTotalDescuentos = (TotalDescuento - TotalBrutoFactura);
-                            var TotalDescuentos = VarTotalDescuentos.ToString("N");
+                            var TotalDescuentos = VarTotalDescuentos.ToString("N", System.Globalization.CultureInfo.InvariantCulture);
                             TotalDescuentos = TotalDescuentos.Replace(",", "");
 
                             // A positive header DESCUENTO decides whether the global discount
@@ -332,7 +332,7 @@ namespace Zalnotor.POS.FormPOS
                         // IMPUESTOS - RETENCIONES; for example, 1000 + 190 - 25 = 1165.
                         // TotalBaseImpFact is SUBTOTAL only when IMPUESTOS is positive, and '0'
                         // otherwise.
-                        if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion" || InfotablaDoc[0, 29] == "Notas Credito" || InfotablaDoc[0, 29] == "Notas Debito")
+                        if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion" || InfotablaDoc[0, 29] == "Notas Credito" || InfotablaDoc[0, 29] == "Notas Debito" || InfotablaDoc[0, 29] == "Factura de Contingencia")
                         {
                             if(TotalDescuentoFact > 0)
                             {
@@ -376,8 +376,8 @@ namespace Zalnotor.POS.FormPOS
                             
                         }
 
-                        // For contingency invoices no totals query was assigned, so this string is
-                        // still empty.
+                        // Contingency invoices take the invoice totals query, so this string is
+                        // never empty.
                         Consultando_Brutos_Facturas = Consultando_Brutos_Facturas.Replace("AAA_TABLA", aTABLA).Replace("AAA_NUMEROFACTURA", sqlNumero).Replace("AAA_CONSECUTIVO_INTERNO", sqlConsecutivo).Replace("AAA_FORMULARIO", sqlFormulario).Replace("AAA_SUFIJO", sqlSufijo);
                         System.Data.DataTable dt5 = new System.Data.DataTable();
                         dt5 = dbConnect.Select(Consultando_Brutos_Facturas);
@@ -426,7 +426,7 @@ namespace Zalnotor.POS.FormPOS
                         // positive, and '0' otherwise. ImpuestoLin is TOTAL_CIR minus TOTAL_SIR in
                         // both forms. When a line's IMPUESTOS code has no RIG row, the rate
                         // defaults to '19' and the code to '01'.
-                        if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion" || InfotablaDoc[0, 29] == "Notas Credito" || InfotablaDoc[0, 29] == "Notas Debito")
+                        if (InfotablaDoc[0, 29] == "Factura de Venta" || InfotablaDoc[0, 29] == "Factura de Exportacion" || InfotablaDoc[0, 29] == "Notas Credito" || InfotablaDoc[0, 29] == "Notas Debito" || InfotablaDoc[0, 29] == "Factura de Contingencia")
                         {
                             if(TotalDescuentoFact > 0)
                             {
