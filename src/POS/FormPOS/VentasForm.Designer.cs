@@ -191,7 +191,7 @@ namespace Zalnotor.POS.FormPOS
                     }
                     else if (Tipo_Documento_detalle == "Ajustes")
                     {
-                        if (prin == true & sec == true & cuart == true & terc == true & quin == true & sex == true)
+                        if (prin == true & sec == true & cuart == true & terc == true & sex == true)
                         {
                             llenarcamposfaltantes(DGDocumento.Rows[col.Index].Cells["CLReferencia"].Value.ToString(), DGDocumento.Rows[col.Index].Cells["CLBodegaEntrada"].Value.ToString(), col.Index);
                             cargararticuloSeleccionado(col.Index);
@@ -204,7 +204,7 @@ namespace Zalnotor.POS.FormPOS
                     }
                     else if (Tipo_Documento_detalle == "Traslados")
                     {
-                        if (prin == true & sec == true & cuart == true & terc == true & quin == true & sex == true)
+                        if (prin == true & sec == true & cuart == true & terc == true & sex == true)
                         {
                             llenarcamposfaltantes(DGDocumento.Rows[col.Index].Cells["CLReferencia"].Value.ToString(), DGDocumento.Rows[col.Index].Cells["CLBodegaEntrada"].Value.ToString(), col.Index);
                             cargararticuloSeleccionado(col.Index);
@@ -219,7 +219,7 @@ namespace Zalnotor.POS.FormPOS
                     {
                         if (sec == true & sex == true)
                         {
-                            llenarcamposfaltantes(DGDocumento.Rows[col.Index].Cells["CLReferencia"].Value.ToString(), DGDocumento.Rows[col.Index].Cells["CLBodegaEntrada"].Value.ToString(), col.Index);
+                            llenarcamposfaltantes(DGDocumento.Rows[col.Index].Cells["CLReferencia"].Value.ToString(), Convert.ToString(DGDocumento.Rows[col.Index].Cells["CLBodegaEntrada"].Value), col.Index);
                             cargararticuloSeleccionado(col.Index);
 
                             calcularImpuesto(col.Index);
