@@ -155,9 +155,9 @@ namespace Zalnotor.Qualenix
             }
             catch
             {
-                // Any failure returns the table as filled so far, possibly with some rows rolled
-                // up and some not.
-                return Ds_CBancaria.TablaCuentasRD;
+                // Any failure is passed on to the caller, since the table may hold some rows
+                // rolled up and some not.
+                throw;
             }
         }
 
