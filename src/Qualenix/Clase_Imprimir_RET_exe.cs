@@ -74,8 +74,9 @@ namespace Zalnotor.Qualenix
                 return lista;
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 // On failure the caller gets one empty record per withholding row that was loaded.
                 // If the query itself failed, tbdatos is still the empty table created at the
                 // start, so the list is empty.
