@@ -46,10 +46,12 @@ namespace Zalnotor.Qualenix
             try
             {
 
-                // If the grid allows adding rows, its new-row placeholder is iterated too, and its
-                // null cells throw.
+                // If the grid allows adding rows, its new-row placeholder is iterated too, and is
+                // skipped.
                 foreach (System.Windows.Forms.DataGridViewRow nwrow in Valoresdetalle.Rows)
                 {
+                    if (nwrow.IsNewRow)
+                        continue;
                     ListInfo = new Clase_Imprimir_Reportes();
                     ListInfo.valor1 = Valor1;
                     ListInfo.valor2 = Valor2;
@@ -103,8 +105,8 @@ namespace Zalnotor.Qualenix
             catch
             {
 
-                // dtVer is never filled, so the catch adds no rows; the list keeps only the grid
-                // rows completed before the failure.
+                // dtVer is never filled, so the catch adds no rows; the failure is passed on to
+                // the caller.
                 ListInfo = null;
                 foreach (System.Data.DataRow nwrowInfr in dtVer.Rows)
                 {
@@ -112,7 +114,7 @@ namespace Zalnotor.Qualenix
 
                     ListCountry.Add(ListInfo);
                 }
-                return ListCountry;
+                throw;
             }
         }
 
