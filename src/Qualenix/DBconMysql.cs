@@ -140,12 +140,12 @@ namespace Zalnotor.Qualenix
                     };
                     dd = System.Convert.ToString(updatecmd.ExecuteNonQuery());
                     // This close runs only on success; after a MySqlException the method returns
-                    // "-" with the connection still open.
+                    // the error text with the connection still open.
                     this.CloseConnection();
                 }
-                catch (MySqlException)
+                catch (MySqlException ex)
                 {
-                    
+                    dd = "mensaje: " + ex.Number.ToString() + " " + ex.Message.ToString();
                 }
             }
             return dd;
