@@ -52,10 +52,10 @@ namespace Zalnotor.Qualenix
             queryxpaso = "";
 
             // The list of forms is the carteras marked CARTERA = 'SI' with a payment method, plus
-            // the two advance forms. UNION ALL keeps duplicates, so a form that matches both parts
-            // is processed twice and its rows are counted twice.
+            // the two advance forms. UNION drops duplicates, so a form that matches both parts or
+            // has several detail rows is processed only once.
             string query6 = "Select FORMULARIO from FormulariosDetalles where METODO_CARTERA regexp 'Pagos Efectuados|Pagos Recibidos' and CARTERA = 'SI' ";
-            query6 += " UNION ALL Select FORMULARIO from FormulariosDetalles where FORMULARIO = 'ANTICIPOS PROVEEDORES' OR FORMULARIO = 'ANTICIPOS CLIENTES'  ";
+            query6 += " UNION Select FORMULARIO from FormulariosDetalles where FORMULARIO = 'ANTICIPOS PROVEEDORES' OR FORMULARIO = 'ANTICIPOS CLIENTES'  ";
             listaqueryformularios = a.Select(query6);
 
             if(listaqueryformularios.Rows.Count != 0)
@@ -279,7 +279,7 @@ namespace Zalnotor.Qualenix
             string formulario = "";
 
             string query6 = "Select FORMULARIO from FormulariosDetalles where METODO_CARTERA regexp 'Pagos Efectuados|Pagos Recibidos' and CARTERA = 'SI' ";
-            query6 += " UNION ALL Select FORMULARIO from FormulariosDetalles where FORMULARIO = 'ANTICIPOS PROVEEDORES' OR FORMULARIO = 'ANTICIPOS CLIENTES'  ";
+            query6 += " UNION Select FORMULARIO from FormulariosDetalles where FORMULARIO = 'ANTICIPOS PROVEEDORES' OR FORMULARIO = 'ANTICIPOS CLIENTES'  ";
             listaqueryformularios = a.Select(query6);
 
             // When no forms are found, the statement becomes empty and is still passed to Select.
