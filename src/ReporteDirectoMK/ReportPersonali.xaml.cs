@@ -163,6 +163,7 @@ namespace Zalnotor.ReporteDirectoMK
             {
                 if (tipo_VISTA == "Por Defecto")
                 {
+                    toolPath = datosgenerales.dirReportes + "\\" + nombre_report + ".rdlc";
                     CambiarReporte("Default");
                 }
                 else if (tipo_VISTA == "Personalizado")
@@ -300,7 +301,7 @@ namespace Zalnotor.ReporteDirectoMK
             Tpagos = dbConnect.Select(consultaPagos);
 
 
-            // For "Por Defecto" toolPath was never set, so the path stays empty in this version.
+            // In this version every view type loads its layout from toolPath.
             viewer.LocalReport.ReportPath = toolPath;
 
             if (nosenipaquees)
@@ -481,6 +482,7 @@ namespace Zalnotor.ReporteDirectoMK
               "<MarginBottom>0.1in</MarginBottom>" +
               "</DeviceInfo>";
             Warning[] warnings;
+            LiberarStreams();
             m_streams = new List<Stream>();
             // Render calls CreateStream once per page. Each stream is rewound afterwards so
             // Metafile reads it from the start.
@@ -553,9 +555,25 @@ namespace Zalnotor.ReporteDirectoMK
 
             // The file is created relative to the current working directory. FileMode.Create
             // overwrites any existing file with the same name.
-            Stream stream = new FileStream(name + nombre_file_tottal + "." + fileNameExtension, FileMode.Create);
+            Stream stream = new FileStream(name + nombre_file_tottal + "." + fileNameExtension, FileMode.Create, FileAccess.ReadWrite, FileShare.None, 4096, FileOptions.DeleteOnClose);
             m_streams.Add(stream);
             return stream;
+        }
+
+        // Cierra los streams de la impresion anterior
+        private void LiberarStreams()
+        {
+            if (m_streams == null)
+                return;
+            foreach (Stream s in m_streams)
+                s.Dispose();
+            m_streams = null;
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            LiberarStreams();
+            base.OnClosed(e);
         }
 
 
