@@ -606,8 +606,8 @@ namespace Zalnotor.Formularios
                         double por1 = Convert.ToDouble(Pagoanterior);
                         double por2 = Convert.ToDouble(reconciliaciones);
 
-                        // Previous payments must match paid plus received exactly. No tolerance is
-                        // applied here.
+                        // Previous payments must match paid plus received to the cent; the check
+                        // below rounds the difference to two decimals.
                         double validarPre = por1 - (PagosEfectuados + PagosRecibidos1);
                         double validarR = por2 - DocReconciliaciones;
                         // Reconciliation differences strictly between -0.0001 and 0.00001 count as
@@ -619,7 +619,7 @@ namespace Zalnotor.Formularios
 
                         // If the sum is larger than the document amount, none of the three rules
                         // match and EstadoCartera stays empty.
-                        double sumavalorpre2 = PagosEfectuados + PagosRecibidos1 + Reconciliaciones;
+                        double sumavalorpre2 = Math.Round(PagosEfectuados + PagosRecibidos1 + Reconciliaciones, 2);
                         if (sumavalorpre2 < dar3 && sumavalorpre2 == 0) EstadoCartera = "Sin Pagar";
                         if (sumavalorpre2 < dar3 && sumavalorpre2 > 0) EstadoCartera = "Abona";
                         if (sumavalorpre2 == dar3) EstadoCartera = "Pagado Total";
@@ -644,7 +644,7 @@ namespace Zalnotor.Formularios
 
                         // This adds a "0" only for documents whose stored and recomputed figures
                         // agree.
-                        if (validarPre == 0 && validarR == 0)
+                        if (Math.Round(validarPre, 2) == 0 && validarR == 0)
                         {
                             todos += "0";
                         }
