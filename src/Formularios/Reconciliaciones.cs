@@ -377,6 +377,8 @@ namespace Zalnotor.Formularios
 
         private void myTimer_Tick(object sender, EventArgs e)
         {
+            // Stopping first makes the tick a single shot, even if one of the loads below throws.
+            myTimer.Stop();
             // Cancels first so the form starts from a clean state. It then loads the business
             // partner before the detail rows and the history, as the original note says.
             Timelap MC = new Timelap();
@@ -406,15 +408,11 @@ namespace Zalnotor.Formularios
 
             DGDocumento.Update();
             DGDocumento.Refresh();
-           
-            // The timer is stopped only after all loading. An exception above would leave it
-            // running and repeat the load every second.
-            myTimer.Stop();
         }
 
         private void cargar_en_formulario()
         {
-            // One-shot delay of 1000 ms. myTimer_Tick stops the timer at the end of its work.
+            // One-shot delay of 1000 ms. myTimer_Tick stops the timer before its work.
             myTimer.Interval = (1000); // 1 secs    
             myTimer.Start();
         }
@@ -570,13 +568,12 @@ namespace Zalnotor.Formularios
         private void TSCtipoDocumento_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The order matters here. The title and textForm are updated first.
-            // cargarConsecutivoSistemas then reads TSCtipoDocumento.Text and the InfotablaDoc
-            // values still left from the previous type, because llamartablaComportamiento runs
-            // after it. eventoCancelar then resets the form.
+            // llamartablaComportamiento then loads the new type's InfotablaDoc, so
+            // cargarConsecutivoSistemas reads the new values. eventoCancelar then resets the form.
             LBtext.Text = this.Text = textForm = TSCtipoDocumento.Text;
             
-            cargarConsecutivoSistemas();
             llamartablaComportamiento();
+            cargarConsecutivoSistemas();
             eventoCancelar();
         }
 
