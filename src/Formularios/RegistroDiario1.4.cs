@@ -173,6 +173,8 @@ namespace Zalnotor.Formularios
         /// </summary>
         private void myTimer_Tick(object sender, EventArgs e)
         {
+            // Stopping first makes the tick a single shot, even if the load below throws.
+            this.myTimer.Stop();
             this.eventoCancelar();
             this.ejecutardentrotimer();
         }
