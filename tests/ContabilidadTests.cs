@@ -269,6 +269,20 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void GuardarDosVecesUnCodigoNuevoNoLoDuplica()
+        {
+            Sql("DELETE FROM RIG WHERE CODIGO_RETENCION = 'RETDOS'");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<RIG>("Impuestos y Retenciones");
+            Ayuda.Clic(f, "BtNuevo");
+            LlenarCodigo(f, "RETDOS", "Retencion guardada dos veces");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal("1", Consulta("SELECT COUNT(*) FROM RIG WHERE CODIGO_RETENCION = 'RETDOS'").Rows[0][0].ToString());
+            shell.Close();
+        }
+
+        [Fact]
         public void NoSeBorraUnCodigoEnUsoYMensajeCompletoListaQuienLoUsa()
         {
             Sql("DELETE FROM RIG WHERE CODIGO_RETENCION = 'RETUSO'");
