@@ -338,6 +338,35 @@ namespace Zalnotor.Tests
     
 
         [Fact]
+        public void PagoInmediatoGuardaElImporteConDecimalesDigitado()
+        {
+            var form = new PagoInmediato
+            {
+                NumRefCliente = Ref, RecivoEfec = "Pagos Recibidos", DocumentoPago = "FACTURA DE VENTA",
+                consecutivoInterno = "TES000001", numerosistema = "FVT-1", tablaFormulario = "MK_FV", totaldoc = "1000"
+            };
+            form.Show();
+            Editar(form, "DGDocumento", 0, "CLValor", "250.50");
+            Assert.Equal("250.50", Ayuda.Campo<DataGridView>(form, "DGDocumento").Rows[0].Cells["CLValor"].Value);
+            Ayuda.Campo<ComboBox>(form, "CBcc").Text = "GENERAL";
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtAceptar"));
+            Ayuda.SinErrores();
+            Assert.Equal("250.50", Sql("SELECT OP_VALORABONO FROM PR_PR_DET").Rows[0][0]);
+            Assert.Equal("749.50", Saldo());
+            form.Close();
+        }
+
+        [Fact]
+        public void UnaReconciliacionConApostrofoEnElNombreGuardaSusLineas()
+        {
+            Sql("UPDATE MK_FV SET NOMBRE = 'CLIENTE D''ANGELO' WHERE NUMERO_DE_REF = @ref", ("@ref", Ref));
+            var textos = Reconciliar("1000");
+            Assert.Contains(textos, t => t.Contains("ingresado RECONCIALICION ANTICIPOS CLIENTES"));
+            Assert.Equal(2, Convert.ToInt32(Sql("SELECT COUNT(*) FROM PR_RA_DET").Rows[0][0]));
+            Assert.Equal("0.00", Saldo());
+        }
+
+        [Fact]
         public void UnPagoSeRechazaSiOtroPagoLlegoDespuesDeCargarLosDocumentos()
         {
             var (shell, form) = PagoPreparado("400");
