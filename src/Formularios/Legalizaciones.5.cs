@@ -46,9 +46,8 @@ namespace Zalnotor.Formularios
                     documentoA = (string)ConsultaTablaA.Rows[i]["FORMULARIO"];
 
                     // This mirrors the query above but tests the COPIA_* columns, so it finds
-                    // copies made from this document. aCOPIA_FORMULARIO is still used for the form
-                    // code.
-                    FormularioTiene = FormularioTiene + " SELECT CONSECUTIVO_INTERNO as 'Num Int',NUMERO_SISTEMAS,DOC_FORMULARIO as 'TD',CONCAT(DOC_REFERENCIA,'_',DOC_NOMBRE) AS 'TABLA', '<- Copiado a.'   as 'Tipo Vinculacion' FROM " + TablaA + "  WHERE aCOPIA_FORMULARIO LIKE '%" + EscaparSql(NumeroDoc) + "%'  AND COPIA_NUM_INT like '%" + EscaparSql(txNumInterno.Text) + "%'  AND COPIA_TABLA  LIKE '%" + EscaparSql(TablaCopiaMK) + "%' AND  ESTADO = '' AND COPIA_TOTAL like '%" + EscaparSql(CadenaCopiaTotal) + "%' ;";
+                    // copies made from this document.
+                    FormularioTiene = FormularioTiene + " SELECT CONSECUTIVO_INTERNO as 'Num Int',NUMERO_SISTEMAS,DOC_FORMULARIO as 'TD',CONCAT(DOC_REFERENCIA,'_',DOC_NOMBRE) AS 'TABLA', '<- Copiado a.'   as 'Tipo Vinculacion' FROM " + TablaA + "  WHERE COPIA_FORMULARIO LIKE '%" + EscaparSql(NumeroDoc) + "%'  AND COPIA_NUM_INT like '%" + EscaparSql(txNumInterno.Text) + "%'  AND COPIA_TABLA  LIKE '%" + EscaparSql(TablaCopiaMK) + "%' AND  ESTADO = '' AND COPIA_TOTAL like '%" + EscaparSql(CadenaCopiaTotal) + "%' ;";
                 }
 
                 // REGEXP 'PE|PR' matches any reference that contains PE or PR, not only the exact
