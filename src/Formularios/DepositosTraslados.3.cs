@@ -390,7 +390,7 @@ namespace Zalnotor.Formularios
             {
                 // GROUP_CONCAT returns NULL when nothing matches, and ifnull turns that into the
                 // marker "No hay Datos" that is checked below.
-                string sql = "(select ifnull(GROUP_CONCAT(ID,','),'No hay Datos') AS 'IDALIMINAR' FROM "+ InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD WHERE NOMBRE_TABLA = '" + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "' AND CONSECUTIVO_SISTEMA  = '" + escaparSql(aNUMERO_SISTEMAS)  + "'  AND NUMERO_INTERNO_DOC  = '" + escaparSql(aCONSECUTIVO_INTERNO) + "' AND NUMERO_DE_REF = '" + escaparSql(txNuRef.Text) + "')";
+                string sql = "(select ifnull(GROUP_CONCAT(ID),'No hay Datos') AS 'IDALIMINAR' FROM "+ InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD WHERE NOMBRE_TABLA = '" + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "' AND CONSECUTIVO_SISTEMA  = '" + escaparSql(aNUMERO_SISTEMAS)  + "'  AND NUMERO_INTERNO_DOC  = '" + escaparSql(aCONSECUTIVO_INTERNO) + "' AND NUMERO_DE_REF = '" + escaparSql(txNuRef.Text) + "')";
                 string IDSRegistroLarg = ""; DataTable dt1 = new DataTable(); dt1 = null; dt1 = dbConnect.Select(sql);
                 // The aggregate returns a single row, so only one value is read.
                 for (int e = 0; e < dt1.Rows.Count; e++)
@@ -405,9 +405,10 @@ namespace Zalnotor.Formularios
                     string sql1 = "";
                     sql1 = "Delete from " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD where ID in ("+ IDSRegistroLarg +") ";
                     rta1 = dbConnect.Update(sql1);
-                    if (rta1 == "1")
+                    if (!int.TryParse(rta1, out _))
                     {
-                        
+                        MessageBox.Show(rta1);
+                        return;
                     }
                     
                 }
@@ -416,9 +417,9 @@ namespace Zalnotor.Formularios
                 sql2a = "call INSERTAR_REGISTRO_DIARIO_TABLA_TF('" + escaparSql(DtFeCont.Text) + "', '" + escaparSql(IDresultado) + "', '" + escaparSql(aCONSECUTIVO_INTERNO) + "', '" + escaparSql(aNUMERO_SISTEMAS) + "', '" + escaparSql(aDOC_FORMULARIO_A) + "', '" + InfotablaDoc[0, 2] +"_"+ InfotablaDoc[0, 1] + "', '" + escaparSql(txNuRef.Text) + "', '" + escaparSql(txNITCC.Text) + "', '" + escaparSql(txNombre.Text) + "','','','',''); ";
                 
                 rta = dbConnect.Update(sql2a);
-                if(rta == "1")
-                { 
-
+                if (!int.TryParse(rta, out _))
+                {
+                    MessageBox.Show(rta);
                 }
             }
 
