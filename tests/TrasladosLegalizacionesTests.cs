@@ -303,5 +303,55 @@ namespace Zalnotor.Tests
             Assert.Equal(new[] { "GASTOS DE VIAJE", "SUELDOS" }, det.Rows.Cast<DataRow>().Select(r => (string)r[0]));
             shell.Close();
         }
+
+        /// <summary>Nuevo on a loaded document, confirmed with OK, proposes the next internal
+        /// number and disables voiding, as Nuevo on an empty form does.</summary>
+        [Theory]
+        [InlineData(typeof(DepositosTraslados), "Depósitos y Traslados", "DTC", "TF_DTC")]
+        [InlineData(typeof(IngresosBancarios), "Ingresos Bancarios", "IB", "TF_IB")]
+        [InlineData(typeof(Legalizaciones), "Legalizaciones", "LG", "LEG_LEG")]
+        [InlineData(typeof(Novedades_Nomina), "Novedades de Nómina", "NN", "NOV_NN")]
+        public void NuevoSobreUnDocumentoGuardadoProponeElSiguienteNumero(Type tipo, string nodo, string serie, string tabla)
+        {
+            var (shell, form) = Abrir(tipo, nodo);
+            Encabezado(form, serie);
+            if (tipo == typeof(DepositosTraslados) || tipo == typeof(IngresosBancarios))
+            {
+                LineaTraslado(form, "e", "250", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
+                LineaTraslado(form, tipo == typeof(IngresosBancarios) ? "e" : "s", "250", "TRANSFERENCIA", "BANCOS", "BANCO CUENTA CORRIENTE");
+            }
+            else LineaGasto(form, "250", "0", "0");
+            Guardar(form);
+            string ci = UltimoDocumento(tabla);
+            Assert.Equal(ci, Ayuda.Campo<TextBox>(form, "txNumInterno").Text);
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtNuevo"));
+            Ayuda.SinErrores();
+            string propuesto = Ayuda.Campo<TextBox>(form, "txNumInterno").Text;
+            Assert.True(int.TryParse(propuesto, out int numero) && numero > int.Parse(ci), "número propuesto: " + propuesto);
+            Assert.False(Ayuda.Campo<Button>(form, "BtAnularDoc").Enabled);
+            shell.Close();
+        }
+
+        /// <summary>The "Salen" label itself, typed or left again, stays "Salen".</summary>
+        [Fact]
+        public void UnaLineaQueSaleSigueSaliendo()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<DepositosTraslados>("Depósitos y Traslados");
+            Encabezado(form, "DTC");
+            LineaTraslado(form, "Entran", "600", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
+            LineaTraslado(form, "Salen", "600", "TRANSFERENCIA", "BANCOS", "BANCO CUENTA CORRIENTE");
+            var textos = Guardar(form);
+            Ayuda.SinErrores();
+            Assert.Contains(textos, t => t.Contains("ingresado DEPOSITOS Y TRASLADOS CAJA"));
+            var det = Sql("SELECT OP_E_S FROM TF_DTC_DET WHERE CONSECUTIVO_INTERNO = '" + UltimoDocumento("TF_DTC") + "' ORDER BY ID");
+            Assert.Equal(new[] { "Entran", "Salen" }, det.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            shell.Close();
+
+            var (shell2, ingreso) = Ayuda.AbrirDesdeMenu<IngresosBancarios>("Ingresos Bancarios");
+            Encabezado(ingreso, "IB");
+            LineaTraslado(ingreso, "Salen", "100", "EFECTIVO", "CAJA GENERAL", "CAJA PRINCIPAL");
+            Assert.Equal("Salen", Ayuda.Campo<DataGridView>(ingreso, "DGDocumento").Rows[0].Cells["CLe_s"].Value);
+            shell2.Close();
+        }
     }
 }
