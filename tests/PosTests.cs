@@ -341,6 +341,52 @@ namespace Zalnotor.Tests
             finally { shell.Close(); Permiso("cbAbrirCajon", "SI"); }
         }
 
+        /// <summary>
+        /// A credit-note reconciliation whose header was voided (its detail row still active) is
+        /// not counted: the sale paid in full stays "Pagado Total" with no balance.
+        /// </summary>
+        [Fact]
+        public void UnaReconciliacionAnuladaNoCuentaEnElSaldoDeLaVenta()
+        {
+            Permiso("cbAbrirCajon", "NO");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Escanear(f, "ART001", "1");
+                string interno = Ayuda.Campo<TextBox>(f, "txNumInterno").Text;
+                string sistema = Ayuda.Campo<ComboBox>(f, "CbConseSis").Text + "-" + Ayuda.Campo<TextBox>(f, "txNumSis").Text;
+                Ejecutar("INSERT INTO PR_RNC (CONSECUTIVO_INTERNO, ESTADO) VALUES ('RNC-PRUEBA', 'ANULADA')");
+                Ejecutar("INSERT INTO PR_RNC_DET (CONSECUTIVO_INTERNO, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, OP_VALORABONO, ESTADO) " +
+                    "VALUES ('RNC-PRUEBA', '" + interno + "', '" + sistema + "', 'DOCUMENTO GENERAL POS', 'MK_POS', '5,000.00', '')");
+                ConDialogos(() => Tecla(f, Keys.F8), d => PagarEnEfectivo(d, "20000", false));
+                Ayuda.SinErrores();
+                var doc = Consulta("SELECT * FROM MK_POS ORDER BY ID DESC LIMIT 1").Rows[0];
+                Assert.Equal(interno, doc["CONSECUTIVO_INTERNO"]);
+                Assert.Equal("Pagado Total", doc["ESTADO_CARTERA"]);
+                Assert.Equal("0.00", doc["CAR_SALDO"]);
+                Assert.Equal("0.00", doc["CAR_VALOR_RECON"]);
+            }
+            finally
+            {
+                shell.Close();
+                Permiso("cbAbrirCajon", "SI");
+                Ejecutar("DELETE FROM PR_RNC_DET WHERE CONSECUTIVO_INTERNO = 'RNC-PRUEBA'");
+                Ejecutar("DELETE FROM PR_RNC WHERE CONSECUTIVO_INTERNO = 'RNC-PRUEBA'");
+            }
+        }
+
+        static void Ejecutar(string sql)
+        {
+            Ayuda.Iniciar();
+            new Qualenix.DBconMysql();
+            using (var cn = new MySqlConnection(Qualenix.VariableSystem.Instance().valores))
+            using (var cmd = new MySqlCommand(sql, cn))
+            {
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         [Fact]
         public void F12BuscaEnTodosLosCamposYF11PideLaCantidadDelArticuloElegido()
         {
