@@ -375,6 +375,36 @@ namespace Zalnotor.Tests
             }
         }
 
+        /// <summary>
+        /// With electronic invoicing on (web service, phase 2), the sale's XML is written with the
+        /// product description escaped, so an ampersand in it still gives well-formed XML.
+        /// </summary>
+        [Fact]
+        public void LaFacturaElectronicaDelPosEscapaLaDescripcionDelArticulo()
+        {
+            Permiso("cbAbrirCajon", "NO");
+            Ejecutar("UPDATE FormulariosDetalles SET FAC_ELECTRONICA = 'SI', FAC_DOCUMENTO = 'Factura de Venta', ENVIO_TABLET = 'WebService', FAC_FASE = 'Fase 2' WHERE FORMULARIO = 'DOCUMENTO GENERAL POS'");
+            Ejecutar("UPDATE ARTICULOS SET DESCRIPCION1 = 'TORNILLO & TUERCA' WHERE CODIGO_ARTICULO = 'ART001'");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Escanear(f, "ART001", "1");
+                ConDialogos(() => Tecla(f, Keys.F8), d => PagarEnEfectivo(d, "20000", false));
+                Ayuda.SinErrores();
+                string num = Convert.ToString(Consulta("SELECT NUMERO_SISTEMAS FROM MK_POS ORDER BY ID DESC LIMIT 1").Rows[0][0]);
+                string archivo = System.IO.Path.Combine(Qualenix.VariableSystem.Instance().dirDescargas.Replace("\\", "/"), num + ".xml");
+                var xml = System.Xml.Linq.XDocument.Load(archivo);
+                Assert.Equal("TORNILLO & TUERCA", (string)xml.Root.Element("D01").Attribute("Descripcion"));
+            }
+            finally
+            {
+                shell.Close();
+                Permiso("cbAbrirCajon", "SI");
+                Ejecutar("UPDATE FormulariosDetalles SET FAC_ELECTRONICA = 'NO', FAC_DOCUMENTO = '', ENVIO_TABLET = '', FAC_FASE = '' WHERE FORMULARIO = 'DOCUMENTO GENERAL POS'");
+                Ejecutar("UPDATE ARTICULOS SET DESCRIPCION1 = 'ARTICULO DE PRUEBA' WHERE CODIGO_ARTICULO = 'ART001'");
+            }
+        }
+
         static void Ejecutar(string sql)
         {
             Ayuda.Iniciar();
