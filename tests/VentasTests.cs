@@ -162,6 +162,24 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void AlGuardarSeBorranLasLineasDeAsientoQueYaTeniaElNumero()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            NuevoConTercero(form, "900100200");
+            AgregarLinea(form, "ART-1", "2");
+            AgregarLinea(form, "ART-2", "4");
+            // Two journal lines left under the numbers this invoice is about to take.
+            string interno = Ayuda.Campo<TextBox>(form, "txNumInterno").Text;
+            string sistemas = Ayuda.Campo<ComboBox>(form, "CbConseSis").Text + "-" + Ayuda.Campo<TextBox>(form, "txNumSis").Text;
+            for (int i = 0; i < 2; i++)
+                db.Update("INSERT INTO MK_FV_RD (NOMBRE_TABLA, CONSECUTIVO_SISTEMA, NUMERO_INTERNO_DOC, NUMERO_DE_REF, CRE_DEB, VALOR, IDCON) VALUES ('MK_FV', '" + sistemas + "', '" + interno + "', 'CLI-900', 'D', '1.00', 'PRUEBA-RD')");
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal("0|4", Valor("SELECT CONCAT_WS('|', SUM(IDCON = 'PRUEBA-RD'), COUNT(*)) FROM MK_FV_RD WHERE NOMBRE_TABLA = 'MK_FV' AND CONSECUTIVO_SISTEMA = '" + sistemas + "' AND NUMERO_INTERNO_DOC = '" + interno + "'"));
+            shell.Close();
+        }
+
+        [Fact]
         public void UnaCotizacionGuardadaSeAnulaConSusLineas()
         {
             // (An electronic invoice can't be voided: its reversal is a credit note.)
