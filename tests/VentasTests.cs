@@ -379,6 +379,29 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void ConDocumentoVinculadoUnClicEnUnaLineaVaciaNoFalla()
+        {
+            var (shell, orden) = Abrir("ORDEN DE COMPRA");
+            NuevoConTercero(orden, "900100200");
+            AgregarLinea(orden, "ART-1", "6");
+            Ayuda.Responder(() => Ayuda.Clic(orden, "BtGuardar"));
+            string numoc = Valor("SELECT CONSECUTIVO_INTERNO FROM MK_OC WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
+            shell.Close();
+
+            var (shell2, entrada) = Abrir("ENTRADA DE MERCANCIAS");
+            NuevoConTercero(entrada, "900100200");
+            Vincular(entrada, numoc);
+            Ayuda.Clic(entrada, "ToStripMasDocumento");
+            var grid = Ayuda.Campo<DataGridView>(entrada, "DGDocumento");
+            int fila = grid.Rows.Count - 1;
+            grid.CurrentCell = grid.Rows[fila].Cells["CLReferencia"];
+            Ayuda.Llamar(entrada, "DGDocumento_CellClick", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, fila));
+            Application.DoEvents();
+            Ayuda.SinErrores();
+            shell2.Close();
+        }
+
+        [Fact]
         public void LasColumnasDeLineaSiguenLosTextosQueEscribePermisosModulos()
         {
             // The texts PermisosModulos saves for the line columns ("Todos los Permisos" gives "Visible y Editable").
