@@ -306,6 +306,22 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        [Fact]
+        public void UnAjusteConUnaLineaSinBodegaSeRecalculaSinFallar()
+        {
+            var (shell, form) = Abrir("AJUSTES DE INVENTARIO");
+            NuevoConTercero(form, "900100200");
+            Ayuda.Clic(form, "ToStripMasDocumento");
+            Escribir(form, 0, "CLReferencia", "ART-1");
+            Escribir(form, 0, "CLCantidad", "2");
+            // Removing a second line recalculates the lines left.
+            AgregarLinea(form, "ART-2", "1");
+            Ayuda.Clic(form, "ToStripMenosDocumento");
+            Ayuda.SinErrores();
+            Assert.Equal(1, Ayuda.Campo<DataGridView>(form, "DGDocumento").Rows.Count);
+            shell.Close();
+        }
+
         [Theory]
         [InlineData("900100200", "ACEPTADA POR LA DIAN", "00")]
         [InlineData("90010020X", "RECHAZADA POR LA DIAN", null)]
