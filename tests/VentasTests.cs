@@ -604,6 +604,40 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void UnaFacturaPagadaConCentavosQuedaPagadaTotal()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            string idcon = GuardarFactura(form, new List<string>());
+            var fila = db.Select("SELECT CONSECUTIVO_INTERNO, NUMERO_SISTEMAS FROM MK_FV WHERE ID_con = '" + idcon + "'").Rows[0];
+            // 0.01 paid out, 4,659.77 received and 0.22 reconciled: exactly the total of 4,660.00,
+            // though the three doubles add up to 4660.000000000001.
+            string[] tablas = { "PE_PE", "PR_PR", "PR_RNC" };
+            string[] valores = { "0.01", "4,659.77", "0.22" };
+            for (int t = 0; t < tablas.Length; t++)
+            {
+                db.Update("DELETE FROM " + tablas[t] + "_DET WHERE CONSECUTIVO_INTERNO = 'PRUEBA-PAGO'");
+                db.Update("DELETE FROM " + tablas[t] + " WHERE CONSECUTIVO_INTERNO = 'PRUEBA-PAGO'");
+                db.Update("INSERT INTO " + tablas[t] + " (CONSECUTIVO_INTERNO) VALUES ('PRUEBA-PAGO')");
+                db.Update("INSERT INTO " + tablas[t] + "_DET (CONSECUTIVO_INTERNO, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, OP_VALORABONO) VALUES ('PRUEBA-PAGO', '" + fila[0] + "', '" + fila[1] + "', 'FACTURA DE VENTA', 'MK_FV', '" + valores[t] + "')");
+            }
+            try
+            {
+                Ayuda.Clic(form, "BtAnticipos");
+                Ayuda.SinErrores();
+                Assert.Equal("Pagado Total", Valor("SELECT ESTADO_CARTERA FROM MK_FV WHERE ID_con = '" + idcon + "'"));
+            }
+            finally
+            {
+                foreach (string tabla in tablas)
+                {
+                    db.Update("DELETE FROM " + tabla + "_DET WHERE CONSECUTIVO_INTERNO = 'PRUEBA-PAGO'");
+                    db.Update("DELETE FROM " + tabla + " WHERE CONSECUTIVO_INTERNO = 'PRUEBA-PAGO'");
+                }
+                shell.Close();
+            }
+        }
+
+        [Fact]
         public void PorSftpLaFacturaElectronicaLlegaAlServidorDelProveedor()
         {
             // Invoices take the SFTP settings the credit notes are seeded with.
