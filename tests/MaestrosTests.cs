@@ -260,6 +260,27 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        /// <summary>While a company is created, a name typed into a phone or address row tags
+        /// that row for insertion, whatever the department grid holds.</summary>
+        [Fact]
+        public void NominaEmpresasMarcaLasFilasNuevasDeTelefonoYDireccion()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<NominaEmpresas>("Empresas de Nomina");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            foreach (string grid in new[] { "DGTel", "DGDir" })
+            {
+                var g = C<DataGridView>(f, grid);
+                Mostrar(g);
+                g.Rows.Add();
+                g.CurrentCell = g.Rows[0].Cells[grid + "Nombre"];
+                g.CurrentCell.Value = "PRINCIPAL";
+                Ayuda.Llamar(f, grid + "_CellEndEdit", g, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 0));
+                Assert.Equal("Insert", g.Rows[0].Cells[grid + "Modificar"].Value);
+            }
+            Ayuda.SinErrores();
+            shell.Close();
+        }
+
         /// <summary>The lookup dialog finds a partner by its type (TS) too: the TS condition uses
         /// LIKE, as the NIT and name conditions do.</summary>
         [Fact]
