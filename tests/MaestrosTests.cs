@@ -396,6 +396,22 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        /// <summary>Row-count boxes left blank load the partner's tax, withholding and attachment
+        /// lists empty instead of sending a broken LIMIT to the database.</summary>
+        [Fact]
+        public void LasCuentasEnBlancoNoRompenLasListasDelSocio()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<SociosNegocio>("Socios de Negocio");
+            C<ToolStripTextBox>(f, "tsTXnum").Text = "";
+            C<ToolStripTextBox>(f, "toCanMaxAnexos").Text = "";
+            CrearSocio(f, Unico("1"), "SOCIO SIN CUENTAS");
+            Ayuda.Responder(() => Ayuda.Clic(f, "btActualizar"));
+            Ayuda.SinErrores();
+            foreach (string g in new[] { "DGRetenciones", "DGImpuestos", "DGGastosAdicionales", "DGhistAnexos" })
+                Assert.False(C<DataGridView>(f, g).Columns.Contains("Error"), g);
+            shell.Close();
+        }
+
         static string Md5(string s) => string.Concat(System.Security.Cryptography.MD5.Create()
             .ComputeHash(System.Text.Encoding.UTF8.GetBytes(s)).Select(b => b.ToString("x2")));
 
