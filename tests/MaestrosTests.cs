@@ -221,6 +221,54 @@ namespace Zalnotor.Tests
                 .Select(r => string.Join("|", new[] { "CLReferencia", "CLdescripcion", "CLCantidad" }.Select(c => Convert.ToString(r.Cells[c].Value)))));
             shell.Close();
         }
+        /// <summary>Recipe lines: "Eliminar Fila" with no line does nothing, an outgoing direction
+        /// typed into a line is kept and saved, and a line just added with "+" goes away with "-".</summary>
+        [Fact]
+        public void LasLineasDeRecetaGuardanLaSalidaYSeQuitanAntesDeGuardar()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Articulos>("Articulos");
+            string cod = Unico("ART");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            var receta = C<DataGridView>(f, "DGDocumento");
+            Mostrar(receta);
+            Ayuda.Clic(f, "toolStripButton20");
+            Ayuda.SinErrores();
+            C<ComboBox>(f, "cbTipoLista").SelectedItem = "Articulos";
+            C<TextBox>(f, "txTipoArticulo").Text = cod;
+            C<TextBox>(f, "txDes1").Text = "KIT DE PRUEBA";
+            C<RadioButton>(f, "RDactivo").Checked = true;
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            string refe = C<TextBox>(f, "txNumRef").Text;
+
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            Mostrar(receta);
+            var lineas = (DataTable)((BindingSource)receta.DataSource).DataSource;
+            lineas.Rows.Add(lineas.NewRow());
+            Ayuda.Celda(f, 0, "CLReferencia", "ART001");
+            Ayuda.Clic(f, "ToStripMasDocumento");
+            Ayuda.Celda(f, 0, "CLCantidad", "2");
+            Ayuda.Celda(f, 0, "CLBodMovimiento", "Salen");
+            Assert.Equal("Salen", receta.Rows[0].Cells["CLBodMovimiento"].Value);
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(new[] { "ART001|Salen" }, Consulta($"SELECT CODIGO, BS FROM ARTICULOS_REC_DET WHERE CONSECUTIVO_INTERNO = '{refe}'").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
+
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            Mostrar(receta);
+            lineas = (DataTable)((BindingSource)receta.DataSource).DataSource;
+            int fila = receta.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells["CLReferencia"].Value) != "");
+            lineas.Rows.Add(lineas.NewRow());
+            Ayuda.Celda(f, fila, "CLReferencia", "SERV001");
+            Ayuda.Clic(f, "ToStripMasDocumento");
+            int filas = receta.Rows.Count;
+            Ayuda.Clic(f, "ToStripMenosDocumento");
+            Ayuda.SinErrores();
+            Assert.Equal(filas - 1, receta.Rows.Count);
+            Assert.DoesNotContain(receta.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["CLMeotodoEjecucion"].Value) == "Eliminar");
+            shell.Close();
+        }
+
         [Fact]
         public void NominaEmpresasGuardaUnaEmpresa()
         {
