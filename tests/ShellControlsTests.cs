@@ -73,6 +73,26 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        /// <summary>Search works on the nodes a caller loaded through CargarNodos, and clearing
+        /// it brings back that list, not the built-in one.</summary>
+        [Fact]
+        public void LaBusquedaUsaLosNodosCargadosPorElLlamador()
+        {
+            var shell = new SapLikeLayoutForm();
+            shell.Show();
+            TreeView arbol = shell.Sidebar.InnerTreeView;
+            var compras = new TreeNodeData("Compras", 5) { Children = { new TreeNodeData("Orden de Compra", 5) } };
+            shell.Sidebar.CargarNodos(new[] { compras, new TreeNodeData("Bancos", 7) }.ToList());
+
+            shell.Sidebar.SearchTextBox.Text = "orden";
+            Assert.Equal("Orden de Compra", Assert.Single(Assert.Single(arbol.Nodes.Cast<TreeNode>()).Nodes.Cast<TreeNode>()).Text);
+
+            shell.Sidebar.SearchTextBox.Text = "";
+            Assert.Equal(new[] { "Compras", "Bancos" }, arbol.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Ayuda.SinErrores();
+            shell.Close();
+        }
+
         [Fact]
         public void ElProbadorCambiaDeTemaElSidebarYLasCajas()
         {
