@@ -179,8 +179,10 @@ namespace Zalnotor.Formularios
                     string resultado = "";
                     string sqlCommand = "Delete from " + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "_RD where ID in (" + aIDALIMINAR + ") ";
                     resultado = dbConnect.Update(sqlCommand);
-                    if (resultado == "1")
+                    if (!int.TryParse(resultado, out _))
                     {
+                        MessageBox.Show(resultado);
+                        return;
                     }
                 }
 
@@ -190,8 +192,9 @@ namespace Zalnotor.Formularios
                 sqlCommand1 = "call INSERTAR_REGISTRO_DIARIO_TABLA_TF('" + DtFeCont.Text + "', '" + IDresultado + "', '" + aCONSECUTIVO_INTERNO + "', '" + aNUMERO_SISTEMAS + "', '" + aDOC_FORMULARIO_A + "', '" + InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1] + "', '" + EscaparSql(txNuRef.Text) + "', '" + EscaparSql(txNITCC.Text) + "', '" + EscaparSql(txNombre.Text) + "','','','',''); ";
 
                 resultado1 = dbConnect.Update(sqlCommand1);
-                if (resultado1 == "1")
+                if (!int.TryParse(resultado1, out _))
                 {
+                    MessageBox.Show(resultado1);
                 }
             }
         }
