@@ -361,6 +361,26 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        [Fact]
+        public void UnAmpersandEnElNombreYLaDescripcionNoDanaLaFacturaElectronica()
+        {
+            db.Update("DELETE FROM Terceros WHERE NUMERO_DE_REF = 'CLI-906'");
+            db.Update("INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO, TIPO_DOC, REGIMEN_TRIBUTARIO, NACIONALIDAD, TIPO_PERSONA, CORREO1, DEPTO, CIUDAD) VALUES (NOW(), '900100206', 'FERRETERIA PEREZ & CIA', 'ANA', 'CLI-906', 'COLOMBIA PESOS COP', '1', 'Estatica', 'Activo', '100000000', '30', 'NIT', 'Responsable de IVA', 'Colombiana', 'Persona Juridica', 'compras@perez.co', 'BOGOTA D.C.', 'BOGOTA D.C.')");
+            db.Update("DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO = 'ART-4'");
+            db.Update("INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-4', 'TORNILLO & TUERCA', 'A-4', '600', '600', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '1000')");
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            NuevoConTercero(form, "900100206");
+            AgregarLinea(form, "ART-4", "1");
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            string num = Valor("SELECT NUMERO_SISTEMAS FROM MK_FV WHERE NITCC = '900100206' ORDER BY ID DESC LIMIT 1");
+            Assert.Equal("ACEPTADA POR LA DIAN", Valor("SELECT AUT_COMENTARIOS FROM MK_FV WHERE NUMERO_SISTEMAS = '" + num + "'"));
+            string xml = Encoding.UTF8.GetString(Convert.FromBase64String(Valor("SELECT ClXML FROM FAC_ARCHIVOS WHERE NUMERO_SISTEMAS = '" + num + "'")));
+            Assert.Contains("NombreReceptor=\"FERRETERIA PEREZ &amp; CIA\"", xml);
+            Assert.Contains("Descripcion=\"TORNILLO &amp; TUERCA\"", xml);
+            shell.Close();
+        }
+
         /// <summary>Copies the lines of the linkable document with that internal number (tab "Vinculados").</summary>
         static void Vincular(FormVentas form, string numero)
         {
