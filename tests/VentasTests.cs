@@ -135,6 +135,30 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void UnaListaDinamicaConCostoDeMilOMasPoneElPrecioConSuFormula()
+        {
+            db.Update("DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO = 'ART-5'");
+            db.Update("INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-5', 'BISAGRA', 'A-5', '1200', '1200', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '2000')");
+            // A Spanish (Colombia) machine shows 1,200 as "1.200,00": the formula must still get 1200.
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-CO");
+            try
+            {
+                var (shell, form) = Abrir("FACTURA DE VENTA");
+                NuevoConTercero(form, "900100202");
+                AgregarLinea(form, "ART-5", "1");
+                Ayuda.SinErrores();
+                // PC+50% of the average cost 1,200.
+                Assert.Equal("1.800,00", Ayuda.Campo<DataGridView>(form, "DGDocumento").Rows[0].Cells["CLprecioUnisin"].Value);
+                shell.Close();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        [Fact]
         public void SinNitElDocumentoNoSeGuardaYLoDiceElFormulario()
         {
             var (shell, form) = Abrir("FACTURA DE VENTA");
