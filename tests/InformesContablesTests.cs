@@ -281,6 +281,124 @@ namespace Zalnotor.Tests
             finally { shell.Close(); }
         }
 
+        /// <summary>
+        /// An entry dated at midnight of the first day of the period (2033-06-01 00:00:00, a date-only
+        /// accounting date) belongs to the period only: the closing balance is the same as when the
+        /// period starts a month earlier.
+        /// </summary>
+        [Theory]
+        [InlineData("Balance de Prueba con Vista")]
+        [InlineData("Libros Contables")]
+        [InlineData("Balance General")]
+        [InlineData("Estado de Resultados")]
+        public void UnAsientoALaMedianocheDelPrimerDiaCuentaUnaSolaVez(string nodo)
+        {
+            var db = new DBconMysql();
+            db.Insert("INSERT INTO PRUEBA_INFORMES (CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, FORMULARIO, NITCC, NUMERO_DE_REF, ESTADO, FC, FCONTABLE, CC) VALUES " +
+                "('PI-9', 'FV-9', 'PRUEBA INFORMES', 'PRUEBA INFORMES', '900100', 'C900100', '', '2033-06-01 00:00:00', '2033-06-01 00:00:00', 'Ventas')");
+            db.Insert("INSERT INTO PRUEBA_INFORMES_RD (NUMERO_INTERNO_DOC, FORMULARIO, CUENTA_CONTABLE, CRE_DEB, VALOR, CONTABILIDAD, ESTADO, FC, FCONTABLE, CC, NITCC, NUMERO_DE_REF, NOMBRE_TER) VALUES " +
+                "('PI-9', 'PRUEBA INFORMES', '11050501', 'D', '70.00', 'F', '', '2033-06-01 00:00:00', '2033-06-01 00:00:00', 'Ventas', '900100', 'C900100', 'CLIENTE PRUEBA')," +
+                "('PI-9', 'PRUEBA INFORMES', '41350501', 'C', '70.00', 'F', '', '2033-06-01 00:00:00', '2033-06-01 00:00:00', 'Ventas', '900100', 'C900100', 'CLIENTE PRUEBA')");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            try
+            {
+                double Cierre(string de) => Num(Ejecutar(f, de, "2033-06-30").Rows.Cast<DataRow>().First(r => r["CUENTA"].ToString() == "11")["Saldo_Total"]);
+                double desdeMayo = Cierre("2033-05-01");
+                Assert.Equal(desdeMayo, Cierre("2033-06-01"));
+            }
+            finally
+            {
+                shell.Close();
+                db.Insert("DELETE FROM PRUEBA_INFORMES_RD WHERE NUMERO_INTERNO_DOC = 'PI-9'");
+                db.Insert("DELETE FROM PRUEBA_INFORMES WHERE CONSECUTIVO_INTERNO = 'PI-9'");
+            }
+        }
+
+        /// <summary>
+        /// Without a date filter the period already holds every entry, so the prior balance is zero
+        /// and the closing balance equals the period's movement.
+        /// </summary>
+        [Theory]
+        [InlineData("Balance de Prueba con Vista")]
+        [InlineData("Libros Contables")]
+        [InlineData("Balance General")]
+        [InlineData("Estado de Resultados")]
+        public void SinFiltroDeFechasNoHaySaldoAnterior(string nodo)
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            try
+            {
+                Ayuda.Campo<ComboBox>(f, "cbFechas").Text = "No Definido";
+                DataRow fila = Ejecutar(f, "2031-03-01", "2031-03-31").Rows.Cast<DataRow>().First(r => r["CUENTA"].ToString() == "11");
+                Assert.Equal(0, Num(fila["Saldo_Anterior"]));
+                Assert.Equal(Num(fila["Saldo_DyC"]), Num(fila["Saldo_Total"]));
+            }
+            finally { shell.Close(); }
+        }
+
+        /// <summary>
+        /// With no document type ticked the report still runs and reads the journal entries
+        /// (CONT_RD), which are not a document type of the list: 100 in March 2031.
+        /// </summary>
+        [Theory]
+        [InlineData("Balance de Prueba con Vista")]
+        [InlineData("Libros Contables")]
+        [InlineData("Balance General")]
+        [InlineData("Estado de Resultados")]
+        public void SinTiposDeDocumentoMarcadosElInformeLeeElDiario(string nodo)
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            try
+            {
+                Filtrar(f, "2031-03-01", "2031-03-31");
+                var docs = Ayuda.Campo<CheckedListBox>(f, "CHLdoc");
+                for (int i = 0; i < docs.Items.Count; i++) docs.SetItemChecked(i, false);
+                Ayuda.Clic(f, "BtEjecutar");
+                Ayuda.SinErrores();
+                var (d, c) = Totales(Grid(f));
+                Assert.Equal(100, d);
+                Assert.Equal(100, c);
+            }
+            finally { shell.Close(); }
+        }
+
+        /// <summary>Under the fiscal book the chart-of-accounts rows carry the fiscal account names.</summary>
+        [Theory]
+        [InlineData("Balance General")]
+        [InlineData("Estado de Resultados")]
+        public void ElLibroFiscalMuestraLosNombresFiscales(string nodo)
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            try
+            {
+                DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31");
+                Assert.Equal("DISPONIBLE", t.Rows.Cast<DataRow>().First(r => r["CUENTA"].ToString() == "11")["Nombre_de_La_Cuenta"]);
+            }
+            finally { shell.Close(); }
+        }
+
+        /// <summary>
+        /// The level can be picked before the first run, and a run at one level without prior
+        /// balances shows the accounts of that level.
+        /// </summary>
+        [Fact]
+        public void ElBalanceConVistaFiltraPorNivelSinSaldosAnteriores()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>("Balance de Prueba con Vista");
+            try
+            {
+                Ayuda.Campo<ComboBox>(f, "CBnivel").Text = "2";
+                Ayuda.Llamar(f, "CBnivel_SelectedIndexChanged", f, EventArgs.Empty);
+                Ayuda.SinErrores();
+                Ayuda.Campo<CheckBox>(f, "CHSaldosAnt").Checked = false;
+                DataTable t = Ejecutar(f, "2031-03-01", "2031-03-31");
+                Assert.NotEmpty(t.Rows);
+                Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal(2, r["CUENTA"].ToString().Length));
+                Assert.Equal(1190, Num(t.Rows.Cast<DataRow>().First(r => r["CUENTA"].ToString() == "13")["Debitos"]));
+            }
+            finally { shell.Close(); }
+        }
+
         /// <summary>Runs accion and, once, answers the modal dialog of type T it opens with responder.</summary>
         static void EnDialogo<T>(Action accion, Action<T> responder) where T : Form
         {
