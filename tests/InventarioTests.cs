@@ -145,6 +145,109 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        /// <summary>
+        /// An entry of 6 created at midnight of the first day of the range (2034-01-01 00:00:00) is a
+        /// movement of the range, not part of the opening balance; without a date filter there is
+        /// no opening balance at all.
+        /// </summary>
+        [Fact]
+        public void ElKardexNoCuentaDosVecesUnaEntradaALaMedianocheDelPrimerDia()
+        {
+            string[] datos =
+            {
+                "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, ESTADODOCU, INVENTARIAR, GRUPO1) VALUES (NOW(), 'Articulos', 'INV-M', 'TORNILLO', 'INV-M', '10', 'Activo', 'SI', 'FERRETERIA')",
+                "INSERT INTO MK_EM (FC, FCONTABLE, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, DOC_REFERENCIA, DOC_NOMBRE, DOC_INVENTARIOS, DOC_MI, NITCC, NOMBRE, ESTADO, ID_con) VALUES ('2034-01-01 00:00:00', '2034-01-01 00:00:00', 'INV-E9', 'EM-INV9', 'ENTRADA DE MERCANCIAS', 'MK', 'EM', 'SI', 'Entrada', '800', 'PROVEEDOR', '', 'PRUEBA-INV')",
+                "INSERT INTO MK_EM_DET (FC, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, CODIGO, BE, CANTIDAD, ESTADO, ID_con) VALUES ('2034-01-01 00:00:00', 'INV-E9', 'EM-INV9', 'INV-M', 'PRINCIPAL', '6', '', 'PRUEBA-INV')",
+            };
+            foreach (string q in datos) Assert.Equal("", Error(db.Insert(q)));
+            var (shell, form) = Ayuda.AbrirDesdeMenu<InformeInventarioxDetalle>("Kardex por Referencia");
+            try
+            {
+                Marcar(Ayuda.Campo<CheckedListBox>(form, "CHLdoc"), "ENTRADA DE MERCANCIAS");
+                Ayuda.Campo<TextBox>(form, "txClienteRef").Text = "INV-M";
+                Ayuda.Campo<DateTimePicker>(form, "DTfechaDE").Value = new DateTime(2034, 1, 1);
+                Ayuda.Campo<DateTimePicker>(form, "DTfechaHASTA").Value = new DateTime(2034, 1, 31);
+                foreach (string modo in new[] { "Fecha de Creacion", "Fecha de Contable", "No Definido" })
+                {
+                    Ayuda.Campo<ComboBox>(form, "cbFechas").Text = modo;
+                    Ayuda.Clic(form, "BtEjecutar");
+                    Ayuda.SinErrores();
+                    Assert.Equal(6m, Convert.ToDecimal(Filas(form, "CODIGO_ARTICULO", "INV-M").Single()["Entradas"]));
+                    var anteriores = (DataTable)((BindingSource)Ayuda.Campo<DataGridView>(form, "DGanteriores").DataSource).DataSource;
+                    Assert.Equal(0m, Convert.ToDecimal(anteriores.Rows[0]["Stock"]));
+                }
+            }
+            finally
+            {
+                shell.Close();
+                db.Insert("DELETE FROM MK_EM_DET WHERE CONSECUTIVO_INTERNO = 'INV-E9'");
+                db.Insert("DELETE FROM MK_EM WHERE CONSECUTIVO_INTERNO = 'INV-E9'");
+                db.Insert("DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO = 'INV-M'");
+            }
+        }
+
+        /// <summary>
+        /// Due and delivery date filters are rebuilt with the header's columns when the query runs,
+        /// so the line query (which joins header and lines) is not ambiguous.
+        /// </summary>
+        [Fact]
+        public void LaConsultaPorTipoFiltraPorVencimientoYEntregaEnElDetalle()
+        {
+            var (shell, form) = Ayuda.AbrirDesdeMenu<ConsultaxTipo>("Consulta por Tipo de Documento");
+            try
+            {
+                Ayuda.Campo<ComboBox>(form, "cbDoc").Text = "Ventas y Compras";
+                Ayuda.Llamar(form, "cbDoc_SelectedIndexChanged", form, EventArgs.Empty);
+                Marcar(Ayuda.Campo<CheckedListBox>(form, "CHLdoc"), "FACTURA DE VENTA");
+                Ayuda.Campo<RadioButton>(form, "rdDetalle").Checked = true;
+                foreach (string modo in new[] { "Fecha de Vencimiento", "Fecha de Entrega" })
+                {
+                    Ayuda.Campo<ComboBox>(form, "cbFechas").Text = modo;
+                    Ayuda.Clic(form, "BtEjecutar");
+                    Ayuda.SinErrores();
+                    var tabla = (DataTable)((BindingSource)Ayuda.Campo<DataGridView>(form, "DGDocumento").DataSource).DataSource;
+                    Assert.False(tabla.Columns.Contains("Error"), modo);
+                }
+            }
+            finally { shell.Close(); }
+        }
+
+        /// <summary>
+        /// Without a date filter the commissions report runs, and the checked advisor limits it:
+        /// an invoice of another advisor (FV-INV8, also paid) is left out.
+        /// </summary>
+        [Fact]
+        public void ComisionesSinFiltroDeFechasDejaSoloLasFacturasDelAsesorMarcado()
+        {
+            string[] datos =
+            {
+                "INSERT INTO MK_FV (FC, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, DOC_REFERENCIA, DOC_NOMBRE, DOC_INVENTARIOS, DOC_MI, NITCC, NOMBRE, SUBTOTAL, TOTAL, ASESOR_ASIGNADO, ESTADO, ID_con) VALUES (NOW(), 'INV-F8', 'FV-INV8', 'FACTURA DE VENTA', 'MK', 'FV', 'SI', 'Salida', '900', 'CLIENTE', '500.00', '500.00', 'ASESOR OTRO', '', 'PRUEBA-INV')",
+                "INSERT INTO MK_FV_DET (FC, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, CODIGO, BE, CANTIDAD, ESTADO, ID_con) VALUES (NOW(), 'INV-F8', 'FV-INV8', 'INV-2', 'PRINCIPAL', '1', '', 'PRUEBA-INV')",
+                "INSERT INTO PR_PR_DET (FC, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_VALORABONO, ESTADO) VALUES (NOW(), 'INV-P1', 'PR-INV1', 'FV-INV8', 'FACTURA DE VENTA', '100', '')",
+            };
+            foreach (string q in datos) Assert.Equal("", Error(db.Insert(q)));
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Comisiones>("Comisiones");
+            try
+            {
+                Ayuda.Campo<ComboBox>(form, "cbFechas").Text = "No Definido";
+                Ayuda.Campo<ComboBox>(form, "cbau").Text = "Asesor Asignado";
+                Ayuda.Llamar(form, "cbau_SelectedIndexChanged", form, EventArgs.Empty);
+                Marcar(Ayuda.Campo<CheckedListBox>(form, "CHLAU"), "ASESOR INV");
+                Marcar(Ayuda.Campo<CheckedListBox>(form, "CHLdoc"), "FACTURA DE VENTA");
+                Ayuda.Clic(form, "rjButton1");
+                Ayuda.SinErrores();
+                Assert.Equal(400m, Convert.ToDecimal(Filas(form, "NUMERO_SISTEMAS", "FV-INV1").Single()["Valor_Recibidos"]));
+                Assert.Empty(Filas(form, "NUMERO_SISTEMAS", "FV-INV8"));
+            }
+            finally
+            {
+                shell.Close();
+                db.Insert("DELETE FROM PR_PR_DET WHERE OP_NUMEROSISTEMA = 'FV-INV8'");
+                db.Insert("DELETE FROM MK_FV_DET WHERE CONSECUTIVO_INTERNO = 'INV-F8'");
+                db.Insert("DELETE FROM MK_FV WHERE CONSECUTIVO_INTERNO = 'INV-F8'");
+            }
+        }
+
         [Fact]
         public void LaConsultaPorTipoListaLosDocumentosDeVentasYCompras()
         {
