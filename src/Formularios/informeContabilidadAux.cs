@@ -206,19 +206,19 @@ namespace Zalnotor.Formularios
                 FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
                 // The prior-balance range ends exactly at the start of the "from" day, so no entry
                 // falls into both the period and the prior balance.
-                FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" + DTfechaDE.Text + " 00:00:00' ";
 
             }
             else if (cbFechas.Text == "Fecha de Contable")
             {
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
 
             }
             else if (cbFechas.Text == "No Definido")
             {
                 FechasConf = "";
-
+                FechasConfANTR = " AND 1 = 0 ";
             }
 
             // This repeats the radio handlers so the book filter matches the radio buttons at run
@@ -296,6 +296,8 @@ namespace Zalnotor.Formularios
                 sq2 = sq2.TrimEnd(new char[] { ';' });
                 sq2 = sq2.Replace(";", " UNION ALL ");
             }
+            // With no document type ticked there is no SELECT to sum: an empty one gives 0.00.
+            if (sq == "") sq = sq2 = "SELECT 0 AS Debito, 0 AS Credito FROM DUAL WHERE 1 = 0";
 
 
 
