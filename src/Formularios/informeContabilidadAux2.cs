@@ -400,9 +400,8 @@ namespace Zalnotor.Formularios
                 sqlqueryIVACUENTA = " where CUENTA like '" + cuentaBuscada + "%' ";
             }
 
-            // With no document type checked, no detail branch is added and the outer query runs on
-            // the skeleton text alone.
-            if (CHLdoc.CheckedItems.Count != 0)
+            // Checked document types (possibly none), then the general diary, joined to the
+            // skeleton by UNION ALL.
             {
 
                 for (int i = 0; i <= CHLdoc.CheckedItems.Count - 1; i++)
@@ -497,8 +496,8 @@ namespace Zalnotor.Formularios
                     }
                 }
 
-                // The daily-journal branch is always added when at least one document type is
-                // checked. Its rows carry the fixed FORMULARIO 'REGISTRO DIARIO CONTABILIDAD'.
+                // The daily-journal branch is always added, even with no document type checked.
+                // Its rows carry the fixed FORMULARIO 'REGISTRO DIARIO CONTABILIDAD'.
                 sqlquery = sqlquery + @"
                                     SELECT  T0.CUENTA ,IF(T1.CONTABILIDAD = 'F',T0.NOMBRE,T0.NOMBRE_NIFF) AS 'Nombre_de_La_Cuenta',
                                     '00000000000000000000000000000000000000000000000000000000000000000000000000000000000' AS 'Saldo_Anterior',
@@ -698,18 +697,19 @@ namespace Zalnotor.Formularios
             if (cbFechas.Text == "Fecha de Creacion")
             {
                 FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                // BETWEEN is inclusive at both ends, so this range ends at 00:00:00 of the "from"
-                // date.
-                FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                // The range stops just before 00:00:00 of the "from" date, where the period
+                // starts.
+                FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "Fecha de Contable")
             {
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "No Definido")
             {
                 FechasConf = "";
+                FechasConfANTR = " AND 1 = 0 ";
             }
 
             if (RDBFiscal.Checked)
@@ -758,7 +758,7 @@ namespace Zalnotor.Formularios
                 sqlqueryIVACUENTA = " where CUENTA like '" + cuentaBuscada + "%' ";
             }
 
-            if (CHLdoc.CheckedItems.Count != 0)
+            // Checked document types (possibly none), then the general diary.
             {
 
                 for (int i = 0; i <= CHLdoc.CheckedItems.Count - 1; i++)
