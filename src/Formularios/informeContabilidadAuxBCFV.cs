@@ -382,9 +382,8 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
             Doc = " where CUENTA like '" + Seguir + "%' ";
         }
 
-        // When no document type is ticked, no UNION ALL is built. The passed chart query keeps its
-        // trailing ';' inside the derived table.
-        if (CHLdoc.CheckedItems.Count != 0)
+        // Checked document types (possibly none), then the general diary, joined to the chart
+        // query by UNION ALL.
         {
             for (int i = 0; i <= CHLdoc.CheckedItems.Count - 1; i++)
             {
@@ -483,13 +482,13 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
 
         if (cbFechas.Text == "Fecha de Creacion")
         {
-            // The period upper bound is the end date at 23:59:59. The prior range ends at the
-            // start date 00:00:00 inclusive, so postings stamped exactly at midnight of the start
-            // date fall in both ranges.
+            // The period upper bound is the end date at 23:59:59. The prior range ends just before
+            // the start date 00:00:00, so postings stamped exactly at midnight of the start date
+            // fall in the period only.
             FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" +
                          DTfechaHASTA.Text + " 23:59:59' ";
 
-            FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" +
+            FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" +
                              DTfechaDE.Text + " 00:00:00' ";
         }
         else if (cbFechas.Text == "Fecha de Contable")
@@ -498,14 +497,15 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
                          DTfechaHASTA.Text + " 23:59:59' ";
 
 
-            FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" +
+            FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" +
                              DTfechaDE.Text + " 00:00:00' ";
         }
         else if (cbFechas.Text == "No Definido")
         {
-            // "No Definido" clears FechasConf but leaves FechasConfANTR as set by an earlier run,
-            // so the prior query may still apply an old date range.
+            // "No Definido" clears FechasConf, so the period holds every posting and the prior
+            // query must hold none.
             FechasConf = "";
+            FechasConfANTR = " AND 1 = 0 ";
         }
 
         if (RDBFiscal.Checked)
@@ -558,7 +558,7 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
             Doc = " where CUENTA like '" + Seguir + "%' ";
         }
 
-        if (CHLdoc.CheckedItems.Count != 0)
+        // Checked document types (possibly none), then the general diary.
         {
             for (int i = 0; i <= CHLdoc.CheckedItems.Count - 1; i++)
             {
@@ -813,8 +813,9 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
             xNivelm = Convert.ToInt32(MiTablaDoc.Rows[m]["Nivel"]);
 
 
-            // Debitoss is not reset per account. An account that is missing from MiTablaDoc1 keeps
-            // the previous account's prior balance.
+            // Debitoss is reset per account, so an account that is missing from MiTablaDoc1 has a
+            // prior balance of zero.
+            Debitoss = 0;
             foreach (DataRow row in MiTablaDoc1.Rows)
             {
                 NIVELactu = row["Nivel"].ToString();
