@@ -220,19 +220,20 @@ namespace Zalnotor.Formularios
             if (cbFechas.Text == "Fecha de Creacion")
             {
                 // The range end is padded to 23:59:59 so the whole last day is included. The prior
-                // range ends at the start date's 00:00:00, and because BETWEEN is inclusive, a
-                // movement stamped exactly at midnight of the start date counts in both queries.
+                // range ends just before the start date's 00:00:00, so a movement stamped exactly
+                // at midnight of the start date counts in the period only.
                 FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "Fecha de Contable")
             {
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
-                FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "No Definido")
             {
                 FechasConf = "";
+                FechasConfANTR = " AND 1 = 0 ";
             }
 
             // If neither radio button is checked, Nivel_Contabilidad keeps its previous value. The
@@ -330,10 +331,11 @@ namespace Zalnotor.Formularios
                 // every form. The running balances computed later follow this row order.
                 consultaDetalle = " SELECT * FROM (" + consultaDetalle + ") AS AFINAL ORDER BY FCONTABLE ASC";
                 consultaAnteriores = consultaAnteriores.TrimEnd(';');
-                // The prior-balance union gets no ORDER BY because it is only summed. If no
-                // document is checked, both queries stay empty strings.
+                // The prior-balance union gets no ORDER BY because it is only summed.
                 consultaAnteriores = consultaAnteriores.Replace(";", " UNION ALL ");
             }
+            // With no document checked there is no SELECT: empty ones give no rows and a zero prior balance.
+            if (consultaDetalle == "") consultaDetalle = consultaAnteriores = "SELECT 0 AS Debito, 0 AS Credito FROM DUAL WHERE 1 = 0";
 
             // Maximum is taken from the grid before the new query is bound, so it reflects the
             // previous result.
