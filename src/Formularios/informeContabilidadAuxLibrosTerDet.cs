@@ -385,7 +385,7 @@ namespace Zalnotor.Formularios
                 Tercero = " where CUENTA like '" + numcu + "%' ";
             }
 
-            if (CHLdoc.CheckedItems.Count != 0)
+            // Checked document types (possibly none), then the general diary.
             {
                 for (int x = 0; x <= CHLdoc.CheckedItems.Count - 1; x++)
                 {
@@ -438,10 +438,11 @@ namespace Zalnotor.Formularios
                     cierre_resul = " AND T1.C_RESULTADOS = 'NO' ";
                 }
                 // UNION ALL takes its column names from whichever SELECT comes first, so this
-                // journal branch must keep the same 31 columns in the same order.
-                // T1.NUMERO_INTERNO fills the CONSECUTIVO_INTERNO slot, and the first 'REGISTRO
-                // DIARIO CONTABILIDAD' fills the DOC_FORMULARIO slot.
-                MiQuery = MiQuery + "\r\n                                    SELECT  T0.CUENTA ,IF(T1.CONTABILIDAD = 'F',T0.NOMBRE,T0.NOMBRE_NIFF) AS 'Nombre_de_La_Cuenta',\r\n                                    '0' AS 'Saldo_Anterior',\r\n                                    if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00) AS 'Debitos',\r\n                                    if(T1.CRE_DEB = 'C',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00) AS 'Creditos', \r\n                                    concat(if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00) - if(T1.CRE_DEB = 'C',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00),' ')  AS 'Saldo_DyC',\r\n                                    '0' AS 'Saldo_Total',\r\n                                    concat(if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))), ((((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',',''))))*-1)    ),' ') AS 'VALOR_IMPORTE',\r\n                                     T1.CRE_DEB AS 'NATURALEZA', \r\n                                    T1.NITCC,\r\n                                    T1.NUMERO_INTERNO,\r\n                                    T1.NUMERO_INTERNO AS 'NUMERO_SISTEMAS',\r\n                                    'REGISTRO DIARIO CONTABILIDAD' as 'FORMULARIO',\r\n                                    ifnull(T1.CONTABILIDAD,'Comun') as 'CONTABILIDAD',ifnull(T1.ESTADO,'') as 'ESTADO',ifnull(T1.FC,NOW()) as 'FC'  , ifnull(T1.FCONTABLE,NOW()) as 'FCONTABLE','REGISTRO DIARIO CONTABILIDAD' as 'FORMULARIO',length(T0.CUENTA) as 'Nivel',\r\n                                    T1.NOMBRE_TER as 'Razon_Social', ";
+                // journal branch must keep the same 31 columns in the same order. With no document
+                // type checked it comes first, so it names the CONSECUTIVO_INTERNO slot
+                // (T1.NUMERO_INTERNO) and the DOC_FORMULARIO slot (the first 'REGISTRO DIARIO
+                // CONTABILIDAD') itself.
+                MiQuery = MiQuery + "\r\n                                    SELECT  T0.CUENTA ,IF(T1.CONTABILIDAD = 'F',T0.NOMBRE,T0.NOMBRE_NIFF) AS 'Nombre_de_La_Cuenta',\r\n                                    '0' AS 'Saldo_Anterior',\r\n                                    if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00) AS 'Debitos',\r\n                                    if(T1.CRE_DEB = 'C',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00) AS 'Creditos', \r\n                                    concat(if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00) - if(T1.CRE_DEB = 'C',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00),' ')  AS 'Saldo_DyC',\r\n                                    '0' AS 'Saldo_Total',\r\n                                    concat(if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))), ((((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',',''))))*-1)    ),' ') AS 'VALOR_IMPORTE',\r\n                                     T1.CRE_DEB AS 'NATURALEZA', \r\n                                    T1.NITCC,\r\n                                    T1.NUMERO_INTERNO AS 'CONSECUTIVO_INTERNO',\r\n                                    T1.NUMERO_INTERNO AS 'NUMERO_SISTEMAS',\r\n                                    'REGISTRO DIARIO CONTABILIDAD' as 'DOC_FORMULARIO',\r\n                                    ifnull(T1.CONTABILIDAD,'Comun') as 'CONTABILIDAD',ifnull(T1.ESTADO,'') as 'ESTADO',ifnull(T1.FC,NOW()) as 'FC'  , ifnull(T1.FCONTABLE,NOW()) as 'FCONTABLE','REGISTRO DIARIO CONTABILIDAD' as 'FORMULARIO',length(T0.CUENTA) as 'Nivel',\r\n                                    T1.NOMBRE_TER as 'Razon_Social', ";
 
 
                 MiQuery += "\r\n                        '' as 'Nombres',\r\n                        '' as 'PrimerApellido',\r\n                        '' as 'SegundoApellido',\r\n                        '' as 'Cod_Pais',\r\n                        '' as 'Cod_Depto',\r\n                        '' as 'Cod_Cidudad',\r\n                        '' as 'Pais',\r\n                        '' as 'Depto',\r\n                        '' as 'Cidudad',\r\n                        '' as 'Direccion',\r\n                        '' as 'Telefono' ";
@@ -599,7 +600,7 @@ namespace Zalnotor.Formularios
                 FechasConf = " AND TA.FC BETWEEN '" + DTfechaDE.Text +
                    " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
 
-                FechasConfANTR = " AND TA.FC BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FC >= '1888-01-01 00:00:00' AND TA.FC < '" + DTfechaDE.Text + " 00:00:00' ";
 
             }
             else if (cbFechas.Text == "Fecha de Contable")
@@ -607,12 +608,13 @@ namespace Zalnotor.Formularios
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text +
                    " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
 
-                FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+                FechasConfANTR = " AND TA.FCONTABLE >= '1888-01-01 00:00:00' AND TA.FCONTABLE < '" + DTfechaDE.Text + " 00:00:00' ";
             }
 
             else if (cbFechas.Text == "No Definido")
             {
                 FechasConf = "";
+                FechasConfANTR = " AND 1 = 0 ";
             }
 
 
@@ -677,7 +679,7 @@ namespace Zalnotor.Formularios
                 Tercero = " where CUENTA like '" + numcu + "%' ";
             }
 
-            if (CHLdoc.CheckedItems.Count != 0)
+            // Checked document types (possibly none), then the general diary.
             {
                 for (int x = 0; x <= CHLdoc.CheckedItems.Count - 1; x++)
                 {
@@ -713,7 +715,7 @@ namespace Zalnotor.Formularios
                     }
                 }
 
-                MiQuery = MiQuery + "\r\n                                    SELECT  T0.CUENTA ,IF(T1.CONTABILIDAD = 'F',T0.NOMBRE,T0.NOMBRE_NIFF) AS 'Nombre_de_La_Cuenta',\r\n                                    '00000000000000000000000000000000000000000000000000000000000000000000000000000000000' AS 'Saldo_Anterior',\r\n                                    sum(if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00)) AS 'Debitos',\r\n                                    sum(if(T1.CRE_DEB = 'C',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00)) AS 'Creditos',\r\n                                    sum(if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00)) - sum(if(T1.CRE_DEB = 'C',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00))  AS 'Saldo_DyC',\r\n                                    '00000000000000000000000000000000000000000000000000000000000000000000000000000000000' AS 'Saldo_Total',\r\n                                    if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))), ((((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',',''))))*-1)    ) AS 'VALOR_IMPORTE',\r\n                                     T1.CRE_DEB AS 'NATURALEZA', \r\n                                    T1.NITCC,\r\n                                    TA.NUMERO_INTERNO,\r\n                                    T1.NUMERO_INTERNO AS 'NUMERO_SISTEMAS',\r\n                                    'REGISTRO DIARIO CONTABILIDAD' as 'FORMULARIO',\r\n                                    ifnull(T1.CONTABILIDAD,'Comun') as 'CONTABILIDAD',ifnull(T1.ESTADO,'') as 'ESTADO',ifnull(T1.FC,NOW()) as 'FC'  , ifnull(T1.FCONTABLE,NOW()) as 'FCONTABLE'\r\n                                    ,'REGISTRO DIARIO CONTABILIDAD' as 'FORMULARIO',length(T0.CUENTA) as 'Nivel',\r\n                                    T1.NOMBRE_TER as 'Razon_Social', ";
+                MiQuery = MiQuery + "\r\n                                    SELECT  T0.CUENTA ,IF(T1.CONTABILIDAD = 'F',T0.NOMBRE,T0.NOMBRE_NIFF) AS 'Nombre_de_La_Cuenta',\r\n                                    '00000000000000000000000000000000000000000000000000000000000000000000000000000000000' AS 'Saldo_Anterior',\r\n                                    sum(if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00)) AS 'Debitos',\r\n                                    sum(if(T1.CRE_DEB = 'C',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00)) AS 'Creditos',\r\n                                    sum(if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00)) - sum(if(T1.CRE_DEB = 'C',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))),0.00))  AS 'Saldo_DyC',\r\n                                    '00000000000000000000000000000000000000000000000000000000000000000000000000000000000' AS 'Saldo_Total',\r\n                                    if(T1.CRE_DEB = 'D',(((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',','')))), ((((REPLACE(ifnull(REPLACE(T1.VALOR,',',''),0.00),',',''))))*-1)    ) AS 'VALOR_IMPORTE',\r\n                                     T1.CRE_DEB AS 'NATURALEZA', \r\n                                    T1.NITCC,\r\n                                    TA.NUMERO_INTERNO AS 'CONSECUTIVO_INTERNO',\r\n                                    T1.NUMERO_INTERNO AS 'NUMERO_SISTEMAS',\r\n                                    'REGISTRO DIARIO CONTABILIDAD' as 'DOC_FORMULARIO',\r\n                                    ifnull(T1.CONTABILIDAD,'Comun') as 'CONTABILIDAD',ifnull(T1.ESTADO,'') as 'ESTADO',ifnull(T1.FC,NOW()) as 'FC'  , ifnull(T1.FCONTABLE,NOW()) as 'FCONTABLE'\r\n                                    ,'REGISTRO DIARIO CONTABILIDAD' as 'FORMULARIO',length(T0.CUENTA) as 'Nivel',\r\n                                    T1.NOMBRE_TER as 'Razon_Social', ";
 
 
                 MiQuery += "\r\n                        '' as 'Nombres',\r\n                        '' as 'PrimerApellido',\r\n                        '' as 'SegundoApellido',\r\n                        '' as 'Cod_Pais',\r\n                        '' as 'Cod_Depto',\r\n                        '' as 'Cod_Cidudad',\r\n                        '' as 'Pais',\r\n                        '' as 'Depto',\r\n                        '' as 'Cidudad',\r\n                        '' as 'Direccion',\r\n                        '' as 'Telefono' ";
