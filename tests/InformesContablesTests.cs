@@ -287,7 +287,10 @@ namespace Zalnotor.Tests
         /// period starts a month earlier.
         /// </summary>
         [Theory]
+        [InlineData("Balance de Prueba")]
         [InlineData("Balance de Prueba con Vista")]
+        [InlineData("Balance de Prueba por Tercero")]
+        [InlineData("Balance de Cuentas")]
         [InlineData("Libros Contables")]
         [InlineData("Balance General")]
         [InlineData("Estado de Resultados")]
@@ -319,7 +322,10 @@ namespace Zalnotor.Tests
         /// and the closing balance equals the period's movement.
         /// </summary>
         [Theory]
+        [InlineData("Balance de Prueba")]
         [InlineData("Balance de Prueba con Vista")]
+        [InlineData("Balance de Prueba por Tercero")]
+        [InlineData("Balance de Cuentas")]
         [InlineData("Libros Contables")]
         [InlineData("Balance General")]
         [InlineData("Estado de Resultados")]
@@ -331,7 +337,7 @@ namespace Zalnotor.Tests
                 Ayuda.Campo<ComboBox>(f, "cbFechas").Text = "No Definido";
                 DataRow fila = Ejecutar(f, "2031-03-01", "2031-03-31").Rows.Cast<DataRow>().First(r => r["CUENTA"].ToString() == "11");
                 Assert.Equal(0, Num(fila["Saldo_Anterior"]));
-                Assert.Equal(Num(fila["Saldo_DyC"]), Num(fila["Saldo_Total"]));
+                Assert.Equal(Num(fila[fila.Table.Columns.Contains("Saldo_DyC") ? "Saldo_DyC" : "Saldo"]), Num(fila["Saldo_Total"]));
             }
             finally { shell.Close(); }
         }
@@ -342,7 +348,10 @@ namespace Zalnotor.Tests
         /// </summary>
         [Theory]
         [InlineData("Balance de Prueba con Vista")]
+        [InlineData("Balance de Prueba por Tercero")]
+        [InlineData("Balance de Cuentas")]
         [InlineData("Libros Contables")]
+        [InlineData("Movimientos por Tercero")]
         [InlineData("Balance General")]
         [InlineData("Estado de Resultados")]
         public void SinTiposDeDocumentoMarcadosElInformeLeeElDiario(string nodo)
