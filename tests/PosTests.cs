@@ -341,6 +341,82 @@ namespace Zalnotor.Tests
             finally { shell.Close(); Permiso("cbAbrirCajon", "SI"); }
         }
 
+        /// <summary>
+        /// A credit-note reconciliation whose header was voided (its detail row still active) is
+        /// not counted: the sale paid in full stays "Pagado Total" with no balance.
+        /// </summary>
+        [Fact]
+        public void UnaReconciliacionAnuladaNoCuentaEnElSaldoDeLaVenta()
+        {
+            Permiso("cbAbrirCajon", "NO");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Escanear(f, "ART001", "1");
+                string interno = Ayuda.Campo<TextBox>(f, "txNumInterno").Text;
+                string sistema = Ayuda.Campo<ComboBox>(f, "CbConseSis").Text + "-" + Ayuda.Campo<TextBox>(f, "txNumSis").Text;
+                Ejecutar("INSERT INTO PR_RNC (CONSECUTIVO_INTERNO, ESTADO) VALUES ('RNC-PRUEBA', 'ANULADA')");
+                Ejecutar("INSERT INTO PR_RNC_DET (CONSECUTIVO_INTERNO, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, OP_VALORABONO, ESTADO) " +
+                    "VALUES ('RNC-PRUEBA', '" + interno + "', '" + sistema + "', 'DOCUMENTO GENERAL POS', 'MK_POS', '5,000.00', '')");
+                ConDialogos(() => Tecla(f, Keys.F8), d => PagarEnEfectivo(d, "20000", false));
+                Ayuda.SinErrores();
+                var doc = Consulta("SELECT * FROM MK_POS ORDER BY ID DESC LIMIT 1").Rows[0];
+                Assert.Equal(interno, doc["CONSECUTIVO_INTERNO"]);
+                Assert.Equal("Pagado Total", doc["ESTADO_CARTERA"]);
+                Assert.Equal("0.00", doc["CAR_SALDO"]);
+                Assert.Equal("0.00", doc["CAR_VALOR_RECON"]);
+            }
+            finally
+            {
+                shell.Close();
+                Permiso("cbAbrirCajon", "SI");
+                Ejecutar("DELETE FROM PR_RNC_DET WHERE CONSECUTIVO_INTERNO = 'RNC-PRUEBA'");
+                Ejecutar("DELETE FROM PR_RNC WHERE CONSECUTIVO_INTERNO = 'RNC-PRUEBA'");
+            }
+        }
+
+        /// <summary>
+        /// With electronic invoicing on (web service, phase 2), the sale's XML is written with the
+        /// product description escaped, so an ampersand in it still gives well-formed XML.
+        /// </summary>
+        [Fact]
+        public void LaFacturaElectronicaDelPosEscapaLaDescripcionDelArticulo()
+        {
+            Permiso("cbAbrirCajon", "NO");
+            Ejecutar("UPDATE FormulariosDetalles SET FAC_ELECTRONICA = 'SI', FAC_DOCUMENTO = 'Factura de Venta', ENVIO_TABLET = 'WebService', FAC_FASE = 'Fase 2' WHERE FORMULARIO = 'DOCUMENTO GENERAL POS'");
+            Ejecutar("UPDATE ARTICULOS SET DESCRIPCION1 = 'TORNILLO & TUERCA' WHERE CODIGO_ARTICULO = 'ART001'");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                Escanear(f, "ART001", "1");
+                ConDialogos(() => Tecla(f, Keys.F8), d => PagarEnEfectivo(d, "20000", false));
+                Ayuda.SinErrores();
+                string num = Convert.ToString(Consulta("SELECT NUMERO_SISTEMAS FROM MK_POS ORDER BY ID DESC LIMIT 1").Rows[0][0]);
+                string archivo = System.IO.Path.Combine(Qualenix.VariableSystem.Instance().dirDescargas.Replace("\\", "/"), num + ".xml");
+                var xml = System.Xml.Linq.XDocument.Load(archivo);
+                Assert.Equal("TORNILLO & TUERCA", (string)xml.Root.Element("D01").Attribute("Descripcion"));
+            }
+            finally
+            {
+                shell.Close();
+                Permiso("cbAbrirCajon", "SI");
+                Ejecutar("UPDATE FormulariosDetalles SET FAC_ELECTRONICA = 'NO', FAC_DOCUMENTO = '', ENVIO_TABLET = '', FAC_FASE = '' WHERE FORMULARIO = 'DOCUMENTO GENERAL POS'");
+                Ejecutar("UPDATE ARTICULOS SET DESCRIPCION1 = 'ARTICULO DE PRUEBA' WHERE CODIGO_ARTICULO = 'ART001'");
+            }
+        }
+
+        static void Ejecutar(string sql)
+        {
+            Ayuda.Iniciar();
+            new Qualenix.DBconMysql();
+            using (var cn = new MySqlConnection(Qualenix.VariableSystem.Instance().valores))
+            using (var cmd = new MySqlCommand(sql, cn))
+            {
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         [Fact]
         public void F12BuscaEnTodosLosCamposYF11PideLaCantidadDelArticuloElegido()
         {

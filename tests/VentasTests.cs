@@ -135,6 +135,30 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void UnaListaDinamicaConCostoDeMilOMasPoneElPrecioConSuFormula()
+        {
+            db.Update("DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO = 'ART-5'");
+            db.Update("INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-5', 'BISAGRA', 'A-5', '1200', '1200', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '2000')");
+            // A Spanish (Colombia) machine shows 1,200 as "1.200,00": the formula must still get 1200.
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-CO");
+            try
+            {
+                var (shell, form) = Abrir("FACTURA DE VENTA");
+                NuevoConTercero(form, "900100202");
+                AgregarLinea(form, "ART-5", "1");
+                Ayuda.SinErrores();
+                // PC+50% of the average cost 1,200.
+                Assert.Equal("1.800,00", Ayuda.Campo<DataGridView>(form, "DGDocumento").Rows[0].Cells["CLprecioUnisin"].Value);
+                shell.Close();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        [Fact]
         public void SinNitElDocumentoNoSeGuardaYLoDiceElFormulario()
         {
             var (shell, form) = Abrir("FACTURA DE VENTA");
@@ -158,6 +182,24 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.Contains(mensajes, m => m.Contains("Modificado FACTURA DE VENTA"));
             Assert.Equal("ENTREGAR EN PORTERIA", Valor("SELECT COMENTARIOS FROM MK_FV WHERE ID_con = '" + idcon + "'"));
+            shell.Close();
+        }
+
+        [Fact]
+        public void AlGuardarSeBorranLasLineasDeAsientoQueYaTeniaElNumero()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            NuevoConTercero(form, "900100200");
+            AgregarLinea(form, "ART-1", "2");
+            AgregarLinea(form, "ART-2", "4");
+            // Two journal lines left under the numbers this invoice is about to take.
+            string interno = Ayuda.Campo<TextBox>(form, "txNumInterno").Text;
+            string sistemas = Ayuda.Campo<ComboBox>(form, "CbConseSis").Text + "-" + Ayuda.Campo<TextBox>(form, "txNumSis").Text;
+            for (int i = 0; i < 2; i++)
+                db.Update("INSERT INTO MK_FV_RD (NOMBRE_TABLA, CONSECUTIVO_SISTEMA, NUMERO_INTERNO_DOC, NUMERO_DE_REF, CRE_DEB, VALOR, IDCON) VALUES ('MK_FV', '" + sistemas + "', '" + interno + "', 'CLI-900', 'D', '1.00', 'PRUEBA-RD')");
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal("0|4", Valor("SELECT CONCAT_WS('|', SUM(IDCON = 'PRUEBA-RD'), COUNT(*)) FROM MK_FV_RD WHERE NOMBRE_TABLA = 'MK_FV' AND CONSECUTIVO_SISTEMA = '" + sistemas + "' AND NUMERO_INTERNO_DOC = '" + interno + "'"));
             shell.Close();
         }
 
@@ -288,6 +330,22 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        [Fact]
+        public void UnAjusteConUnaLineaSinBodegaSeRecalculaSinFallar()
+        {
+            var (shell, form) = Abrir("AJUSTES DE INVENTARIO");
+            NuevoConTercero(form, "900100200");
+            Ayuda.Clic(form, "ToStripMasDocumento");
+            Escribir(form, 0, "CLReferencia", "ART-1");
+            Escribir(form, 0, "CLCantidad", "2");
+            // Removing a second line recalculates the lines left.
+            AgregarLinea(form, "ART-2", "1");
+            Ayuda.Clic(form, "ToStripMenosDocumento");
+            Ayuda.SinErrores();
+            Assert.Equal(1, Ayuda.Campo<DataGridView>(form, "DGDocumento").Rows.Count);
+            shell.Close();
+        }
+
         [Theory]
         [InlineData("900100200", "ACEPTADA POR LA DIAN", "00")]
         [InlineData("90010020X", "RECHAZADA POR LA DIAN", null)]
@@ -327,6 +385,26 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        [Fact]
+        public void UnAmpersandEnElNombreYLaDescripcionNoDanaLaFacturaElectronica()
+        {
+            db.Update("DELETE FROM Terceros WHERE NUMERO_DE_REF = 'CLI-906'");
+            db.Update("INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO, TIPO_DOC, REGIMEN_TRIBUTARIO, NACIONALIDAD, TIPO_PERSONA, CORREO1, DEPTO, CIUDAD) VALUES (NOW(), '900100206', 'FERRETERIA PEREZ & CIA', 'ANA', 'CLI-906', 'COLOMBIA PESOS COP', '1', 'Estatica', 'Activo', '100000000', '30', 'NIT', 'Responsable de IVA', 'Colombiana', 'Persona Juridica', 'compras@perez.co', 'BOGOTA D.C.', 'BOGOTA D.C.')");
+            db.Update("DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO = 'ART-4'");
+            db.Update("INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, LASTPRICE, ESTADODOCU, INVENTARIAR, TIPO_CLASE, CLASE_CONTABILIDAD, LISTA1) VALUES (NOW(), 'Articulos', 'ART-4', 'TORNILLO & TUERCA', 'A-4', '600', '600', 'Activo', 'SI', 'Nivel de Clase', 'MERCANCIAS', '1000')");
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            NuevoConTercero(form, "900100206");
+            AgregarLinea(form, "ART-4", "1");
+            Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            string num = Valor("SELECT NUMERO_SISTEMAS FROM MK_FV WHERE NITCC = '900100206' ORDER BY ID DESC LIMIT 1");
+            Assert.Equal("ACEPTADA POR LA DIAN", Valor("SELECT AUT_COMENTARIOS FROM MK_FV WHERE NUMERO_SISTEMAS = '" + num + "'"));
+            string xml = Encoding.UTF8.GetString(Convert.FromBase64String(Valor("SELECT ClXML FROM FAC_ARCHIVOS WHERE NUMERO_SISTEMAS = '" + num + "'")));
+            Assert.Contains("NombreReceptor=\"FERRETERIA PEREZ &amp; CIA\"", xml);
+            Assert.Contains("Descripcion=\"TORNILLO &amp; TUERCA\"", xml);
+            shell.Close();
+        }
+
         /// <summary>Copies the lines of the linkable document with that internal number (tab "Vinculados").</summary>
         static void Vincular(FormVentas form, string numero)
         {
@@ -357,6 +435,29 @@ namespace Zalnotor.Tests
             string idop = Valor("SELECT ID_con FROM MK_OP WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
             // Each copied line keeps the quote it came from.
             Assert.Equal("ART-1:2.00:MK_COT:" + numcot + ",ART-2:4.00:MK_COT:" + numcot, Valor("SELECT GROUP_CONCAT(CONCAT(CODIGO, ':', CANTIDAD, ':', COPIA_TABLA, ':', COPIA_NUM_INT) ORDER BY CODIGO) FROM MK_OP_DET WHERE ID_con = '" + idop + "'"));
+            shell2.Close();
+        }
+
+        [Fact]
+        public void ConDocumentoVinculadoUnClicEnUnaLineaVaciaNoFalla()
+        {
+            var (shell, orden) = Abrir("ORDEN DE COMPRA");
+            NuevoConTercero(orden, "900100200");
+            AgregarLinea(orden, "ART-1", "6");
+            Ayuda.Responder(() => Ayuda.Clic(orden, "BtGuardar"));
+            string numoc = Valor("SELECT CONSECUTIVO_INTERNO FROM MK_OC WHERE ID_con LIKE '%-900100200' ORDER BY ID DESC LIMIT 1");
+            shell.Close();
+
+            var (shell2, entrada) = Abrir("ENTRADA DE MERCANCIAS");
+            NuevoConTercero(entrada, "900100200");
+            Vincular(entrada, numoc);
+            Ayuda.Clic(entrada, "ToStripMasDocumento");
+            var grid = Ayuda.Campo<DataGridView>(entrada, "DGDocumento");
+            int fila = grid.Rows.Count - 1;
+            grid.CurrentCell = grid.Rows[fila].Cells["CLReferencia"];
+            Ayuda.Llamar(entrada, "DGDocumento_CellClick", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, fila));
+            Application.DoEvents();
+            Ayuda.SinErrores();
             shell2.Close();
         }
 
@@ -544,6 +645,40 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.Contains(mensajes, m => m.StartsWith("Pagos Recibidos del documento: FACTURA DE VENTA"));
             shell.Close();
+        }
+
+        [Fact]
+        public void UnaFacturaPagadaConCentavosQuedaPagadaTotal()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            string idcon = GuardarFactura(form, new List<string>());
+            var fila = db.Select("SELECT CONSECUTIVO_INTERNO, NUMERO_SISTEMAS FROM MK_FV WHERE ID_con = '" + idcon + "'").Rows[0];
+            // 0.01 paid out, 4,659.77 received and 0.22 reconciled: exactly the total of 4,660.00,
+            // though the three doubles add up to 4660.000000000001.
+            string[] tablas = { "PE_PE", "PR_PR", "PR_RNC" };
+            string[] valores = { "0.01", "4,659.77", "0.22" };
+            for (int t = 0; t < tablas.Length; t++)
+            {
+                db.Update("DELETE FROM " + tablas[t] + "_DET WHERE CONSECUTIVO_INTERNO = 'PRUEBA-PAGO'");
+                db.Update("DELETE FROM " + tablas[t] + " WHERE CONSECUTIVO_INTERNO = 'PRUEBA-PAGO'");
+                db.Update("INSERT INTO " + tablas[t] + " (CONSECUTIVO_INTERNO) VALUES ('PRUEBA-PAGO')");
+                db.Update("INSERT INTO " + tablas[t] + "_DET (CONSECUTIVO_INTERNO, OP_NUMEROINTERNO, OP_NUMEROSISTEMA, OP_TIPODOCUMENTO, OP_NOMBRETABLA, OP_VALORABONO) VALUES ('PRUEBA-PAGO', '" + fila[0] + "', '" + fila[1] + "', 'FACTURA DE VENTA', 'MK_FV', '" + valores[t] + "')");
+            }
+            try
+            {
+                Ayuda.Clic(form, "BtAnticipos");
+                Ayuda.SinErrores();
+                Assert.Equal("Pagado Total", Valor("SELECT ESTADO_CARTERA FROM MK_FV WHERE ID_con = '" + idcon + "'"));
+            }
+            finally
+            {
+                foreach (string tabla in tablas)
+                {
+                    db.Update("DELETE FROM " + tabla + "_DET WHERE CONSECUTIVO_INTERNO = 'PRUEBA-PAGO'");
+                    db.Update("DELETE FROM " + tabla + " WHERE CONSECUTIVO_INTERNO = 'PRUEBA-PAGO'");
+                }
+                shell.Close();
+            }
         }
 
         [Fact]
