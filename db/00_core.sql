@@ -1,4 +1,4 @@
--- Core tables shared by most forms (issue 2). Loaded by db/setup into the program's database
+-- Core tables shared by most forms. Loaded by db/setup into the program's database
 -- (ZALNOTOR_DB) before the other db/*.sql files. Column names are spelled as the code in src/
 -- spells them (lower_case_table_names=0: case matters). Types are permissive: the code writes
 -- amounts as text with thousands separators and runs with sql_mode="".

@@ -1,4 +1,4 @@
--- Sales and purchase documents (issue 5): FormVentas' document tables, document types, number
+-- Sales and purchase documents: FormVentas' document tables, document types, number
 -- series, accounts for the journal, the e-invoice templates and INSERTAR_REGISTRO_DIARIO_TABLA.
 -- Loaded after 00_core.sql, whose tables (FormulariosDetalles, modulos, series, RIG, Terceros,
 -- ARTICULOS, PLANTILLA_RD ...) it uses.

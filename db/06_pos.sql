@@ -1,4 +1,4 @@
--- Point of sale (issue 6): VentasForm's document types, their tables, the default POS customer and
+-- Point of sale: VentasForm's document types, their tables, the default POS customer and
 -- the SPLIT_STR function of the e-invoice queries. Loaded after 00_core.sql and 05_ventas.sql.
 --
 -- Document types: REFERENCIA 'MK' (the POS lists the user's MK types), tables MK_<NOMBRE>,

@@ -1,4 +1,4 @@
--- Treasury (issue 7): payments received and made, advances, reconciliations.
+-- Treasury: payments received and made, advances, reconciliations.
 -- Document types (FormulariosDetalles) -> tables REFERENCIA_NOMBRE, each with <tbl>_DET (one row per
 -- paid document line, OP_*) and <tbl>_RD (journal, shape of PLANTILLA_RD):
 --   PAGOS RECIBIDOS -> PR_PR              PAGOS EFECTUADOS -> PE_PE
@@ -108,7 +108,7 @@ INSERT INTO PUC (CUENTA, NOMBRE, NOMBRE_NIFF, NATURALEZA) VALUES
   ('280505', 'DE CLIENTES', 'ANTICIPOS DE CLIENTES', 'CREDITO'),
   ('28050501', 'DE CLIENTES', 'ANTICIPOS DE CLIENTES', 'CREDITO');
 
--- The sales invoice a payment received settles: FormVentas (issue 5) owns MK_FV and its document
+-- The sales invoice a payment received settles: FormVentas owns MK_FV and its document
 -- type; these statements only add what is missing when db/05_ventas.sql has not created them.
 INSERT INTO FormulariosDetalles (FORMULARIO, NOMBRE, REFERENCIA, INVENTARIOS, METODO_INVENTARIO, CARTERA, METODO_CARTERA, CONTABILIDAD, METODO_CONTABILIDAD, COMPORTAMIENTO)
   SELECT 'FACTURA DE VENTA', 'FV', 'MK', 'SI', 'Salida', 'SI', 'Pagos Recibidos', 'SI', 'Ventas', 'Ventas'

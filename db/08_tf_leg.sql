@@ -1,4 +1,4 @@
--- Issue 8: deposits and transfers (TF), bank receipts (TF), legalisations (LEG), payroll novelties (NOV).
+-- Deposits and transfers (TF), bank receipts (TF), legalisations (LEG), payroll novelties (NOV).
 -- Document types (FormulariosDetalles), number series (TablaConsecutivosSistemas), permissions, the
 -- document tables <REFERENCIA>_<NOMBRE> with their _DET lines and _RD journal lines, the accounts
 -- the journal procedures post to, and the procedures INSERTAR_REGISTRO_DIARIO_TABLA_TF / _LEG.

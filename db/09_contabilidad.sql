@@ -1,4 +1,4 @@
--- Accounting journal (RegistroDiario1) and the tax/withholding catalogue (RIG), issue 9.
+-- Accounting journal (RegistroDiario1) and the tax/withholding catalogue (RIG).
 -- Needs the core tables of 00_core.sql (FormulariosDetalles, TablaConsecutivosSistemas, CONT_RD,
 -- CONT_RD_DOC, PUC, RIG).
 

@@ -1,4 +1,4 @@
--- Issue 11 (master data): tables of Articulos, SociosNegocio, PermisosModulos, NominaEmpresas and
+-- Master data: tables of Articulos, SociosNegocio, PermisosModulos, NominaEmpresas and
 -- SistemasBusquedasSimple, with the columns the code uses. Core tables that these forms share are
 -- created in 00_core.sql; the columns they need from them are added here when missing.
 CREATE TABLE IF NOT EXISTS TerTelefonos (

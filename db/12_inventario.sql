@@ -1,4 +1,4 @@
--- Inventory reports (issue 12): the transfer type that the stock-by-warehouse report and the kardex
+-- Inventory reports: the transfer type that the stock-by-warehouse report and the kardex
 -- read by name (TRASLADOS DE ALMACENES: each line moves CANTIDAD out of BE into BS), on the MK
 -- document template of 05_ventas.sql.
 CALL CREAR_TABLAS_MK('TA');

@@ -1,4 +1,4 @@
--- Shell tab host (issue 4): MenuParent4's "+" menu opens FormVentas as FACTURA DE VENTA
+-- Shell tab host: MenuParent4's "+" menu opens FormVentas as FACTURA DE VENTA
 -- (05_ventas.sql) and as DOCUMENTO GENERAL, the sales document without electronic invoice or
 -- journal posting, kept in the MK_DG tables (05_ventas.sql makes them). Its modulos rows are in
 -- 00_core.sql. Loaded after 05_ventas.sql; skipped if another file already gives the type.

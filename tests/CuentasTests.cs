@@ -10,7 +10,7 @@ using Zalnotor.Qualenix;
 namespace Zalnotor.Tests
 {
     /// <summary>
-    /// Issue 16, point 3: the seeded chart has posting accounts of the code's level (8 characters),
+    /// The seeded chart has posting accounts of the code's level (8 characters),
     /// and the seeded postings use them.
     /// </summary>
     public class CuentasTests

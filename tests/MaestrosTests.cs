@@ -10,7 +10,7 @@ using Zalnotor.Qualenix;
 
 namespace Zalnotor.Tests
 {
-    /// <summary>Master data (issue 11): items, business partners, permissions, payroll companies
+    /// <summary>Master data: items, business partners, permissions, payroll companies
     /// and the shared lookup dialog, each driven through the form the shell opens.</summary>
     public class MaestrosTests
     {
@@ -522,7 +522,7 @@ namespace Zalnotor.Tests
             d.Close();
         }
 
-        /// <summary>Issue 25: after Nuevo no control, tool-strip item or designed column of these
+        /// <summary>After Nuevo no control, tool-strip item or designed column of these
         /// screens shows its own name, and the boxes a save reads (for the permission screen, the combos that
         /// govern FormVentas' buttons and columns) stand in view with a caption to their left or just above.</summary>
         [Theory]

@@ -11,7 +11,7 @@ using Zalnotor.POS.FormPOS;
 namespace Zalnotor.Tests
 {
     /// <summary>
-    /// Point of sale (issue 6): VentasForm as the shell opens it ("Punto de Venta", DOCUMENTO
+    /// Point of sale: VentasForm as the shell opens it ("Punto de Venta", DOCUMENTO
     /// GENERAL POS), scanning items, editing lines, paying through PagoInmediato_Pos and saving.
     /// </summary>
     public class PosTests

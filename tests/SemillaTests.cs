@@ -11,7 +11,7 @@ using Zalnotor.Qualenix;
 namespace Zalnotor.Tests
 {
     /// <summary>
-    /// Issue 16: the jobs a new user does on the seeded data of a fresh db/setup, through the forms
+    /// The jobs a new user does on the seeded data of a fresh db/setup, through the forms
     /// as the shell opens them (the seeded customer CLIENTE GENERAL, item ART001, RTF25, the
     /// legalisation type, permissions, RIG's e-invoice codes).
     /// </summary>

@@ -11,7 +11,7 @@ using Zalnotor.Qualenix;
 namespace Zalnotor.Tests
 {
     /// <summary>
-    /// Treasury (issue 7): payments received, reconciliations, restoring balances, pay-now dialog.
+    /// Treasury: payments received, reconciliations, restoring balances, pay-now dialog.
     /// Each test starts from a sales invoice MK_FV (FVT-1) of its own customer for 1000 with
     /// nothing paid, and with the treasury tables empty.
     /// </summary>

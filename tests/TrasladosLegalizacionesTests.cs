@@ -10,7 +10,7 @@ using Zalnotor.Qualenix;
 namespace Zalnotor.Tests
 {
     /// <summary>
-    /// Issue 8: deposits and transfers, bank receipts, legalisations and payroll novelties, each
+    /// Deposits and transfers, bank receipts, legalisations and payroll novelties, each
     /// opened from the shell's sidebar, filled as a person would and saved into the database.
     /// </summary>
     public class TrasladosLegalizacionesTests
