@@ -183,9 +183,9 @@ namespace Zalnotor.Formularios
                 // The status checks compare both amounts rounded to cents. When total exceeds the
                 // document total, none of the three match and Estado stays empty, as in
                 // RestablecerCartera.
-                if (Math.Round(total, 2) < Math.Round(Convert.ToDouble(doctotal), 2) && Math.Round(total, 2) == 0) Estado = "Sin Pagar";
-                if (Math.Round(total, 2) < Math.Round(Convert.ToDouble(doctotal), 2) && Math.Round(total, 2) > 0) Estado = "Abona";
-                if (Math.Round(total, 2) == Math.Round(Convert.ToDouble(doctotal), 2)) Estado = "Pagado Total";
+                if (Math.Round(total, 2) < Math.Round(doctotal, 2) && Math.Round(total, 2) == 0) Estado = "Sin Pagar";
+                if (Math.Round(total, 2) < Math.Round(doctotal, 2) && Math.Round(total, 2) > 0) Estado = "Abona";
+                if (Math.Round(total, 2) == Math.Round(doctotal, 2)) Estado = "Pagado Total";
 
                 // Same balance as the SALDO TOTAL row, stored as grouped text like the other CAR_
                 // columns.
