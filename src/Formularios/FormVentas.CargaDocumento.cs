@@ -470,7 +470,6 @@ namespace Zalnotor.Formularios
             BtNuevo.Text = "Nuevo (F4)"; BtModificar.Text = "Modificar";
             BtGuardar.Enabled = false; BtNuevo.Enabled = true; BtModificar.Enabled = true;
             DGDocumento.Update(); DGDocumento.Refresh();
-            myTimer.Stop();
         }
         private void BtVerVincular_Click(object sender, EventArgs e)
         {
