@@ -820,10 +820,10 @@ namespace Zalnotor.Formularios
                     // change the values already computed.
                     vPR = Convert.ToDouble(textForm == "PAGOS EFECTUADOS" ? aCAR_VALOR_PE : aCAR_VALOR_PR);
                     vRestaTotalPago = vPR + vAbonoTotal;
-                    // Example: RECON 0, stored total 200 and payment 300 give a new
-                    // CAR_VALOR_TOTAL of 500. With an invoice amount of 1000, vSaldoACTU becomes
-                    // 500.
-                    vSaldoActualReconciliacion = vRECON + vTOTAL + vAbonoTotal;
+                    // The stored total already holds the reconciliations. Example: stored total
+                    // 200 and payment 300 give a new CAR_VALOR_TOTAL of 500. With an invoice
+                    // amount of 1000, vSaldoACTU becomes 500.
+                    vSaldoActualReconciliacion = vTOTAL + vAbonoTotal;
                     vSaldoACTU = vTOTALFACTURA - vSaldoActualReconciliacion;
 
                     String stringUpAC = "";

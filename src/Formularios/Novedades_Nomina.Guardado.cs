@@ -519,12 +519,12 @@ namespace Zalnotor.Formularios
                     especi6 = Convert.ToDouble(TotalValor);
 
                     // especi2 adds the new payment to the amount already paid for this form, and
-                    // especi3 adds the payment to the stored reconciliation and total. For
-                    // example, recon 0, total 100, paid 100 and a payment of 50 give PR/PE 150
-                    // and CAR_VALOR_TOTAL 150.
+                    // especi3 adds the payment to the stored total, which already holds the
+                    // reconciliations. For example, total 100, paid 100 and a payment of 50 give
+                    // PR/PE 150 and CAR_VALOR_TOTAL 150.
                     trespuesta = Convert.ToDouble(textForm == "PAGOS EFECTUADOS" ? CValPE : CValPR);
                     especi2 = trespuesta + especi4;
-                    especi3 = resultado + precistotal + especi4;
+                    especi3 = precistotal + especi4;
                     especi1 = especi6 - especi3;
                     resp1 = "";
                     resp2 = "";
