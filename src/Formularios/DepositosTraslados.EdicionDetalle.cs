@@ -169,10 +169,10 @@ namespace Zalnotor.Formularios
                 if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value != null)
                 {
                     // Any text containing E/e is taken as "Entran" before S/s is checked, so an
-                    // entry containing both letters becomes "Entran", except the "Salen" label
-                    // itself, which is kept; anything else, including an empty cell, defaults to
-                    // "Entran".
-                    if ((DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("e")) && DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString() != "Salen")
+                    // entry containing both letters becomes "Entran", except text holding the
+                    // word "Salen" in any case, which becomes "Salen"; anything else, including
+                    // an empty cell, defaults to "Entran".
+                    if ((DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("e")) && !DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().ToLowerInvariant().Contains("salen"))
                     {
                         DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value = "Entran";
                     }

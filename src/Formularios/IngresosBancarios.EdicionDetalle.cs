@@ -177,9 +177,10 @@ namespace Zalnotor.Formularios
                     if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value != null)
                     {
                         // Any 'E' or 'e' in the text takes precedence over 'S', so text containing
-                        // both letters maps to "Entran", except the "Salen" label itself, which is
-                        // kept. An empty or unrecognised value also defaults to "Entran".
-                        if ((DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("e")) && DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString() != "Salen")
+                        // both letters maps to "Entran", except text holding the word "Salen" in
+                        // any case, which becomes "Salen". An empty or unrecognised value also
+                        // defaults to "Entran".
+                        if ((DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("E") || DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().Contains("e")) && !DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value.ToString().ToLowerInvariant().Contains("salen"))
                         {
                             DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLe_s"].Value = "Entran";
                         }
