@@ -805,7 +805,6 @@ namespace Zalnotor.Formularios
 
 
                     Double vPR = 0;
-                    Double vRECON = Convert.ToDouble(aCAR_VALOR_RECON);
                     Double vTOTAL = Convert.ToDouble(aCAR_VALOR_TOTAL);
                     Double vSaldoACTU = 0;
 

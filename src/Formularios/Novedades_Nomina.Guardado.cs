@@ -495,7 +495,7 @@ namespace Zalnotor.Formularios
                     string CValPE = "";
                     string CValTotal = "";
                     string CValSaldo = "";
-                    double trespuesta, resultado, precistotal, especi1, especi2, especi3, especi4, especi5, especi6;
+                    double trespuesta, precistotal, especi1, especi2, especi3, especi4, especi5, especi6;
                     string resp1, resp2;
 
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -511,7 +511,6 @@ namespace Zalnotor.Formularios
                     }
 
                     trespuesta = 0.0;
-                    resultado = Convert.ToDouble(CValRecon);
                     precistotal = Convert.ToDouble(CValTotal);
                     especi1 = 0.0; especi2 = 0.0; especi3 = 0.0;
                     especi4 = Convert.ToDouble(CRAbonoTotal);

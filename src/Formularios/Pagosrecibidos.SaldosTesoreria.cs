@@ -85,8 +85,7 @@ namespace Zalnotor.Formularios
 
                     }
 
-                    double CarValorPr = 0, CarValorRecon = 0, CarValorPE = 0;
-                    CarValorRecon = Convert.ToDouble(CAR_VALOR_RECON);
+                    double CarValorPr = 0, CarValorPE = 0;
                     CarValorPE = Convert.ToDouble(CAR_VALOR_TOTAL);
                     double CarValorPRefAC = 0;
                     double CarValorPREFUP = 0;
