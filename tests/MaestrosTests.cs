@@ -522,6 +522,25 @@ namespace Zalnotor.Tests
             d.Close();
         }
 
+        /// <summary>Opened from the lookup dialog, the partner form stays open when the user answers
+        /// No to cancelling.</summary>
+        [Fact]
+        public void CancelarConNoDejaAbiertoElSocio()
+        {
+            var d = new SistemasBusquedasSimple { NuevaVentanaTerceros = true };
+            d.Show();
+            DialogResult? tras = null;
+            EnDialogo<SociosNegocio>(() => Ayuda.Clic(d, "BtCrear"), s =>
+            {
+                Ayuda.Responder(() => Ayuda.Clic(s, "BtCancelar"), DialogResult.No);
+                tras = s.DialogResult;
+                s.Close();
+            });
+            Ayuda.SinErrores();
+            Assert.Equal(DialogResult.None, tras);
+            d.Close();
+        }
+
         /// <summary>After Nuevo no control, tool-strip item or designed column of these
         /// screens shows its own name, and the boxes a save reads (for the permission screen, the combos that
         /// govern FormVentas' buttons and columns) stand in view with a caption to their left or just above.</summary>

@@ -422,12 +422,12 @@ namespace Zalnotor.Formularios
                 cargarTablaDir(true);
                 cargarTablaTel(true);
                 cargarTabla();
-            }
 
-            if (show_dialog == "SI")
-            {
-                DialogResult = DialogResult.Cancel;
-                Close();
+                if (show_dialog == "SI")
+                {
+                    DialogResult = DialogResult.Cancel;
+                    Close();
+                }
             }
         }
 
