@@ -541,6 +541,41 @@ namespace Zalnotor.Tests
             d.Close();
         }
 
+        /// <summary>A partner modified without typing a new access key keeps its stored MD5.</summary>
+        [Fact]
+        public void ModificarSinClaveNuevaConservaLaClave()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<SociosNegocio>("Socios de Negocio");
+            string refe = CrearSocio(f, Unico("4"), "SOCIO CLAVE INTACTA", "clave1");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            C<TextBox>(f, "txNombre").Text = "SOCIO CLAVE INTACTA 2";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(Md5("clave1"), Valor($"SELECT CLAVE_ACCESO FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
+            shell.Close();
+        }
+
+        /// <summary>A contact turned into a third party keeps its stored access key.</summary>
+        [Fact]
+        public void UnContactoConvertidoConservaLaClave()
+        {
+            string nit = Unico("4");
+            new DBconMysql().Insert($"INSERT INTO TerContactos (FC, TS, NITCC, NOMBRES, NUMERO_DE_REF, ESTADO, CLAVE_ACCESO) VALUES (NOW(), 'Contacto', '{nit}', 'CONTACTO CON CLAVE', 'C{nit}', 'Activo', MD5('clave1'))");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<SociosNegocio>("Socios de Negocio");
+            C<TabControl>(f, "tabControl1").SelectedIndex = 1;
+            C<TextBox>(f, "txBusquedaSimple").Text = nit;
+            Pulsar(f, "Buscar");
+            var grid = C<DataGridView>(f, "dataGHisto");
+            grid.CurrentCell = grid.Rows[0].Cells["NITCC"];
+            Ayuda.Responder(() => Ayuda.Llamar(f, "dataGHisto_CellDoubleClick", grid, null));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            C<ComboBox>(f, "cbTipoLista").SelectedItem = "Tercero";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(Md5("clave1"), Valor($"SELECT CLAVE_ACCESO FROM Terceros WHERE CONVERTIDO_TC = 'C{nit}'"));
+            shell.Close();
+        }
+
         /// <summary>After Nuevo no control, tool-strip item or designed column of these
         /// screens shows its own name, and the boxes a save reads (for the permission screen, the combos that
         /// govern FormVentas' buttons and columns) stand in view with a caption to their left or just above.</summary>

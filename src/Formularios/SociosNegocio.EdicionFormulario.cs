@@ -540,6 +540,8 @@ namespace Zalnotor.Formularios
             return MySqlHelper.EscapeString(valor ?? "");
         }
 
+        // CLAVE_ACCESO keeps its stored hash when the box still shows it (loading a record puts the
+        // hash there); any other text is stored as its MD5.
         private void ModificarTablas()
         {
             if (ingresaContacaTercero)
@@ -588,7 +590,7 @@ namespace Zalnotor.Formularios
                         "\tWEB1='" + EscaparSql(txWeb1.Text) + "'," +
                         "\tWEB2='" + EscaparSql(txWeb2.Text) + "'," +
                         "\tTECNICO='" + EscaparSql(txTecnico.Text) + "'," +
-                        "\tCLAVE_ACCESO=MD5('" + EscaparSql(txClaveAcceso.Text) + "')," +
+                        "\tCLAVE_ACCESO=IF(CLAVE_ACCESO='" + EscaparSql(txClaveAcceso.Text) + "', CLAVE_ACCESO, MD5('" + EscaparSql(txClaveAcceso.Text) + "'))," +
                         "\tUASIGNADO='" + EscaparSql(cbuserOperativo.Text) + "'," +
                         "\tCLASE='" + EscaparSql(txNumRef.Text) + "'," +
                         "\tCONDICIONES_DE_PAGO='" + EscaparSql(CBcondicionesPago.Text) + "'," +
@@ -651,7 +653,7 @@ namespace Zalnotor.Formularios
                         "\tWEB1='" + EscaparSql(txWeb1.Text) + "'," +
                         "\tWEB2='" + EscaparSql(txWeb2.Text) + "'," +
                         "\tTECNICO='" + EscaparSql(txTecnico.Text) + "'," +
-                        "\tCLAVE_ACCESO=MD5('" + EscaparSql(txClaveAcceso.Text) + "')," +
+                        "\tCLAVE_ACCESO=IF(CLAVE_ACCESO='" + EscaparSql(txClaveAcceso.Text) + "', CLAVE_ACCESO, MD5('" + EscaparSql(txClaveAcceso.Text) + "'))," +
                         "\tUASIGNADO='" + EscaparSql(cbuserOperativo.Text) + "'," +
                         "\tCLASE='" + EscaparSql(txNumRef.Text) + "'," +
                         "\tCONDICIONES_DE_PAGO='" + EscaparSql(CBcondicionesPago.Text) + "'," +
@@ -714,7 +716,7 @@ namespace Zalnotor.Formularios
                         "\tWEB1='" + EscaparSql(txWeb1.Text) + "'," +
                         "\tWEB2='" + EscaparSql(txWeb2.Text) + "'," +
                         "\tTECNICO='" + EscaparSql(txTecnico.Text) + "'," +
-                        "\tCLAVE_ACCESO=MD5('" + EscaparSql(txClaveAcceso.Text) + "')," +
+                        "\tCLAVE_ACCESO=IF(CLAVE_ACCESO='" + EscaparSql(txClaveAcceso.Text) + "', CLAVE_ACCESO, MD5('" + EscaparSql(txClaveAcceso.Text) + "'))," +
                         "\tUASIGNADO='" + EscaparSql(cbuserOperativo.Text) + "'," +
                         "\tCLASE='" + EscaparSql(txNumRef.Text) + "'," +
                         "\tCONDICIONES_DE_PAGO='" + EscaparSql(CBcondicionesPago.Text) + "'," +
