@@ -278,6 +278,25 @@ namespace Zalnotor.Tests
         }
 
         [Fact]
+        public void BorrarLaUnicaLineaDejaLaVentaEnCeroYNoSeCobra()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                int antes = Convert.ToInt32(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]);
+                Escanear(f, "ART001", "2");
+                Tecla(f, Keys.Delete);
+                Assert.Equal(0, Grid(f).Rows.Count);
+                Assert.Equal("0", Ayuda.Campo<TextBox>(f, "txTotal").Text);
+                Assert.Equal(0, Ayuda.Campo<DataTable>(f, "TB_retnciones_Todas").Rows.Count);
+                Assert.Empty(ConDialogos(() => Tecla(f, Keys.F8), d => false));
+                Ayuda.SinErrores();
+                Assert.Equal(antes, Convert.ToInt32(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]));
+            }
+            finally { shell.Close(); }
+        }
+
+        [Fact]
         public void UnaVentaSinLineasNoAbreElPagoNiSeGuarda()
         {
             var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");

@@ -346,6 +346,20 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        [Fact]
+        public void SinLineasElRecalculoDejaRetencionesYTotalesEnCero()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            NuevoConTercero(form, "900100200");
+            AgregarLinea(form, "ART-1", "2");
+            Ayuda.Clic(form, "ToStripMenosDocumento");
+            Ayuda.Clic(form, "Btret");
+            Ayuda.SinErrores();
+            Assert.Equal("0|0|0", Ayuda.Campo<TextBox>(form, "txSubtotal").Text + "|" + Ayuda.Campo<TextBox>(form, "txret").Text + "|" + Ayuda.Campo<TextBox>(form, "txTotal").Text);
+            Assert.Equal(0, Ayuda.Campo<DataTable>(form, "TB_retnciones_Todas").Rows.Count);
+            shell.Close();
+        }
+
         [Theory]
         [InlineData("900100200", "ACEPTADA POR LA DIAN", "00")]
         [InlineData("90010020X", "RECHAZADA POR LA DIAN", null)]

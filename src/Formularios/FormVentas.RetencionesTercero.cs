@@ -467,6 +467,13 @@ namespace Zalnotor.Formularios
                 coletras();
                 cargarcamposdeUsuario();
             }
+            else
+            {
+                // With no lines left, the withholdings and totals of the removed lines go too.
+                TB_retnciones_Todas.Clear();
+                TB_retnciones_Finales.Clear();
+                txDesc.Text = txSubtotal.Text = txTotal.Text = "0";
+            }
         }
 
         /// <summary>

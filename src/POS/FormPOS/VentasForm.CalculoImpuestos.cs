@@ -1358,6 +1358,13 @@ namespace Zalnotor.POS.FormPOS
                 coletras();
                 cargarcamposdeUsuario();
             }
+            else
+            {
+                // With no lines left, the withholdings and totals of the removed lines go too.
+                TB_retnciones_Todas.Clear();
+                TB_retnciones_Finales.Clear();
+                txDesc.Text = txSubtotal.Text = txTotal.Text = "0";
+            }
         }
 
     }

@@ -232,6 +232,11 @@ namespace Zalnotor.POS.FormPOS
 
                 }
             }
+            else
+            {
+                // The last line was removed: the totals are recalculated with none.
+                SumarTotales_REt_IMP();
+            }
         }
 
 
