@@ -353,7 +353,6 @@ namespace Zalnotor.Tests
             NuevoConTercero(form, "900100200");
             AgregarLinea(form, "ART-1", "2");
             Ayuda.Clic(form, "ToStripMenosDocumento");
-            Ayuda.Clic(form, "Btret");
             Ayuda.SinErrores();
             Assert.Equal("0|0|0", Ayuda.Campo<TextBox>(form, "txSubtotal").Text + "|" + Ayuda.Campo<TextBox>(form, "txret").Text + "|" + Ayuda.Campo<TextBox>(form, "txTotal").Text);
             Assert.Equal(0, Ayuda.Campo<DataTable>(form, "TB_retnciones_Todas").Rows.Count);

@@ -388,6 +388,11 @@ namespace Zalnotor.Formularios
 
                 }
             }
+            else
+            {
+                // The last line was removed: the totals are recalculated with none.
+                SumarTotales_REt_IMP();
+            }
         }
 
         private void BtActVincular_Click(object sender, EventArgs e)
