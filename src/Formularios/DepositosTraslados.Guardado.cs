@@ -502,14 +502,18 @@ namespace Zalnotor.Formularios
                     }
 
                     double f1 = 0;
-                    double f2 = Convert.ToDouble(CAR_VALOR_RECON); ; double f3 = Convert.ToDouble(CAR_VALOR_TOTAL); double f4 = 0, f5 = 0, f6 = 0;
+                    double f3 = Convert.ToDouble(CAR_VALOR_TOTAL); double f4 = 0, f5 = 0, f6 = 0;
 
                     double f7 = Convert.ToDouble(ST_AbonoTotal), f8 = Convert.ToDouble(ST_SaldoFactura), f9 = Convert.ToDouble(ST_Importe);
 
+                    // f1 is the amount already paid for this form, so f5 is the accumulated paid
+                    // amount.
+                    f1 = Convert.ToDouble(textForm == "PAGOS EFECTUADOS" ? CAR_VALOR_PE : CAR_VALOR_PR);
                     f5 = f1 + f7;
-                    // Worked example: reconciled 100, previous total 300 and abono 200 give f5 =
-                    // 200 and f6 = 600. With an importe of 1000, f4 = 1000 - 600 = 400.
-                    f6 = f2 + f3 + f5;
+                    // The stored total already holds the reconciliations. Worked example: paid
+                    // 100, previous total 300 and abono 200 give f5 = 300 and f6 = 500. With an
+                    // importe of 1000, f4 = 1000 - 500 = 500.
+                    f6 = f3 + f7;
                     f4 = f9 - f6;
 
                     string Actualizar = ""; string rta = "";

@@ -282,7 +282,6 @@ namespace Zalnotor.Formularios
 
 
                     double CAR_VALOR_PLac = 0;
-                    double CAR_VALOR_RECONdb = Convert.ToDouble(TCAR_VALOR_RECON);
                     double CAR_VALOR_TOTALdb = Convert.ToDouble(TCAR_VALOR_TOTAL);
                     double CAR_SALDOdb = 0;
 
@@ -293,8 +292,11 @@ namespace Zalnotor.Formularios
                     double CAR_VALOR_SaldoFactura = Convert.ToDouble(aDRSaldoFactura);
                     double CAR_VALOR_Total = Convert.ToDouble(aCRImporte);
 
+                    // CAR_VALOR_PLac is the amount already paid for this form. The stored total
+                    // already holds the reconciliations, so only the new payment is added to it.
+                    CAR_VALOR_PLac = Convert.ToDouble(textForm == "PAGOS EFECTUADOS" ? TCAR_VALOR_PE : TCAR_VALOR_PR);
                     CAR_VALOR_PR = CAR_VALOR_PLac + CAR_VALOR_origen;
-                    CAR_VALOR_SUMAab = CAR_VALOR_RECONdb + CAR_VALOR_TOTALdb + CAR_VALOR_PR;
+                    CAR_VALOR_SUMAab = CAR_VALOR_TOTALdb + CAR_VALOR_origen;
                     CAR_SALDOdb = CAR_VALOR_Total - CAR_VALOR_SUMAab;
 
 
