@@ -445,7 +445,7 @@ namespace Zalnotor.Formularios
                 ST_SaldoFactura = DGRelacion.Rows[r.Index].Cells["DRSaldoFactura"].Value.ToString();
                 ST_valorEstado = DGRelacion.Rows[r.Index].Cells["CRValorEstadoCartera"].Value.ToString();
 
-                string ST_checkcel = DGRelacion.Rows[r.Index].Cells["CRcheked"].Value.ToString();
+                string ST_checkcel = Convert.ToString(DGRelacion.Rows[r.Index].Cells["CRcheked"].Value);
                 string chekAc = "";
 
                 if (DGRelacion.Rows[r.Index].Cells["CRcheked"].Value != null)
