@@ -371,6 +371,55 @@ namespace Zalnotor.Tests
             finally { shell.Close(); }
         }
 
+        /// <summary>Shows every level again, as a person picking TODOS in the level box.</summary>
+        static DataTable TodosLosNiveles(Form f)
+        {
+            Ayuda.Campo<ComboBox>(f, "CBnivel").Text = "TODOS";
+            Ayuda.Llamar(f, "CBnivel_SelectedIndexChanged", f, EventArgs.Empty);
+            return Grid(f);
+        }
+
+        /// <summary>
+        /// A six-digit account without sub-accounts takes postings of its own (413510, credit 80 in
+        /// February 2034): its row shows them, as its parent 4135 does.
+        /// </summary>
+        [Theory]
+        [InlineData("Balance de Prueba con Vista")]
+        [InlineData("Balance de Prueba por Tercero")]
+        [InlineData("Balance de Cuentas")]
+        [InlineData("Libros Contables")]
+        [InlineData("Balance General")]
+        [InlineData("Estado de Resultados")]
+        public void UnaCuentaDeSeisDigitosConMovimientosPropiosLosMuestra(string nodo)
+        {
+            var db = new DBconMysql();
+            db.Insert("INSERT INTO PUC (CUENTA, NOMBRE, NOMBRE_NIFF) VALUES ('413510', 'VENTAS EXENTAS', 'VENTAS EXENTAS NIIF')");
+            db.Insert("INSERT INTO PRUEBA_INFORMES (CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, FORMULARIO, NITCC, NUMERO_DE_REF, ESTADO, FC, FCONTABLE, CC) VALUES " +
+                "('PI-8', 'FV-8', 'PRUEBA INFORMES', 'PRUEBA INFORMES', '900100', 'C900100', '', '2034-02-10 10:00:00', '2034-02-10 10:00:00', 'Ventas')");
+            db.Insert("INSERT INTO PRUEBA_INFORMES_RD (NUMERO_INTERNO_DOC, FORMULARIO, CUENTA_CONTABLE, CRE_DEB, VALOR, CONTABILIDAD, ESTADO, FC, FCONTABLE, CC, NITCC, NUMERO_DE_REF, NOMBRE_TER) VALUES " +
+                "('PI-8', 'PRUEBA INFORMES', '11050501', 'D', '80.00', 'F', '', '2034-02-10 10:00:00', '2034-02-10 10:00:00', 'Ventas', '900100', 'C900100', 'CLIENTE PRUEBA')," +
+                "('PI-8', 'PRUEBA INFORMES', '413510', 'C', '80.00', 'F', '', '2034-02-10 10:00:00', '2034-02-10 10:00:00', 'Ventas', '900100', 'C900100', 'CLIENTE PRUEBA')");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            try
+            {
+                Ejecutar(f, "2034-02-01", "2034-02-28");
+                DataTable t = TodosLosNiveles(f);
+                string c = t.Columns.Contains("Creditos") ? "Creditos" : "Credito";
+                Assert.Equal(80, Num(t.Rows.Cast<DataRow>().First(r => r["CUENTA"].ToString() == "4135")[c]));
+                // The detailed reports also list the posting itself under the title row.
+                var propias = t.Rows.Cast<DataRow>().Where(r => r["CUENTA"].ToString() == "413510").Select(r => Num(r[c])).ToList();
+                Assert.NotEmpty(propias);
+                Assert.All(propias, v => Assert.Equal(80, v));
+            }
+            finally
+            {
+                shell.Close();
+                db.Insert("DELETE FROM PRUEBA_INFORMES_RD WHERE NUMERO_INTERNO_DOC = 'PI-8'");
+                db.Insert("DELETE FROM PRUEBA_INFORMES WHERE CONSECUTIVO_INTERNO = 'PI-8'");
+                db.Insert("DELETE FROM PUC WHERE CUENTA = '413510'");
+            }
+        }
+
         /// <summary>Under the fiscal book the chart-of-accounts rows carry the fiscal account names.</summary>
         [Theory]
         [InlineData("Balance General")]

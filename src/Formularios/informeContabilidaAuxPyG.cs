@@ -820,12 +820,12 @@ namespace Zalnotor.Formularios
                 // above keep the debits and credits summed by the query.
                 if (nivelOriginal < 8)
                 {
-                    Debitoscalc = 0;
-                    Creditoscalc = 0;
+                    Debitoscalc = Convert.ToDouble(DebitoOriginal);
+                    Creditoscalc = Convert.ToDouble(CreditoOriginal);
 
                     // Every other row whose account begins with this account is added, at any
-                    // depth, and the row's own movement is left out. Example: for "41", the rows
-                    // "4135" with Debitos 100 and "413505" with Debitos 50 give 150.
+                    // depth, to the row's own movement. Example: for "41", the rows "4135" with
+                    // Debitos 100 and "413505" with Debitos 50 give 150.
                     foreach (DataRow dr in MiTablaDoc.Rows)
                     {
                         CuentaComp = dr["CUENTA"].ToString();
@@ -904,8 +904,8 @@ namespace Zalnotor.Formularios
                 // roll-up.
                 if (nivelOriginal < 8)
                     {
-                    Debitoscalc = 0;
-                    Creditoscalc = 0;
+                    Debitoscalc = Convert.ToDouble(DebitoOriginal);
+                    Creditoscalc = Convert.ToDouble(CreditoOriginal);
 
                     foreach (DataRow dr in MiTablaDoc1.Rows)
                     {

@@ -763,9 +763,9 @@ namespace Zalnotor.Formularios
         }
 
         /// <summary>
-        /// Rolls movement up to summary accounts. Every row with fewer than 8 digits gets the sum
-        /// of all rows whose CUENTA begins with its code, at any depth, and its own figures are
-        /// replaced. Rows come sorted by CUENTA ascending, so a parent is processed before its
+        /// Rolls movement up to summary accounts. Every row with fewer than 8 digits gets its own
+        /// figures plus the sum of all other rows whose CUENTA begins with its code, at any depth.
+        /// Rows come sorted by CUENTA ascending, so a parent is processed before its
         /// children and reads their figures before they are rolled up. For example, "11" adds
         /// "1105" at 100 and "110505" at 40, giving 140 debits.
         /// </summary>
@@ -780,8 +780,8 @@ namespace Zalnotor.Formularios
             double SumarDebitos = 0;
             double SumarCreditos = 0;
             double SumarSA = 0;
-            // The row's own Debitos and Creditos are read here but not added. Only descendants
-            // make up the total.
+            // The row's own Debitos and Creditos start the total, so an account that takes
+            // postings itself keeps them; the descendants are added to them.
             for (int i = 0; i < MiTablaDoc.Rows.Count; i++)
             {
                 CUENTA = (string)MiTablaDoc.Rows[i]["CUENTA"];
@@ -793,12 +793,12 @@ namespace Zalnotor.Formularios
 
                 if (Nivel < 8)
                 {
-                    SumarDebitos = 0;
-                    SumarCreditos = 0;
+                    SumarDebitos = Convert.ToDouble(Debitos);
+                    SumarCreditos = Convert.ToDouble(Creditos);
                     foreach (DataRow dr in MiTablaDoc.Rows)
                     {
                         CUENTAN = dr["CUENTA"].ToString();
-                        // Skipping the row itself keeps its pre-rollup figures out of its own
+                        // The row itself is skipped here, as its own figures already start the
                         // total.
                         if (CUENTA != CUENTAN)
                         {
@@ -862,8 +862,8 @@ namespace Zalnotor.Formularios
 
                 if (Nivel<8)
                 { 
-                SumarDebitos = 0;
-                SumarCreditos = 0;
+                SumarDebitos = Convert.ToDouble(Debitos);
+                SumarCreditos = Convert.ToDouble(Creditos);
                 foreach (DataRow dr in MiTablaDoc1.Rows)
                 {
                     CUENTAN = dr["CUENTA"].ToString();

@@ -576,9 +576,10 @@ namespace Zalnotor.Formularios
         }
 
         /// <summary>
-        /// Rolls amounts up the chart in MiTablaDoc. A row shorter than 8 digits gets the debits
-        /// and credits of every other row whose code starts with it. An 8-digit 'ATITULO' row gets
-        /// the sum of its own movement rows.
+        /// Rolls amounts up the chart in MiTablaDoc. An 'ATITULO' row shorter than 8 digits gets the
+        /// debits and credits of every other row whose code starts with it, its own movement rows
+        /// included. An 8-digit 'ATITULO' row gets the sum of its own movement rows. Movement rows
+        /// keep their own values.
         /// </summary>
         private void sumaranterioresreal()
         {
@@ -600,11 +601,11 @@ namespace Zalnotor.Formularios
                 sqlDEBITO = (String)MiTablaDoc.Rows[i]["Debitos"];
                 nivelinterno = Convert.ToInt32(MiTablaDoc.Rows[i]["Nivel"]);
                 sqlCUENTAANT = Convert.ToString(MiTablaDoc.Rows[i]["NATURALEZA"]);
-                // Example: row "11" adds every row starting with "11", such as "1105" and
-                // "11050501". Rows equal to "11" itself are skipped. Because "1105" comes later in
-                // the order, its cell still holds the raw 0 when "11" reads it, so amounts are not
-                // counted twice.
-                if (nivelinterno < 8)
+                // Example: title row "11" adds every row starting with "11", such as "1105" and
+                // "11050501". Only the title row of "11" itself is skipped. Because "1105" comes
+                // later in the order, its cell still holds the raw 0 when "11" reads it, so amounts
+                // are not counted twice.
+                if (nivelinterno < 8 & sqlCUENTAANT == "ATITULO")
                 {
                     creditos2 = 0;
                     debitos1 = 0;
@@ -612,7 +613,7 @@ namespace Zalnotor.Formularios
                     {
                         sqlCUENTA2 = row["CUENTA"].ToString();
 
-                        if (sqlCUENTA != sqlCUENTA2)
+                        if (sqlCUENTA != sqlCUENTA2 | row["NATURALEZA"].ToString() != "ATITULO")
                         {
                             int longitud1 = sqlCUENTA.Count();
                             int longitud2 = sqlCUENTA2.Count();
@@ -935,7 +936,7 @@ namespace Zalnotor.Formularios
                 sqlDEBITO = (String)MiTablaDoc1.Rows[i]["Debitos"];
                 nivelinterno = Convert.ToInt32(MiTablaDoc1.Rows[i]["Nivel"]);
                 sqlCUENTAANT = Convert.ToString(MiTablaDoc1.Rows[i]["NATURALEZA"]);
-                if (nivelinterno < 8)
+                if (nivelinterno < 8 & sqlCUENTAANT == "ATITULO")
                 {
                     creditos2 = 0;
                     debitos1 = 0;
@@ -943,7 +944,7 @@ namespace Zalnotor.Formularios
                     {
                         sqlCUENTA2 = row["CUENTA"].ToString();
 
-                        if (sqlCUENTA != sqlCUENTA2)
+                        if (sqlCUENTA != sqlCUENTA2 | row["NATURALEZA"].ToString() != "ATITULO")
                         {
                             int longitud1 = sqlCUENTA.Count();
                             int longitud2 = sqlCUENTA2.Count();

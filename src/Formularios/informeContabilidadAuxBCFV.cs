@@ -617,9 +617,9 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
 
     /// <summary>
     /// Rolls each account's debits and credits up from every longer account code that starts with
-    /// it, so a parent shows the sum of its descendants. Example: if account 11 has rows 1105 (D
-    /// 100) and 110505 (D 40), 11 gets D 140. The parent's own row is skipped by the equality test,
-    /// so only descendants count, not the parent's own movements.
+    /// it, so a parent shows its own movements plus those of its descendants. Example: if account
+    /// 11 has rows 1105 (D 100) and 110505 (D 40), 11 gets D 140; a six-digit account with no
+    /// sub-accounts keeps its own movements.
     /// </summary>
     private void sumaranterioresreal()
     {
@@ -653,8 +653,8 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
             // only codes shorter than 8 are rebuilt from their descendants.
             if (xNivelm < 8)
             {
-                Debitoss = 0;
-                Creditoss = 0;
+                Debitoss = Convert.ToDouble(xVLR1);
+                Creditoss = Convert.ToDouble(xVLR);
 
                 // The inner loop reads Debitos and Creditos from rows that may already have been
                 // overwritten by this pass. Rows come sorted ascending by CUENTA, so a parent such
@@ -736,8 +736,8 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
 
             if (xNivelm < 8)
             {
-                Debitoss = 0;
-                Creditoss = 0;
+                Debitoss = Convert.ToDouble(xVLR1);
+                Creditoss = Convert.ToDouble(xVLR);
 
                 foreach (DataRow row in MiTablaDoc1.Rows)
                 {

@@ -524,8 +524,9 @@ namespace Zalnotor.Formularios
         }
 
         /// <summary>
-        /// Rolls period movements up into MiTablaDoc. For an account shorter than 8 characters, it
-        /// sums every other row whose code starts with that account. For an 8-or-more-character
+        /// Rolls period movements up into MiTablaDoc. For the title row of an account shorter than 8
+        /// characters, it sums every other row whose code starts with that account, its own
+        /// movement rows included; movement rows keep their own values. For an 8-or-more-character
         /// title row, it sums only the movement rows of the same account. Results are written back
         /// as "N" text, for example 1234.5 becomes "1,234.50".
         /// </summary>
@@ -552,16 +553,16 @@ namespace Zalnotor.Formularios
                 Dr = (string)MiTablaDoc.Rows[i]["Debitos"];
                 nivles = Convert.ToInt32(MiTablaDoc.Rows[i]["Nivel"]);
                 Nat = Convert.ToString(MiTablaDoc.Rows[i]["NATURALEZA"]);
-                if (nivles < 8)
+                if (nivles < 8 & Nat == "ATITULO")
                 {
                     Tdebitos = 0;
                     Tcreditos = 0;
                     foreach (DataRow row in MiTablaDoc.Rows)
                     {
                         cuents = row["CUENTA"].ToString();
-                        // Skipping rows with the same code keeps an account's own title row, and
-                        // its own movements, out of its prefix sum.
-                        if (cuent != cuents)
+                        // Only the account's own title row is skipped; its own movements count in
+                        // its prefix sum.
+                        if (cuent != cuents | row["NATURALEZA"].ToString() != "ATITULO")
                         {
                             int Lconta = cuent.Count();
                             int Lcuent = cuents.Count();
@@ -845,14 +846,14 @@ namespace Zalnotor.Formularios
                 Dr = (string)MiTablaDoc1.Rows[i]["Debitos"];
                 nivles = Convert.ToInt32(MiTablaDoc1.Rows[i]["Nivel"]);
                 Nat = Convert.ToString(MiTablaDoc1.Rows[i]["NATURALEZA"]);
-                if (nivles < 8)
+                if (nivles < 8 & Nat == "ATITULO")
                 {
                     Tdebitos = 0;
                     Tcreditos = 0;
                     foreach (DataRow row in MiTablaDoc1.Rows)
                     {
                         cuents = row["CUENTA"].ToString();
-                        if (cuent != cuents)
+                        if (cuent != cuents | row["NATURALEZA"].ToString() != "ATITULO")
                         {
                             int Lconta = cuent.Count();
                             int Lcuent = cuents.Count();

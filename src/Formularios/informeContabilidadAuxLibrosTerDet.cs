@@ -486,8 +486,9 @@ namespace Zalnotor.Formularios
             double Doubletx = 0,Doublc =0 ;
 
             // Rows are updated in place, so a parent must be processed before its children are
-            // rewritten; ORDER BY CUENTA puts 11 before 1105 and 110505. For a row below level 8,
-            // every other row whose CUENTA starts with it adds to its totals. For example, with
+            // rewritten; ORDER BY CUENTA puts 11 before 1105 and 110505. For a title row below
+            // level 8, every other row whose CUENTA starts with it adds to its totals, its own
+            // movement rows included. For example, with
             // 1105 at 0 and 110505 holding D 100, row 11 gets Debitos "100.00".
             for (int x = 0; x < MiTablaDoc.Rows.Count; x++)
             {
@@ -501,14 +502,14 @@ namespace Zalnotor.Formularios
                  * su valor total para sumarse, lo que hace primero es tomar la longitud de la cuenta con la que se esta comparando
                  * para ello le va añadiendo elementos que van sumando posteriormente, valor el cual es la longitud que se le toma
                  * a la cuenta con la que se compara para verificar que tengan los mismos elementos de altura.*/
-                if (NiveldelaCuenta < 8)
+                if (NiveldelaCuenta < 8 && naturaleza == "ATITULO")
                 {
                     Doublc = 0;
                     Doubletx = 0;
                     foreach (DataRow drow in MiTablaDoc.Rows)
                     {
                         cuentx1 = drow["CUENTA"].ToString();
-                         if (cuentx != cuentx1)
+                         if (cuentx != cuentx1 || drow["NATURALEZA"].ToString() != "ATITULO")
                         {
                             int cuentalona = cuentx.Count();
                             int cuentalona1 = cuentx1.Count();
@@ -766,14 +767,14 @@ namespace Zalnotor.Formularios
                  * su valor total para sumarse, lo que hace primero es tomar la longitud de la cuenta con la que se esta comparando
                  * para ello le va añadiendo elementos que van sumando posteriormente, valor el cual es la longitud que se le toma
                  * a la cuenta con la que se compara para verificar que tengan los mismos elementos de altura.*/
-                if (NiveldelaCuenta < 8)
+                if (NiveldelaCuenta < 8 && naturaleza == "ATITULO")
                 {
                     Doublc = 0;
                     Doubletx = 0;
                     foreach (DataRow drow in MiTablaDoc1.Rows)
                     {
                         cuentx1 = drow["CUENTA"].ToString();
-                        if (cuentx != cuentx1)
+                        if (cuentx != cuentx1 || drow["NATURALEZA"].ToString() != "ATITULO")
                         {
                             int cuentalona = cuentx.Count();
                             int cuentalona1 = cuentx1.Count();

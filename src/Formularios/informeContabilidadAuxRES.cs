@@ -776,7 +776,7 @@ namespace Zalnotor.Formularios
 
         /// <summary>
         /// Rolls each summary account up from the rows beneath it in the chart. A row whose Nivel
-        /// (code length) is below 8 gets its Debitos and Creditos replaced by the sums over every
+        /// (code length) is below 8 gets its own Debitos and Creditos plus the sums over every
         /// other row whose CUENTA starts with its code; rows of level 8 or more keep the totals
         /// that came from SQL. For example, row "11" with children "1105" (debits 500.00) and
         /// "1110" (credits 200.00) ends with Debitos 500.00, Creditos 200.00 and Saldo_DyC 300.00.
@@ -802,13 +802,13 @@ namespace Zalnotor.Formularios
                 // Accounts of level 8 and deeper are treated as leaves and are never recomputed.
                 if (count2 < 8)
                 {
-                    sumadebito = 0;
-                    sumacredito = 0;
+                    sumadebito = Convert.ToDouble(temp2);
+                    sumacredito = Convert.ToDouble(temp);
                     foreach (DataRow row in MiTablaDoc.Rows)
                     {
                         temp3 = row["CUENTA"].ToString();
-                        // The row itself is skipped, so a parent's own SQL movement is not added
-                        // to the sum of its children.
+                        // The row itself is skipped, as its own SQL movement already starts the
+                        // sum of its children.
                         if (cuenta != temp3)
                         {
                             //Asi revidsamos la longitud
@@ -879,8 +879,8 @@ namespace Zalnotor.Formularios
 
                 if (count2 < 8)
                 {
-                    sumadebito = 0;
-                    sumacredito = 0;
+                    sumadebito = Convert.ToDouble(temp2);
+                    sumacredito = Convert.ToDouble(temp);
                     foreach (DataRow row in MiTablaDoc1.Rows)
                     {
                         temp3 = row["CUENTA"].ToString();
