@@ -1300,6 +1300,7 @@ namespace Zalnotor.Formularios
             if (CBnivel.Text == "TODOS")
             {
                 // llenamos los grid con las consulta a la base de datos.
+                MiTablaDoc.DefaultView.RowFilter = "";
                 BSdocumento.DataSource = MiTablaDoc;
                 DGDocumento.DataSource = BSdocumento;
                 BNdocumento.BindingSource = BSdocumento;

@@ -1220,6 +1220,7 @@ namespace Zalnotor.Formularios
             }
             if (CBnivel.Text == "TODOS")
             {
+                MiTablaDoc.DefaultView.RowFilter = "";
                 BSdocumento.DataSource = MiTablaDoc;
                 DGDocumento.DataSource = BSdocumento;
 

@@ -1302,6 +1302,7 @@ namespace Zalnotor.Formularios
             // instead of applying a filter.
             if (CBnivel.Text == "TODOS" || !MiTablaDoc.Columns.Contains("Nivel"))
             {
+                MiTablaDoc.DefaultView.RowFilter = "";
                 BSdocumento.DataSource = MiTablaDoc;
                 DGDocumento.DataSource = BSdocumento;
                 BNdocumento.BindingSource = BSdocumento;

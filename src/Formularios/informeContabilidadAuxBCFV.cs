@@ -1095,6 +1095,7 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
 
         if (CBnivel.Text == "TODOS")
         {
+            MiTablaDoc.DefaultView.RowFilter = "";
             BSdocumento.DataSource = MiTablaDoc;
             DGDocumento.DataSource = BSdocumento;
             BNdocumento.BindingSource = BSdocumento;

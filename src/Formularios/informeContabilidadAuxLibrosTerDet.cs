@@ -1177,6 +1177,7 @@ namespace Zalnotor.Formularios
 
             if (this.CBnivel.Text == "TODOS")
             {
+                MiTablaDoc.DefaultView.RowFilter = "";
                 this.BSdocumento.DataSource = MiTablaDoc;
                 this.DGDocumento.DataSource = this.BSdocumento;
                 this.BNdocumento.BindingSource = this.BSdocumento;
