@@ -213,6 +213,34 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        /// <summary>A document type kept in two tables (two FormulariosDetalles rows) lists the documents of both in the history.</summary>
+        [Fact]
+        public void ElHistorialDeUnTipoEnDosTablasListaLosDocumentosDeAmbas()
+        {
+            DocumentoConDiario();
+            Sql("DROP TABLE IF EXISTS TST_DOCQ");
+            Sql("DROP TABLE IF EXISTS TST_DOCQ_RD");
+            Sql("CREATE TABLE TST_DOCQ SELECT * FROM TST_DOCP");
+            Sql("CREATE TABLE TST_DOCQ_RD SELECT * FROM TST_DOCP_RD");
+            Sql("UPDATE TST_DOCQ SET DOC_NOMBRE = 'DOCQ'");
+            Sql("INSERT INTO FormulariosDetalles (FORMULARIO, NOMBRE, REFERENCIA) VALUES ('PRUEBA RD', 'DOCQ', 'TST')");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<RegistroDiario1>("REGISTRO DIARIO CONTABILIDAD");
+            try
+            {
+                Ayuda.Campo<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Ayuda.Campo<ToolStripComboBox>(f, "tscbform").Text = "PRUEBA RD";
+                Ayuda.Clic(f, "BtActHist");
+                Ayuda.SinErrores();
+                var historial = Ayuda.Campo<DataGridView>(f, "dataGHisto");
+                Assert.Equal(new[] { "TST_DOCP", "TST_DOCQ" }, historial.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Tabla"].Value.ToString()).OrderBy(t => t).ToArray());
+            }
+            finally
+            {
+                shell.Close();
+                Sql("DELETE FROM FormulariosDetalles WHERE FORMULARIO = 'PRUEBA RD' AND NOMBRE = 'DOCQ'");
+            }
+        }
+
         [Theory]
         [InlineData("F", "D", "250", "250.00", "0.00", "0.00", "0.00")]
         [InlineData("F", "C", "250", "0.00", "250.00", "0.00", "0.00")]

@@ -133,7 +133,7 @@ namespace Zalnotor.Formularios
                 {
                     n = (string)RelI.Rows[i]["NomTabla"];
                     p = (string)RelI.Rows[i]["FORMULARIO"];
-                    Relacion = "SELECT " +
+                    Relacion = Relacion + "(SELECT " +
                         "T1.FC,T1.FCONTABLE,T1.NITCC,T1.NOMBRE, " +
                         " T1.CONSECUTIVO_INTERNO AS 'NUMERO INTERNO CONTABLE',T1.CONSECUTIVO_INTERNO,T1.NUMERO_SISTEMAS,T1.TOTAL,T1.DOC_FORMULARIO, " +
                         "CONCAT(T1.DOC_REFERENCIA,'_',T1.DOC_NOMBRE)  AS 'Tabla', "+
@@ -142,15 +142,14 @@ namespace Zalnotor.Formularios
                         "INNER JOIN " + n + "_RD T0  " +
                         "ON T0.NUMERO_INTERNO_DOC = T1.CONSECUTIVO_INTERNO " +
                         "WHERE T0.FORMULARIO = '" + EscaparSql(p) + "' AND T0.NUMERO_DE_REF LIKE '%" + EscaparSql(txNuRef.Text) + "%' AND T1.ESTADO = ''  group by T1.CONSECUTIVO_INTERNO " +
-                        " ORDER BY T0.FCONTABLE DESC limit 0, " + limite + " ;";
+                        " ORDER BY T0.FCONTABLE DESC limit 0, " + limite + ") ;";
                 }
                 // TrimEnd strips only the final ';'; without it the Replace below would leave a
                 // dangling "union all" at the end of the statement.
                 Relacion = Relacion.TrimEnd(new char[] { ';' });
-                // Each pass of the loop above overwrites Relacion, so only the query for the last
-                // FormulariosDetalles row survives; the trailing ';' is trimmed and any inner ';'
-                // becomes "union all". When RelI has no rows Relacion stays empty and that empty
-                // string is what gets sent to Select.
+                // Each pass of the loop above appends one bracketed SELECT per FormulariosDetalles
+                // row; the trailing ';' is trimmed and every inner ';' becomes "union all". When
+                // RelI has no rows Relacion stays empty, and Select returns an empty table for it.
                 Relacion = Relacion.Replace(";", " union all ");
                 tablahis = dbConnect.Select(Relacion);
             }
