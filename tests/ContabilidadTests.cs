@@ -105,6 +105,29 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        /// <summary>A user whose permission row denies saving can open a stored entry for modifying, but not save it.</summary>
+        [Fact]
+        public void SinPermisoDeGuardarNoSeGuardaAlModificar()
+        {
+            var (shell, f) = NuevoAsiento();
+            try
+            {
+                Linea(f, "11050501", "F", "D", "300");
+                Linea(f, "41350501", "F", "C", "300");
+                Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+                Sql("UPDATE modulospermisos SET cbGuardar = 'NO' WHERE Nombre = 'REGISTRO DIARIO CONTABILIDAD' AND USUARIO = 'sistemas'");
+                Ayuda.Clic(f, "BtModificar");
+                Ayuda.SinErrores();
+                Assert.Equal("(MODIFICAR)", Ayuda.Campo<Button>(f, "BtModificar").Text);
+                Assert.False(Ayuda.Campo<Button>(f, "BtGuardar").Enabled);
+            }
+            finally
+            {
+                Sql("UPDATE modulospermisos SET cbGuardar = 'SI' WHERE Nombre = 'REGISTRO DIARIO CONTABILIDAD' AND USUARIO = 'sistemas'");
+                shell.Close();
+            }
+        }
+
         static (SapLikeLayoutForm, RegistroDiario1) AsientoGuardado()
         {
             var (shell, f) = NuevoAsiento();

@@ -349,7 +349,7 @@ namespace Zalnotor.Formularios
 
 
                 // Permissions are applied after the buttons are enabled above, so they can hide
-                // buttons or lock the date again.
+                // buttons or lock the date and saving again.
                 Cargar_PermisosModulo();
                 cargarformaFornularioalmodificar();
 
@@ -421,6 +421,8 @@ namespace Zalnotor.Formularios
                     string cbModificar = (string)tbm.Rows[i]["cbModificar"];
                     if (cbModificar == "SI") BtModificar.Visible = true; else BtModificar.Visible = false;
                     string cbGuardar = (string)tbm.Rows[i]["cbGuardar"];
+                    // Saving goes with the modify right: in modify mode it needs cbGuardar too.
+                    if (bm1) BtGuardar.Enabled = cbGuardar == "SI";
                     string cbfecConta = (string)tbm.Rows[i]["cbfecConta"];
                     if (cbfecConta == "SI") DtFeCont.Enabled = true; else DtFeCont.Enabled = false;
 
