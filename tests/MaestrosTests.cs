@@ -268,6 +268,45 @@ namespace Zalnotor.Tests
             Assert.DoesNotContain(receta.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["CLMeotodoEjecucion"].Value) == "Eliminar");
             shell.Close();
         }
+        /// <summary>Items opened from the search: a stored line dragged into a recipe with lines joins
+        /// them, and an item without lines opened next shows the line dragged into it and saves it.</summary>
+        [Fact]
+        public void LasRecetasAbiertasDesdeLaBusquedaTomanLineasArrastradas()
+        {
+            string a = Unico("RCA"), b = Unico("RCB");
+            new DBconMysql().Insert($"INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, ESTADODOCU) VALUES (NOW(), 'Articulos', '{a}', 'KIT A', 'R{a}', 'Activo'), (NOW(), 'Articulos', '{b}', 'KIT B', 'R{b}', 'Activo')");
+            new DBconMysql().Insert($"INSERT INTO ARTICULOS_REC_DET (FC, CONSECUTIVO_INTERNO, REFERENCIA, CODIGO, DESCRIPCION, CANTIDAD) VALUES (NOW(), 'R{a}', 'R1', 'ART001', 'ARTICULO DE PRUEBA', '1')");
+            DataRow linea = Consulta($"SELECT * FROM ARTICULOS_REC_DET WHERE CONSECUTIVO_INTERNO = 'R{a}'").Rows[0];
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Articulos>("Articulos");
+            var receta = C<DataGridView>(f, "DGDocumento");
+            var grid = C<DataGridView>(f, "dataGHisto");
+            Func<string[]> codigos = () => receta.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["CLReferencia"].Value)).Where(c => c != "").ToArray();
+            foreach (string cod in new[] { a, b })
+            {
+                C<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                C<TextBox>(f, "txBusquedaSimple").Text = cod;
+                Pulsar(f, "Buscar");
+                grid.CurrentCell = grid.Rows[0].Cells["CODIGO_ARTICULO"];
+                Ayuda.Responder(() => Ayuda.Llamar(f, "dataGHisto_CellDoubleClick", grid, null));
+                Ayuda.SinErrores();
+                Mostrar(receta);
+                if (cod == b)
+                {
+                    Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+                    var lineas = (DataTable)((BindingSource)receta.DataSource).DataSource;
+                    lineas.Rows.Add(lineas.NewRow());
+                    Ayuda.Celda(f, 0, "CLReferencia", "SERV001");
+                    Ayuda.Clic(f, "ToStripMasDocumento");
+                }
+                Ayuda.Llamar(f, "MapearFilaArrastreADocumento", linea);
+                Application.DoEvents();
+                Assert.Equal(new[] { cod == a ? "ART001" : "SERV001", "ART001" }, codigos());
+            }
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(new[] { "SERV001", "ART001" }, Consulta($"SELECT CODIGO FROM ARTICULOS_REC_DET WHERE CONSECUTIVO_INTERNO = 'R{b}' ORDER BY ID").Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])));
+            shell.Close();
+        }
 
         [Fact]
         public void NominaEmpresasGuardaUnaEmpresa()

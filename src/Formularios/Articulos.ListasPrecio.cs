@@ -16,8 +16,10 @@ namespace Zalnotor.Formularios
         /// <summary>
         /// Runs after every rebind so the designer columns keep their mapping. Only the
         /// designer-defined columns are shown because AutoGenerateColumns is off. Each
-        /// DataPropertyName must match a column alias returned by the detail query. Renaming an
-        /// alias on either side leaves that grid column empty without any error.
+        /// DataPropertyName must match a column of the bound table: the CL names of the local
+        /// table, which the detail query's columns are renamed to, or ID and Metodo_Ejecucion,
+        /// which only the detail query returns. A name missing on either side leaves that grid
+        /// column empty without any error.
         /// </summary>
         private void ConfigurarColumnasDGDocumento()
         {
@@ -26,102 +28,102 @@ namespace Zalnotor.Formularios
             // The product reference is kept bound so row code can read it, but users never see it.
             DGDocumento.Columns["CLRef_Producto"].Visible = false;
 
-            DGDocumento.Columns["CLRef_Producto"].DataPropertyName = "REFERENCIA";
-            DGDocumento.Columns["CLReferencia"].DataPropertyName = "CODIGO";
-            DGDocumento.Columns["CLdescripcion"].DataPropertyName = "DESCRIPCION";
-            DGDocumento.Columns["CLBodegaEntrada"].DataPropertyName = "BE";
-            DGDocumento.Columns["CLBodMovimiento"].DataPropertyName = "BS";
-            DGDocumento.Columns["CLCantidad"].DataPropertyName = "CANTIDAD";
-            DGDocumento.Columns["CLListasPrecio"].DataPropertyName = "LISTA";
+            DGDocumento.Columns["CLRef_Producto"].DataPropertyName = "CLRef_Producto";
+            DGDocumento.Columns["CLReferencia"].DataPropertyName = "CLReferencia";
+            DGDocumento.Columns["CLdescripcion"].DataPropertyName = "CLdescripcion";
+            DGDocumento.Columns["CLBodegaEntrada"].DataPropertyName = "CLBodegaEntrada";
+            DGDocumento.Columns["CLBodMovimiento"].DataPropertyName = "CLBodMovimiento";
+            DGDocumento.Columns["CLCantidad"].DataPropertyName = "CLCantidad";
+            DGDocumento.Columns["CLListasPrecio"].DataPropertyName = "CLListasPrecio";
             DGDocumento.Columns["CLListasPrecio"].Visible = false;
-            DGDocumento.Columns["CLprecioUnisin"].DataPropertyName = "PRICE_SIR";
+            DGDocumento.Columns["CLprecioUnisin"].DataPropertyName = "CLprecioUnisin";
             DGDocumento.Columns["CLprecioUnisin"].Visible = false;
-            DGDocumento.Columns["CLprecioUniscon"].DataPropertyName = "PRICE_CIR";
+            DGDocumento.Columns["CLprecioUniscon"].DataPropertyName = "CLprecioUniscon";
             DGDocumento.Columns["CLprecioUniscon"].Visible = false;
-            DGDocumento.Columns["CLtotalSin"].DataPropertyName = "TOTAL_SIR";
+            DGDocumento.Columns["CLtotalSin"].DataPropertyName = "CLtotalSin";
             DGDocumento.Columns["CLtotalSin"].Visible = false;
-            DGDocumento.Columns["CLtotalCon"].DataPropertyName = "TOTAL_CIR";
+            DGDocumento.Columns["CLtotalCon"].DataPropertyName = "CLtotalCon";
             DGDocumento.Columns["CLtotalCon"].Visible = false;
-            DGDocumento.Columns["CLImpuestos"].DataPropertyName = "IMPUESTOS";
+            DGDocumento.Columns["CLImpuestos"].DataPropertyName = "CLImpuestos";
             DGDocumento.Columns["CLImpuestos"].Visible = false;
-            DGDocumento.Columns["CLretenciones"].DataPropertyName = "RETENCIONES";
+            DGDocumento.Columns["CLretenciones"].DataPropertyName = "CLretenciones";
             DGDocumento.Columns["CLretenciones"].Visible = false;
-            DGDocumento.Columns["CLclaseContable"].DataPropertyName = "CLASE_CON";
+            DGDocumento.Columns["CLclaseContable"].DataPropertyName = "CLclaseContable";
             DGDocumento.Columns["CLclaseContable"].Visible = false;
-            DGDocumento.Columns["ClTipoClase"].DataPropertyName = "TIPO_CLASE";
+            DGDocumento.Columns["ClTipoClase"].DataPropertyName = "ClTipoClase";
             DGDocumento.Columns["ClTipoClase"].Visible = false;
-            DGDocumento.Columns["CLStockAlmacen"].DataPropertyName = "STOCK_B";
+            DGDocumento.Columns["CLStockAlmacen"].DataPropertyName = "CLStockAlmacen";
             DGDocumento.Columns["CLStockAlmacen"].Visible = false;
-            DGDocumento.Columns["CLStockTotal"].DataPropertyName = "STOCK_T";
+            DGDocumento.Columns["CLStockTotal"].DataPropertyName = "CLStockTotal";
             DGDocumento.Columns["CLStockTotal"].Visible = false;
-            DGDocumento.Columns["CLComBodega"].DataPropertyName = "COMP_BODEGA";
+            DGDocumento.Columns["CLComBodega"].DataPropertyName = "CLComBodega";
             DGDocumento.Columns["CLComBodega"].Visible = false;
-            DGDocumento.Columns["CLComTotal"].DataPropertyName = "COMP_TOTAL";
+            DGDocumento.Columns["CLComTotal"].DataPropertyName = "CLComTotal";
             DGDocumento.Columns["CLComTotal"].Visible = false;
-            DGDocumento.Columns["CLDisponibleBodega"].DataPropertyName = "DIS_BODEGA";
+            DGDocumento.Columns["CLDisponibleBodega"].DataPropertyName = "CLDisponibleBodega";
             DGDocumento.Columns["CLDisponibleBodega"].Visible = false;
-            DGDocumento.Columns["CLDisponibleTotal"].DataPropertyName = "DIS_TOTAL";
+            DGDocumento.Columns["CLDisponibleTotal"].DataPropertyName = "CLDisponibleTotal";
             DGDocumento.Columns["CLDisponibleTotal"].Visible = false;
-            DGDocumento.Columns["CLPrecioCostoAVG"].DataPropertyName = "PC_PROMEDIO";
-            DGDocumento.Columns["CLTotalCostoAVG"].DataPropertyName = "TOTAL_PC";
+            DGDocumento.Columns["CLPrecioCostoAVG"].DataPropertyName = "CLPrecioCostoAVG";
+            DGDocumento.Columns["CLTotalCostoAVG"].DataPropertyName = "CLTotalCostoAVG";
             DGDocumento.Columns["CLTotalCostoAVG"].Visible = false;
-            DGDocumento.Columns["CLPrecioCostoLAST"].DataPropertyName = "ULTIMO_PC";
+            DGDocumento.Columns["CLPrecioCostoLAST"].DataPropertyName = "CLPrecioCostoLAST";
             DGDocumento.Columns["CLPrecioCostoLAST"].Visible = false;
-            DGDocumento.Columns["CLSUMCostoLAST"].DataPropertyName = "TOTAL_UPC";
+            DGDocumento.Columns["CLSUMCostoLAST"].DataPropertyName = "CLSUMCostoLAST";
             DGDocumento.Columns["CLSUMCostoLAST"].Visible = false;
 
-            DGDocumento.Columns["CLPuntos"].DataPropertyName = "PUNTOS";
+            DGDocumento.Columns["CLPuntos"].DataPropertyName = "CLPuntos";
             DGDocumento.Columns["CLPuntos"].Visible = false;
-            DGDocumento.Columns["CLTotalPuntos"].DataPropertyName = "TOTAL_PUNTOS";
+            DGDocumento.Columns["CLTotalPuntos"].DataPropertyName = "CLTotalPuntos";
             DGDocumento.Columns["CLTotalPuntos"].Visible = false;
-            DGDocumento.Columns["CLComision"].DataPropertyName = "COMISION";
+            DGDocumento.Columns["CLComision"].DataPropertyName = "CLComision";
             DGDocumento.Columns["CLComision"].Visible = false;
-            DGDocumento.Columns["CLPeso"].DataPropertyName = "PESO";
+            DGDocumento.Columns["CLPeso"].DataPropertyName = "CLPeso";
             DGDocumento.Columns["CLPeso"].Visible = false;
-            DGDocumento.Columns["CLpesoTotal"].DataPropertyName = "PESO_TOTAL";
+            DGDocumento.Columns["CLpesoTotal"].DataPropertyName = "CLpesoTotal";
             DGDocumento.Columns["CLpesoTotal"].Visible = false;
-            DGDocumento.Columns["CLDimensiones"].DataPropertyName = "DIMENSIONES";
+            DGDocumento.Columns["CLDimensiones"].DataPropertyName = "CLDimensiones";
             DGDocumento.Columns["CLDimensiones"].Visible = false;
-            DGDocumento.Columns["CLCajas"].DataPropertyName = "CAJAS";
+            DGDocumento.Columns["CLCajas"].DataPropertyName = "CLCajas";
             DGDocumento.Columns["CLCajas"].Visible = false;
-            DGDocumento.Columns["CLEmbalaje"].DataPropertyName = "EMBALAJE";
+            DGDocumento.Columns["CLEmbalaje"].DataPropertyName = "CLEmbalaje";
             DGDocumento.Columns["CLEmbalaje"].Visible = false;
-            DGDocumento.Columns["CLLotesAlmacenamiento"].DataPropertyName = "L_ALMACENAMIENTO";
+            DGDocumento.Columns["CLLotesAlmacenamiento"].DataPropertyName = "CLLotesAlmacenamiento";
             DGDocumento.Columns["CLLotesAlmacenamiento"].Visible = false;
-            DGDocumento.Columns["CLMedidasTotal"].DataPropertyName = "MEDIDA_TOTAL";
+            DGDocumento.Columns["CLMedidasTotal"].DataPropertyName = "CLMedidasTotal";
             DGDocumento.Columns["CLMedidasTotal"].Visible = false;
 
-            DGDocumento.Columns["CLinfoCabecera"].DataPropertyName = "ENCABEZADO";
+            DGDocumento.Columns["CLinfoCabecera"].DataPropertyName = "CLinfoCabecera";
             DGDocumento.Columns["CLinfoCabecera"].Visible = false;
-            DGDocumento.Columns["CLinfoCuerpo"].DataPropertyName = "CUERPO";
+            DGDocumento.Columns["CLinfoCuerpo"].DataPropertyName = "CLinfoCuerpo";
             DGDocumento.Columns["CLinfoCuerpo"].Visible = false;
-            DGDocumento.Columns["CLEncabezadoImp"].DataPropertyName = "ENC_IMP";
+            DGDocumento.Columns["CLEncabezadoImp"].DataPropertyName = "CLEncabezadoImp";
             DGDocumento.Columns["CLEncabezadoImp"].Visible = false;
-            DGDocumento.Columns["CLCuerpoImp"].DataPropertyName = "CUP_IMP";
+            DGDocumento.Columns["CLCuerpoImp"].DataPropertyName = "CLCuerpoImp";
             DGDocumento.Columns["CLCuerpoImp"].Visible = false;
-            DGDocumento.Columns["CLEncabezadoRet"].DataPropertyName = "ENC_RET";
+            DGDocumento.Columns["CLEncabezadoRet"].DataPropertyName = "CLEncabezadoRet";
             DGDocumento.Columns["CLEncabezadoRet"].Visible = false;
-            DGDocumento.Columns["CLCuerpoRet"].DataPropertyName = "CUP_RET";
+            DGDocumento.Columns["CLCuerpoRet"].DataPropertyName = "CLCuerpoRet";
             DGDocumento.Columns["CLCuerpoRet"].Visible = false;
-            DGDocumento.Columns["CLValorImpuesto"].DataPropertyName = "VALOR_IMPUESTO";
+            DGDocumento.Columns["CLValorImpuesto"].DataPropertyName = "CLValorImpuesto";
             DGDocumento.Columns["CLValorImpuesto"].Visible = false;
-            DGDocumento.Columns["CLvalorRete"].DataPropertyName = "VALOR_RETENCIONES";
+            DGDocumento.Columns["CLvalorRete"].DataPropertyName = "CLvalorRete";
             DGDocumento.Columns["CLvalorRete"].Visible = false;
-            DGDocumento.Columns["CLimpleImp"].DataPropertyName = "CASILLA_IMP";
+            DGDocumento.Columns["CLimpleImp"].DataPropertyName = "CLimpleImp";
             DGDocumento.Columns["CLimpleImp"].Visible = false;
-            DGDocumento.Columns["CLimpleRet"].DataPropertyName = "CASILLA_RET";
+            DGDocumento.Columns["CLimpleRet"].DataPropertyName = "CLimpleRet";
             DGDocumento.Columns["CLimpleRet"].Visible = false;
 
             // The row ID is the one technical column left visible.
             DGDocumento.Columns["CLID"].DataPropertyName = "ID";
             DGDocumento.Columns["CLID"].Visible = true;
-            DGDocumento.Columns["CLTablaDet"].DataPropertyName = "COPIA_TABLA";
+            DGDocumento.Columns["CLTablaDet"].DataPropertyName = "CLTablaDet";
             DGDocumento.Columns["CLTablaDet"].Visible = false;
-            DGDocumento.Columns["CLnumInt"].DataPropertyName = "COPIA_NUM_INT";
+            DGDocumento.Columns["CLnumInt"].DataPropertyName = "CLnumInt";
             DGDocumento.Columns["CLnumInt"].Visible = false;
-            DGDocumento.Columns["CLformularioCopia"].DataPropertyName = "COPIA_FORMULARIO";
+            DGDocumento.Columns["CLformularioCopia"].DataPropertyName = "CLformularioCopia";
             DGDocumento.Columns["CLformularioCopia"].Visible = false;
-            DGDocumento.Columns["CLConcatCopia"].DataPropertyName = "COPIA_TOTAL";
+            DGDocumento.Columns["CLConcatCopia"].DataPropertyName = "CLConcatCopia";
 
             // Every row loaded from the database gets 'Modificar' here. This lets later save logic
             // tell stored lines apart from lines added in the grid.
@@ -200,6 +202,16 @@ namespace Zalnotor.Formularios
 
             // Select may return null. Null is handled below the same way as an empty result.
             DataTable dtDetalle = dbConnect.Select(sql);
+            // The stored columns take the CL names of the local table (InicializarTablaDocumento),
+            // so saved and dragged lines share one schema and one column mapping. They also take
+            // empty values, as a line added to the stored ones has no ID yet.
+            if (dtDetalle != null)
+            {
+                foreach (DataColumn columna in dtDetalle.Columns) columna.AllowDBNull = true;
+                for (int c = 0; c < ColumnasReceta.GetLength(0); c++)
+                    dtDetalle.Columns[ColumnasReceta[c, 1]].ColumnName = ColumnasReceta[c, 0];
+                dtDetalle.Columns["ID_REL"].ColumnName = "CLIDrelacion";
+            }
 
             // With no saved lines the form keeps its own table. Clear removes the rows but keeps
             // the columns, so the grid still binds to a valid empty schema.
