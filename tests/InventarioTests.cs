@@ -125,6 +125,65 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        /// <summary>
+        /// A warehouse or group checked in the inventory reports matches its whole name only:
+        /// PRINCIPAL leaves out PRINCIPAL 2 and FERRETERIA leaves out FERRETERIA INDUSTRIAL. A
+        /// transfer into BEBIDAS counts in BEBIDAS when that warehouse is checked.
+        /// </summary>
+        [Fact]
+        public void LosInformesDeInventarioFiltranPorElNombreEnteroDelAlmacenYDelGrupo()
+        {
+            string[] datos =
+            {
+                "INSERT INTO ARTICULOS (FC, TA, CODIGO_ARTICULO, DESCRIPCION1, NUMERO_DE_REF, AVGPRICE, ESTADODOCU, INVENTARIAR, GRUPO1) VALUES (NOW(), 'Articulos', 'INV-3', 'LIJA', 'INV-3', '10', 'Activo', 'SI', 'FERRETERIA INDUSTRIAL')",
+                "INSERT INTO TablaContenidosDetalles (NombreTabla, NOMBRES, REF) VALUES ('ALMACENES', 'PRINCIPAL 2', 'P2'), ('ALMACENES', 'BEBIDAS', 'BB')",
+                "INSERT INTO MK_EM (FC, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, DOC_INVENTARIOS, DOC_MI, ESTADO, ID_con) VALUES (NOW(), 'INV-E3', 'EM-INV3', 'ENTRADA DE MERCANCIAS', 'SI', 'Entrada', '', 'PRUEBA-INV')",
+                "INSERT INTO MK_EM_DET (FC, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, CODIGO, BE, CANTIDAD, ESTADO, ID_con) VALUES (NOW(), 'INV-E3', 'EM-INV3', 'INV-3', 'PRINCIPAL 2', '6', '', 'PRUEBA-INV')",
+                "INSERT INTO MK_TA (FC, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, DOC_INVENTARIOS, DOC_MI, ESTADO, ID_con) VALUES (NOW(), 'INV-T3', 'TA-INV3', 'TRASLADOS DE ALMACENES', 'SI', 'Ajustes', '', 'PRUEBA-INV')",
+                "INSERT INTO MK_TA_DET (FC, CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, CODIGO, BE, BS, CANTIDAD, ESTADO, ID_con) VALUES (NOW(), 'INV-T3', 'TA-INV3', 'INV-3', 'PRINCIPAL 2', 'BEBIDAS', '2', '', 'PRUEBA-INV')",
+            };
+            foreach (string q in datos) Assert.Equal("", Error(db.Insert(q)));
+            try
+            {
+                var (shell, form) = Ayuda.AbrirDesdeMenu<InformeInventarioAlmacen>("Inventario por Almacen");
+                Marcar(Ayuda.Campo<CheckedListBox>(form, "CHLdoc"), "ENTRADA DE MERCANCIAS", "TRASLADOS DE ALMACENES");
+                Ayuda.Campo<TextBox>(form, "txClienteRef").Text = "INV-3";
+                var almacenes = Ayuda.Campo<CheckedListBox>(form, "CHLalmacenes");
+                foreach (string almacen in new[] { "PRINCIPAL", "BEBIDAS" })
+                {
+                    for (int i = 0; i < almacenes.Items.Count; i++) almacenes.SetItemChecked(i, false);
+                    Marcar(almacenes, almacen);
+                    Ayuda.Clic(form, "BtEjecutar");
+                    Ayuda.SinErrores();
+                    Assert.Equal(almacen == "BEBIDAS" ? new[] { "BEBIDAS|2.00" } : new string[0], Filas(form, "CODIGO", "INV-3").Select(r => r["Almacen"] + "|" + r["Stock"]));
+                }
+                shell.Close();
+
+                var (shell2, informe) = Ayuda.AbrirDesdeMenu<InformeInventario>("Informe de Inventario");
+                Marcar(Ayuda.Campo<CheckedListBox>(informe, "CHLdoc"), "ENTRADA DE MERCANCIAS");
+                Ayuda.Campo<TextBox>(informe, "txClienteRef").Text = "INV-3";
+                almacenes = Ayuda.Campo<CheckedListBox>(informe, "CHLalmacenes");
+                Marcar(almacenes, "PRINCIPAL");
+                Ayuda.Clic(informe, "BtEjecutar");
+                Ayuda.SinErrores();
+                Assert.Empty(Filas(informe, "CODIGO_ARTICULO", "INV-3"));
+                almacenes.SetItemChecked(almacenes.Items.IndexOf("PRINCIPAL"), false);
+                Ayuda.Campo<ComboBox>(informe, "CbGrupos").Text = "Grupo 1";
+                Application.DoEvents();
+                Marcar(Ayuda.Campo<CheckedListBox>(informe, "CHLgrupos"), "FERRETERIA");
+                Ayuda.Clic(informe, "BtEjecutar");
+                Ayuda.SinErrores();
+                Assert.Empty(Filas(informe, "CODIGO_ARTICULO", "INV-3"));
+                shell2.Close();
+            }
+            finally
+            {
+                db.Insert("DELETE FROM TablaContenidosDetalles WHERE NombreTabla = 'ALMACENES' AND NOMBRES IN ('PRINCIPAL 2', 'BEBIDAS')");
+                db.Insert("DELETE FROM ARTICULOS WHERE CODIGO_ARTICULO = 'INV-3'");
+                foreach (string t in new[] { "MK_EM", "MK_EM_DET", "MK_TA", "MK_TA_DET" }) db.Insert($"DELETE FROM {t} WHERE CONSECUTIVO_INTERNO IN ('INV-E3', 'INV-T3')");
+            }
+        }
+
         [Fact]
         public void ElKardexMuestraCadaMovimientoDeLaReferenciaYElDobleClicPideSuImpresion()
         {

@@ -491,8 +491,9 @@ namespace Zalnotor.Formularios
             string selectedGrupos = "";
             string selected = "";
             // Checked names are joined with "|" into one pattern for MySQL REGEXP. For example, A
-            // and B give "A|B", which matches rows containing either name. With nothing checked,
-            // the clause is empty and no filter is applied.
+            // and B give "A|B", which matches rows containing either name. The warehouse, line and
+            // group filters anchor it as "^(A|B)$", so a row must hold one whole name. With
+            // nothing checked, the clause is empty and no filter is applied.
             if (CHLCC.CheckedItems.Count != 0)
             {
                 for (int i = 0; i <= CHLCC.CheckedItems.Count - 1; i++)
@@ -538,7 +539,7 @@ namespace Zalnotor.Formularios
                 }
                 // The column name comes from the Lineas combo (LINEA1..3). If no line level is
                 // chosen it is empty, so this clause relies on Cargar_Lineas having set it.
-                queryLineasA = " and T1." + combolineas + " regexp '" + selectedLinea + "' ";
+                queryLineasA = " and T1." + combolineas + " regexp '^(" + selectedLinea + ")$' ";
             }
             else
             {
@@ -557,7 +558,7 @@ namespace Zalnotor.Formularios
                         selectedGrupos = selectedGrupos + CHLgrupos.CheckedItems[i].ToString() + "|";
                 }
                 // Same as above, for the column chosen in the Grupos combo (GRUPO1..3).
-                queryGruposA = " and T1." + comboGrupos + " regexp '" + selectedGrupos + "' ";
+                queryGruposA = " and T1." + comboGrupos + " regexp '^(" + selectedGrupos + ")$' ";
             }
             else
             {
@@ -574,7 +575,7 @@ namespace Zalnotor.Formularios
                     else
                         queryAlmacen = queryAlmacen + CHLalmacenes.CheckedItems[i].ToString() + "|";
                 }
-                querycentro = " and T0.BE regexp '" + queryAlmacen + "' ";
+                querycentro = " and T0.BE regexp '^(" + queryAlmacen + ")$' ";
             }
             else
             {

@@ -468,9 +468,9 @@ namespace Zalnotor.Formularios
             string itemseleccccionado = "";
             #endregion
             // Each filter list joins its checked items with '|' into a single regexp alternation.
-            // For example, checking A and B gives 'A|B'. A regexp is a substring match, so 'A'
-            // also matches 'AB'. Only the quote and backslash are escaped, so regexp
-            // metacharacters in an item still take effect.
+            // For example, checking A and B gives 'A|B'. The warehouse, line and group filters
+            // anchor it as '^(A|B)$', so 'A' does not also match 'AB'. Only the quote and
+            // backslash are escaped, so regexp metacharacters in an item still take effect.
             if (CHLCC.CheckedItems.Count != 0)
             {
                 for (int i = 0; i <= CHLCC.CheckedItems.Count - 1; i++)
@@ -515,7 +515,7 @@ namespace Zalnotor.Formularios
                 // combolineas and comboGrupos are ARTICULOS (T1) column names set by
                 // Cargar_Lineas and Cargar_grupos. If the combo is "No Definido", they stay empty
                 // while stale checked items may remain, which would produce "T1. regexp".
-                valorconsulẎ12 = " and T1." + combolineas + " regexp '" + MySqlHelper.EscapeString(valorconsulẎ15) + "' ";
+                valorconsulẎ12 = " and T1." + combolineas + " regexp '^(" + MySqlHelper.EscapeString(valorconsulẎ15) + ")$' ";
             }
             else
             {
@@ -532,7 +532,7 @@ namespace Zalnotor.Formularios
                     else
                         valorconsulẎ3 = valorconsulẎ3 + CHLgrupos.CheckedItems[i].ToString() + "|";
                 }
-                valorconsulẎ19 = " and T1." + comboGrupos + " regexp '" + MySqlHelper.EscapeString(valorconsulẎ3) + "' ";
+                valorconsulẎ19 = " and T1." + comboGrupos + " regexp '^(" + MySqlHelper.EscapeString(valorconsulẎ3) + ")$' ";
             }
             else
             {
@@ -548,7 +548,7 @@ namespace Zalnotor.Formularios
                     else
                         valorconsulẎ16 = valorconsulẎ16 + CHLalmacenes.CheckedItems[i].ToString() + "|";
                 }
-                valorconsulẎ17 = " and T0.BE regexp '" + MySqlHelper.EscapeString(valorconsulẎ16) + "' ";
+                valorconsulẎ17 = " and T0.BE regexp '^(" + MySqlHelper.EscapeString(valorconsulẎ16) + ")$' ";
             }
             else
             {
@@ -649,7 +649,7 @@ namespace Zalnotor.Formularios
                                                 FROM " + NomTabla1 + @"_DET T0 
                                                 INNER JOIN " + NomTabla1 + @" TA     ON TA.CONSECUTIVO_INTERNO = T0.CONSECUTIVO_INTERNO 
                                                 INNER JOIN ARTICULOS T1 ON T0.CODIGO = T1.CODIGO_ARTICULO 
-                                                WHERE T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + NomTabla2 + @"' and T1.INVENTARIAR = 'SI' and T0.CODIGO like '%" + codigoRef + @"%'  " + FechasConf + @" " + valorconsulẎ17.Replace("BE", "BS") + valorconsulẎ12 + valorconsulẎ19 + @"  GROUP BY T0.ID
+                                                WHERE T0.ESTADO = ''  AND TA.DOC_FORMULARIO = '" + NomTabla2 + @"' and T1.INVENTARIAR = 'SI' and T0.CODIGO like '%" + codigoRef + @"%'  " + FechasConf + @" " + valorconsulẎ17.Replace(" and T0.BE ", " and T0.BS ") + valorconsulẎ12 + valorconsulẎ19 + @"  GROUP BY T0.ID
                                                 ;";
                         }
                         #endregion
