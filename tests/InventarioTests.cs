@@ -184,6 +184,29 @@ namespace Zalnotor.Tests
             }
         }
 
+        /// <summary>
+        /// The balance kinds keep the items by the sign of their stock in both inventory reports:
+        /// with Negativas checked INV-1 (stock 7) is left out, with Positivas too it is listed.
+        /// </summary>
+        [Fact]
+        public void ElFiltroDeSaldosDejaLosArticulosPorElSignoDeSuStock()
+        {
+            foreach (var (menu, codigo) in new[] { ("Informe de Inventario", "CODIGO_ARTICULO"), ("Inventario por Almacen", "CODIGO") })
+            {
+                var (shell, form) = Ayuda.AbrirDesdeMenu<Form>(menu);
+                Marcar(Ayuda.Campo<CheckedListBox>(form, "CHLdoc"), "ENTRADA DE MERCANCIAS", "FACTURA DE VENTA");
+                Ayuda.Campo<TextBox>(form, "txClienteRef").Text = "INV-1";
+                foreach (string saldo in new[] { "Negativas", "Positivas" })
+                {
+                    Marcar(Ayuda.Campo<CheckedListBox>(form, "CHLSaldosInv"), saldo);
+                    Ayuda.Clic(form, "BtEjecutar");
+                    Ayuda.SinErrores();
+                    Assert.Equal(saldo == "Positivas", Filas(form, codigo, "INV-1").Any());
+                }
+                shell.Close();
+            }
+        }
+
         [Fact]
         public void ElKardexMuestraCadaMovimientoDeLaReferenciaYElDobleClicPideSuImpresion()
         {

@@ -520,7 +520,10 @@ namespace Zalnotor.Formularios
                     else
                         selectedSALDOS = selectedSALDOS + CHLSaldosInv.CheckedItems[i].ToString() + "|";
                 }
-                querySaldosA = " and Q.SALDOS regexp '" + selectedSALDOS + "' ";
+                // The balance kinds keep the items whose summed Stock is above, below or at zero,
+                // any of the checked ones; "No Definido" adds no condition.
+                querySaldosA = (selectedSALDOS.Contains("Positivas") ? " OR Stock > 0" : "") + (selectedSALDOS.Contains("Negativas") ? " OR Stock < 0" : "") + (selectedSALDOS.Contains("Cero") ? " OR Stock = 0" : "");
+                if (querySaldosA != "") querySaldosA = " HAVING" + querySaldosA.Substring(3);
             }
             else
             {
@@ -680,7 +683,7 @@ namespace Zalnotor.Formularios
                 // Salidas_Ajustes), and Disponible is Stock - Comprometido. Example: inputs 10 +
                 // 2, outputs 5 + 1, committed 4 gives Stock 6 and Disponible 2. IFNULL around each
                 // SUM keeps a code with no rows of one kind at 0 instead of NULL.
-                queryArticulo = "SELECT CODIGO_ARTICULO,DESCRIPCION1, IFNULL(SUM(Entradas),0) + IFNULL(SUM(Entradas_Ajustes),0) AS 'Entradas', IFNULL(SUM(Salidas),0) + IFNULL(SUM(Salidas_Ajustes),0) AS 'Salidas' ,IFNULL(SUM(Comprometido),0) AS 'Comprometido', IFNULL(SUM(Entradas),0) + IFNULL(SUM(Entradas_Ajustes),0) - IFNULL(SUM(Salidas),0) - IFNULL(SUM(Salidas_Ajustes),0) as 'Stock', ( IFNULL(SUM(Entradas),0) + IFNULL(SUM(Entradas_Ajustes),0) - IFNULL(SUM(Salidas),0) - IFNULL(SUM(Salidas_Ajustes),0) ) - IFNULL(SUM(Comprometido),0) as 'Disponible'   FROM ( " + queryArticulo + " ) as A000 GROUP BY CODIGO_ARTICULO";
+                queryArticulo = "SELECT CODIGO_ARTICULO,DESCRIPCION1, IFNULL(SUM(Entradas),0) + IFNULL(SUM(Entradas_Ajustes),0) AS 'Entradas', IFNULL(SUM(Salidas),0) + IFNULL(SUM(Salidas_Ajustes),0) AS 'Salidas' ,IFNULL(SUM(Comprometido),0) AS 'Comprometido', IFNULL(SUM(Entradas),0) + IFNULL(SUM(Entradas_Ajustes),0) - IFNULL(SUM(Salidas),0) - IFNULL(SUM(Salidas_Ajustes),0) as 'Stock', ( IFNULL(SUM(Entradas),0) + IFNULL(SUM(Entradas_Ajustes),0) - IFNULL(SUM(Salidas),0) - IFNULL(SUM(Salidas_Ajustes),0) ) - IFNULL(SUM(Comprometido),0) as 'Disponible'   FROM ( " + queryArticulo + " ) as A000 GROUP BY CODIGO_ARTICULO" + querySaldosA;
 
                 DT_Transp = dbConnect.Select(queryArticulo);
                 BSdocumento.DataSource = DT_Transp;

@@ -496,7 +496,10 @@ namespace Zalnotor.Formularios
                     else
                         valorconsulẎ1 = valorconsulẎ1 + CHLSaldosInv.CheckedItems[i].ToString() + "|";
                 }
-                valorconsulẎ18 = " and Q.SALDOS regexp '" + MySqlHelper.EscapeString(valorconsulẎ1) + "' ";
+                // The balance kinds keep the rows whose summed Stock is above, below or at zero,
+                // any of the checked ones; "No Definido" adds no condition.
+                valorconsulẎ18 = (valorconsulẎ1.Contains("Positivas") ? " OR Stock > 0" : "") + (valorconsulẎ1.Contains("Negativas") ? " OR Stock < 0" : "") + (valorconsulẎ1.Contains("Cero") ? " OR Stock = 0" : "");
+                if (valorconsulẎ18 != "") valorconsulẎ18 = " HAVING" + valorconsulẎ18.Substring(3);
             }
             else
             {
@@ -675,7 +678,7 @@ namespace Zalnotor.Formularios
                 // entries 10, incoming adjustment 2, exits 4 and committed 3 give Entradas 12,
                 // Salidas 4, Stock 8 and Disponible 5. Precio_Costo and DESCRIPCION1 are not
                 // grouped, so each group shows one of its rows' values.
-                valorconsul = @"SELECT Almacen, CODIGO,DESCRIPCION1, IFNULL(SUM(CAST(REPLACE(Entradas,',','') AS DECIMAL(40,2))),0) + IFNULL(SUM(CAST(REPLACE(Entradas_Ajustes,',','') AS DECIMAL(40,2))),0) AS 'Entradas', IFNULL(SUM(CAST(REPLACE(Salidas,',','') AS DECIMAL(40,2))),0) + IFNULL(SUM(CAST(REPLACE(Salidas_Ajustes,',','') AS DECIMAL(40,2))),0) AS 'Salidas' ,IFNULL(SUM(CAST(REPLACE(Comprometido,',','') AS DECIMAL(40,2))),0) AS 'Comprometido', IFNULL(SUM(CAST(REPLACE(Entradas,',','') AS DECIMAL(40,2))),0) + IFNULL(SUM(CAST(REPLACE(Entradas_Ajustes,',','') AS DECIMAL(40,2))),0)  - IFNULL(SUM(CAST(REPLACE(Salidas,',','') AS DECIMAL(40,2))),0) - IFNULL(SUM(CAST(REPLACE(Salidas_Ajustes,',','') AS DECIMAL(40,2))),0) as 'Stock',  IFNULL(SUM(CAST(REPLACE(Entradas,',','') AS DECIMAL(40,2))),0) + IFNULL(SUM(CAST(REPLACE(Entradas_Ajustes,',','') AS DECIMAL(40,2))),0) - IFNULL(SUM(CAST(REPLACE(Salidas,',','') AS DECIMAL(40,2))),0) - IFNULL(SUM(CAST(REPLACE(Salidas_Ajustes,',','') AS DECIMAL(40,2))),0) - IFNULL(SUM(CAST(REPLACE(Comprometido,',','') AS DECIMAL(40,2))),0) as 'Disponible' ,Precio_Costo      FROM ( " + valorconsul + @" ) as A000   GROUP BY CODIGO,Almacen";
+                valorconsul = @"SELECT Almacen, CODIGO,DESCRIPCION1, IFNULL(SUM(CAST(REPLACE(Entradas,',','') AS DECIMAL(40,2))),0) + IFNULL(SUM(CAST(REPLACE(Entradas_Ajustes,',','') AS DECIMAL(40,2))),0) AS 'Entradas', IFNULL(SUM(CAST(REPLACE(Salidas,',','') AS DECIMAL(40,2))),0) + IFNULL(SUM(CAST(REPLACE(Salidas_Ajustes,',','') AS DECIMAL(40,2))),0) AS 'Salidas' ,IFNULL(SUM(CAST(REPLACE(Comprometido,',','') AS DECIMAL(40,2))),0) AS 'Comprometido', IFNULL(SUM(CAST(REPLACE(Entradas,',','') AS DECIMAL(40,2))),0) + IFNULL(SUM(CAST(REPLACE(Entradas_Ajustes,',','') AS DECIMAL(40,2))),0)  - IFNULL(SUM(CAST(REPLACE(Salidas,',','') AS DECIMAL(40,2))),0) - IFNULL(SUM(CAST(REPLACE(Salidas_Ajustes,',','') AS DECIMAL(40,2))),0) as 'Stock',  IFNULL(SUM(CAST(REPLACE(Entradas,',','') AS DECIMAL(40,2))),0) + IFNULL(SUM(CAST(REPLACE(Entradas_Ajustes,',','') AS DECIMAL(40,2))),0) - IFNULL(SUM(CAST(REPLACE(Salidas,',','') AS DECIMAL(40,2))),0) - IFNULL(SUM(CAST(REPLACE(Salidas_Ajustes,',','') AS DECIMAL(40,2))),0) - IFNULL(SUM(CAST(REPLACE(Comprometido,',','') AS DECIMAL(40,2))),0) as 'Disponible' ,Precio_Costo      FROM ( " + valorconsul + @" ) as A000   GROUP BY CODIGO,Almacen" + valorconsulẎ18;
 
 
                 dt1 = dbConnect.Select(valorconsul);
