@@ -307,6 +307,28 @@ namespace Zalnotor.Tests
             Assert.Equal(new[] { "SERV001", "ART001" }, Consulta($"SELECT CODIGO FROM ARTICULOS_REC_DET WHERE CONSECUTIVO_INTERNO = 'R{b}' ORDER BY ID").Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])));
             shell.Close();
         }
+        /// <summary>With AJUSTE DE INVENTARIO limited to the warehouse "PRINCIPAL 2", a recipe line
+        /// refuses PRINCIPAL, whose name lies inside the allowed one.</summary>
+        [Fact]
+        public void UnaBodegaNoPermitidaSeRechazaAunqueSuNombreEsteDentroDeLaPermitida()
+        {
+            new DBconMysql().Update("UPDATE modulospermisos SET CLValores_P = 'SI', VP_Almacenes = 'PRINCIPAL 2' WHERE Nombre = 'AJUSTE DE INVENTARIO' AND USUARIO = 'sistemas'");
+            try
+            {
+                var (shell, f) = Ayuda.AbrirDesdeMenu<Articulos>("Articulos");
+                Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+                var receta = C<DataGridView>(f, "DGDocumento");
+                Mostrar(receta);
+                var lineas = (DataTable)((BindingSource)receta.DataSource).DataSource;
+                lineas.Rows.Add(lineas.NewRow());
+                var textos = Ayuda.Responder(() => Ayuda.Celda(f, 0, "CLBodegaEntrada", "PRINCIPAL"));
+                Ayuda.SinErrores();
+                Assert.Equal("", receta.Rows[0].Cells["CLBodegaEntrada"].Value);
+                Assert.Contains(textos, t => t.Contains("NO esta permitida"));
+                shell.Close();
+            }
+            finally { new DBconMysql().Update("UPDATE modulospermisos SET CLValores_P = 'NO', VP_Almacenes = '' WHERE Nombre = 'AJUSTE DE INVENTARIO' AND USUARIO = 'sistemas'"); }
+        }
 
         [Fact]
         public void NominaEmpresasGuardaUnaEmpresa()

@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DataTable = System.Data.DataTable;
 
@@ -963,9 +964,9 @@ namespace Zalnotor.Formularios
                 else
                 {
                     string tvar = (((string)DT_MOSTRARARTICULO.Rows[0]["NOMBRES"]));
-                    // This is a substring test, so a name that appears inside a longer allowed
-                    // name also passes.
-                    if (Cobg2.Contains(tvar))
+                    // VP_Almacenes holds the allowed names joined with '|'; only a whole name
+                    // of that list passes.
+                    if (Cobg2.Split('|').Contains(tvar))
                     {
                         DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells[Bodega].Value = (((string)DT_MOSTRARARTICULO.Rows[0]["NOMBRES"]));
                     }
@@ -1021,7 +1022,7 @@ namespace Zalnotor.Formularios
                         else
                         {
                             string tvar = (((string)DT_MOSTRARARTICULO2.Rows[0]["NOMBRES"]));
-                            if (Cobg2.Contains(tvar))
+                            if (Cobg2.Split('|').Contains(tvar))
                             {
                                 DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells[Bodega].Value = (((string)DT_MOSTRARARTICULO2.Rows[0]["NOMBRES"]));
                             }
