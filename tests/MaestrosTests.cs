@@ -490,6 +490,32 @@ namespace Zalnotor.Tests
             new DBconMysql().Update("INSERT INTO modulospermisos (Nombre, USUARIO) VALUES ('" + formulario + "', 'sistemas')");
         }
 
+        /// <summary>A permission whose stored warehouses are "PRINCIPAL 2|SECUNDARIO" reopens with
+        /// SECUNDARIO checked and PRINCIPAL, a part of the other name, unchecked.</summary>
+        [Fact]
+        public void UnPermisoReabiertoMarcaSoloLasBodegasGuardadasEnteras()
+        {
+            new DBconMysql().Update("UPDATE modulospermisos SET VP_Almacenes = 'PRINCIPAL 2|SECUNDARIO' WHERE Nombre = 'AJUSTE DE INVENTARIO' AND USUARIO = 'sistemas'");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<PermisosModulos>("Permisos de Modulos");
+            try
+            {
+                C<ToolStripComboBox>(f, "tscbUser").Text = "sistemas";
+                C<ToolStripComboBox>(f, "tscbform").Text = "TODOS";
+                Ayuda.Clic(f, "btActualizar");
+                var g = C<DataGridView>(f, "DGhistorial");
+                var fila = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Nombre"].Value) == "AJUSTE DE INVENTARIO");
+                g.CurrentCell = fila.Cells["Nombre"];
+                Ayuda.Llamar(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, fila.Index));
+                Ayuda.SinErrores();
+                Assert.Equal(new[] { "SECUNDARIO" }, C<CheckedListBox>(f, "CHL_alm").CheckedItems.Cast<string>());
+            }
+            finally
+            {
+                shell.Close();
+                new DBconMysql().Update("UPDATE modulospermisos SET VP_Almacenes = '' WHERE Nombre = 'AJUSTE DE INVENTARIO' AND USUARIO = 'sistemas'");
+            }
+        }
+
         /// <summary>Access keys are stored as their MD5, on creation and on modification.</summary>
         [Fact]
         public void LaClaveDeAccesoSeGuardaComoMD5()

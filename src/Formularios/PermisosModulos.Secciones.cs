@@ -123,58 +123,57 @@ namespace Zalnotor.Formularios
                     // looked for in VP_CentrosCosto.
                     AL = CHL_cc.Items[i].ToString().Replace("->TODOS","").Replace("->CAJA", "").Replace("->MK", "").Replace("->DESABILITADO", "");
                     string Vip_cc2 = DGhistorial.Rows[DGhistorial.CurrentCell.RowIndex].Cells["VP_CentrosCosto"].Value.ToString();
-                    // A match is a substring test on the stored text, not an exact match on a list
-                    // element. An item is checked whenever its text appears anywhere in the stored
-                    // value, including inside a longer name.
-                    if (Vip_cc2.Contains(AL))
+                    // The stored value joins the saved names with '|', and an item is checked only
+                    // when its text is one whole element of it, not part of a longer name.
+                    if (Vip_cc2.Split('|').Contains(AL))
                         CHL_cc.SetItemChecked(i, true);
                     else
                         CHL_cc.SetItemChecked(i, false);
                 }
 
-                // Warehouses use the same substring test against VP_Almacenes. No suffixes are
-                // stripped here, so each item's text is searched for exactly as it is shown.
+                // Warehouses use the same whole-element test against VP_Almacenes. No suffixes are
+                // stripped here, so each item's text is looked for exactly as it is shown.
                 for (int i = 0; i < CHL_alm.Items.Count; i++) // Recorre los items que tienen las lista check box 
                 {
                      CC = CHL_alm.Items[i].ToString();
                     string Vip_alm2 = DGhistorial.Rows[DGhistorial.CurrentCell.RowIndex].Cells["VP_Almacenes"].Value.ToString();
-                    if (Vip_alm2.Contains(CC))
+                    if (Vip_alm2.Split('|').Contains(CC))
                         CHL_alm.SetItemChecked(i, true);
                     else
                         CHL_alm.SetItemChecked(i, false);
                 }
 
-                // Numbering series are matched by substring against CP_Consecutivos, so an item is
-                // checked when its text appears anywhere in the stored value.
+                // Numbering series are matched against the elements of CP_Consecutivos, so an
+                // item is checked when its text is one of them.
                 for (int i = 0; i < CHL_NS.Items.Count; i++) // Recorre los items que tienen las lista check box 
                 {
                      LP = CHL_NS.Items[i].ToString();
                     string Cip_NS2 = DGhistorial.Rows[DGhistorial.CurrentCell.RowIndex].Cells["CP_Consecutivos"].Value.ToString();
-                    if (Cip_NS2.Contains(LP))
+                    if (Cip_NS2.Split('|').Contains(LP))
                         CHL_NS.SetItemChecked(i, true);
                     else
                         CHL_NS.SetItemChecked(i, false);
                 }
 
-                // Price lists are matched by substring against VP_ListasPrecio, so an item is
-                // checked when its text appears anywhere in the stored value.
+                // Price lists are matched against the elements of VP_ListasPrecio, so an item is
+                // checked when its text is one of them.
                 for (int i = 0; i < CHL_lp.Items.Count; i++) // Recorre los items que tienen las lista check box 
                 {
                      NS = CHL_lp.Items[i].ToString();
                     string Vip_lp2 = DGhistorial.Rows[DGhistorial.CurrentCell.RowIndex].Cells["VP_ListasPrecio"].Value.ToString();
-                    if (Vip_lp2.Contains(NS))
+                    if (Vip_lp2.Split('|').Contains(NS))
                         CHL_lp.SetItemChecked(i, true);
                     else
                         CHL_lp.SetItemChecked(i, false);
                 }
 
-                // Custom fields are matched by substring against VP_CamposUsuarios, so an item is
-                // checked when its text appears anywhere in the stored value.
+                // Custom fields are matched against the elements of VP_CamposUsuarios, so an item
+                // is checked when its text is one of them.
                 for (int i = 0; i < CHL_cu.Items.Count; i++) // Recorre los items que tienen las lista check box 
                 {
                      Campo = CHL_cu.Items[i].ToString();
                     string Vip_cu2 = DGhistorial.Rows[DGhistorial.CurrentCell.RowIndex].Cells["VP_CamposUsuarios"].Value.ToString();
-                    if (Vip_cu2.Contains(Campo))
+                    if (Vip_cu2.Split('|').Contains(Campo))
                         CHL_cu.SetItemChecked(i, true);
                     else
                         CHL_cu.SetItemChecked(i, false);
