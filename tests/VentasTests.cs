@@ -346,6 +346,23 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        /// <summary>A user limited to the warehouse "PRINCIPAL 2" is refused PRINCIPAL on an invoice line.</summary>
+        [Fact]
+        public void UnaBodegaNoPermitidaSeRechazaAunqueSuNombreEsteDentroDeLaPermitida()
+        {
+            new DBconMysql().Update("UPDATE modulospermisos SET CLValores_P = 'SI', VP_Almacenes = 'PRINCIPAL 2' WHERE Nombre = 'FACTURA DE VENTA' AND USUARIO = 'sistemas'");
+            try
+            {
+                var (shell, form) = Abrir("FACTURA DE VENTA");
+                NuevoConTercero(form, "900100200");
+                var textos = Ayuda.Responder(() => AgregarLinea(form, "ART-1", "2"));
+                Assert.Contains(textos, t => t.Contains("NO esta permitida"));
+                Assert.Equal("", Ayuda.Campo<DataGridView>(form, "DGDocumento").Rows[0].Cells["CLBodegaEntrada"].Value);
+                shell.Close();
+            }
+            finally { new DBconMysql().Update("UPDATE modulospermisos SET CLValores_P = 'NO', VP_Almacenes = '' WHERE Nombre = 'FACTURA DE VENTA' AND USUARIO = 'sistemas'"); }
+        }
+
         [Fact]
         public void SinLineasElRecalculoDejaRetencionesYTotalesEnCero()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Zalnotor.Qualenix;
@@ -156,13 +157,11 @@ namespace Zalnotor.Formularios
                                 DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLdescripcion"].Value = dr["DESCRIPCION"]
                                     .ToString();
                                 // With warehouse restriction "SI", the entry warehouse is copied
-                                // only if VisFormMBE contains it as a substring. The check is
-                                // plain String.Contains, so "1" passes when VisFormMBE holds "10",
-                                // and an empty BE always passes.
+                                // only if it is a whole name of the '|'-joined VisFormMBE list.
                                 if (VisFormMDE == "SI")
                                 {
                                     string ValCelBE = dr["BE"].ToString();/*recorrido que valida cuales almacenes estan configurados en el usuario que solo pueda ver los permitidos para saber donde debitar los articulos*/
-                                    if (VisFormMBE.Contains(ValCelBE))
+                                    if (VisFormMBE.Split('|').Contains(ValCelBE))
                                     {
                                         DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodegaEntrada"].Value =
                                          dr["BE"].ToString();
@@ -315,10 +314,9 @@ namespace Zalnotor.Formularios
                                         dr["BE"].ToString();
                                 else
                                 {
-                                    // Substring matching applies here too, so a BE that is part of
-                                    // another permitted code is accepted.
+                                    // The same whole-name test applies here.
                                     string ValCelBE = dr["BE"].ToString();/*recorrido que valida cuales almacenes estan configurados en el usuario que solo pueda ver los permitidos para saber donde debitar los articulos*/
-                                    if (VisFormMBE.Contains(ValCelBE))
+                                    if (VisFormMBE.Split('|').Contains(ValCelBE))
                                     {
                                         DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLBodegaEntrada"].Value =
                                          dr["BE"].ToString();

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Zalnotor.Qualenix;
 using MySql.Data.MySqlClient;
@@ -46,9 +47,9 @@ namespace Zalnotor.Formularios
                 else
                 {
                     string prende = (string)tann.Rows[0]["NOMBRES"];
-                    // The check is a substring test on the VP_Almacenes text. Any warehouse whose
-                    // name appears anywhere inside that text counts as allowed.
-                    if (Bodegas.Contains(prende))
+                    // VP_Almacenes holds the allowed names joined with '|'; only a whole name
+                    // of that list passes.
+                    if (Bodegas.Split('|').Contains(prende))
                     {
                         DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells[Bodega].Value = (string)tann.Rows[0]["NOMBRES"];
                     }
@@ -92,7 +93,7 @@ namespace Zalnotor.Formularios
                         else
                         {
                             string prende = (string)tan1.Rows[0]["NOMBRES"];
-                            if (Bodegas.Contains(prende))
+                            if (Bodegas.Split('|').Contains(prende))
                             {
                                 DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells[Bodega].Value = (string)tan1.Rows[0]["NOMBRES"];
                             }
