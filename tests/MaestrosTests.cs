@@ -516,12 +516,18 @@ namespace Zalnotor.Tests
             }
         }
 
-        /// <summary>Access keys are stored as their MD5, on creation and on modification.</summary>
+        /// <summary>Access keys are stored as their MD5, on creation and on modification; a
+        /// modification that types no new key keeps the stored MD5.</summary>
         [Fact]
         public void LaClaveDeAccesoSeGuardaComoMD5()
         {
             var (shell, f) = Ayuda.AbrirDesdeMenu<SociosNegocio>("Socios de Negocio");
             string refe = CrearSocio(f, Unico("4"), "SOCIO CON CLAVE", "clave1");
+            Assert.Equal(Md5("clave1"), Valor($"SELECT CLAVE_ACCESO FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
+            C<TextBox>(f, "txNombre").Text = "SOCIO CON CLAVE 2";
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
             Assert.Equal(Md5("clave1"), Valor($"SELECT CLAVE_ACCESO FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
             Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
             C<TextBox>(f, "txClaveAcceso").Text = "otra clave";
@@ -626,20 +632,6 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             Assert.Equal(DialogResult.None, tras);
             d.Close();
-        }
-
-        /// <summary>A partner modified without typing a new access key keeps its stored MD5.</summary>
-        [Fact]
-        public void ModificarSinClaveNuevaConservaLaClave()
-        {
-            var (shell, f) = Ayuda.AbrirDesdeMenu<SociosNegocio>("Socios de Negocio");
-            string refe = CrearSocio(f, Unico("4"), "SOCIO CLAVE INTACTA", "clave1");
-            Ayuda.Responder(() => Ayuda.Clic(f, "BtModificar"));
-            C<TextBox>(f, "txNombre").Text = "SOCIO CLAVE INTACTA 2";
-            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
-            Ayuda.SinErrores();
-            Assert.Equal(Md5("clave1"), Valor($"SELECT CLAVE_ACCESO FROM Terceros WHERE NUMERO_DE_REF = '{refe}'"));
-            shell.Close();
         }
 
         /// <summary>A contact turned into a third party keeps its stored access key.</summary>
