@@ -435,6 +435,53 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
+        /// <summary>
+        /// With no download folder the e-invoice file can't be written: the user is told, nothing
+        /// goes to the provider (web service or SFTP, either phase) and the save still finishes.
+        /// </summary>
+        [Theory]
+        [InlineData("WebService", "Fase 2")]
+        [InlineData("SFTP", "Fase 2")]
+        [InlineData("SFTP", "Fase 1")]
+        public void SinCarpetaDeDescargasLaFacturaElectronicaNoSeEnviaYElDocumentoSeGuarda(string envio, string fase)
+        {
+            db.Update("DROP TABLE IF EXISTS FD_ANTES");
+            db.Update("CREATE TABLE FD_ANTES AS SELECT * FROM FormulariosDetalles WHERE FORMULARIO = 'FACTURA DE VENTA'");
+            // By SFTP the invoice takes the credit notes' server settings.
+            if (envio == "SFTP")
+                db.Update("UPDATE FormulariosDetalles F JOIN FormulariosDetalles N ON N.FORMULARIO = 'NOTAS CREDITO' SET F.ENVIO_TABLET = N.ENVIO_TABLET, F.FAC_SERVIDOR = N.FAC_SERVIDOR, F.FAC_PORT = N.FAC_PORT, F.FAC_USER = N.FAC_USER, F.FAC_PASS = N.FAC_PASS WHERE F.FORMULARIO = 'FACTURA DE VENTA'");
+            db.Update("UPDATE FormulariosDetalles SET FAC_FASE = '" + fase + "' WHERE FORMULARIO = 'FACTURA DE VENTA'");
+            var sistema = VariableSystem.Instance();
+            string carpeta = sistema.dirDescargas;
+            sistema.dirDescargas = carpeta + "/sin-crear";
+            try
+            {
+                var (shell, form) = Abrir("FACTURA DE VENTA");
+                var desde = DateTime.UtcNow.AddSeconds(-2);
+                var mensajes = new List<string>();
+                string idcon = GuardarFactura(form, mensajes);
+                Ayuda.SinErrores();
+                string num = Valor("SELECT NUMERO_SISTEMAS FROM MK_FV WHERE ID_con = '" + idcon + "'");
+                Assert.Contains(mensajes, m => m.Contains("No se pudo generar el archivo de factura electronica"));
+                Assert.Contains(mensajes, m => m.Contains("ingresado FACTURA DE VENTA Numero " + num));
+                Assert.Equal("", Valor("SELECT AUT_COMENTARIOS FROM MK_FV WHERE ID_con = '" + idcon + "'"));
+                Assert.Null(Valor("SELECT Clstatus FROM FAC_ARCHIVOS WHERE NUMERO_SISTEMAS = '" + num + "' AND TABLA = 'MK_FV'"));
+                using (var sftp = new Renci.SshNet.SftpClient("127.0.0.1", 2222, "zalnotorftp", "zalnotorftp"))
+                {
+                    sftp.Connect();
+                    string ruta = "/envio/factura/" + num + ".txt";
+                    Assert.True(!sftp.Exists(ruta) || sftp.GetLastWriteTimeUtc(ruta) < desde);
+                }
+                shell.Close();
+            }
+            finally
+            {
+                sistema.dirDescargas = carpeta;
+                db.Update("UPDATE FormulariosDetalles F JOIN FD_ANTES A ON A.FORMULARIO = F.FORMULARIO SET F.ENVIO_TABLET = A.ENVIO_TABLET, F.FAC_FASE = A.FAC_FASE, F.FAC_SERVIDOR = A.FAC_SERVIDOR, F.FAC_PORT = A.FAC_PORT, F.FAC_USER = A.FAC_USER, F.FAC_PASS = A.FAC_PASS");
+                db.Update("DROP TABLE IF EXISTS FD_ANTES");
+            }
+        }
+
         /// <summary>Copies the lines of the linkable document with that internal number (tab "Vinculados").</summary>
         static void Vincular(FormVentas form, string numero)
         {

@@ -8,7 +8,7 @@ namespace Zalnotor.Formularios
 {
     public partial class FormVentas : Form
     {
-        private void GenerarArchivoSFTP_FacElec(
+        private bool GenerarArchivoSFTP_FacElec(
            string aCONSECUTIVO_INTERNO,
            string aNUMERO_SISTEMAS,
           string aDOC_FORMULARIO_A,
@@ -395,6 +395,7 @@ namespace Zalnotor.Formularios
                     {
                         Console.WriteLine("Exception: " + ex.Message);
                         MessageBox.Show("No se pudo generar el archivo de factura electronica: " + ex.Message);
+                        return false;
                     }
                     finally
                     {
@@ -402,6 +403,7 @@ namespace Zalnotor.Formularios
                     }
                 }
             }
+            return true;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Zalnotor.Formularios
 {
     public partial class FormVentas : Form
     {
-        private void GenerarArchivoSFTP_FacElec2(string aCONSECUTIVO_INTERNO, string aNUMERO_SISTEMAS, string aDOC_FORMULARIO_A, string aTABLA, string aSUFIJO)
+        private bool GenerarArchivoSFTP_FacElec2(string aCONSECUTIVO_INTERNO, string aNUMERO_SISTEMAS, string aDOC_FORMULARIO_A, string aTABLA, string aSUFIJO)
         {
             string query = "";
             string consulta23 = "";
@@ -514,6 +514,7 @@ namespace Zalnotor.Formularios
                     {
                         Console.WriteLine("Exception: " + e.Message);
                         MessageBox.Show("No se pudo generar el archivo de factura electronica: " + e.Message);
+                        return false;
                     }
 
                     finally
@@ -523,6 +524,7 @@ namespace Zalnotor.Formularios
 
                 }
             }
+            return true;
         }
     }
 }

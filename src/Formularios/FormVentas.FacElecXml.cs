@@ -11,7 +11,7 @@ namespace Zalnotor.Formularios
     //Inicio de la Clase
     public partial class FormVentas : Form
     {
-        private void GenerarArchivoWebService2_FacElec2(string aCONSECUTIVO_INTERNO, string aNUMERO_SISTEMAS, string aDOC_FORMULARIO_A, string aTABLA, string aSUFIJO)
+        private bool GenerarArchivoWebService2_FacElec2(string aCONSECUTIVO_INTERNO, string aNUMERO_SISTEMAS, string aDOC_FORMULARIO_A, string aTABLA, string aSUFIJO)
         {
             
             string Queerconsulta = "";
@@ -614,6 +614,7 @@ namespace Zalnotor.Formularios
                     {
                         Console.WriteLine("Exception: " + D.Message);
                         MessageBox.Show("No se pudo generar el archivo de factura electronica: " + D.Message);
+                        return false;
                     }
                     finally
                     {
@@ -622,6 +623,7 @@ namespace Zalnotor.Formularios
 
                 }
             }
+            return true;
         }
         
     }//Fin de la clase

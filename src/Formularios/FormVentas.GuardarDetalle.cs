@@ -280,12 +280,12 @@ namespace Zalnotor.Formularios
             aNUMERO_SISTEMAS, aLINE_DETALLE, aDOC_FORMULARIO_A);
 
                 //aqui la parte electronica.
-                factura_electronica(aCONSECUTIVO_INTERNO,
-    aNUMERO_SISTEMAS,  aDOC_FORMULARIO_A, InfotablaDoc[0,2]+"_"+ InfotablaDoc[0, 1], aPREFIJO);
-
-                // Runs even when the document type has no electronic invoicing, because
-                // factura_electronica decides that by itself.
-                ConexionFacturaELectronica();
+                // The file is sent only when factura_electronica could write it. A document type
+                // with no electronic invoicing also gets true: ConexionFacturaELectronica decides
+                // that by itself.
+                if (factura_electronica(aCONSECUTIVO_INTERNO,
+    aNUMERO_SISTEMAS,  aDOC_FORMULARIO_A, InfotablaDoc[0,2]+"_"+ InfotablaDoc[0, 1], aPREFIJO))
+                    ConexionFacturaELectronica();
                 ELIMINARYLLAMRPROCDIIENTO(aCONSECUTIVO_INTERNO,
            aCONSECUTIVO_SISTEMAS, aPREFIJO,
            aNUMERO_SISTEMAS, aLINE_DETALLE,
@@ -356,7 +356,7 @@ namespace Zalnotor.Formularios
         /// <summary>
         ///     GENERAR FACTURA ELECTRONICA
         /// </summary>
-        void factura_electronica(string aCONSECUTIVO_INTERNO,
+        bool factura_electronica(string aCONSECUTIVO_INTERNO,
     string aNUMERO_SISTEMAS,  string aDOC_FORMULARIO_A,string aTABLA, string aSUFIJO )
         {
             // [0,24] = "SI" turns electronic invoicing on for this document type. [0,30] picks the
@@ -369,11 +369,11 @@ namespace Zalnotor.Formularios
                 if (InfotablaDoc[0, 30] == "SFTP")// si es por sFTP
                 {
                     if (InfotablaDoc[0, 31] == "Fase 1")
-                    { GenerarArchivoSFTP_FacElec(aCONSECUTIVO_INTERNO,
+                    { return GenerarArchivoSFTP_FacElec(aCONSECUTIVO_INTERNO,
     aNUMERO_SISTEMAS,  aDOC_FORMULARIO_A, aTABLA, aSUFIJO); }
 
                     else if (InfotablaDoc[0, 31] == "Fase 2")
-                    { GenerarArchivoSFTP_FacElec2(aCONSECUTIVO_INTERNO,
+                    { return GenerarArchivoSFTP_FacElec2(aCONSECUTIVO_INTERNO,
     aNUMERO_SISTEMAS,  aDOC_FORMULARIO_A, aTABLA, aSUFIJO); }
 
                 }
@@ -384,12 +384,13 @@ namespace Zalnotor.Formularios
                     if (InfotablaDoc[0, 31] == "Fase 1")
                     { }
                     else if (InfotablaDoc[0, 31] == "Fase 2")
-                    { GenerarArchivoWebService2_FacElec2(aCONSECUTIVO_INTERNO, 
+                    { return GenerarArchivoWebService2_FacElec2(aCONSECUTIVO_INTERNO, 
     aNUMERO_SISTEMAS, aDOC_FORMULARIO_A,aTABLA, aSUFIJO); }
                 }
                 else
                 { }
             }
+            return true;
         }
 
 
