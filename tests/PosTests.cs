@@ -424,6 +424,40 @@ namespace Zalnotor.Tests
             }
         }
 
+        /// <summary>
+        /// With no download folder the sale's e-invoice file can't be written (web service or
+        /// SFTP, either phase): the cashier is told, and the sale is still saved.
+        /// </summary>
+        [Theory]
+        [InlineData("WebService", "Fase 2")]
+        [InlineData("SFTP", "Fase 1")]
+        [InlineData("SFTP", "Fase 2")]
+        public void SinCarpetaDeDescargasElPosAvisaQueNoGeneroLaFacturaElectronica(string envio, string fase)
+        {
+            Permiso("cbAbrirCajon", "NO");
+            Ejecutar("UPDATE FormulariosDetalles SET FAC_ELECTRONICA = 'SI', FAC_DOCUMENTO = 'Factura de Venta', ENVIO_TABLET = '" + envio + "', FAC_FASE = '" + fase + "' WHERE FORMULARIO = 'DOCUMENTO GENERAL POS'");
+            var sistema = Qualenix.VariableSystem.Instance();
+            string carpeta = sistema.dirDescargas;
+            sistema.dirDescargas = carpeta + "/sin-crear";
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            try
+            {
+                long ventas = Convert.ToInt64(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]);
+                Escanear(f, "ART001", "1");
+                var mensajes = ConDialogos(() => Tecla(f, Keys.F8), d => PagarEnEfectivo(d, "20000", false));
+                Ayuda.SinErrores();
+                Assert.Contains(mensajes, m => m.Contains("No se pudo generar el archivo de factura electronica"));
+                Assert.Equal(ventas + 1, Convert.ToInt64(Consulta("SELECT COUNT(*) FROM MK_POS").Rows[0][0]));
+            }
+            finally
+            {
+                shell.Close();
+                sistema.dirDescargas = carpeta;
+                Permiso("cbAbrirCajon", "SI");
+                Ejecutar("UPDATE FormulariosDetalles SET FAC_ELECTRONICA = 'NO', FAC_DOCUMENTO = '', ENVIO_TABLET = '', FAC_FASE = '' WHERE FORMULARIO = 'DOCUMENTO GENERAL POS'");
+            }
+        }
+
         static void Ejecutar(string sql)
         {
             Ayuda.Iniciar();

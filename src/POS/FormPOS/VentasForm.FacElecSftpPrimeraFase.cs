@@ -486,9 +486,8 @@ namespace Zalnotor.POS.FormPOS
                     }
                     catch (Exception e)
                     {
-                        // Errors are only written to the console, so the caller is never told the
-                        // file is incomplete.
                         Console.WriteLine("Exception: " + e.Message);
+                        MessageBox.Show("No se pudo generar el archivo de factura electronica: " + e.Message);
                     }
                     finally
                     {

@@ -550,9 +550,9 @@ namespace Zalnotor.POS.FormPOS
                 }
                 catch (Exception ex)
                 {
-                    // Errors are only printed to the console. The caller gets no signal, and
-                    // whatever was written before the error stays in the file.
+                    // Whatever was written before the error stays in the file.
                     Console.WriteLine("Exception: " + ex.Message);
+                    MessageBox.Show("No se pudo generar el archivo de factura electronica: " + ex.Message);
                 }
                 finally
                 {

@@ -529,6 +529,7 @@ END AS 'DRDescripcion_EIR' from " + copia_tabla + @" T0 INNER JOIN FAC_ARCHIVOS 
                     catch (Exception Exp)
                     {
                         Console.WriteLine("Exception: " + Exp.Message);
+                        MessageBox.Show("No se pudo generar el archivo de factura electronica: " + Exp.Message);
                     }
                     finally
                     {
