@@ -492,5 +492,57 @@ namespace Zalnotor.Tests
             Assert.Equal("100.00", t.Rows[1]["Debitos"]);
             Assert.Equal(new[] { "50.00", "20.00", "30.00" }, new[] { t.Rows[4]["Debitos"], t.Rows[4]["Creditos"], t.Rows[4]["Saldo_DyC"] });
         }
+
+        /// <summary>
+        /// Cost centres VENTAS, VENTAS NORTE and VENTAS (NORTE) each post cash against sales in April
+        /// 2036 (10, 20 and 40): a ticked centre keeps its own postings only, whole name and all.
+        /// </summary>
+        [Theory]
+        [InlineData("Balance de Prueba")]
+        [InlineData("Balance de Prueba con Vista")]
+        [InlineData("Balance de Prueba por Tercero")]
+        [InlineData("Balance de Cuentas")]
+        [InlineData("Libros Contables")]
+        [InlineData("Movimientos por Tercero")]
+        [InlineData("Balance General")]
+        [InlineData("Estado de Resultados")]
+        [InlineData("Movimiento de Cuentas por Detalle")]
+        public void UnCentroDeCostoMarcadoLeeSoloSusAsientos(string nodo)
+        {
+            var db = new DBconMysql();
+            var centros = new[] { ("VENTAS", "10.00"), ("VENTAS NORTE", "20.00"), ("VENTAS (NORTE)", "40.00") };
+            db.Insert("INSERT INTO TablaContenidosDetalles (NombreTabla, NOMBRES, REF) VALUES ('CENTROS DE COSTO', 'VENTAS NORTE', 'MK'), ('CENTROS DE COSTO', 'VENTAS (NORTE)', 'MK')");
+            for (int i = 0; i < centros.Length; i++)
+            {
+                var (cc, valor) = centros[i];
+                db.Insert("INSERT INTO PRUEBA_INFORMES (CONSECUTIVO_INTERNO, NUMERO_SISTEMAS, DOC_FORMULARIO, FORMULARIO, NITCC, NUMERO_DE_REF, ESTADO, FC, FCONTABLE, CC) VALUES " +
+                    "('PI-C" + i + "', 'FV-C" + i + "', 'PRUEBA INFORMES', 'PRUEBA INFORMES', '900100', 'C900100', '', '2036-04-10 10:00:00', '2036-04-10 10:00:00', '" + cc + "')");
+                db.Insert("INSERT INTO PRUEBA_INFORMES_RD (NUMERO_INTERNO_DOC, FORMULARIO, CUENTA_CONTABLE, CRE_DEB, VALOR, CONTABILIDAD, ESTADO, FC, FCONTABLE, CC, NITCC, NUMERO_DE_REF, NOMBRE_TER) VALUES " +
+                    "('PI-C" + i + "', 'PRUEBA INFORMES', '11050501', 'D', '" + valor + "', 'F', '', '2036-04-10 10:00:00', '2036-04-10 10:00:00', '" + cc + "', '900100', 'C900100', 'CLIENTE PRUEBA')," +
+                    "('PI-C" + i + "', 'PRUEBA INFORMES', '41350501', 'C', '" + valor + "', 'F', '', '2036-04-10 10:00:00', '2036-04-10 10:00:00', '" + cc + "', '900100', 'C900100', 'CLIENTE PRUEBA')");
+            }
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            try
+            {
+                double Debitos(string centro)
+                {
+                    var lista = Ayuda.Campo<CheckedListBox>(f, "CHLCC");
+                    for (int i = 0; i < lista.Items.Count; i++) lista.SetItemChecked(i, lista.Items[i].ToString() == centro);
+                    if (nodo != "Movimiento de Cuentas por Detalle") return Totales(Ejecutar(f, "2036-04-01", "2036-04-30")).debitos;
+                    Ayuda.Campo<TextBox>(f, "txClienteRef").Text = "11050501";
+                    Ejecutar(f, "2036-04-01", "2036-04-30");
+                    return Num(Ayuda.Campo<DataGridView>(f, "DGTotales").Rows[0].Cells["CTEntradas"].Value);
+                }
+                Assert.Equal(10, Debitos("VENTAS"));
+                Assert.Equal(40, Debitos("VENTAS (NORTE)"));
+            }
+            finally
+            {
+                shell.Close();
+                db.Insert("DELETE FROM PRUEBA_INFORMES_RD WHERE NUMERO_INTERNO_DOC LIKE 'PI-C%'");
+                db.Insert("DELETE FROM PRUEBA_INFORMES WHERE CONSECUTIVO_INTERNO LIKE 'PI-C%'");
+                db.Insert("DELETE FROM TablaContenidosDetalles WHERE NombreTabla = 'CENTROS DE COSTO' AND NOMBRES IN ('VENTAS NORTE', 'VENTAS (NORTE)')");
+            }
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Zalnotor.Qualenix;
@@ -361,16 +362,14 @@ namespace Zalnotor.Formularios
                 {
 
                     if (i == CHLCC.CheckedItems.Count-1)
-                        varfiltroRefe += MySqlHelper.EscapeString(CHLCC.CheckedItems[i].ToString());
+                        varfiltroRefe += MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[i].ToString()));
                     else
-                        varfiltroRefe = varfiltroRefe + MySqlHelper.EscapeString(CHLCC.CheckedItems[i].ToString())+ "|";
+                        varfiltroRefe = varfiltroRefe + MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[i].ToString()))+ "|";
                 }
 
-                // The checked cost centres are joined with '|' into one REGEXP alternation.
-                // Example: "A" and "B" give 'A|B', which also matches any CC value that contains
-                // either text. Characters special to regular expressions inside a name act as
-                // pattern syntax.
-                varCondicion = " and T1.CC regexp '" + varfiltroRefe + "' ";
+                // The checked cost centres, regex-escaped, are joined with '|' into one REGEXP
+                // alternation anchored as '^(A|B)$', so a CC value must be one whole name.
+                varCondicion = " and T1.CC regexp '^(" + varfiltroRefe + ")$' ";
             }
             else
             {
@@ -618,12 +617,12 @@ namespace Zalnotor.Formularios
                 {
 
                     if (i == CHLCC.CheckedItems.Count - 1)
-                        varfiltroRefe += MySqlHelper.EscapeString(CHLCC.CheckedItems[i].ToString());
+                        varfiltroRefe += MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[i].ToString()));
                     else
-                        varfiltroRefe = varfiltroRefe + MySqlHelper.EscapeString(CHLCC.CheckedItems[i].ToString()) + "|";
+                        varfiltroRefe = varfiltroRefe + MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[i].ToString())) + "|";
                 }
 
-                varCondicion = " and T1.CC regexp '" + varfiltroRefe + "' ";
+                varCondicion = " and T1.CC regexp '^(" + varfiltroRefe + ")$' ";
             }
             else
             {

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Zalnotor.Qualenix;
 using System.IO;
@@ -241,14 +242,15 @@ namespace Zalnotor.Formularios
                 for (int i = 0; i <= CHLCC.CheckedItems.Count - 1; i++)
                 {
                     if (i == CHLCC.CheckedItems.Count - 1)
-                        CCosto = CCosto + MySql.Data.MySqlClient.MySqlHelper.EscapeString(CHLCC.CheckedItems[i].ToString());
+                        CCosto = CCosto + MySql.Data.MySqlClient.MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[i].ToString()));
                     else
-                        CCosto = CCosto + MySql.Data.MySqlClient.MySqlHelper.EscapeString(CHLCC.CheckedItems[i].ToString()) + "|";
+                        CCosto = CCosto + MySql.Data.MySqlClient.MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[i].ToString())) + "|";
                 }
-                // The checked names are joined with '|' into a regexp alternation, so a row
-                // matches when CC contains any one of them, e.g. 'Ventas|No Definido'. With
-                // nothing checked, no cost-centre filter is applied at all.
-                varCCosto = " and TA.CC regexp '" + CCosto + "' ";
+                // The checked names, regex-escaped, are joined with '|' into an anchored regexp
+                // alternation, so a row matches when CC is one whole name of them, e.g.
+                // '^(Ventas|No Definido)$'. With nothing checked, no cost-centre filter is
+                // applied at all.
+                varCCosto = " and TA.CC regexp '^(" + CCosto + ")$' ";
             }
             else
             {

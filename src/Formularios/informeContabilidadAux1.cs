@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.IO;
 using MySql.Data.MySqlClient;
@@ -363,20 +364,19 @@ namespace Zalnotor.Formularios
                 Nivel_Contabilidad = " and T1.CONTABILIDAD  = 'N' ";
                 Nivel_Contabilidad1 = "Niff";
             }
-            // Checked centres are joined with "|" so that MySQL REGEXP matches any of them.
-            // Because it is a regular expression without anchors, a name also matches any CC that
-            // contains it.
+            // Checked centres, regex-escaped, are joined with "|" so that MySQL REGEXP matches any
+            // of them. The pattern is anchored as "^(A|B)$", so a CC must be one whole name.
             if (CHLCC.CheckedItems.Count != 0)
             {
                 for (int i = 0; i <= CHLCC.CheckedItems.Count - 1; i++)
                 {
                     if (i == CHLCC.CheckedItems.Count - 1)
-                        CCconf += CHLCC.CheckedItems[i];
+                        CCconf += Regex.Escape(CHLCC.CheckedItems[i].ToString());
                     else
-                        CCconf = CCconf + CHLCC.CheckedItems[i] + "|";
+                        CCconf = CCconf + Regex.Escape(CHLCC.CheckedItems[i].ToString()) + "|";
                 }
 
-                CCconf = " and T1.CC regexp '" + MySqlHelper.EscapeString(CCconf) + "' ";
+                CCconf = " and T1.CC regexp '^(" + MySqlHelper.EscapeString(CCconf) + ")$' ";
             }
             else
             {
@@ -600,12 +600,12 @@ namespace Zalnotor.Formularios
                 for (int i = 0; i <= CHLCC.CheckedItems.Count - 1; i++)
                 {
                     if (i == CHLCC.CheckedItems.Count - 1)
-                        CCconf += CHLCC.CheckedItems[i];
+                        CCconf += Regex.Escape(CHLCC.CheckedItems[i].ToString());
                     else
-                        CCconf = CCconf + CHLCC.CheckedItems[i] + "|";
+                        CCconf = CCconf + Regex.Escape(CHLCC.CheckedItems[i].ToString()) + "|";
                 }
 
-                CCconf = " and T1.CC regexp '" + MySqlHelper.EscapeString(CCconf) + "' ";
+                CCconf = " and T1.CC regexp '^(" + MySqlHelper.EscapeString(CCconf) + ")$' ";
             }
             else
             {

@@ -4,6 +4,7 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Zalnotor.Formularios
@@ -361,20 +362,20 @@ namespace Zalnotor.Formularios
                 Nivel_Contabilidad1 = "Niff";
             }
 
-            // The checked cost centers are joined with '|' and matched with REGEXP. A movement
-            // passes if its CC contains any of the names, so a partial match also counts.
+            // The checked cost centers, regex-escaped, are joined with '|' and matched with an
+            // anchored REGEXP. A movement passes if its CC is one whole name of them.
             if (CHLCC.CheckedItems.Count != 0)
             {
 
                 for (int i = 0; i <= CHLCC.CheckedItems.Count - 1; i++)
                 {
                     if (i == CHLCC.CheckedItems.Count - 1)
-                        sqlqueryCC += CHLCC.CheckedItems[i].ToString();
+                        sqlqueryCC += Regex.Escape(CHLCC.CheckedItems[i].ToString());
                     else
-                        sqlqueryCC = sqlqueryCC + CHLCC.CheckedItems[i].ToString() + "|";
+                        sqlqueryCC = sqlqueryCC + Regex.Escape(CHLCC.CheckedItems[i].ToString()) + "|";
                 }
 
-                sqlqueryBUS = " and T1.CC regexp '" + MySqlHelper.EscapeString(sqlqueryCC) + "' ";
+                sqlqueryBUS = " and T1.CC regexp '^(" + MySqlHelper.EscapeString(sqlqueryCC) + ")$' ";
             }
             else
             {
@@ -730,12 +731,12 @@ namespace Zalnotor.Formularios
                 for (int i = 0; i <= CHLCC.CheckedItems.Count - 1; i++)
                 {
                     if (i == CHLCC.CheckedItems.Count - 1)
-                        sqlqueryCC += CHLCC.CheckedItems[i].ToString();
+                        sqlqueryCC += Regex.Escape(CHLCC.CheckedItems[i].ToString());
                     else
-                        sqlqueryCC = sqlqueryCC + CHLCC.CheckedItems[i].ToString() + "|";
+                        sqlqueryCC = sqlqueryCC + Regex.Escape(CHLCC.CheckedItems[i].ToString()) + "|";
                 }
 
-                sqlqueryBUS = " and T1.CC regexp '" + MySqlHelper.EscapeString(sqlqueryCC) + "' ";
+                sqlqueryBUS = " and T1.CC regexp '^(" + MySqlHelper.EscapeString(sqlqueryCC) + ")$' ";
             }
             else
             {

@@ -346,15 +346,15 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
             for (int i = 0; i <= CHLCC.CheckedItems.Count - 1; i++)
             {
                 if (i == CHLCC.CheckedItems.Count - 1)
-                    Texto += CHLCC.CheckedItems[i].ToString();
+                    Texto += Regex.Escape(CHLCC.CheckedItems[i].ToString());
                 else
-                    Texto += CHLCC.CheckedItems[i].ToString() + "|";
+                    Texto += Regex.Escape(CHLCC.CheckedItems[i].ToString()) + "|";
             }
 
-            // The ticked cost centres are joined with '|' into one MySQL REGEXP, so a posting
-            // matches if its CC contains any of the names. Example: "A|B" matches "A", "B" and
-            // "AB". Regex characters inside a name are not neutralised.
-            Doc1 = " and T1.CC regexp '" + EscaparSql(Texto) + "' ";
+            // The ticked cost centres, regex-escaped, are joined with '|' into one anchored MySQL
+            // REGEXP, so a posting matches if its CC is one whole name. Example: "^(A|B)$"
+            // matches "A" and "B" but not "AB".
+            Doc1 = " and T1.CC regexp '^(" + EscaparSql(Texto) + ")$' ";
         }
         else
         {
@@ -525,12 +525,12 @@ public partial class informeContabilidadAuxBCFV : FormularioExportable
             for (int i = 0; i <= CHLCC.CheckedItems.Count - 1; i++)
             {
                 if (i == CHLCC.CheckedItems.Count - 1)
-                    Texto += CHLCC.CheckedItems[i].ToString();
+                    Texto += Regex.Escape(CHLCC.CheckedItems[i].ToString());
                 else
-                    Texto += CHLCC.CheckedItems[i].ToString() + "|";
+                    Texto += Regex.Escape(CHLCC.CheckedItems[i].ToString()) + "|";
             }
 
-            Doc1 = " and T1.CC regexp '" + EscaparSql(Texto) + "' ";
+            Doc1 = " and T1.CC regexp '^(" + EscaparSql(Texto) + ")$' ";
         }
         else
         {

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Zalnotor.Properties;
@@ -147,11 +148,11 @@ namespace Zalnotor.Formularios
             }
         }
 
-        /// <summary>Load distinct ALMACENES names as CC list.</summary>
+        /// <summary>Load distinct CENTROS DE COSTO names as CC list.</summary>
         private void Cargar_CentroCosto()
         {
             DataTable dt = dbConnect.Select(
-                "SELECT distinct NOMBRES  FROM TablaContenidosDetalles WHERE NombreTabla = 'ALMACENES'  ORDER BY NOMBRES DESC  ");
+                "SELECT distinct NOMBRES  FROM TablaContenidosDetalles WHERE NombreTabla = 'CENTROS DE COSTO'  ORDER BY NOMBRES DESC  ");
             CHLCC.Items.Clear();
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -254,13 +255,13 @@ namespace Zalnotor.Formularios
                     // Checked centres are joined with '|' as regex alternatives, for example
                     // "NORTE|SUR". The last one gets no trailing separator.
                     if (i == CHLCC.CheckedItems.Count - 1)
-                        centrosCosto += CHLCC.CheckedItems[i].ToString();
+                        centrosCosto += Regex.Escape(CHLCC.CheckedItems[i].ToString());
                     else
-                        centrosCosto = centrosCosto + CHLCC.CheckedItems[i].ToString() + "|";
+                        centrosCosto = centrosCosto + Regex.Escape(CHLCC.CheckedItems[i].ToString()) + "|";
                 }
-                // REGEXP matches any part of CC, so a centre name that is contained in another one
-                // also selects the rows of the longer one.
-                filtroCC = " and TA.CC regexp '" + MySqlHelper.EscapeString(centrosCosto) + "' ";
+                // Each name is regex-escaped and the pattern anchored as "^(NORTE|SUR)$", so CC
+                // must be one whole name, not a longer one that contains it.
+                filtroCC = " and TA.CC regexp '^(" + MySqlHelper.EscapeString(centrosCosto) + ")$' ";
             }
             else
             {

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Zalnotor.Formularios
@@ -336,16 +337,16 @@ namespace Zalnotor.Formularios
             //---Centro de costo
             if (CHLCC.CheckedItems.Count != 0)
             {
-                // The checked cost centres are joined with '|' so that the REGEXP below matches a
-                // CC containing any of them. For example, "Ventas|Admin".
+                // The checked cost centres, regex-escaped, are joined with '|' so that the REGEXP
+                // below matches a CC that is one whole name of them. For example, "^(Ventas|Admin)$".
                 for (int x = 0; x <= CHLCC.CheckedItems.Count - 1; x++)
                 {
                     if (x == CHLCC.CheckedItems.Count - 1)
-                        FiltroCC += CHLCC.CheckedItems[x].ToString();
+                        FiltroCC += Regex.Escape(CHLCC.CheckedItems[x].ToString());
                     else
-                        FiltroCC = FiltroCC + CHLCC.CheckedItems[x].ToString() + "|";
+                        FiltroCC = FiltroCC + Regex.Escape(CHLCC.CheckedItems[x].ToString()) + "|";
                 }
-                veri = " and T1.CC regexp '" + MySqlHelper.EscapeString(FiltroCC) + "' ";
+                veri = " and T1.CC regexp '^(" + MySqlHelper.EscapeString(FiltroCC) + ")$' ";
             }
             else
             {
@@ -674,11 +675,11 @@ namespace Zalnotor.Formularios
                 for (int x = 0; x <= CHLCC.CheckedItems.Count - 1; x++)
                 {
                     if (x == CHLCC.CheckedItems.Count - 1)
-                        FiltroCC += CHLCC.CheckedItems[x].ToString();
+                        FiltroCC += Regex.Escape(CHLCC.CheckedItems[x].ToString());
                     else
-                        FiltroCC = FiltroCC + CHLCC.CheckedItems[x].ToString() + "|";
+                        FiltroCC = FiltroCC + Regex.Escape(CHLCC.CheckedItems[x].ToString()) + "|";
                 }
-                veri = " and T1.CC regexp '" + MySqlHelper.EscapeString(FiltroCC) + "' ";
+                veri = " and T1.CC regexp '^(" + MySqlHelper.EscapeString(FiltroCC) + ")$' ";
             }
             else
             {

@@ -7,6 +7,7 @@ using Microsoft.Reporting.WinForms;
 using System.IO;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Linq;
@@ -328,20 +329,20 @@ namespace Zalnotor.Formularios
             }
 
             // Checked cost centers become one regular expression joined by '|'. For example, ADMIN
-            // and VENTAS give T1.CC regexp 'ADMIN|VENTAS'. REGEXP matches anywhere in the value,
-            // so a center whose name contains a checked one also passes. With nothing checked, no
+            // and VENTAS give T1.CC regexp '^(ADMIN|VENTAS)$'. Each name is regex-escaped and the
+            // value must be one whole name, so a longer center does not pass. With nothing checked, no
             // cost-center filter is added.
             if (CHLCC.CheckedItems.Count != 0)
             {
                 for (int x = 0; x <= CHLCC.CheckedItems.Count - 1; x++)
                 {
                     if (x == CHLCC.CheckedItems.Count - 1)
-                        sqrd = sqrd + MySqlHelper.EscapeString(CHLCC.CheckedItems[x].ToString()) + "";
+                        sqrd = sqrd + MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[x].ToString())) + "";
                     else
-                        sqrd = sqrd + MySqlHelper.EscapeString(CHLCC.CheckedItems[x].ToString()) + "|";
+                        sqrd = sqrd + MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[x].ToString())) + "|";
                 }
 
-                b = " and T1.CC regexp '" + sqrd + "' ";
+                b = " and T1.CC regexp '^(" + sqrd + ")$' ";
             }
             else
             {
@@ -636,12 +637,12 @@ namespace Zalnotor.Formularios
                 for (int x = 0; x <= CHLCC.CheckedItems.Count - 1; x++)
                 {
                     if (x == CHLCC.CheckedItems.Count - 1)
-                        sqrd = sqrd + MySqlHelper.EscapeString(CHLCC.CheckedItems[x].ToString()) + "";
+                        sqrd = sqrd + MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[x].ToString())) + "";
                     else
-                        sqrd = sqrd + MySqlHelper.EscapeString(CHLCC.CheckedItems[x].ToString()) + "|";
+                        sqrd = sqrd + MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[x].ToString())) + "|";
                 }
 
-                b = " and T1.CC regexp '" + sqrd + "' ";
+                b = " and T1.CC regexp '^(" + sqrd + ")$' ";
             }
             else
             {

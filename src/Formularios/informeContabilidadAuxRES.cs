@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Data;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
@@ -349,12 +350,12 @@ namespace Zalnotor.Formularios
                 for (int i = 0; i <= CHLCC.CheckedItems.Count - 1; i++)
                 {
                     if (i == CHLCC.CheckedItems.Count - 1)
-                        CC = CC + MySqlHelper.EscapeString(CHLCC.CheckedItems[i].ToString());
+                        CC = CC + MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[i].ToString()));
                     else
-                        CC = CC + MySqlHelper.EscapeString(CHLCC.CheckedItems[i].ToString())+"|";
+                        CC = CC + MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[i].ToString()))+"|";
                 }
 
-                consul1 = consul1 + " and T1.CC regexp '" + CC + "' ";
+                consul1 = consul1 + " and T1.CC regexp '^(" + CC + ")$' ";
             }
             else
             {
@@ -602,12 +603,12 @@ namespace Zalnotor.Formularios
                 for (int i = 0; i <= CHLCC.CheckedItems.Count - 1; i++)
                 {
                     if (i == CHLCC.CheckedItems.Count - 1)
-                        CC = CC + MySqlHelper.EscapeString(CHLCC.CheckedItems[i].ToString());
+                        CC = CC + MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[i].ToString()));
                     else
-                        CC = CC + MySqlHelper.EscapeString(CHLCC.CheckedItems[i].ToString()) + "|";
+                        CC = CC + MySqlHelper.EscapeString(Regex.Escape(CHLCC.CheckedItems[i].ToString())) + "|";
                 }
 
-                consul1 = consul1 + " and T1.CC regexp '" + CC + "' ";
+                consul1 = consul1 + " and T1.CC regexp '^(" + CC + ")$' ";
             }
             else
             {
