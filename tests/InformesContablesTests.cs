@@ -544,5 +544,28 @@ namespace Zalnotor.Tests
                 db.Insert("DELETE FROM TablaContenidosDetalles WHERE NombreTabla = 'CENTROS DE COSTO' AND NOMBRES IN ('VENTAS NORTE', 'VENTAS (NORTE)')");
             }
         }
+
+        /// <summary>
+        /// An account prefix typed into the reference box (13) keeps the report to the accounts that
+        /// start with it: the movements of cash, VAT and sales stay out.
+        /// </summary>
+        [Theory]
+        [InlineData("Balance de Prueba con Vista")]
+        [InlineData("Balance de Prueba por Tercero")]
+        [InlineData("Libros Contables")]
+        [InlineData("Movimientos por Tercero")]
+        public void ElPrefijoDeCuentaLimitaLosMovimientos(string nodo)
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<Form>(nodo);
+            try
+            {
+                Ayuda.Campo<TextBox>(f, "txClienteRef").Text = "13";
+                Ejecutar(f, "2031-03-01", "2031-03-31");
+                DataTable t = TodosLosNiveles(f);
+                Assert.Contains(t.Rows.Cast<DataRow>(), r => r["CUENTA"].ToString() == "13050501");
+                Assert.All(t.Rows.Cast<DataRow>(), r => Assert.StartsWith("13", r["CUENTA"].ToString()));
+            }
+            finally { shell.Close(); }
+        }
     }
 }

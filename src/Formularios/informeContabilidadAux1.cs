@@ -384,7 +384,7 @@ namespace Zalnotor.Formularios
                 CCconf = "";
             }
 
-            string CuentaRef = "";
+            string CuentaRef = MySqlHelper.EscapeString(txClienteRef.Text);
             if (resultadoFiltro == "Filtro")
             {
                 for (int c = 0; c < ResultadoFil.Rows.Count; c++)
@@ -397,8 +397,8 @@ namespace Zalnotor.Formularios
             }
             else
             {
-                // CuentaRef is always empty, so without a filter the outer WHERE matches every
-                // CUENTA. Account prefix filtering comes only from the PUC part.
+                // Without a filter the outer WHERE keeps the accounts that start with the
+                // reference, as the PUC part does, so movements of other accounts stay out.
                 Nom_doc = " where CUENTA like '" + CuentaRef + "%' ";
             }
 
@@ -613,7 +613,7 @@ namespace Zalnotor.Formularios
                 CCconf = "";
             }
 
-            string CuentaRef = "";
+            string CuentaRef = MySqlHelper.EscapeString(txClienteRef.Text);
             if (resultadoFiltro == "Filtro")
             {
                 for (int c = 0; c < ResultadoFil.Rows.Count; c++)

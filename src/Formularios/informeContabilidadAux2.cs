@@ -383,9 +383,9 @@ namespace Zalnotor.Formularios
                 sqlqueryCC = "";
             }
 
-            // cuentaBuscada is never given another value, so without an account selection the
-            // outer filter is CUENTA like '%'. That matches every row that has an account.
-            String cuentaBuscada = "";
+            // Without an account selection the outer filter keeps the accounts that start with
+            // the reference box, as the PUC part does (an empty box matches every account).
+            String cuentaBuscada = MySqlHelper.EscapeString(txClienteRef.Text);
             if (resultadoFiltro == "Filtro")
             {
                 for (int i = 0; i < ResultadoFil.Rows.Count; i++)
@@ -744,7 +744,7 @@ namespace Zalnotor.Formularios
                 sqlqueryCC = "";
             }
 
-            String cuentaBuscada = "";
+            String cuentaBuscada = MySqlHelper.EscapeString(txClienteRef.Text);
             if (resultadoFiltro == "Filtro")
             {
                 for (int i = 0; i < ResultadoFil.Rows.Count; i++)

@@ -354,7 +354,7 @@ namespace Zalnotor.Formularios
                 FiltroCC = "";
             }
             //-------filtro  cuenta
-            FiltroCuentas = "";
+            FiltroCuentas = MySqlHelper.EscapeString(txClienteRef.Text);
             // mover is a WHERE clause on CUENTA. It is reused both inside each SELECT and on the
             // outer union. Every inner condition is therefore appended with AND, never with WHERE.
             if (resultadoFiltro == "Filtro")
@@ -383,8 +383,8 @@ namespace Zalnotor.Formularios
             }
             else
             {
-                // FiltroCuentas is always empty at this point. The pattern is therefore like '%'
-                // and every account passes.
+                // FiltroCuentas holds the reference box, so only accounts that start with it pass,
+                // as in the PUC part (an empty box lets every account pass).
                 mover = " where CUENTA like '" + FiltroCuentas + "%' ";
             }
             //------------------------
@@ -688,7 +688,7 @@ namespace Zalnotor.Formularios
             }
 
             //-------filtro  cuenta
-            string FiltroCuenta = "";
+            string FiltroCuenta = MySqlHelper.EscapeString(txClienteRef.Text);
             if (resultadoFiltro == "Filtro")
             {
                 for (int f = 0; f < ResultadoFil.Rows.Count; f++)
@@ -712,7 +712,7 @@ namespace Zalnotor.Formularios
             }
             else
             {
-                // FiltroCuenta is always empty here, so every account passes.
+                // FiltroCuenta holds the reference box: only accounts that start with it pass.
                 mover = " where CUENTA like '" + FiltroCuenta + "%' ";
             }
             //------------------------

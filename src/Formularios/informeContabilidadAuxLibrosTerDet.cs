@@ -349,7 +349,7 @@ namespace Zalnotor.Formularios
                 b = "";
                 sqrd = "";
             }
-            string numcu = "";
+            string numcu = MySqlHelper.EscapeString(this.txClienteRef.Text);
 
             // Tercero is reused in every branch and in the outer wrapper. With accounts 11, 1105
             // and 2205 picked, it reads roughly "where ( CUENTA = '11' or CUENTA = '1105' or
@@ -380,9 +380,9 @@ namespace Zalnotor.Formularios
             }
             else
             {
-                // Without a picked list, numcu is empty, so the clause is CUENTA like '%'. That
-                // keeps every row whose CUENTA is not null and still gives the following AND
-                // clauses a WHERE to attach to.
+                // Without a picked list, numcu is the reference box, so the clause keeps the
+                // accounts that start with it (CUENTA like '%' when it is empty) and still gives
+                // the following AND clauses a WHERE to attach to.
                 Tercero = " where CUENTA like '" + numcu + "%' ";
             }
 
@@ -649,7 +649,7 @@ namespace Zalnotor.Formularios
                 b = "";
                 sqrd = "";
             }
-            string numcu = "";
+            string numcu = MySqlHelper.EscapeString(this.txClienteRef.Text);
 
             if (resultadoFiltro == "Filtro")
             {
