@@ -429,5 +429,29 @@ namespace Zalnotor.Tests
             Assert.Equal("Pagos anteriores", Ayuda.Campo<TextBox>(abierta, "vtxPendientes").Text);
             shell.Close();
         }
+
+        [Fact]
+        public void UnAbonoEnCeroEnLaReconciliacionPagaElSaldoYLoDejaEnCero()
+        {
+            Sql("INSERT INTO PR_ANT_C (FC, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, TOTAL, " +
+                "DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, ESTADO_CARTERA) VALUES (NOW(), @nit, 'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', '', '000000001', 1, " +
+                "'ACL', 'ACL-1', '1000', 'ANTICIPOS CLIENTES', 'ANT_C', 'PR', 'Sin Pagar')", ("@nit", Nit), ("@ref", Ref));
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
+            Ayuda.Clic(form, "BtNuevo");
+            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Ayuda.Clic(form, "btActualizar");
+            // a zero on either side takes the whole amount: the balance shown is then zero
+            Editar(form, "DGDocumento", 0, "CLValorAbono", "0");
+            Editar(form, "DGRelacion", 0, "CRValorAbono", "0");
+            Ayuda.SinErrores();
+            var doc = Ayuda.Campo<DataGridView>(form, "DGDocumento").Rows[0];
+            var rel = Ayuda.Campo<DataGridView>(form, "DGRelacion").Rows[0];
+            Assert.Equal(new object[] { "1,000.00", "0", "Pagado Total" },
+                new[] { doc.Cells["CLValorAbono"].Value, doc.Cells["ClSaldoFactura"].Value, doc.Cells["CLValorEstadoCartera"].Value });
+            Assert.Equal(new object[] { "1,000.00", "0", "Pagado Total" },
+                new[] { rel.Cells["CRValorAbono"].Value, rel.Cells["CRSaldoFactura"].Value, rel.Cells["CRValorEstadoCartera"].Value });
+            shell.Close();
+        }
     }
 }

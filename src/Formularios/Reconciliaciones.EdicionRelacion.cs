@@ -58,8 +58,9 @@ namespace Zalnotor.Formularios
                     valornumerototalabono = valorimporte - Valorcheques - valornumeroPagosANteriores - valornumeroreconciliacion;
                     if (valornumerosaldo > 0)
                     { //si el saldo da mayor que 0 queda abonado
-                        // When the balance equals the whole amount, the typed payment is replaced
-                        // by the maximum and the state becomes "Pagado Total".
+                        // When the balance equals the whole amount (a zero payment), the typed
+                        // payment is replaced by the maximum, the balance becomes 0 and the state
+                        // "Pagado Total".
                         if (valorimporte > valornumerosaldo)
                         {
                             DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRValorAbono"].Value = valornumeroabono.ToString("N");
@@ -71,7 +72,7 @@ namespace Zalnotor.Formularios
                         {
                             DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRValorAbono"].Value = valornumerototalabono.ToString("N");
                             DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRAbonoTotal"].Value = valornumerototalabono.ToString("N");
-                            DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRSaldoFactura"].Value = valornumerosaldo.ToString("N");
+                            DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRSaldoFactura"].Value = "0";
                             DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRValorEstadoCartera"].Value = "Pagado Total";
                         }
                     }

@@ -438,9 +438,11 @@ namespace Zalnotor.Formularios
                         }
                         else
                         {
+                            // A zero payment (nothing else counted) takes the whole amount still
+                            // payable, so the document is paid in full and its balance is 0.
                             DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex]!.Cells["CLValorAbono"].Value = SaldoPendienteAbono.ToString("N"); ;
                             DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex]!.Cells["CLAbonoTotal"].Value = SaldoPendienteAbono.ToString("N");
-                            DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex].Cells["ClSaldoFactura"].Value = SaldoPendiente.ToString("N");
+                            DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex].Cells["ClSaldoFactura"].Value = "0";
                             DGDocumento!.Rows[DGDocumento!.CurrentCell.RowIndex].Cells["CLValorEstadoCartera"].Value = "Pagado Total";
                         }
                     }
