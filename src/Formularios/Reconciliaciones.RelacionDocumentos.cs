@@ -614,9 +614,9 @@ namespace Zalnotor.Formularios
         private void BusBanco(String CODIGOART, String Bodega)
         {
             DataTable cn = new DataTable();
-            // A bank lookup depends on both the chosen method and the chosen type, so those cells
-            // are filled before this one.
-            string consultaBuscar = "SELECT REF FROM TablaContenidosDetalles WHERE REF like '%" + EscaparSql(CODIGOART) + "%' AND NombreTabla = '" + EscaparSql(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLMetodoPago"].Value?.ToString()) + "' AND NOMBRES = '" + EscaparSql(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLtipoPago"].Value.ToString()) + "'  ORDER BY REF DESC  ";
+            // A bank lookup depends on both the chosen method and the chosen type; an empty one
+            // becomes an empty name.
+            string consultaBuscar = "SELECT REF FROM TablaContenidosDetalles WHERE REF like '%" + EscaparSql(CODIGOART) + "%' AND NombreTabla = '" + EscaparSql(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLMetodoPago"].Value?.ToString()) + "' AND NOMBRES = '" + EscaparSql(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLtipoPago"].Value?.ToString()) + "'  ORDER BY REF DESC  ";
             cn = dbConnect.Select(consultaBuscar);
 
             if (cn.Rows.Count == 1)
@@ -651,7 +651,7 @@ namespace Zalnotor.Formularios
                 {
                     String buscarcliente0 = frm.NUM_clienteID!;
                     DataTable cnn = new DataTable();
-                    cnn = dbConnect.Select("SELECT REF FROM TablaContenidosDetalles WHERE REF = '" + EscaparSql(buscarcliente0) + "' AND NombreTabla = '" + EscaparSql(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLMetodoPago"].Value.ToString()) + "' AND NOMBRES = '" + EscaparSql(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLtipoPago"].Value.ToString()) + "'");
+                    cnn = dbConnect.Select("SELECT REF FROM TablaContenidosDetalles WHERE REF = '" + EscaparSql(buscarcliente0) + "' AND NombreTabla = '" + EscaparSql(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLMetodoPago"].Value?.ToString()) + "' AND NOMBRES = '" + EscaparSql(DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLtipoPago"].Value?.ToString()) + "'");
 
                     if (cnn.Rows.Count != 0)
                     {
