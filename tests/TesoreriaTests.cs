@@ -453,5 +453,33 @@ namespace Zalnotor.Tests
                 new[] { rel.Cells["CRValorAbono"].Value, rel.Cells["CRSaldoFactura"].Value, rel.Cells["CRValorEstadoCartera"].Value });
             shell.Close();
         }
+
+        [Fact]
+        public void SiElDiarioDelPagoNoSeEscribeSeMuestraElError()
+        {
+            // the journal table refuses its lines, so the journal procedure fails
+            Sql("CREATE TRIGGER TES_SIN_DIARIO BEFORE INSERT ON PR_PR_RD FOR EACH ROW SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'diario cerrado'");
+            try
+            {
+                var (shell, form) = PagoPreparado("400");
+                var textos = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+                shell.Close();
+                var inmediato = new PagoInmediato
+                {
+                    NumRefCliente = Ref, RecivoEfec = "Pagos Recibidos", DocumentoPago = "FACTURA DE VENTA",
+                    consecutivoInterno = "TES000001", numerosistema = "FVT-1", tablaFormulario = "MK_FV", totaldoc = "1000"
+                };
+                inmediato.Show();
+                Editar(inmediato, "DGDocumento", 0, "CLValor", "600");
+                Ayuda.Campo<ComboBox>(inmediato, "CBcc").Text = "GENERAL";
+                textos.AddRange(Ayuda.Responder(() => Ayuda.Clic(inmediato, "BtAceptar")));
+                inmediato.Close();
+                Ayuda.SinErrores();
+                // Pagos Recibidos, then the pay-now dialog: each shows the procedure's error
+                Assert.Equal(2, textos.Count(t => t.Contains("diario cerrado")));
+                Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM PR_PR_RD").Rows[0][0]));
+            }
+            finally { Sql("DROP TRIGGER IF EXISTS TES_SIN_DIARIO"); }
+        }
     }
 }

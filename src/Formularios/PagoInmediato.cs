@@ -1610,6 +1610,10 @@ where T0.OP_NUMEROINTERNO = '" + NumeroInterno + "' and T0.OP_NUMEROSISTEMA = '"
                     SQLGenerarRD = "call INSERTAR_REGISTRO_DIARIO_TABLA_PAGOS('" + Escapar(DtFeCont.Text) + "', '" + Escapar(IDresultado) + "', '" + Escapar(aCONSECUTIVO_INTERNO) + "', '" + Escapar(aNUMERO_SISTEMAS) + "', '" + Escapar(aDOC_FORMULARIO_A) + "', '" + Escapar(InfotablaDoc[0, 2] + "_" + InfotablaDoc[0, 1]) + "', '" + Escapar(txNuRef.Text) + "', '" + Escapar(txNITCC.Text) + "', '" + Escapar(txNombre.Text) + "','','','','" + Escapar(CBcc.Text) + "'); ";
                 }
                 RESULRD = dbConnect.Update(SQLGenerarRD);
+                if (!int.TryParse(RESULRD, out _))
+                {
+                    MessageBox.Show(RESULRD);
+                }
             }
         }
 

@@ -1019,8 +1019,9 @@ namespace Zalnotor.Formularios
 
                 resultado13 = dbConnect.Update(consulta121);
 
-                if (resultado13 == "1")
+                if (!int.TryParse(resultado13, out _))
                 {
+                    MessageBox.Show(resultado13);
                 }
 
 
