@@ -442,9 +442,10 @@ namespace Zalnotor.Formularios
                     foreach (DataRow row in alCLIE.Rows)
                     {
                         int newindexActual = DGDocumento.CurrentCell.RowIndex + 1;
-                        // A null placeholder is inserted into the binding source so a grid row
-                        // exists at the new index before its cells are filled.
-                        BSdocumento.Insert(newindexActual, null);
+                        // An empty placeholder (as AddNew makes; Mono's binding source refuses
+                        // null) is inserted so a grid row exists at the new index before its cells
+                        // are filled.
+                        BSdocumento.Insert(newindexActual, new object());
                         DGDocumento.Rows[newindexActual].Cells["CLNumeroInterno"].Value = row["CONSECUTIVO_INTERNO"].ToString();
                         DGDocumento.Rows[newindexActual].Cells["CLNumeroSistema"].Value = row["NUMERO_SISTEMAS"].ToString();
                         DGDocumento.Rows[newindexActual].Cells["CLTipoDocumento"].Value = row["DOC_FORMULARIO"].ToString();
