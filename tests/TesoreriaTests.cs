@@ -481,5 +481,36 @@ namespace Zalnotor.Tests
             }
             finally { Sql("DROP TRIGGER IF EXISTS TES_SIN_DIARIO"); }
         }
+
+        [Fact]
+        public void UnaFacturaConAbonosMuestraSuEstadoGuardado()
+        {
+            // as a payment of 400 leaves the invoice: paid amount and state, no reconciliation
+            Sql("UPDATE MK_FV SET CAR_VALOR_PR = '400.00', CAR_VALOR_TOTAL = '400.00', CAR_SALDO = '600.00', ESTADO_CARTERA = 'Abona' WHERE NUMERO_DE_REF = @ref", ("@ref", Ref));
+            var (shell, form) = Ayuda.AbrirDesdeMenu<Pagosrecibidos>("Pagos Recibidos");
+            Ayuda.Clic(form, "BtNuevo");
+            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
+            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Ayuda.Campo<RadioButton>(form, "RDBdocTer").Checked = true;
+            Ayuda.Clic(form, "btActualizar");
+            var dg = Ayuda.Campo<DataGridView>(form, "DGDocumento");
+            dg.CurrentCell = dg.Rows[0].Cells["CLNumeroInterno"];
+            Ayuda.Clic(form, "ToolSpago");
+            Ayuda.SinErrores();
+            // the loaded line and the line "Otro pago" adds for the same invoice
+            Assert.Equal(new object[] { "Abona", "Abona" }, new[] { dg.Rows[0].Cells["CLValorEstadoCartera"].Value, dg.Rows[1].Cells["CLValorEstadoCartera"].Value });
+            shell.Close();
+            Sql("INSERT INTO PR_ANT_C (FC, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, TOTAL, " +
+                "DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, ESTADO_CARTERA) VALUES (NOW(), @nit, 'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', '', '000000001', 1, " +
+                "'ACL', 'ACL-1', '1000', 'ANTICIPOS CLIENTES', 'ANT_C', 'PR', 'Sin Pagar')", ("@nit", Nit), ("@ref", Ref));
+            var (shell2, recon) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
+            Ayuda.Clic(recon, "BtNuevo");
+            Ayuda.Campo<TextBox>(recon, "txNITCC").Text = Nit;
+            Ayuda.Llamar(recon, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Ayuda.Clic(recon, "btActualizar");
+            Ayuda.SinErrores();
+            Assert.Equal("Abona", Ayuda.Campo<DataGridView>(recon, "DGRelacion").Rows[0].Cells["CRValorEstadoCartera"].Value);
+            shell2.Close();
+        }
     }
 }

@@ -460,7 +460,7 @@ namespace Zalnotor.Formularios
                         else DGDocumento.Rows[newindexActual].Cells["CLPagosAnteriores"].Value = row["CAR_VALOR_PR"].ToString();
                         if (row["CAR_VALOR_RECON"].ToString() == "") DGDocumento.Rows[newindexActual].Cells["CLReconciliaciones"].Value = "0";
                         else DGDocumento.Rows[newindexActual].Cells["CLReconciliaciones"].Value = row["CAR_VALOR_RECON"].ToString();
-                        if (row["CAR_VALOR_RECON"].ToString() == "") DGDocumento.Rows[newindexActual].Cells["CLValorEstadoCartera"].Value = "Sin Pagar";
+                        if (row["ESTADO_CARTERA"].ToString() == "") DGDocumento.Rows[newindexActual].Cells["CLValorEstadoCartera"].Value = "Sin Pagar";
                         else DGDocumento.Rows[newindexActual].Cells["CLValorEstadoCartera"].Value = row["ESTADO_CARTERA"].ToString();
 
                         DGDocumento.DataSource = BSdocumento;

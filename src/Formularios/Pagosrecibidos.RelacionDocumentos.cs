@@ -452,10 +452,8 @@ namespace Zalnotor.Formularios
                 else { DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells[CLPagosAnteriores.Index].Value = row["CAR_VALOR_PR"].ToString(); }
                 if (row["CAR_VALOR_RECON"].ToString() == "") DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells[CLReconciliaciones.Index].Value = "0";
                 else { DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells[CLReconciliaciones.Index].Value = row["CAR_VALOR_RECON"].ToString(); }
-                // The status depends on CAR_VALOR_RECON being empty, not on prior payments. A
-                // document that has payments but no reconciliation still shows "Sin Pagar" here
-                // until matching runs again.
-                if (row["CAR_VALOR_RECON"].ToString() == "") DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells[CLValorEstadoCartera.Index].Value = "Sin Pagar";
+                // The stored status is shown; a document without one starts as "Sin Pagar".
+                if (row["ESTADO_CARTERA"].ToString() == "") DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells[CLValorEstadoCartera.Index].Value = "Sin Pagar";
 
                 else { DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells[CLValorEstadoCartera.Index].Value = row["ESTADO_CARTERA"].ToString(); }
 
@@ -486,8 +484,8 @@ namespace Zalnotor.Formularios
                 else { DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells[CRPagosAnteriores.Index].Value = row["CAR_VALOR_PR"].ToString(); }
                 if (row["CAR_VALOR_RECON"].ToString() == "") DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells[CRReconciliaciones.Index].Value = "0";
                 else { DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells[CRReconciliaciones.Index].Value = row["CAR_VALOR_RECON"].ToString(); }
-                // As on the left grid, the status follows the reconciliation column being empty.
-                if (row["CAR_VALOR_RECON"].ToString() == "") DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells[CRValorEstadoCartera.Index].Value = "Sin Pagar";
+                // As on the left grid, the stored status is shown, else "Sin Pagar".
+                if (row["ESTADO_CARTERA"].ToString() == "") DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells[CRValorEstadoCartera.Index].Value = "Sin Pagar";
                 else { DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells[CRValorEstadoCartera.Index].Value = row["ESTADO_CARTERA"].ToString(); }
 
 

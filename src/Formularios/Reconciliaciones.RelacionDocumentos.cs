@@ -253,9 +253,9 @@ namespace Zalnotor.Formularios
                 else DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLPagosAnteriores"].Value = item["CAR_VALOR_PR"].ToString();
                 if (item["CAR_VALOR_RECON"].ToString() == "") DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLReconciliaciones"].Value = "0";
                 else DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLReconciliaciones"].Value = item["CAR_VALOR_RECON"].ToString();
-                // The status depends on the reconciliation value: with none, the row starts as
-                // "Sin Pagar"; otherwise the stored ESTADO_CARTERA is used.
-                if (item["CAR_VALOR_RECON"].ToString() == "") DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValorEstadoCartera"].Value = "Sin Pagar";
+                // The stored ESTADO_CARTERA is used; a document without one starts as
+                // "Sin Pagar".
+                if (item["ESTADO_CARTERA"].ToString() == "") DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValorEstadoCartera"].Value = "Sin Pagar";
                 else DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLValorEstadoCartera"].Value = item["ESTADO_CARTERA"].ToString();
 
                 // The binding is reassigned on every iteration, and this gives the same end result
@@ -288,7 +288,7 @@ namespace Zalnotor.Formularios
                 else DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRPagosAnteriores"].Value = item["CAR_VALOR_PR"].ToString();
                 if (item["CAR_VALOR_RECON"].ToString() == "") DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRReconciliaciones"].Value = "0";
                 else DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRReconciliaciones"].Value = item["CAR_VALOR_RECON"].ToString();
-                if (item["CAR_VALOR_RECON"].ToString() == "") DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRValorEstadoCartera"].Value = "Sin Pagar";
+                if (item["ESTADO_CARTERA"].ToString() == "") DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRValorEstadoCartera"].Value = "Sin Pagar";
                 else DGRelacion.Rows[DGRelacion.CurrentCell.RowIndex].Cells["CRValorEstadoCartera"].Value = item["ESTADO_CARTERA"].ToString();
 
                 DGRelacion.DataSource = BSRelacion;

@@ -53,10 +53,8 @@ namespace Zalnotor.Formularios
                         else
                             DGDocumento.Rows[allcampo].Cells["CLReconciliaciones"].Value = datarow["CAR_VALOR_RECON"].ToString();
 
-                        // The state depends on CAR_VALOR_RECON, not on ESTADO_CARTERA. A document
-                        // with no reconciled amount shows "Sin Pagar" whatever its stored state
-                        // is.
-                        if (datarow["CAR_VALOR_RECON"].ToString() == "")
+                        // The stored state is shown; a document without one shows "Sin Pagar".
+                        if (datarow["ESTADO_CARTERA"].ToString() == "")
                             DGDocumento.Rows[allcampo].Cells["CLValorEstadoCartera"].Value = "Sin Pagar";
                         else
                             DGDocumento.Rows[allcampo].Cells["CLValorEstadoCartera"].Value = datarow["ESTADO_CARTERA"].ToString();
