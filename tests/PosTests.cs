@@ -518,5 +518,43 @@ namespace Zalnotor.Tests
             }
             finally { shell.Close(); }
         }
+
+        /// <summary>
+        /// An item listed by the search but no longer active is not found on Enter: cancelling the
+        /// search window that opens adds no line and keeps the sale as it was, empty or not.
+        /// </summary>
+        [Fact]
+        public void CancelarLaBusquedaDeUnArticuloNoEncontradoDejaLaVentaComoEstaba()
+        {
+            var (shell, f) = Ayuda.AbrirDesdeMenu<VentasForm>("Punto de Venta");
+            var busqueda = Ayuda.Campo<TextBox>(f, "TextBusqueda");
+            int ventanas = 0;
+            Action buscarYCancelar = () =>
+            {
+                Ejecutar("UPDATE ARTICULOS SET ESTADODOCU = 'Activo' WHERE CODIGO_ARTICULO = 'SERV001'");
+                busqueda.Text = "SERV001";
+                Ayuda.Llamar(f, "BUSQUEDAtextArt");
+                Ejecutar("UPDATE ARTICULOS SET ESTADODOCU = 'Inactivo' WHERE CODIGO_ARTICULO = 'SERV001'");
+                ConDialogo<SistemasBusquedasSimple>(() => { busqueda.Focus(); Tecla(f, Keys.Return); }, d => { ventanas++; d.DialogResult = DialogResult.Cancel; });
+            };
+            try
+            {
+                buscarYCancelar();
+                Ayuda.SinErrores();
+                Assert.Equal(0, Grid(f).Rows.Count);
+                Escanear(f, "ART001", "2");
+                buscarYCancelar();
+                Ayuda.SinErrores();
+                Assert.Equal(2, ventanas);
+                Assert.Equal(1, Grid(f).Rows.Count);
+                Assert.Equal("ART001", Grid(f).Rows[0].Cells["CLReferencia"].Value);
+                Assert.Equal("23,800.00", Ayuda.Campo<TextBox>(f, "txTotal").Text);
+            }
+            finally
+            {
+                shell.Close();
+                Ejecutar("UPDATE ARTICULOS SET ESTADODOCU = 'Activo' WHERE CODIGO_ARTICULO = 'SERV001'");
+            }
+        }
     }
 }

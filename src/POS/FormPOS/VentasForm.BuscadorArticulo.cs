@@ -81,23 +81,12 @@ namespace Zalnotor.POS.FormPOS
                 infoArticulos = Buscarref("");
             }
 
-            // If Buscarref found nothing, the current line is removed instead of being filled. The
-            // empty catch covers the case where there is no current row to remove.
+            // The line is added only when Buscarref found the item. If it found nothing, no line
+            // was added, so the lines already in the sale stay as they are.
             if (hab_llenarcampodata)
             {
                 BSdocumento.AddNew();
                 llenarArticulo(infoArticulos, DGDocumento.CurrentCell.RowIndex);
-            }
-            else
-            {
-                try
-                {
-                    DGDocumento.Rows.Remove(DGDocumento.CurrentRow);
-                }
-                catch
-                {
-                }
-
             }
         }
         /// <Final--Buscardor teclado u código de barras >
@@ -421,7 +410,8 @@ namespace Zalnotor.POS.FormPOS
                 SistemasBusquedasSimple fs = new SistemasBusquedasSimple() { NuevaVentanaArticulos = true };
 
 
-                if (DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLReferencia"].Value != null)
+                // A sale with no lines yet has no current cell; the window then opens empty.
+                if (DGDocumento.CurrentCell != null && DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLReferencia"].Value != null)
                 {
                     fs.valortentaticv0 = DGDocumento.Rows[DGDocumento.CurrentCell.RowIndex].Cells["CLReferencia"].Value.ToString();
                 }
