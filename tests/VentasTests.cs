@@ -788,5 +788,21 @@ namespace Zalnotor.Tests
                 db.Update("DROP TABLE IF EXISTS FD_COPIA");
             }
         }
+
+        [Fact]
+        public void SinListaDePreciosElDocumentoNoSeGuardaYLaListaQuedaMarcada()
+        {
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            string antes = Valor("SELECT COUNT(*) FROM MK_FV");
+            NuevoConTercero(form, "900100200");
+            AgregarLinea(form, "ART-1", "2");
+            Ayuda.Campo<ComboBox>(form, "CbListasprecio").SelectedItem = "No Definido";
+            var mensajes = Ayuda.Responder(() => Ayuda.Clic(form, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Contains(mensajes, m => m.Contains("Faltan Campos en EL Cuerpo del Documento"));
+            Assert.Equal(antes, Valor("SELECT COUNT(*) FROM MK_FV"));
+            Assert.Equal(System.Drawing.Color.Magenta, Ayuda.Campo<Control>(form, "vtxListas").BackColor);
+            shell.Close();
+        }
     }
 }

@@ -467,8 +467,8 @@ namespace Zalnotor.Formularios
             if (txNITCC.Text == "") { txNITCC.BackColor = Color.Magenta; vbool = false; pasado.Invoke("Es obligatorio los campos realtados", false, "", "", ""); }
             if (txNombre.Text == "") { txNombre.BackColor = Color.Magenta; vbool = false; pasado.Invoke("Es obligatorio los campos realtados", false, "", "", ""); }
             if (txNuRef.Text == "") { txNuRef.BackColor = Color.Magenta; vbool = false; pasado.Invoke("Es obligatorio los campos realtados", false, "", "", ""); }
-            // The price list counts as missing when it is empty or "No Definido", but the final
-            // check below only tests for empty, so "No Definido" still passes there.
+            // The price list counts as missing when it is empty or "No Definido", here and in the
+            // final check below.
             if (CbListasprecio.Text == "No Definido" || CbListasprecio.Text == "") { vtxListas.BackColor = Color.Magenta; vbool = false; pasado.Invoke("Es obligatorio los campos realtados", false, "", "", ""); }
             if (CbConseSis.Text == "") { laConsSis.BackColor = Color.Magenta; vbool = false; pasado.Invoke("Es obligatorio los campos realtados", false, "", "", ""); }
             // For the cost centre only "No Definido" counts as missing; an empty CBcc passes here
@@ -491,7 +491,7 @@ namespace Zalnotor.Formularios
             if (txNITCC.Text != "") { txNITCC.BackColor = SystemColors.Control; }
             if (txNombre.Text != "") { txNombre.BackColor = SystemColors.Control; }
             if (txNuRef.Text != "") { txNuRef.BackColor = SystemColors.Control; }
-            if (CbListasprecio.Text != "") { vtxListas.BackColor = SystemColors.Control; }
+            if (CbListasprecio.Text != "" && CbListasprecio.Text != "No Definido") { vtxListas.BackColor = SystemColors.Control; }
             if (CBcc.Text != "No Definido") { vtxCC.BackColor = SystemColors.Control; }
             if (CbConseSis.Text != "") { laConsSis.BackColor = SystemColors.Control; }
             if (txNumSis.Text != "") { txNumSis.BackColor = SystemColors.Control; }
@@ -511,6 +511,7 @@ namespace Zalnotor.Formularios
                         & txNombre.Text != ""
                         & txNuRef.Text != ""
                         & CbListasprecio.Text != ""
+                        & CbListasprecio.Text != "No Definido"
                         & CbConseSis.Text != ""
                         & txNumSis.Text != ""
                         & txNumInterno.Text != "")
@@ -523,6 +524,7 @@ namespace Zalnotor.Formularios
                         & txNombre.Text != ""
                         & txNuRef.Text != ""
                         & CbListasprecio.Text != ""
+                        & CbListasprecio.Text != "No Definido"
                         & CbConseSis.Text != ""
                         & txNumSis.Text != ""
                         & txNumInterno.Text != "")
@@ -537,6 +539,7 @@ namespace Zalnotor.Formularios
                         & txNombre.Text != ""
                         & txNuRef.Text != ""
                         & CbListasprecio.Text != ""
+                        & CbListasprecio.Text != "No Definido"
                         & CbConseSis.Text != ""
                         & txNumSis.Text != ""
                         & txNumInterno.Text != "")
