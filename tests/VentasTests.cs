@@ -804,5 +804,25 @@ namespace Zalnotor.Tests
             Assert.Equal(System.Drawing.Color.Magenta, Ayuda.Campo<Control>(form, "vtxListas").BackColor);
             shell.Close();
         }
+
+        /// <summary>
+        /// The credit check a dispatch runs on a linked unpaid invoice: a customer with no documents
+        /// yet has an empty portfolio, which counts as no balance.
+        /// </summary>
+        [Fact]
+        public void ElLimiteDeCreditoDeUnClienteSinDocumentosCuentaSaldoCero()
+        {
+            db.Update("DELETE FROM Terceros WHERE NUMERO_DE_REF = 'CLI-907'");
+            db.Update("INSERT INTO Terceros (FC, NITCC, NOMBRES, PC, NUMERO_DE_REF, MONEDA, LISTAS_DE_PRECIO, TIPO_LISTA, ESTADO, LIMITE_DE_CREDITO, CONDICIONES_DE_PAGO) VALUES (NOW(), '900100207', 'CLIENTE NUEVO', 'EVA', 'CLI-907', 'COLOMBIA PESOS COP', '1', 'Estatica', 'Activo', '5000', '30')");
+            var (shell, form) = Abrir("FACTURA DE VENTA");
+            NuevoConTercero(form, "900100207");
+            AgregarLinea(form, "ART-1", "2");
+            Assert.True((bool)Ayuda.Llamar(form, "verificarlimitecreditosinverificardocumento", "CLI-907"));
+            AgregarLinea(form, "ART-1", "3");
+            // 5,000 is not over the limit of 5,000.
+            Assert.False((bool)Ayuda.Llamar(form, "verificarlimitecreditosinverificardocumento", "CLI-907"));
+            Ayuda.SinErrores();
+            shell.Close();
+        }
     }
 }

@@ -101,8 +101,8 @@ namespace Zalnotor.Formularios
 
 
         /// <summary>
-        /// This repeats the credit check regardless of column 33 of InfotablaDoc. It reads credits,
-        /// debits and balance directly, without the empty-cell handling of verificarlimitecredito.
+        /// This repeats the credit check regardless of column 33 of InfotablaDoc. As there, an empty
+        /// credits, debits or balance cell (a partner with no documents) counts as 0.
         /// </summary>
         private bool verificarlimitecreditosinverificardocumento(string NumeroDerefter) {
             var verificado = false;
@@ -130,10 +130,10 @@ namespace Zalnotor.Formularios
             var aSal = 0.0;
             if (dt1.Rows.Count == 1) {
                 for (var i = 0; i < dt1.Rows.Count; i++) {
-                    // These casts only succeed when each cell holds a double.
-                    aCre = (double)dt1.Rows[i]["Creditos"];
-                    aDe = (double)dt1.Rows[i]["Debitos"];
-                    aSal = (double)dt1.Rows[i]["Saldo"];
+                    // A filled cell holds a double; an empty one counts as 0.
+                    aCre = dt1.Rows[i]["Creditos"] is DBNull ? 0.0 : (double)dt1.Rows[i]["Creditos"];
+                    aDe = dt1.Rows[i]["Debitos"] is DBNull ? 0.0 : (double)dt1.Rows[i]["Debitos"];
+                    aSal = dt1.Rows[i]["Saldo"] is DBNull ? 0.0 : (double)dt1.Rows[i]["Saldo"];
                 }
             }
 
