@@ -824,5 +824,23 @@ namespace Zalnotor.Tests
             Ayuda.SinErrores();
             shell.Close();
         }
+
+        [Fact]
+        public void SiElDiarioDeLaFacturaNoSeEscribeSeMuestraElError()
+        {
+            // the journal table refuses its lines, so the journal procedure fails
+            db.Update("CREATE TRIGGER VEN_SIN_DIARIO BEFORE INSERT ON MK_FV_RD FOR EACH ROW SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'diario cerrado'");
+            try
+            {
+                var (shell, form) = Abrir("FACTURA DE VENTA");
+                var mensajes = new List<string>();
+                string idcon = GuardarFactura(form, mensajes);
+                Ayuda.SinErrores();
+                Assert.Contains(mensajes, m => m.Contains("diario cerrado"));
+                Assert.Equal("0", Valor("SELECT COUNT(*) FROM MK_FV_RD WHERE IDCON = '" + idcon + "'"));
+                shell.Close();
+            }
+            finally { db.Update("DROP TRIGGER IF EXISTS VEN_SIN_DIARIO"); }
+        }
     }
 }

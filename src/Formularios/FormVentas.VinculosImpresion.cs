@@ -85,8 +85,9 @@ namespace Zalnotor.Formularios
                 // delete above clears the earlier register rows for this document so the procedure
                 // does not leave duplicates after a re-save.
                 unificarrrrr = dbConnect.Update(CALL);
-                if (unificarrrrr == "1")
+                if (!int.TryParse(unificarrrrr, out _))
                 {
+                    MessageBox.Show(unificarrrrr);
                 }
             }
         }
