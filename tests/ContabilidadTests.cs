@@ -359,5 +359,26 @@ namespace Zalnotor.Tests
             Assert.Equal("0", Consulta("SELECT COUNT(*) FROM RIG WHERE CODIGO_RETENCION = 'RETUSO'").Rows[0][0].ToString());
             shell.Close();
         }
+
+        /// <summary>A document whose journal has no lines yet gets one number for the lines added to it.</summary>
+        [Fact]
+        public void LasLineasAgregadasAlDiarioVacioDeOtroDocumentoLlevanSuNumero()
+        {
+            DocumentoConDiario();
+            Sql("DELETE FROM TST_DOCP_RD");
+            var shell = new SapLikeLayoutForm();
+            shell.Show();
+            Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "TST_DOCP", "PRUEBA RD", "000000001");
+            var f = (RegistroDiario1)shell.FormularioActivo;
+            Esperar(1200);
+            Ayuda.Clic(f, "BtModificar");
+            Linea(f, "11050501", "F", "D", "700");
+            Linea(f, "41350501", "F", "C", "700");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+            Ayuda.SinErrores();
+            Assert.Equal(new[] { "000000001", "000000001" },
+                Consulta("SELECT NUMERO_INTERNO FROM TST_DOCP_RD").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            shell.Close();
+        }
     }
 }
