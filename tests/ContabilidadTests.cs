@@ -380,5 +380,58 @@ namespace Zalnotor.Tests
                 Consulta("SELECT NUMERO_INTERNO FROM TST_DOCP_RD").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
             shell.Close();
         }
+
+        /// <summary>On a machine with a decimal comma, a journal line modified or added with cents keeps them.</summary>
+        [Fact]
+        public void ConComaDecimalLosCentavosDeUnaLineaModificadaOAgregadaSeGuardan()
+        {
+            DocumentoConDiario();
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-CO");
+            var shell = new SapLikeLayoutForm();
+            try
+            {
+                shell.Show();
+                Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "TST_DOCP", "PRUEBA RD", "000000001");
+                var f = (RegistroDiario1)shell.FormularioActivo;
+                Esperar(1200);
+                Ayuda.Clic(f, "BtModificar");
+                var dg = Ayuda.Campo<DataGridView>(f, "DGDocumento");
+                Escribir(f, Enumerable.Range(0, dg.RowCount).First(i => dg.Rows[i].Cells["CLValor"].Value.ToString() == "600"), "CLValor", "600,50");
+                Linea(f, "41350501", "F", "C", "0,50");
+                Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+                Ayuda.SinErrores();
+                Assert.Equal(new[] { "C 1000", "C 0.50", "D 600.50", "D 400" },
+                    Consulta("SELECT CRE_DEB, VALOR FROM TST_DOCP_RD ORDER BY CRE_DEB, ID").Rows.Cast<DataRow>().Select(r => r["CRE_DEB"] + " " + r["VALOR"]).ToArray());
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                shell.Close();
+            }
+        }
+
+        /// <summary>On a machine with a decimal comma, a new journal entry with cents stores them.</summary>
+        [Fact]
+        public void ConComaDecimalUnAsientoNuevoGuardaSusCentavos()
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-CO");
+            try
+            {
+                var (shell, f) = NuevoAsiento();
+                Linea(f, "11050501", "F", "D", "1000,50");
+                Linea(f, "41350501", "F", "C", "1000,50");
+                Ayuda.Responder(() => Ayuda.Clic(f, "BtGuardar"));
+                Ayuda.SinErrores();
+                Assert.Equal(new[] { "1000.50", "1000.50" },
+                    Consulta("SELECT VALOR FROM CONT_RD").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+                shell.Close();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
@@ -674,7 +675,7 @@ namespace Zalnotor.Formularios
                 "'" + EscaparSql(DGDocumento.Rows[row.Index].Cells["Cl_c_d"].Value.ToString()) + "'," +
                 "'" + EscaparSql(DGDocumento.Rows[row.Index].Cells["CLTipCon"].Value.ToString()) + "'," +
                 "'" + EscaparSql(DGDocumento.Rows[row.Index].Cells["CLColeccion"].Value.ToString()) + "'," +
-                "'" + EscaparSql(DGDocumento.Rows[row.Index].Cells["CLValor"].Value.ToString().Replace(",", "")) + "'," +
+                "'" + EscaparSql(Convert.ToDecimal(DGDocumento.Rows[row.Index].Cells["CLValor"].Value.ToString()).ToString(CultureInfo.InvariantCulture)) + "'," +
                 "'" + EscaparSql(DGDocumento.Rows[row.Index].Cells["CLValorContraer"].Value.ToString()) + "'," +
                 "'" + EscaparSql(DGDocumento.Rows[row.Index].Cells["CLCC"].Value.ToString()) + "'," +
                 "'" + EscaparSql(DGDocumento.Rows[row.Index].Cells["CContabilidad"].Value.ToString()) + "'," +
