@@ -693,5 +693,24 @@ namespace Zalnotor.Tests
             }
             shell.Close();
         }
+
+        /// <summary>The address rows of a payroll company go into NomEmpDir, the table the form
+        /// reads them back from.</summary>
+        [Fact]
+        public void NominaEmpresasGuardaSusDireccionesDondeLasLee()
+        {
+            string refe = Unico("D");
+            var (shell, f) = Ayuda.AbrirDesdeMenu<NominaEmpresas>("Empresas de Nomina");
+            Ayuda.Responder(() => Ayuda.Clic(f, "BtNuevo"));
+            var g = C<DataGridView>(f, "DGDir");
+            Mostrar(g);
+            g.Rows.Add("1", "PRINCIPAL", "CALLE 1 # 2-3", "Insert");
+            C<TextBox>(f, "txNumRef").Text = refe;
+            Ayuda.Llamar(f, "prepararDir");
+            Ayuda.SinErrores();
+            Assert.Equal(new[] { "PRINCIPAL|CALLE 1 # 2-3" },
+                Consulta($"SELECT TIPO, DIRECCION FROM NomEmpDir WHERE NUMERO_DE_REF = '{refe}'").Rows.Cast<DataRow>().Select(r => r["TIPO"] + "|" + r["DIRECCION"]).ToArray());
+            shell.Close();
+        }
     }
 }

@@ -289,10 +289,9 @@ namespace Zalnotor.Formularios
                      if (DGDir.Rows[Row.Index].Cells["DGDirNumber"].Value != null && DGDir.Rows[Row.Index].Cells["DGDirNombre"].Value != null && DGDir.Rows[Row.Index].Cells["DGDirDireccion"].Value != null)
                      {
                          sqllocal = sqllocal + ""
-                             + "INSERT INTO NomEmpDep (ID,FC,IDTIPO,NOMBRES,DIRECCION,NUMERO_DE_REF,lineas) "
-                             + "VALUES (NULL, NOW(),'" + Esc(DGDir.Rows[Row.Index].Cells["DGDirNumber"].Value.ToString()) + "','" + Esc(DGDir.Rows[Row.Index].Cells["DGDirNombre"].Value.ToString()) + "','" + Esc(DGDir.Rows[Row.Index].Cells["DGDirDireccion"].Value.ToString()) + "','"
-                             + "" + Esc(txNumRef.Text) + "','"
-                             + "" + DGDir.RowCount.ToString() + "'"
+                             + "INSERT INTO NomEmpDir (ID,FC,TIPO,DIRECCION,NUMERO_DE_REF) "
+                             + "VALUES (NULL, NOW(),'" + Esc(DGDir.Rows[Row.Index].Cells["DGDirNombre"].Value.ToString()) + "','" + Esc(DGDir.Rows[Row.Index].Cells["DGDirDireccion"].Value.ToString()) + "','"
+                             + "" + Esc(txNumRef.Text) + "'"
                              + " );"
                              //fin de insert
                              + Environment.NewLine;
