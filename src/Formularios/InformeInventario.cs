@@ -473,6 +473,16 @@ namespace Zalnotor.Formularios
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
                 FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
             }
+            else if (cbFechas.Text == "Fecha de Vencimiento")
+            {
+                FechasConf = " AND TA.FVENCIMIENTO BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
+                FechasConfANTR = " AND TA.FVENCIMIENTO BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+            }
+            else if (cbFechas.Text == "Fecha de Entrega")
+            {
+                FechasConf = " AND TA.FENTREGA BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
+                FechasConfANTR = " AND TA.FENTREGA BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+            }
             else if (cbFechas.Text == "No Definido")
             {
                 FechasConf = "";

@@ -424,9 +424,8 @@ namespace Zalnotor.Formularios
         {
             // The date filter is rebuilt here on every run with the TA. prefix, because the column
             // names are ambiguous once the header and detail tables are joined. This overwrites
-            // whatever cbFechas_SelectedIndexChanged set earlier. "Fecha de Vencimiento" and
-            // "Fecha de Entrega" are not handled here, so for those the unprefixed clause from the
-            // change handler remains.
+            // whatever cbFechas_SelectedIndexChanged set earlier, so the pickers' current dates
+            // are used.
             if (cbFechas.Text == "Fecha de Creacion")
             {
                 // The pickers use the custom format yyyy-MM-dd, so DTfechaDE.Text and
@@ -442,6 +441,16 @@ namespace Zalnotor.Formularios
             {
                 FechasConf = " AND TA.FCONTABLE BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
                 FechasConfANTR = " AND TA.FCONTABLE BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+            }
+            else if (cbFechas.Text == "Fecha de Vencimiento")
+            {
+                FechasConf = " AND TA.FVENCIMIENTO BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
+                FechasConfANTR = " AND TA.FVENCIMIENTO BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
+            }
+            else if (cbFechas.Text == "Fecha de Entrega")
+            {
+                FechasConf = " AND TA.FENTREGA BETWEEN '" + DTfechaDE.Text + " 00:00:00' AND '" + DTfechaHASTA.Text + " 23:59:59' ";
+                FechasConfANTR = " AND TA.FENTREGA BETWEEN '1888-01-01 00:00:00' AND '" + DTfechaDE.Text + " 00:00:00' ";
             }
             else if (cbFechas.Text == "No Definido")
             {
