@@ -77,6 +77,26 @@ namespace Zalnotor.Tests
             return (shell, f);
         }
 
+        /// <summary>Asks the shell for the journal of the test document, as a document's request does, and waits for it to load.</summary>
+        static (SapLikeLayoutForm, RegistroDiario1) DiarioDelDocumento()
+        {
+            var shell = new SapLikeLayoutForm();
+            shell.Show();
+            Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "TST_DOCP", "PRUEBA RD", "000000001");
+            var f = (RegistroDiario1)shell.FormularioActivo;
+            Esperar(1200);
+            return (shell, f);
+        }
+
+        /// <summary>Runs a step under a culture with a decimal comma, then puts the culture back.</summary>
+        static void ConComaDecimal(Action paso)
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-CO");
+            try { paso(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
+        }
+
         static string NumeroGuardado(string nit) =>
             Consulta("SELECT NUMERO_INTERNO FROM CONT_RD_DOC WHERE NITCC = '" + nit + "' ORDER BY ID DESC LIMIT 1").Rows[0][0].ToString();
 
@@ -216,11 +236,7 @@ namespace Zalnotor.Tests
         public void SeModificaUnaLineaDelDiarioDeOtroDocumento()
         {
             DocumentoConDiario();
-            var shell = new SapLikeLayoutForm();
-            shell.Show();
-            Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "TST_DOCP", "PRUEBA RD", "000000001");
-            var f = (RegistroDiario1)shell.FormularioActivo;
-            Esperar(1200);
+            var (shell, f) = DiarioDelDocumento();
             Ayuda.Clic(f, "BtModificar");
             var dg = Ayuda.Campo<DataGridView>(f, "DGDocumento");
             int fila = Enumerable.Range(0, dg.RowCount).First(i => dg.Rows[i].Cells["CLValor"].Value.ToString().StartsWith("600"));
@@ -366,11 +382,7 @@ namespace Zalnotor.Tests
         {
             DocumentoConDiario();
             Sql("DELETE FROM TST_DOCP_RD");
-            var shell = new SapLikeLayoutForm();
-            shell.Show();
-            Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "TST_DOCP", "PRUEBA RD", "000000001");
-            var f = (RegistroDiario1)shell.FormularioActivo;
-            Esperar(1200);
+            var (shell, f) = DiarioDelDocumento();
             Ayuda.Clic(f, "BtModificar");
             Linea(f, "11050501", "F", "D", "700");
             Linea(f, "41350501", "F", "C", "700");
@@ -386,15 +398,9 @@ namespace Zalnotor.Tests
         public void ConComaDecimalLosCentavosDeUnaLineaModificadaOAgregadaSeGuardan()
         {
             DocumentoConDiario();
-            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-CO");
-            var shell = new SapLikeLayoutForm();
-            try
+            ConComaDecimal(() =>
             {
-                shell.Show();
-                Ayuda.Llamar(shell, "Formulario_pasado", "Registro Diario", true, "TST_DOCP", "PRUEBA RD", "000000001");
-                var f = (RegistroDiario1)shell.FormularioActivo;
-                Esperar(1200);
+                var (shell, f) = DiarioDelDocumento();
                 Ayuda.Clic(f, "BtModificar");
                 var dg = Ayuda.Campo<DataGridView>(f, "DGDocumento");
                 Escribir(f, Enumerable.Range(0, dg.RowCount).First(i => dg.Rows[i].Cells["CLValor"].Value.ToString() == "600"), "CLValor", "600,50");
@@ -403,21 +409,15 @@ namespace Zalnotor.Tests
                 Ayuda.SinErrores();
                 Assert.Equal(new[] { "C 1000", "C 0.50", "D 600.50", "D 400" },
                     Consulta("SELECT CRE_DEB, VALOR FROM TST_DOCP_RD ORDER BY CRE_DEB, ID").Rows.Cast<DataRow>().Select(r => r["CRE_DEB"] + " " + r["VALOR"]).ToArray());
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
                 shell.Close();
-            }
+            });
         }
 
         /// <summary>On a machine with a decimal comma, a new journal entry with cents stores them.</summary>
         [Fact]
         public void ConComaDecimalUnAsientoNuevoGuardaSusCentavos()
         {
-            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-CO");
-            try
+            ConComaDecimal(() =>
             {
                 var (shell, f) = NuevoAsiento();
                 Linea(f, "11050501", "F", "D", "1000,50");
@@ -427,11 +427,7 @@ namespace Zalnotor.Tests
                 Assert.Equal(new[] { "1000.50", "1000.50" },
                     Consulta("SELECT VALOR FROM CONT_RD").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
                 shell.Close();
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
-            }
+            });
         }
     }
 }

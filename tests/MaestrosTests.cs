@@ -460,13 +460,7 @@ namespace Zalnotor.Tests
         public void UnPermisoGuardadoSeReabreDesdeElHistorialYSeModifica()
         {
             var (shell, f) = Ayuda.AbrirDesdeMenu<PermisosModulos>("Permisos de Modulos");
-            C<ToolStripComboBox>(f, "tscbUser").Text = "sistemas";
-            C<ToolStripComboBox>(f, "tscbform").Text = "TODOS";
-            Ayuda.Clic(f, "btActualizar");
-            var g = C<DataGridView>(f, "DGhistorial");
-            var fila = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Nombre"].Value) == "ORDEN DE CARGA");
-            g.CurrentCell = fila.Cells["Nombre"];
-            Ayuda.Llamar(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, fila.Index));
+            Reabrir(f, "ORDEN DE CARGA");
             Ayuda.SinErrores();
             Assert.Equal("ORDEN DE CARGA", C<ComboBox>(f, "cbFormulario").Text);
 
@@ -481,6 +475,18 @@ namespace Zalnotor.Tests
             Assert.Equal("No Definido", filas.Rows[0]["cbGuardar"]);
             Reponer("ORDEN DE CARGA");
             shell.Close();
+        }
+
+        /// <summary>Lists the user sistemas's saved permissions and reopens one by a double click in the history grid.</summary>
+        static void Reabrir(PermisosModulos f, string formulario)
+        {
+            C<ToolStripComboBox>(f, "tscbUser").Text = "sistemas";
+            C<ToolStripComboBox>(f, "tscbform").Text = "TODOS";
+            Ayuda.Clic(f, "btActualizar");
+            var g = C<DataGridView>(f, "DGhistorial");
+            var fila = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Nombre"].Value) == formulario);
+            g.CurrentCell = fila.Cells["Nombre"];
+            Ayuda.Llamar(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, fila.Index));
         }
 
         /// <summary>The permissions screen saves every flag of a row: it goes back to the seeded full access.</summary>
@@ -499,13 +505,7 @@ namespace Zalnotor.Tests
             var (shell, f) = Ayuda.AbrirDesdeMenu<PermisosModulos>("Permisos de Modulos");
             try
             {
-                C<ToolStripComboBox>(f, "tscbUser").Text = "sistemas";
-                C<ToolStripComboBox>(f, "tscbform").Text = "TODOS";
-                Ayuda.Clic(f, "btActualizar");
-                var g = C<DataGridView>(f, "DGhistorial");
-                var fila = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Nombre"].Value) == "AJUSTE DE INVENTARIO");
-                g.CurrentCell = fila.Cells["Nombre"];
-                Ayuda.Llamar(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, fila.Index));
+                Reabrir(f, "AJUSTE DE INVENTARIO");
                 Ayuda.SinErrores();
                 Assert.Equal(new[] { "SECUNDARIO" }, C<CheckedListBox>(f, "CHL_alm").CheckedItems.Cast<string>());
             }

@@ -430,8 +430,8 @@ namespace Zalnotor.Tests
             shell.Close();
         }
 
-        [Fact]
-        public void UnAbonoEnCeroEnLaReconciliacionPagaElSaldoYLoDejaEnCero()
+        /// <summary>An unpaid advance of 1,000 from the test's customer, listed in a new advance reconciliation.</summary>
+        static (Com_eldarel.SapLikeLayoutForm, Reconciliaciones) ReconciliacionConAnticipo()
         {
             Sql("INSERT INTO PR_ANT_C (FC, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, TOTAL, " +
                 "DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, ESTADO_CARTERA) VALUES (NOW(), @nit, 'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', '', '000000001', 1, " +
@@ -441,6 +441,13 @@ namespace Zalnotor.Tests
             Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
             Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
             Ayuda.Clic(form, "btActualizar");
+            return (shell, form);
+        }
+
+        [Fact]
+        public void UnAbonoEnCeroEnLaReconciliacionPagaElSaldoYLoDejaEnCero()
+        {
+            var (shell, form) = ReconciliacionConAnticipo();
             // a zero on either side takes the whole amount: the balance shown is then zero
             Editar(form, "DGDocumento", 0, "CLValorAbono", "0");
             Editar(form, "DGRelacion", 0, "CRValorAbono", "0");
@@ -500,14 +507,7 @@ namespace Zalnotor.Tests
             // the loaded line and the line "Otro pago" adds for the same invoice
             Assert.Equal(new object[] { "Abona", "Abona" }, new[] { dg.Rows[0].Cells["CLValorEstadoCartera"].Value, dg.Rows[1].Cells["CLValorEstadoCartera"].Value });
             shell.Close();
-            Sql("INSERT INTO PR_ANT_C (FC, NITCC, NOMBRE, NUMERO_DE_REF, MONEDA, ESTADO, CONSECUTIVO_INTERNO, CONSECUTIVO_SISTEMAS, PREFIJO, NUMERO_SISTEMAS, TOTAL, " +
-                "DOC_FORMULARIO, DOC_NOMBRE, DOC_REFERENCIA, ESTADO_CARTERA) VALUES (NOW(), @nit, 'CLIENTE TESORERIA', @ref, 'COLOMBIA PESOS COP', '', '000000001', 1, " +
-                "'ACL', 'ACL-1', '1000', 'ANTICIPOS CLIENTES', 'ANT_C', 'PR', 'Sin Pagar')", ("@nit", Nit), ("@ref", Ref));
-            var (shell2, recon) = Ayuda.AbrirDesdeMenu<Reconciliaciones>("Reconciliacion Anticipos Clientes");
-            Ayuda.Clic(recon, "BtNuevo");
-            Ayuda.Campo<TextBox>(recon, "txNITCC").Text = Nit;
-            Ayuda.Llamar(recon, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
-            Ayuda.Clic(recon, "btActualizar");
+            var (shell2, recon) = ReconciliacionConAnticipo();
             Ayuda.SinErrores();
             Assert.Equal("Abona", Ayuda.Campo<DataGridView>(recon, "DGRelacion").Rows[0].Cells["CRValorEstadoCartera"].Value);
             shell2.Close();
