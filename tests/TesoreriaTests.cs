@@ -72,8 +72,8 @@ namespace Zalnotor.Tests
             cb.SelectedItem = item;
         }
 
-        /// <summary>Pagos Recibidos: new document for the customer, his open invoices loaded, abono on the first.</summary>
-        static (Com_eldarel.SapLikeLayoutForm, Pagosrecibidos) PagoPreparado(string abono)
+        /// <summary>Pagos Recibidos: new document for the customer, his open invoices loaded.</summary>
+        static (Com_eldarel.SapLikeLayoutForm, Pagosrecibidos) FacturasDelCliente()
         {
             var (shell, form) = Ayuda.AbrirDesdeMenu<Pagosrecibidos>("Pagos Recibidos");
             Ayuda.Clic(form, "BtNuevo");
@@ -81,6 +81,13 @@ namespace Zalnotor.Tests
             Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
             Ayuda.Campo<RadioButton>(form, "RDBdocTer").Checked = true;
             Ayuda.Clic(form, "btActualizar");
+            return (shell, form);
+        }
+
+        /// <summary>Pagos Recibidos: new document for the customer, his open invoices loaded, abono on the first.</summary>
+        static (Com_eldarel.SapLikeLayoutForm, Pagosrecibidos) PagoPreparado(string abono)
+        {
+            var (shell, form) = FacturasDelCliente();
             Editar(form, "DGDocumento", 0, "CLMetodoPago", "EFECTIVO");
             Editar(form, "DGDocumento", 0, "CLtipoPago", "CAJA GENERAL");
             Editar(form, "DGDocumento", 0, "CLBancos", "CAJA PRINCIPAL");
@@ -494,12 +501,7 @@ namespace Zalnotor.Tests
         {
             // as a payment of 400 leaves the invoice: paid amount and state, no reconciliation
             Sql("UPDATE MK_FV SET CAR_VALOR_PR = '400.00', CAR_VALOR_TOTAL = '400.00', CAR_SALDO = '600.00', ESTADO_CARTERA = 'Abona' WHERE NUMERO_DE_REF = @ref", ("@ref", Ref));
-            var (shell, form) = Ayuda.AbrirDesdeMenu<Pagosrecibidos>("Pagos Recibidos");
-            Ayuda.Clic(form, "BtNuevo");
-            Ayuda.Campo<TextBox>(form, "txNITCC").Text = Nit;
-            Ayuda.Llamar(form, "txNITCC_KeyDown", null, new KeyEventArgs(Keys.Enter));
-            Ayuda.Campo<RadioButton>(form, "RDBdocTer").Checked = true;
-            Ayuda.Clic(form, "btActualizar");
+            var (shell, form) = FacturasDelCliente();
             var dg = Ayuda.Campo<DataGridView>(form, "DGDocumento");
             dg.CurrentCell = dg.Rows[0].Cells["CLNumeroInterno"];
             Ayuda.Clic(form, "ToolSpago");
